@@ -1,0 +1,9 @@
+namespace GstBilling.AppClass
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class clsFont
+    {
+    }
+}

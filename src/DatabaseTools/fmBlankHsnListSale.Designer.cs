@@ -1,0 +1,187 @@
+namespace GstBilling.DatabaseTools
+{
+    partial class fmBlankHsnListSale
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlHead2 = new System.Windows.Forms.Panel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.gridDeleteBill = new System.Windows.Forms.DataGridView();
+            this.chkAlosePms = new System.Windows.Forms.CheckBox();
+            this.btnUpdate = new GstBilling.CustomControl.CustomButton(this.components);
+            this.dtEndDt = new GstBilling.CustomControl.customDtTmPick();
+            this.dtStdt = new GstBilling.CustomControl.customDtTmPick();
+            this.pnlReportBtn = new GstBilling.UserCustomControl.ucReportButton();
+            this.pnlHead2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridDeleteBill)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pnlHead2
+            // 
+            this.pnlHead2.BackColor = System.Drawing.SystemColors.Info;
+            this.pnlHead2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlHead2.Controls.Add(this.dtEndDt);
+            this.pnlHead2.Controls.Add(this.label4);
+            this.pnlHead2.Controls.Add(this.dtStdt);
+            this.pnlHead2.Controls.Add(this.label5);
+            this.pnlHead2.Controls.Add(this.pnlReportBtn);
+            this.pnlHead2.Font = new System.Drawing.Font("Verdana", 10.5F);
+            this.pnlHead2.Location = new System.Drawing.Point(124, 39);
+            this.pnlHead2.Name = "pnlHead2";
+            this.pnlHead2.Size = new System.Drawing.Size(768, 49);
+            this.pnlHead2.TabIndex = 7;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(248, 15);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(75, 17);
+            this.label4.TabIndex = 32;
+            this.label4.Text = "To Date :";
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(3, 15);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(93, 17);
+            this.label5.TabIndex = 30;
+            this.label5.Text = "From Date :";
+            // 
+            // gridDeleteBill
+            // 
+            this.gridDeleteBill.AllowUserToAddRows = false;
+            this.gridDeleteBill.AllowUserToDeleteRows = false;
+            this.gridDeleteBill.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.gridDeleteBill.Location = new System.Drawing.Point(25, 94);
+            this.gridDeleteBill.Name = "gridDeleteBill";
+            this.gridDeleteBill.Size = new System.Drawing.Size(966, 496);
+            this.gridDeleteBill.TabIndex = 8;
+            // 
+            // chkAlosePms
+            // 
+            this.chkAlosePms.AutoSize = true;
+            this.chkAlosePms.Location = new System.Drawing.Point(340, 603);
+            this.chkAlosePms.Name = "chkAlosePms";
+            this.chkAlosePms.Size = new System.Drawing.Size(188, 22);
+            this.chkAlosePms.TabIndex = 21;
+            this.chkAlosePms.Text = "Update Purchase Also";
+            this.chkAlosePms.UseVisualStyleBackColor = true;
+            // 
+            // btnUpdate
+            // 
+            this.btnUpdate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(128)))));
+            this.btnUpdate.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnUpdate.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnUpdate.ForeColor = System.Drawing.Color.Black;
+            this.btnUpdate.Location = new System.Drawing.Point(534, 596);
+            this.btnUpdate.Name = "btnUpdate";
+            this.btnUpdate.Size = new System.Drawing.Size(100, 33);
+            this.btnUpdate.TabIndex = 20;
+            this.btnUpdate.Text = "Update";
+            this.btnUpdate.UseVisualStyleBackColor = true;
+            this.btnUpdate.Click += new System.EventHandler(this.btnPptMfd_Click);
+            // 
+            // dtEndDt
+            // 
+            this.dtEndDt.CustomFormat = "dd/MM/yyyy";
+            this.dtEndDt.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtEndDt.IsMaxMin = true;
+            this.dtEndDt.Location = new System.Drawing.Point(327, 11);
+            this.dtEndDt.MaxDate = new System.DateTime(2050, 1, 1, 0, 0, 0, 0);
+            this.dtEndDt.MinDate = new System.DateTime(2020, 1, 1, 0, 0, 0, 0);
+            this.dtEndDt.Name = "dtEndDt";
+            this.dtEndDt.Size = new System.Drawing.Size(130, 25);
+            this.dtEndDt.TabIndex = 3;
+            // 
+            // dtStdt
+            // 
+            this.dtStdt.CustomFormat = "dd/MM/yyyy";
+            this.dtStdt.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtStdt.IsMaxMin = true;
+            this.dtStdt.Location = new System.Drawing.Point(102, 11);
+            this.dtStdt.MaxDate = new System.DateTime(2050, 1, 1, 0, 0, 0, 0);
+            this.dtStdt.MinDate = new System.DateTime(2020, 1, 1, 0, 0, 0, 0);
+            this.dtStdt.Name = "dtStdt";
+            this.dtStdt.Size = new System.Drawing.Size(130, 25);
+            this.dtStdt.TabIndex = 2;
+            // 
+            // pnlReportBtn
+            // 
+            this.pnlReportBtn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.pnlReportBtn.BackColor = System.Drawing.Color.Transparent;
+            this.pnlReportBtn.Font = new System.Drawing.Font("Verdana", 10.5F);
+            this.pnlReportBtn.Location = new System.Drawing.Point(450, 6);
+            this.pnlReportBtn.Name = "pnlReportBtn";
+            this.pnlReportBtn.Size = new System.Drawing.Size(313, 34);
+            this.pnlReportBtn.TabIndex = 8;
+            // 
+            // fmBlankHsnListSale
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.ClientSize = new System.Drawing.Size(1016, 640);
+            this.ControlBox = false;
+            this.Controls.Add(this.chkAlosePms);
+            this.Controls.Add(this.btnUpdate);
+            this.Controls.Add(this.gridDeleteBill);
+            this.Controls.Add(this.pnlHead2);
+            this.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.KeyPreview = true;
+            this.Name = "fmBlankHsnListSale";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Delete Sale Bill";
+            this.Load += new System.EventHandler(this.fmDeleteBill_Load);
+            this.pnlHead2.ResumeLayout(false);
+            this.pnlHead2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridDeleteBill)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private GstBilling.UserCustomControl.ucFormHeaderPanel pnlTitle;
+        private System.Windows.Forms.Panel pnlHead2;
+        private GstBilling.CustomControl.customDtTmPick dtEndDt;
+        private System.Windows.Forms.Label label4;
+        private GstBilling.CustomControl.customDtTmPick dtStdt;
+        private System.Windows.Forms.Label label5;
+        private GstBilling.UserCustomControl.ucReportButton pnlReportBtn;
+        private System.Windows.Forms.DataGridView gridDeleteBill;
+        private System.Windows.Forms.CheckBox chkAlosePms;
+        private GstBilling.CustomControl.CustomButton btnUpdate;
+
+    }
+}

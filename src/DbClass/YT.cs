@@ -1,0 +1,165 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace GstBilling.DbClass
+{
+     /// <summary>
+     /// Row object for the YT table. Every method works through one shared connection opened and
+     /// closed per call, so calls on one instance must not overlap.
+     /// </summary>
+     public class YT
+    {
+        SqlConnection con = clsConMgr.GetConnecion();
+         public int ID;
+         public Nullable<int> M_ID_FROM;
+         public Nullable<int> M_ID_TO;
+         public string F_ENTRY;
+         public Nullable<int> UNQ;
+        internal int SaveYT()
+        {
+            // Returns rows affected; 0 both when nothing matched and when the command failed after
+            // the error was shown.
+            int iv_chk = 0;
+            try
+            {
+                SqlCommand cmd = new SqlCommand("INSERT INTO YT(M_ID_FROM,M_ID_TO,F_ENTRY,UNQ) VALUES(@M_ID_FROM,@M_ID_TO,@F_ENTRY,@UNQ)", con);
+                // A null nullable is boxed to null, and AddWithValue does not turn null into
+                // DBNull, so such a value is never sent as a database null.
+                cmd.Parameters.AddWithValue("@M_ID_FROM", (object)this.M_ID_FROM);
+                cmd.Parameters.AddWithValue("@M_ID_TO", (object)this.M_ID_TO);
+                cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY);
+                cmd.Parameters.AddWithValue("@UNQ", (object)this.UNQ);
+                con.Open();
+                iv_chk = cmd.ExecuteNonQuery();
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());   
+            }
+            return iv_chk;
+        }
+
+        internal int ModifyYT()
+        {
+            int iv_chk = 0;
+            try
+            {
+                // Updates by ID only; the ID field must be set first, or nothing changes and 0 is
+                // returned.
+                SqlCommand cmd = new SqlCommand("UPDATE YT SET M_ID_FROM=@M_ID_FROM,M_ID_TO=@M_ID_TO,F_ENTRY=@F_ENTRY,UNQ=@UNQ WHERE ID=@ID", con);
+                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                cmd.Parameters.AddWithValue("@M_ID_FROM", (object)this.M_ID_FROM);
+                cmd.Parameters.AddWithValue("@M_ID_TO", (object)this.M_ID_TO);
+                cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY);
+                cmd.Parameters.AddWithValue("@UNQ", (object)this.UNQ);
+                con.Open();
+                iv_chk = cmd.ExecuteNonQuery();
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());   
+            }
+            return iv_chk;
+        }
+
+        internal int DeleteYT()
+        {
+            int iv_chk = 0;
+            try
+            {
+                SqlCommand cmd = new SqlCommand("DELETE FROM YT WHERE ID=@ID", con);
+                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                con.Open();
+                iv_chk = cmd.ExecuteNonQuery();
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());  
+            }
+            return iv_chk;
+        }
+
+        internal DataTable SelectAllYT()
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                SqlCommand cmd = new SqlCommand("SELECT ID,M_ID_FROM,M_ID_TO,F_ENTRY,UNQ FROM YT", con);
+                con.Open();
+                SqlDataReader dr = cmd.ExecuteReader();
+                dt.Load(dr);
+                con.Close();
+                return dt;
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());  
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// Fills the fields from the row with this ID. If no row matches, reading the columns
+        /// throws and the error is shown, leaving the fields unchanged.
+        /// </summary>
+        internal void GetYTDetailByID()
+        {
+            try
+            {
+                SqlCommand cmd = new SqlCommand("SELECT ID,M_ID_FROM,M_ID_TO,F_ENTRY,UNQ FROM YT WHERE ID=@ID", con);
+                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                con.Open();
+                SqlDataReader dr = cmd.ExecuteReader();
+                dr.Read();
+                // The casts to int throw on database nulls, so a row with an empty M_ID_FROM,
+                // M_ID_TO or UNQ cannot be loaded here.
+                this.M_ID_FROM = new Nullable<int>((int)dr[1]);
+                this.M_ID_TO = new Nullable<int>((int)dr[2]);
+                this.F_ENTRY = dr[3].ToString();
+                this.UNQ = new Nullable<int>((int)dr[4]);
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());   
+            }
+        }
+
+        /// <summary>
+        /// Filters on both F_ENTRY and M_ID_FROM; both must be set before calling. An empty table
+        /// is returned on no match or on error.
+        /// </summary>
+        internal DataTable getAllByEntryMid()
+        {
+                   DataTable dt = new DataTable();
+            try
+            {
+                SqlCommand cmd = new SqlCommand("SELECT * FROM YT WHERE F_ENTRY=@F_ENTRY AND M_ID_FROM=@M_ID_FROM", con);
+                cmd.Parameters.AddWithValue("@F_ENTRY", F_ENTRY);
+                cmd.Parameters.AddWithValue("@M_ID_FROM", M_ID_FROM);
+                con.Open();
+                SqlDataReader dr = cmd.ExecuteReader();
+                dt.Load(dr);
+                con.Close();
+                return dt;
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            return dt;
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace GstBilling.DbClassOnline
+{
+    /// <summary>
+    /// Connection settings for the online database, read by name from elsewhere.
+    /// </summary>
+    class clsConMemberOnline
+    {
+        public static string server = "203.0.113.10";
+        public static string id = "YOUR_DB_USER";
+        public static string password = "YOUR_DB_PASSWORD";
+        public static string db = "YOUR_DB_NAME";
+    }
+}

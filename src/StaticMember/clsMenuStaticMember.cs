@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace GstBilling.StaticMember
+{
+    class clsMenuStaticMember
+    {
+        /// <summary>
+        /// Shared reference to the main menu, null until something assigns it.
+        /// </summary>
+        public static MenuStrip mainMenuStip;
+    }
+}

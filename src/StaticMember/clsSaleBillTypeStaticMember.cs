@@ -1,0 +1,14 @@
+using GstBilling.AppClass;
+namespace GstBilling.StaticMember
+{
+    /// <summary>
+    /// Bill type codes for sales.
+    /// </summary>
+    class clsSaleBillTypeStaticMember
+    {
+
+
+        
+
+    }
+}

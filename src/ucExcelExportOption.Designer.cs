@@ -1,0 +1,204 @@
+namespace GstBilling
+{
+    partial class ucExcelExportOption : System.Windows.Forms.UserControl
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.chkB2b = new System.Windows.Forms.CheckBox();
+            this.lblFirm = new System.Windows.Forms.Label();
+            this.chkB2cs = new System.Windows.Forms.CheckBox();
+            this.chkExemp = new System.Windows.Forms.CheckBox();
+            this.chkDocs = new System.Windows.Forms.CheckBox();
+            this.chkHsn = new System.Windows.Forms.CheckBox();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.btnExport = new System.Windows.Forms.Button();
+            this.chkCdnur = new System.Windows.Forms.CheckBox();
+            this.chkCDNR = new System.Windows.Forms.CheckBox();
+            this.SuspendLayout();
+            // 
+            // chkB2b
+            // 
+            this.chkB2b.AutoSize = true;
+            this.chkB2b.Location = new System.Drawing.Point(6, 61);
+            this.chkB2b.Margin = new System.Windows.Forms.Padding(4);
+            this.chkB2b.Name = "chkB2b";
+            this.chkB2b.Size = new System.Drawing.Size(51, 20);
+            this.chkB2b.TabIndex = 5;
+            this.chkB2b.Text = "B2B";
+            this.chkB2b.UseVisualStyleBackColor = true;
+            this.chkB2b.CheckedChanged += new System.EventHandler(this.chkB2b_CheckedChanged);
+            // 
+            // lblFirm
+            // 
+            this.lblFirm.BackColor = System.Drawing.Color.DarkOrange;
+            this.lblFirm.Font = new System.Drawing.Font("Calibri", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFirm.ForeColor = System.Drawing.Color.Black;
+            this.lblFirm.Location = new System.Drawing.Point(0, 1);
+            this.lblFirm.Name = "lblFirm";
+            this.lblFirm.Size = new System.Drawing.Size(555, 26);
+            this.lblFirm.TabIndex = 75;
+            this.lblFirm.Text = "Choose Sheet To Export";
+            this.lblFirm.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // chkB2cs
+            // 
+            this.chkB2cs.AutoSize = true;
+            this.chkB2cs.Location = new System.Drawing.Point(75, 61);
+            this.chkB2cs.Margin = new System.Windows.Forms.Padding(4);
+            this.chkB2cs.Name = "chkB2cs";
+            this.chkB2cs.Size = new System.Drawing.Size(61, 20);
+            this.chkB2cs.TabIndex = 76;
+            this.chkB2cs.Text = "B2CS";
+            this.chkB2cs.UseVisualStyleBackColor = true;
+            this.chkB2cs.CheckedChanged += new System.EventHandler(this.chkB2cs_CheckedChanged);
+            // 
+            // chkExemp
+            // 
+            this.chkExemp.AutoSize = true;
+            this.chkExemp.Location = new System.Drawing.Point(154, 61);
+            this.chkExemp.Margin = new System.Windows.Forms.Padding(4);
+            this.chkExemp.Name = "chkExemp";
+            this.chkExemp.Size = new System.Drawing.Size(71, 20);
+            this.chkExemp.TabIndex = 77;
+            this.chkExemp.Text = "EXEMP";
+            this.chkExemp.UseVisualStyleBackColor = true;
+            this.chkExemp.CheckedChanged += new System.EventHandler(this.chkExemp_CheckedChanged);
+            // 
+            // chkDocs
+            // 
+            this.chkDocs.AutoSize = true;
+            this.chkDocs.Location = new System.Drawing.Point(243, 61);
+            this.chkDocs.Margin = new System.Windows.Forms.Padding(4);
+            this.chkDocs.Name = "chkDocs";
+            this.chkDocs.Size = new System.Drawing.Size(64, 20);
+            this.chkDocs.TabIndex = 78;
+            this.chkDocs.Text = "DOCS";
+            this.chkDocs.UseVisualStyleBackColor = true;
+            this.chkDocs.CheckedChanged += new System.EventHandler(this.chkDocs_CheckedChanged);
+            // 
+            // chkHsn
+            // 
+            this.chkHsn.AutoSize = true;
+            this.chkHsn.Location = new System.Drawing.Point(325, 61);
+            this.chkHsn.Margin = new System.Windows.Forms.Padding(4);
+            this.chkHsn.Name = "chkHsn";
+            this.chkHsn.Size = new System.Drawing.Size(54, 20);
+            this.chkHsn.TabIndex = 79;
+            this.chkHsn.Text = "HSN";
+            this.chkHsn.UseVisualStyleBackColor = true;
+            this.chkHsn.CheckedChanged += new System.EventHandler(this.chkHsn_CheckedChanged);
+            // 
+            // btnClose
+            // 
+            this.btnClose.BackColor = System.Drawing.Color.Gold;
+            this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnClose.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnClose.ForeColor = System.Drawing.Color.Black;
+            this.btnClose.Location = new System.Drawing.Point(292, 101);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(87, 34);
+            this.btnClose.TabIndex = 80;
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = false;
+            // 
+            // btnExport
+            // 
+            this.btnExport.BackColor = System.Drawing.Color.Gold;
+            this.btnExport.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnExport.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnExport.ForeColor = System.Drawing.Color.Black;
+            this.btnExport.Location = new System.Drawing.Point(175, 101);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(87, 34);
+            this.btnExport.TabIndex = 81;
+            this.btnExport.Text = "Export";
+            this.btnExport.UseVisualStyleBackColor = false;
+            // 
+            // chkCdnur
+            // 
+            this.chkCdnur.AutoSize = true;
+            this.chkCdnur.Location = new System.Drawing.Point(477, 61);
+            this.chkCdnur.Margin = new System.Windows.Forms.Padding(4);
+            this.chkCdnur.Name = "chkCdnur";
+            this.chkCdnur.Size = new System.Drawing.Size(71, 20);
+            this.chkCdnur.TabIndex = 85;
+            this.chkCdnur.Text = "CDNUR";
+            this.chkCdnur.UseVisualStyleBackColor = true;
+            this.chkCdnur.CheckedChanged += new System.EventHandler(this.chkCdnur_CheckedChanged);
+            // 
+            // chkCDNR
+            // 
+            this.chkCDNR.AutoSize = true;
+            this.chkCDNR.Location = new System.Drawing.Point(397, 61);
+            this.chkCDNR.Margin = new System.Windows.Forms.Padding(4);
+            this.chkCDNR.Name = "chkCDNR";
+            this.chkCDNR.Size = new System.Drawing.Size(62, 20);
+            this.chkCDNR.TabIndex = 84;
+            this.chkCDNR.Text = "CDNR";
+            this.chkCDNR.UseVisualStyleBackColor = true;
+            this.chkCDNR.CheckedChanged += new System.EventHandler(this.chkCDNR_CheckedChanged);
+            // 
+            // ucExcelExportOption
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.LemonChiffon;
+            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.chkCdnur);
+            this.Controls.Add(this.chkCDNR);
+            this.Controls.Add(this.btnExport);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.chkHsn);
+            this.Controls.Add(this.chkDocs);
+            this.Controls.Add(this.chkExemp);
+            this.Controls.Add(this.chkB2cs);
+            this.Controls.Add(this.lblFirm);
+            this.Controls.Add(this.chkB2b);
+            this.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.Name = "ucExcelExportOption";
+            this.Size = new System.Drawing.Size(554, 143);
+            this.Load += new System.EventHandler(this.ucExcelExportOption_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.CheckBox chkB2b;
+        private System.Windows.Forms.Label lblFirm;
+        private System.Windows.Forms.CheckBox chkB2cs;
+        private System.Windows.Forms.CheckBox chkExemp;
+        private System.Windows.Forms.CheckBox chkDocs;
+        private System.Windows.Forms.CheckBox chkHsn;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Button btnExport;
+        private System.Windows.Forms.CheckBox chkCdnur;
+        private System.Windows.Forms.CheckBox chkCDNR;
+    }
+}
