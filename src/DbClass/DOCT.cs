@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using GstBilling.FileClass;
 using System.Web;
 using System.Web.UI;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using GstBilling.Reports;
 
 namespace GstBilling.DbClass
 {

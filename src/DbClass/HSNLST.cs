@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System;
 using System.Windows.Forms;
-using GstBilling.DatabaseLayer;
 
 namespace GstBilling.DbClass
 {

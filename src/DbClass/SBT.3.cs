@@ -1,6 +1,4 @@
 using GstBilling.AppClass;
-using GstBilling.DbConnection;
-using GstBilling.frmClass;
 using System;
 using System.Data;
 using System.Data.SqlClient;

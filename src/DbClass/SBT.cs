@@ -101,7 +101,6 @@ namespace GstBilling.DbClass
         public string PETNT_NAME;
         public DateTime ENDDT;
 
-        SqlConnection con;
 
         /// <summary>
         /// Inserts one SBT row and returns the ID the database assigns to it, read back through the

@@ -3,7 +3,7 @@ using System;
 
 namespace GstBilling.StaticMember
 {
-    class clsDateStaticMember
+    public class clsDateStaticMember
     {
         /// <summary>
         /// Dates as text in day/month/year order.

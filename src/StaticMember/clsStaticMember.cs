@@ -3,9 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace GstBilling.StaticMember
+namespace GstBilling.AppClass
 {
-    public class clsStaticMember
+    public class clsStaticMember : StaticMember.clsDateStaticMember
     {
         public static bool IS_RENDAREN_MOBILE = true;
         public static bool IS_YT_INPROCESS = false;
@@ -51,6 +51,31 @@ namespace GstBilling.StaticMember
         public static int STATE_CODE = 9; // DEFAULT UTTAR PRADESH
 
         public static GstBilling.DbClass.EMP objEmp;
+
+        //Application settings (APPSET), loaded at start
+        public static string APP_TYPE = "";
+        public static int? DEFLT_FIRM;
+        public static bool IS_SALE_GSTRATE = true, IS_PUR_PDEAL = true, IS_PUR_SDEAL = true, IS_SALE_DEAL = true;
+        //Printer and environment settings, kept by clsPrinterStaticMember
+        public static int QNT_POINT { get { return MemoryTable.clsPrinterStaticMember.QNT_POINT; } }
+        public static int AMT_POINT { get { return MemoryTable.clsPrinterStaticMember.AMT_POINT; } }
+        public static int PDF_SIZE { get { return MemoryTable.clsPrinterStaticMember.PDF_SIZE; } }
+        public static bool IS_MINUS_STK { get { return MemoryTable.clsPrinterStaticMember.IS_MINUS_STK; } }
+        public static bool IS_EXCESS_PAY { get { return MemoryTable.clsPrinterStaticMember.IS_EXCESS_PAY; } }
+        public static bool IS_EXCESS_REC { get { return MemoryTable.clsPrinterStaticMember.IS_EXCESS_REC; } }
+        public static bool IS_CESS_ENABLED { get { return MemoryTable.clsPrinterStaticMember.IS_CESS; } }
+        public static bool IS_MINUS_DISCOUT { get { return MemoryTable.clsPrinterStaticMember.IS_MINUS_SALE_DIS; } }
+        public static int? AMS_ID_JALNOVIA_RET { get { return MemoryTable.clsPrinterStaticMember.AMS_ID_VIJB_RET; } }
+        public static string IS_RET_IN_STRIP { get { return MemoryTable.clsPrinterStaticMember.IS_RET_IN_STRIP; } }
+        public static string IS_PUR_OTH_SRVR { get { return MemoryTable.clsPrinterStaticMember.IS_PUR_OTH_SRVR; } set { MemoryTable.clsPrinterStaticMember.IS_PUR_OTH_SRVR = value; } }
+        //Screen options
+        public static bool IS_FULL_WINDOW_MODE = false, IS_PRIVEDEX_MEDICALS = false, IS_MOBIL_FOR_RETAIL = false, IS_GET_ALL_STOCK_SALE = false, IS_CELL_ENTER_EDIT_MODE = false,
+                           IS_SALE_ESCAPE = false, IS_SALE_COLUMN_SKIP = false, IS_SALE_COLUMN_ORDER_OLD = false, IS_PARTY_BAL_IN_SEARCH_LIST = false, IS_HIDE_NRF_IN_SALE = false, IS_PRODUCT_CODE_IN_SALE = false;
+        public static string SALE_PASSWORD = "";
+        public static System.Drawing.Color WATER_MARK_COLOR = System.Drawing.Color.FromArgb(215, 254, 255);
+        public static int INTERVAL_PIMP_ONNET = 5;
+        //Parties with a FIX_ID: 60041 to 60049
+        public static int AMS_FIX_ID_COUNT = 9;
 
         //Created DataTable
         public static DataTable dtAms, dtAmsNameAdrCityGstinCombo, dtAmsFixId, dtGstMain, dtFirmMain, dtFirmNameIdOnlyAllFirm, dtFirmNameIdOnlyPakkaOnly, dtPrinter, dtMic, dtStateList, dtUnitList, dtSps, dtBalCategory, dtBal, dtDis, dtFunkey, dtSbt, dtAmsOld, dtScrl, dtHsnLst, dtDol2, dtFatCashBook,

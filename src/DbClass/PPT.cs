@@ -1,0 +1,433 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.EntryExupStaticMember;
+
+namespace GstBilling.DbClass
+{
+    /// <summary>
+    /// One row of the PPT table: a purchased batch of a product, the stock it holds (F_QNT13 plus
+    /// F_BQNT13) and its rates. F_RECSTO is the stock number that sale and return rows point at.
+    /// Set the public fields before calling a method.
+    /// </summary>
+    public class PPT
+    {
+        SqlConnection con = clsConMgr.GetConnecion();
+
+        public int ID;
+        public int M_ID;
+        public int? PIT_ID;
+        public string INVOICE_NO;
+        public int? AMS_ID;
+        public int PMS_ID;
+        public decimal PUR_QNT;
+        public int S_NO;
+        public string P_NAME;
+        public string P_PACKING;
+        public string BAT_NO;
+        public decimal P_QNT;
+        public string F_CHALAN;
+        public string F_EXPDT;
+        public decimal F_MRP;
+        public decimal F_STRATE;
+        public string F_PDEAL;
+        public string F_SDEAL;
+        public decimal F_CTRADE;
+        public decimal F_TRADE;
+        public decimal F_DISC_BEF;
+        public decimal F_DISC_AFT;
+        public decimal F_DISC_3;
+        public int F_RECSTO;
+        public char F_WHATREP;
+        public int F_BOX;
+        public int F_CASE;
+        public int F_UNIT;
+        public decimal F_BOXRT;
+        public decimal F_CASERT;
+        public string F_RACKNO;
+        public string F_ORMFD;
+        public string F_MFD;
+        public string F_MFDDT;
+        public string F_REMARK;
+        public decimal F_QNT13;
+        public decimal F_BQNT13;
+        public decimal F_GQNT1;
+        public decimal F_GQNT2;
+        public decimal F_GQNT3;
+        public DateTime? F_DATE;
+        public DateTime F_RECDT;
+        public char F_STTYPE;
+        public char F_CACR;
+        public char F_NORMAL;
+        public char? F_EXUP;
+        public decimal F_CGSTRATE;
+        public decimal F_CGSTAMT;
+        public decimal F_CGST;
+        public decimal F_SGSTRATE;
+        public decimal F_SGSTAMT;
+        public decimal F_SGST;
+        public decimal F_IGSTRATE;
+        public decimal F_IGSTAMT;
+        public decimal F_IGST;
+        public decimal F_GSTAMT;
+        public string F_HSN;
+        public decimal F_CESSRATE;
+        public decimal F_CESSAMT;
+        public decimal F_TOTCESS;
+        public string F_DIVISION;
+        public decimal F_QNT;
+        public decimal AMOUNT;
+        public DateTime ENDDT;
+        public decimal ORD_QNT;
+
+        private DataTable getTable(SqlCommand cmd)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                con.Open();
+                dt.Load(cmd.ExecuteReader());
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            return dt;
+        }
+
+        private int execute(SqlCommand cmd)
+        {
+            int retValue = 0;
+            try
+            {
+                con.Open();
+                retValue = cmd.ExecuteNonQuery();
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            return retValue;
+        }
+
+        private void addParameters(SqlCommand cmd)
+        {
+            cmd.Parameters.AddWithValue("@M_ID", M_ID);
+            cmd.Parameters.AddWithValue("@PIT_ID", (object)PIT_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@INVOICE_NO", (object)INVOICE_NO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@AMS_ID", (object)AMS_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            cmd.Parameters.AddWithValue("@PUR_QNT", PUR_QNT);
+            cmd.Parameters.AddWithValue("@S_NO", S_NO);
+            cmd.Parameters.AddWithValue("@P_NAME", (object)P_NAME ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@P_PACKING", (object)P_PACKING ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@BAT_NO", (object)BAT_NO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@P_QNT", P_QNT);
+            cmd.Parameters.AddWithValue("@F_CHALAN", (object)F_CHALAN ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_EXPDT", (object)F_EXPDT ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_MRP", F_MRP);
+            cmd.Parameters.AddWithValue("@F_STRATE", F_STRATE);
+            cmd.Parameters.AddWithValue("@F_PDEAL", (object)F_PDEAL ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_SDEAL", (object)F_SDEAL ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_CTRADE", F_CTRADE);
+            cmd.Parameters.AddWithValue("@F_TRADE", F_TRADE);
+            cmd.Parameters.AddWithValue("@F_DISC_BEF", F_DISC_BEF);
+            cmd.Parameters.AddWithValue("@F_DISC_AFT", F_DISC_AFT);
+            cmd.Parameters.AddWithValue("@F_DISC_3", F_DISC_3);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            cmd.Parameters.AddWithValue("@F_WHATREP", F_WHATREP);
+            cmd.Parameters.AddWithValue("@F_BOX", F_BOX);
+            cmd.Parameters.AddWithValue("@F_CASE", F_CASE);
+            cmd.Parameters.AddWithValue("@F_UNIT", F_UNIT);
+            cmd.Parameters.AddWithValue("@F_BOXRT", F_BOXRT);
+            cmd.Parameters.AddWithValue("@F_CASERT", F_CASERT);
+            cmd.Parameters.AddWithValue("@F_RACKNO", (object)F_RACKNO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_ORMFD", (object)F_ORMFD ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_MFD", (object)F_MFD ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_MFDDT", (object)F_MFDDT ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_REMARK", (object)F_REMARK ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_QNT13", F_QNT13);
+            cmd.Parameters.AddWithValue("@F_BQNT13", F_BQNT13);
+            cmd.Parameters.AddWithValue("@F_GQNT1", F_GQNT1);
+            cmd.Parameters.AddWithValue("@F_GQNT2", F_GQNT2);
+            cmd.Parameters.AddWithValue("@F_GQNT3", F_GQNT3);
+            cmd.Parameters.AddWithValue("@F_DATE", (object)F_DATE ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
+            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL);
+            cmd.Parameters.AddWithValue("@F_EXUP", (object)F_EXUP ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
+            cmd.Parameters.AddWithValue("@F_CGSTAMT", F_CGSTAMT);
+            cmd.Parameters.AddWithValue("@F_CGST", F_CGST);
+            cmd.Parameters.AddWithValue("@F_SGSTRATE", F_SGSTRATE);
+            cmd.Parameters.AddWithValue("@F_SGSTAMT", F_SGSTAMT);
+            cmd.Parameters.AddWithValue("@F_SGST", F_SGST);
+            cmd.Parameters.AddWithValue("@F_IGSTRATE", F_IGSTRATE);
+            cmd.Parameters.AddWithValue("@F_IGSTAMT", F_IGSTAMT);
+            cmd.Parameters.AddWithValue("@F_IGST", F_IGST);
+            cmd.Parameters.AddWithValue("@F_GSTAMT", F_GSTAMT);
+            cmd.Parameters.AddWithValue("@F_HSN", (object)F_HSN ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_CESSRATE", F_CESSRATE);
+            cmd.Parameters.AddWithValue("@F_CESSAMT", F_CESSAMT);
+            cmd.Parameters.AddWithValue("@F_TOTCESS", F_TOTCESS);
+            cmd.Parameters.AddWithValue("@F_DIVISION", (object)F_DIVISION ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_QNT", F_QNT);
+            cmd.Parameters.AddWithValue("@AMOUNT", AMOUNT);
+        }
+
+        private void fill(DataRow r)
+        {
+            object v;
+            ID = Convert.ToInt32(r["ID"]);
+            v = r["M_ID"]; M_ID = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["PIT_ID"]; PIT_ID = v == DBNull.Value ? null : (int?)Convert.ToInt32(v);
+            v = r["INVOICE_NO"]; INVOICE_NO = v == DBNull.Value ? "" : v.ToString();
+            v = r["AMS_ID"]; AMS_ID = v == DBNull.Value ? null : (int?)Convert.ToInt32(v);
+            v = r["PMS_ID"]; PMS_ID = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["PUR_QNT"]; PUR_QNT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["S_NO"]; S_NO = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["P_NAME"]; P_NAME = v == DBNull.Value ? "" : v.ToString();
+            v = r["P_PACKING"]; P_PACKING = v == DBNull.Value ? "" : v.ToString();
+            v = r["BAT_NO"]; BAT_NO = v == DBNull.Value ? "" : v.ToString();
+            v = r["P_QNT"]; P_QNT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CHALAN"]; F_CHALAN = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_EXPDT"]; F_EXPDT = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_MRP"]; F_MRP = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_STRATE"]; F_STRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_PDEAL"]; F_PDEAL = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_SDEAL"]; F_SDEAL = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_CTRADE"]; F_CTRADE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_TRADE"]; F_TRADE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_DISC_BEF"]; F_DISC_BEF = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_DISC_AFT"]; F_DISC_AFT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_DISC_3"]; F_DISC_3 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_RECSTO"]; F_RECSTO = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["F_WHATREP"]; F_WHATREP = v == DBNull.Value ? ' ' : Convert.ToString(v)[0];
+            v = r["F_BOX"]; F_BOX = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["F_CASE"]; F_CASE = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["F_UNIT"]; F_UNIT = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["F_BOXRT"]; F_BOXRT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CASERT"]; F_CASERT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_RACKNO"]; F_RACKNO = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_ORMFD"]; F_ORMFD = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_MFD"]; F_MFD = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_MFDDT"]; F_MFDDT = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_REMARK"]; F_REMARK = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_QNT13"]; F_QNT13 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_BQNT13"]; F_BQNT13 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_GQNT1"]; F_GQNT1 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_GQNT2"]; F_GQNT2 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_GQNT3"]; F_GQNT3 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_DATE"]; F_DATE = v == DBNull.Value ? null : (DateTime?)Convert.ToDateTime(v);
+            v = r["F_RECDT"]; F_RECDT = v == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(v);
+            v = r["F_STTYPE"]; F_STTYPE = v == DBNull.Value ? ' ' : Convert.ToString(v)[0];
+            v = r["F_CACR"]; F_CACR = v == DBNull.Value ? ' ' : Convert.ToString(v)[0];
+            v = r["F_NORMAL"]; F_NORMAL = v == DBNull.Value ? ' ' : Convert.ToString(v)[0];
+            v = r["F_EXUP"]; F_EXUP = v == DBNull.Value ? null : (char?)Convert.ToString(v)[0];
+            v = r["F_CGSTRATE"]; F_CGSTRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CGSTAMT"]; F_CGSTAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CGST"]; F_CGST = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_SGSTRATE"]; F_SGSTRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_SGSTAMT"]; F_SGSTAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_SGST"]; F_SGST = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_IGSTRATE"]; F_IGSTRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_IGSTAMT"]; F_IGSTAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_IGST"]; F_IGST = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_GSTAMT"]; F_GSTAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_HSN"]; F_HSN = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_CESSRATE"]; F_CESSRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CESSAMT"]; F_CESSAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_TOTCESS"]; F_TOTCESS = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_DIVISION"]; F_DIVISION = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_QNT"]; F_QNT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["AMOUNT"]; AMOUNT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+        }
+
+        /// <summary>
+        /// Inserts the row and returns its new ID, 0 on failure.
+        /// </summary>
+        internal int SavePPT()
+        {
+            int id = 0;
+            try
+            {
+                SqlCommand cmd = new SqlCommand("INSERT INTO PPT(M_ID,PIT_ID,INVOICE_NO,AMS_ID,PMS_ID,PUR_QNT,S_NO,P_NAME,P_PACKING,BAT_NO,P_QNT,F_CHALAN,F_EXPDT,F_MRP,F_STRATE,F_PDEAL,F_SDEAL,F_CTRADE,F_TRADE,F_DISC_BEF,F_DISC_AFT,F_DISC_3,F_RECSTO,F_WHATREP,F_BOX,F_CASE,F_UNIT,F_BOXRT,F_CASERT,F_RACKNO,F_ORMFD,F_MFD,F_MFDDT,F_REMARK,F_QNT13,F_BQNT13,F_GQNT1,F_GQNT2,F_GQNT3,F_DATE,F_RECDT,F_STTYPE,F_CACR,F_NORMAL,F_EXUP,F_CGSTRATE,F_CGSTAMT,F_CGST,F_SGSTRATE,F_SGSTAMT,F_SGST,F_IGSTRATE,F_IGSTAMT,F_IGST,F_GSTAMT,F_HSN,F_CESSRATE,F_CESSAMT,F_TOTCESS,F_DIVISION,F_QNT,AMOUNT) OUTPUT INSERTED.ID VALUES(@M_ID,@PIT_ID,@INVOICE_NO,@AMS_ID,@PMS_ID,@PUR_QNT,@S_NO,@P_NAME,@P_PACKING,@BAT_NO,@P_QNT,@F_CHALAN,@F_EXPDT,@F_MRP,@F_STRATE,@F_PDEAL,@F_SDEAL,@F_CTRADE,@F_TRADE,@F_DISC_BEF,@F_DISC_AFT,@F_DISC_3,@F_RECSTO,@F_WHATREP,@F_BOX,@F_CASE,@F_UNIT,@F_BOXRT,@F_CASERT,@F_RACKNO,@F_ORMFD,@F_MFD,@F_MFDDT,@F_REMARK,@F_QNT13,@F_BQNT13,@F_GQNT1,@F_GQNT2,@F_GQNT3,@F_DATE,@F_RECDT,@F_STTYPE,@F_CACR,@F_NORMAL,@F_EXUP,@F_CGSTRATE,@F_CGSTAMT,@F_CGST,@F_SGSTRATE,@F_SGSTAMT,@F_SGST,@F_IGSTRATE,@F_IGSTAMT,@F_IGST,@F_GSTAMT,@F_HSN,@F_CESSRATE,@F_CESSAMT,@F_TOTCESS,@F_DIVISION,@F_QNT,@AMOUNT)", con);
+                addParameters(cmd);
+                con.Open();
+                id = Convert.ToInt32(cmd.ExecuteScalar());
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            ID = id;
+            return id;
+        }
+
+        /// <summary>
+        /// Saves the row through the connection of another database (year transfer).
+        /// </summary>
+        internal int SavePPT_DyncCon(SqlConnection dynCon)
+        {
+            SqlConnection old = con;
+            con = dynCon;
+            int id = SavePPT();
+            con = old;
+            return id;
+        }
+
+        internal int ModifyPPT()
+        {
+            SqlCommand cmd = new SqlCommand("UPDATE PPT SET M_ID=@M_ID,PIT_ID=@PIT_ID,INVOICE_NO=@INVOICE_NO,AMS_ID=@AMS_ID,PMS_ID=@PMS_ID,PUR_QNT=@PUR_QNT,S_NO=@S_NO,P_NAME=@P_NAME,P_PACKING=@P_PACKING,BAT_NO=@BAT_NO,P_QNT=@P_QNT,F_CHALAN=@F_CHALAN,F_EXPDT=@F_EXPDT,F_MRP=@F_MRP,F_STRATE=@F_STRATE,F_PDEAL=@F_PDEAL,F_SDEAL=@F_SDEAL,F_CTRADE=@F_CTRADE,F_TRADE=@F_TRADE,F_DISC_BEF=@F_DISC_BEF,F_DISC_AFT=@F_DISC_AFT,F_DISC_3=@F_DISC_3,F_RECSTO=@F_RECSTO,F_WHATREP=@F_WHATREP,F_BOX=@F_BOX,F_CASE=@F_CASE,F_UNIT=@F_UNIT,F_BOXRT=@F_BOXRT,F_CASERT=@F_CASERT,F_RACKNO=@F_RACKNO,F_ORMFD=@F_ORMFD,F_MFD=@F_MFD,F_MFDDT=@F_MFDDT,F_REMARK=@F_REMARK,F_QNT13=@F_QNT13,F_BQNT13=@F_BQNT13,F_GQNT1=@F_GQNT1,F_GQNT2=@F_GQNT2,F_GQNT3=@F_GQNT3,F_DATE=@F_DATE,F_RECDT=@F_RECDT,F_STTYPE=@F_STTYPE,F_CACR=@F_CACR,F_NORMAL=@F_NORMAL,F_EXUP=@F_EXUP,F_CGSTRATE=@F_CGSTRATE,F_CGSTAMT=@F_CGSTAMT,F_CGST=@F_CGST,F_SGSTRATE=@F_SGSTRATE,F_SGSTAMT=@F_SGSTAMT,F_SGST=@F_SGST,F_IGSTRATE=@F_IGSTRATE,F_IGSTAMT=@F_IGSTAMT,F_IGST=@F_IGST,F_GSTAMT=@F_GSTAMT,F_HSN=@F_HSN,F_CESSRATE=@F_CESSRATE,F_CESSAMT=@F_CESSAMT,F_TOTCESS=@F_TOTCESS,F_DIVISION=@F_DIVISION,F_QNT=@F_QNT,AMOUNT=@AMOUNT WHERE F_RECSTO=@RECSTO_KEY", con);
+            addParameters(cmd);
+            cmd.Parameters.AddWithValue("@RECSTO_KEY", F_RECSTO);
+            return execute(cmd);
+        }
+
+        internal int DeletePPT_By_Recsto()
+        {
+            SqlCommand cmd = new SqlCommand("DELETE FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            return execute(cmd);
+        }
+
+        internal int DeletePPT_By_PitId()
+        {
+            SqlCommand cmd = new SqlCommand("DELETE FROM PPT WHERE PIT_ID=@PIT_ID", con);
+            cmd.Parameters.AddWithValue("@PIT_ID", (object)PIT_ID ?? DBNull.Value);
+            return execute(cmd);
+        }
+
+        internal void GetPPTDetailByID()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT * FROM PPT WHERE ID=@ID", con);
+            cmd.Parameters.AddWithValue("@ID", ID);
+            DataTable dt = getTable(cmd);
+            if (dt.Rows.Count > 0)
+                fill(dt.Rows[0]);
+        }
+
+        internal void GetPPTDetailBy_Recsto()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT * FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            DataTable dt = getTable(cmd);
+            if (dt.Rows.Count > 0)
+                fill(dt.Rows[0]);
+        }
+
+        /// <summary>
+        /// The next free stock number: one more than the highest F_RECSTO.
+        /// </summary>
+        internal int getNextRecsto()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(MAX(F_RECSTO),0)+1 FROM PPT", con);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 1;
+        }
+
+        /// <summary>
+        /// Adds F_QNT13 (negative to take away) to the stock of the batch F_RECSTO.
+        /// </summary>
+        internal int updateStockNF()
+        {
+            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_QNT13=F_QNT13+@F_QNT13 WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@F_QNT13", F_QNT13);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            return execute(cmd);
+        }
+
+        /// <summary>
+        /// Adds F_BQNT13 (negative to take away) to the free and returned stock of the batch
+        /// F_RECSTO.
+        /// </summary>
+        internal int updateStockR()
+        {
+            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_BQNT13=F_BQNT13+@F_BQNT13 WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@F_BQNT13", F_BQNT13);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            return execute(cmd);
+        }
+
+        internal decimal getCurrentStcokByRecsto()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(F_QNT13+F_BQNT13),0) FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
+        }
+
+        private const string EXPIRY_QRY = "SELECT PPT.ID, PPT.P_NAME, PPT.P_PACKING, PPT.BAT_NO, PPT.F_EXPDT, (PPT.F_QNT13+PPT.F_BQNT13) AS STOCK, (PPT.F_QNT13+PPT.F_BQNT13)*PPT.F_QNT AS AMOUNT, " +
+            "(AMS.A_NAME+', '+AMS.A_ADR) AS ADR FROM PPT INNER JOIN AMS ON PPT.AMS_ID=AMS.ID WHERE PPT.M_ID=@M_ID AND (PPT.F_QNT13+PPT.F_BQNT13)>0 AND PPT.F_EXPDT IS NOT NULL AND PPT.F_NORMAL<>@F_NORMAL_GODOWN";
+
+        /// <summary>
+        /// Batches in stock with an expiry date, of the firm type F_STTYPE.
+        /// </summary>
+        internal DataTable getListOfExpiryItems()
+        {
+            SqlCommand cmd = new SqlCommand(EXPIRY_QRY + " AND PPT.F_STTYPE=@F_STTYPE ORDER BY PPT.P_NAME", con);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            return getTable(cmd);
+        }
+
+        internal DataTable getListOfExpiryItemsAllFirms()
+        {
+            SqlCommand cmd = new SqlCommand(EXPIRY_QRY + " ORDER BY PPT.P_NAME", con);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// Batches in stock of the firm type F_STTYPE received on or before F_RECDT.
+        /// </summary>
+        internal DataTable getListOfExpiryItems_ByRecDate()
+        {
+            SqlCommand cmd = new SqlCommand(EXPIRY_QRY + " AND PPT.F_STTYPE=@F_STTYPE AND PPT.F_RECDT<=@F_RECDT ORDER BY PPT.P_NAME", con);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
+            return getTable(cmd);
+        }
+
+        internal DataTable getAllDistinctCompany()
+        {
+            return getTable(new SqlCommand("SELECT DISTINCT F_MFD FROM PPT WHERE F_MFD IS NOT NULL ORDER BY F_MFD", con));
+        }
+
+        internal DataTable getBatchList()
+        {
+            return getTable(new SqlCommand("SELECT DISTINCT BAT_NO FROM PPT WHERE BAT_NO IS NOT NULL ORDER BY BAT_NO", con));
+        }
+
+        internal DataTable getBatchListByProduct()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT DISTINCT BAT_NO FROM PPT WHERE PMS_ID=@PMS_ID AND BAT_NO IS NOT NULL ORDER BY BAT_NO", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The selling, trade and cash-trade rates of the product's last purchase with an MRP, as
+        /// percentages of that MRP.
+        /// </summary>
+        internal DataTable getRatioStrateTradeCtrade()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT TOP 1 F_STRATE*100/F_MRP AS RATIO_STRATE, F_TRADE*100/F_MRP AS RATIO_TRADE, F_CTRADE*100/F_MRP AS RATIO_CTRADE FROM PPT WHERE PMS_ID=@PMS_ID AND F_MRP<>0 ORDER BY ID DESC", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            return getTable(cmd);
+        }
+    }
+}
