@@ -1,0 +1,294 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace GstBilling.DbClass
+{
+    /// <summary>
+    /// One row of the SPT table: a line of a sale bill (SBT_ID), taking S_QNT and the free
+    /// quantity F_QNT from the stock batch F_RECSTO of PPT. Set the public fields before calling a
+    /// method.
+    /// </summary>
+    public class SPT
+    {
+        SqlConnection con = clsConMgr.GetConnecion();
+
+        public int ID;
+        public int M_ID;
+        public DateTime F_DATE;
+        public int? SBT_ID;
+        public int PMS_ID;
+        public string BAT_NO;
+        public decimal S_QNT;
+        public string F_QNT;
+        public decimal AMOUNT;
+        public decimal F_DISC;
+        public decimal F_DISC2;
+        public decimal F_DISC3;
+        public decimal F_RATE;
+        public decimal F_MRP;
+        public int F_SERIAL;
+        public char F_STTYPE;
+        public char CASH_CRDT;
+        public string F_EXPDT;
+        public int F_RECSTO;
+        public char? F_WHATTODO;
+        public decimal F_NETP;
+        public char? F_BILLTYPE;
+        public string F_BOX;
+        public decimal F_PTR;
+        public int F_ACD;
+        public int F_RCD;
+        public decimal S_QNT1;
+        public string F_HSN;
+        public decimal F_CGSTRATE;
+        public decimal F_CGSTAMT;
+        public decimal F_CGST;
+        public decimal F_SGSTRATE;
+        public decimal F_SGSTAMT;
+        public decimal F_SGST;
+        public decimal F_IGSTRATE;
+        public decimal F_IGSTAMT;
+        public decimal F_IGST;
+        public decimal F_CESSAMT;
+        public decimal F_CESSRATE;
+        public int? AMS_ID;
+        public string BILL_NO;
+        public bool IS_BILMK;
+        public int NEW_RECSTO;
+        public int BNAME_ID_SBT;
+        public DateTime ENDDT;
+
+        private DataTable getTable(SqlCommand cmd)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                con.Open();
+                dt.Load(cmd.ExecuteReader());
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            return dt;
+        }
+
+        private int execute(SqlCommand cmd)
+        {
+            int retValue = 0;
+            try
+            {
+                con.Open();
+                retValue = cmd.ExecuteNonQuery();
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            return retValue;
+        }
+
+        private void addParameters(SqlCommand cmd)
+        {
+            cmd.Parameters.AddWithValue("@M_ID", M_ID);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            cmd.Parameters.AddWithValue("@BAT_NO", (object)BAT_NO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@S_QNT", S_QNT);
+            cmd.Parameters.AddWithValue("@F_QNT", (object)F_QNT ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@AMOUNT", AMOUNT);
+            cmd.Parameters.AddWithValue("@F_DISC", F_DISC);
+            cmd.Parameters.AddWithValue("@F_DISC2", F_DISC2);
+            cmd.Parameters.AddWithValue("@F_DISC3", F_DISC3);
+            cmd.Parameters.AddWithValue("@F_RATE", F_RATE);
+            cmd.Parameters.AddWithValue("@F_MRP", F_MRP);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+            cmd.Parameters.AddWithValue("@F_EXPDT", (object)F_EXPDT ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_NETP", F_NETP);
+            cmd.Parameters.AddWithValue("@F_BILLTYPE", (object)F_BILLTYPE ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_BOX", (object)F_BOX ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_PTR", F_PTR);
+            cmd.Parameters.AddWithValue("@F_ACD", F_ACD);
+            cmd.Parameters.AddWithValue("@F_RCD", F_RCD);
+            cmd.Parameters.AddWithValue("@S_QNT1", S_QNT1);
+            cmd.Parameters.AddWithValue("@F_HSN", (object)F_HSN ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
+            cmd.Parameters.AddWithValue("@F_CGSTAMT", F_CGSTAMT);
+            cmd.Parameters.AddWithValue("@F_CGST", F_CGST);
+            cmd.Parameters.AddWithValue("@F_SGSTRATE", F_SGSTRATE);
+            cmd.Parameters.AddWithValue("@F_SGSTAMT", F_SGSTAMT);
+            cmd.Parameters.AddWithValue("@F_SGST", F_SGST);
+            cmd.Parameters.AddWithValue("@F_IGSTRATE", F_IGSTRATE);
+            cmd.Parameters.AddWithValue("@F_IGSTAMT", F_IGSTAMT);
+            cmd.Parameters.AddWithValue("@F_IGST", F_IGST);
+            cmd.Parameters.AddWithValue("@F_CESSAMT", F_CESSAMT);
+            cmd.Parameters.AddWithValue("@F_CESSRATE", F_CESSRATE);
+            cmd.Parameters.AddWithValue("@AMS_ID", (object)AMS_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@BILL_NO", (object)BILL_NO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@IS_BILMK", IS_BILMK);
+        }
+
+        private void fill(DataRow r)
+        {
+            object v;
+            ID = Convert.ToInt32(r["ID"]);
+            v = r["M_ID"]; M_ID = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["F_DATE"]; F_DATE = v == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(v);
+            v = r["SBT_ID"]; SBT_ID = v == DBNull.Value ? null : (int?)Convert.ToInt32(v);
+            v = r["PMS_ID"]; PMS_ID = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["BAT_NO"]; BAT_NO = v == DBNull.Value ? "" : v.ToString();
+            v = r["S_QNT"]; S_QNT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_QNT"]; F_QNT = v == DBNull.Value ? "" : v.ToString();
+            v = r["AMOUNT"]; AMOUNT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_DISC"]; F_DISC = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_DISC2"]; F_DISC2 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_DISC3"]; F_DISC3 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_RATE"]; F_RATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_MRP"]; F_MRP = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_SERIAL"]; F_SERIAL = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["F_STTYPE"]; F_STTYPE = v == DBNull.Value ? ' ' : Convert.ToString(v)[0];
+            v = r["CASH_CRDT"]; CASH_CRDT = v == DBNull.Value ? ' ' : Convert.ToString(v)[0];
+            v = r["F_EXPDT"]; F_EXPDT = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_RECSTO"]; F_RECSTO = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["F_WHATTODO"]; F_WHATTODO = v == DBNull.Value ? null : (char?)Convert.ToString(v)[0];
+            v = r["F_NETP"]; F_NETP = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_BILLTYPE"]; F_BILLTYPE = v == DBNull.Value ? null : (char?)Convert.ToString(v)[0];
+            v = r["F_BOX"]; F_BOX = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_PTR"]; F_PTR = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_ACD"]; F_ACD = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["F_RCD"]; F_RCD = v == DBNull.Value ? 0 : Convert.ToInt32(v);
+            v = r["S_QNT1"]; S_QNT1 = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_HSN"]; F_HSN = v == DBNull.Value ? "" : v.ToString();
+            v = r["F_CGSTRATE"]; F_CGSTRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CGSTAMT"]; F_CGSTAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CGST"]; F_CGST = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_SGSTRATE"]; F_SGSTRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_SGSTAMT"]; F_SGSTAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_SGST"]; F_SGST = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_IGSTRATE"]; F_IGSTRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_IGSTAMT"]; F_IGSTAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_IGST"]; F_IGST = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CESSAMT"]; F_CESSAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CESSRATE"]; F_CESSRATE = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["AMS_ID"]; AMS_ID = v == DBNull.Value ? null : (int?)Convert.ToInt32(v);
+            v = r["BILL_NO"]; BILL_NO = v == DBNull.Value ? "" : v.ToString();
+            v = r["IS_BILMK"]; IS_BILMK = v == DBNull.Value ? false : Convert.ToBoolean(v);
+        }
+
+        /// <summary>
+        /// Inserts the line and returns its new ID, 0 on failure.
+        /// </summary>
+        internal int SaveSPT()
+        {
+            int id = 0;
+            try
+            {
+                SqlCommand cmd = new SqlCommand("INSERT INTO SPT(M_ID,F_DATE,SBT_ID,PMS_ID,BAT_NO,S_QNT,F_QNT,AMOUNT,F_DISC,F_DISC2,F_DISC3,F_RATE,F_MRP,F_SERIAL,F_STTYPE,CASH_CRDT,F_EXPDT,F_RECSTO,F_WHATTODO,F_NETP,F_BILLTYPE,F_BOX,F_PTR,F_ACD,F_RCD,S_QNT1,F_HSN,F_CGSTRATE,F_CGSTAMT,F_CGST,F_SGSTRATE,F_SGSTAMT,F_SGST,F_IGSTRATE,F_IGSTAMT,F_IGST,F_CESSAMT,F_CESSRATE,AMS_ID,BILL_NO,IS_BILMK) OUTPUT INSERTED.ID VALUES(@M_ID,@F_DATE,@SBT_ID,@PMS_ID,@BAT_NO,@S_QNT,@F_QNT,@AMOUNT,@F_DISC,@F_DISC2,@F_DISC3,@F_RATE,@F_MRP,@F_SERIAL,@F_STTYPE,@CASH_CRDT,@F_EXPDT,@F_RECSTO,@F_WHATTODO,@F_NETP,@F_BILLTYPE,@F_BOX,@F_PTR,@F_ACD,@F_RCD,@S_QNT1,@F_HSN,@F_CGSTRATE,@F_CGSTAMT,@F_CGST,@F_SGSTRATE,@F_SGSTAMT,@F_SGST,@F_IGSTRATE,@F_IGSTAMT,@F_IGST,@F_CESSAMT,@F_CESSRATE,@AMS_ID,@BILL_NO,@IS_BILMK)", con);
+                addParameters(cmd);
+                con.Open();
+                id = Convert.ToInt32(cmd.ExecuteScalar());
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            ID = id;
+            return id;
+        }
+
+        internal int ModifySPT()
+        {
+            SqlCommand cmd = new SqlCommand("UPDATE SPT SET M_ID=@M_ID,F_DATE=@F_DATE,SBT_ID=@SBT_ID,PMS_ID=@PMS_ID,BAT_NO=@BAT_NO,S_QNT=@S_QNT,F_QNT=@F_QNT,AMOUNT=@AMOUNT,F_DISC=@F_DISC,F_DISC2=@F_DISC2,F_DISC3=@F_DISC3,F_RATE=@F_RATE,F_MRP=@F_MRP,F_SERIAL=@F_SERIAL,F_STTYPE=@F_STTYPE,CASH_CRDT=@CASH_CRDT,F_EXPDT=@F_EXPDT,F_RECSTO=@F_RECSTO,F_WHATTODO=@F_WHATTODO,F_NETP=@F_NETP,F_BILLTYPE=@F_BILLTYPE,F_BOX=@F_BOX,F_PTR=@F_PTR,F_ACD=@F_ACD,F_RCD=@F_RCD,S_QNT1=@S_QNT1,F_HSN=@F_HSN,F_CGSTRATE=@F_CGSTRATE,F_CGSTAMT=@F_CGSTAMT,F_CGST=@F_CGST,F_SGSTRATE=@F_SGSTRATE,F_SGSTAMT=@F_SGSTAMT,F_SGST=@F_SGST,F_IGSTRATE=@F_IGSTRATE,F_IGSTAMT=@F_IGSTAMT,F_IGST=@F_IGST,F_CESSAMT=@F_CESSAMT,F_CESSRATE=@F_CESSRATE,AMS_ID=@AMS_ID,BILL_NO=@BILL_NO,IS_BILMK=@IS_BILMK WHERE ID=@ID", con);
+            addParameters(cmd);
+            cmd.Parameters.AddWithValue("@ID", ID);
+            return execute(cmd);
+        }
+
+        internal int DeleteSptBySbtId()
+        {
+            SqlCommand cmd = new SqlCommand("DELETE FROM SPT WHERE SBT_ID=@SBT_ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return execute(cmd);
+        }
+
+        internal void GetSPTDetailByID()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT * FROM SPT WHERE ID=@ID", con);
+            cmd.Parameters.AddWithValue("@ID", ID);
+            DataTable dt = getTable(cmd);
+            if (dt.Rows.Count > 0)
+                fill(dt.Rows[0]);
+        }
+
+        /// <summary>
+        /// The lines of the bill SBT_ID in their order, with the product's name, packing and
+        /// company and the batch's trade rate and manufacturing date.
+        /// </summary>
+        internal DataTable SelectAllSPT_by_SbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PPT.F_TRADE, PPT.F_MFDDT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
+                "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.SBT_ID=@SBT_ID ORDER BY SPT.ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// Each line's sold quantity, batch and kind (F_WHATTODO) of the bill SBT_ID, to give the
+        /// stock back.
+        /// </summary>
+        internal DataTable getSqntRecstoBySbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT S_QNT,F_RECSTO,F_WHATTODO FROM SPT WHERE SBT_ID=@SBT_ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// Same as getSqntRecstoBySbtId with the free quantity (text) F_QNT.
+        /// </summary>
+        internal DataTable getFqntRecstoBySbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT F_QNT,F_RECSTO,F_WHATTODO FROM SPT WHERE SBT_ID=@SBT_ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        internal int getTotalItemInBill()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM SPT WHERE SBT_ID=@SBT_ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
+        }
+
+        internal int getNextSerial()
+        {
+            DataTable dt = getTable(new SqlCommand("SELECT ISNULL(MAX(F_SERIAL),0)+1 FROM SPT", con));
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 1;
+        }
+
+        /// <summary>
+        /// Moves the lines that take stock from the batch F_RECSTO to the batch NEW_RECSTO.
+        /// </summary>
+        internal int updateNewRecsto()
+        {
+            SqlCommand cmd = new SqlCommand("UPDATE SPT SET F_RECSTO=@NEW_RECSTO WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@NEW_RECSTO", NEW_RECSTO);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            return execute(cmd);
+        }
+    }
+}
