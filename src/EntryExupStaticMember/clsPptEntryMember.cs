@@ -1,22 +1,20 @@
 namespace GstBilling.EntryExupStaticMember
 {
     /// <summary>
-    /// Codes stored in the PPT (purchased stock) table.
+    /// Codes stored in the purchase/stock table (PPT): F_NORMAL (how the stock came in),
+    /// F_CHALAN (stock rows made by a correction or a return) and F_EXUP (local or IGST).
     /// </summary>
     class clsPptEntryMember
     {
-        // F_EXUP: local (CGST and SGST) or interstate (IGST) purchase
-        public static char F_EXUP_LOCAL = 'U';
-        public static char F_EXUP_IGST = 'E';
+        internal static char F_NORMAL_NORMAL = 'N';
+        internal static char F_NORMAL_GODOWN = 'G';
+        internal static char F_NORMAL_REPLACEMENT = 'R';
+        internal static char F_NORMAL_UNSALEBLE_FRESH_GOODS_RET = 'F';
 
-        // F_NORMAL: kind of stock
-        public static char F_NORMAL_NORMAL = 'N';
-        public static char F_NORMAL_GODOWN = 'G';
-        public static char F_NORMAL_REPLACEMENT = 'R';
-        public static char F_NORMAL_UNSALEBLE_FRESH_GOODS_RET = 'F';
+        internal static string F_CHALAN_STOCK_CORRECT = "STK_CORR";
+        internal static string F_CHALAN_RETURN = "RETURN";
 
-        // F_CHALAN: stock rows not made by a purchase invoice
-        public static string F_CHALAN_STOCK_CORRECT = "STOCK CORRECTION";
-        public static string F_CHALAN_RETURN = "RETURN";
+        internal static char F_EXUP_LOCAL = 'U';
+        internal static char F_EXUP_IGST = 'E';
     }
 }
