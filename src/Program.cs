@@ -83,7 +83,7 @@ namespace GstBilling
             DateTime SdOutDt;
             int RemaingDays;
 
-            SdOutDt = clsDate.getDateFormStr_British(clsStaticMember.SoftExpDt);
+            SdOutDt = clsDate.getDateFormStr_British(StaticMember.clsDateStaticMember.SoftExpDt);
             // The cast truncates toward zero, so 2.9 days left gives 2.
             RemaingDays = (int)(SdOutDt - DateTime.Now).TotalDays;
 
