@@ -37,7 +37,7 @@ namespace GstBilling.Common
         /// </summary>
         private void fmBlankCaller_Shown(object sender, EventArgs e)
         {
-            if (TO_CALL == ENM_CALLER_ENTRY.TAKE_BACKUP)
+            if (TO_CALL == ENM_CALLER_ENTRY.APP_CLOSE_BACKUP)
             {
                 GstBilling.Tools.fmTakeBackup objFm = new GstBilling.Tools.fmTakeBackup();
                 // The form has no border, so Width and Height equal the client size. At the

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace GstBilling.StaticMember
+namespace GstBilling.EntryStaticMember
 {
     class clsMenuStaticMember
     {

@@ -1,5 +1,5 @@
 using GstBilling.AppClass;
-namespace GstBilling.StaticMember
+namespace GstBilling.EntryStaticMember
 {
     /// <summary>
     /// Bill type codes for sales.
