@@ -1,0 +1,141 @@
+namespace GstBilling.UserControlAlreadyExits
+{
+    partial class ucPrintAndPdfOnly
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lblTitle = new System.Windows.Forms.Label();
+            this.btnPrintPnlNotPrint = new System.Windows.Forms.Button();
+            this.btnPrintPnlPrintOne = new System.Windows.Forms.Button();
+            this.btnPrintPnlPrintTwo = new System.Windows.Forms.Button();
+            this.btnPrintPnlPrintThree = new System.Windows.Forms.Button();
+            this.btnSaveToDrive = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // lblTitle
+            // 
+            this.lblTitle.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblTitle.Location = new System.Drawing.Point(3, 5);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new System.Drawing.Size(618, 26);
+            this.lblTitle.TabIndex = 0;
+            this.lblTitle.Text = "Print";
+            // 
+            // btnPrintPnlNotPrint
+            // 
+            this.btnPrintPnlNotPrint.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnPrintPnlNotPrint.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnPrintPnlNotPrint.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrintPnlNotPrint.ForeColor = System.Drawing.Color.Black;
+            this.btnPrintPnlNotPrint.Location = new System.Drawing.Point(20, 38);
+            this.btnPrintPnlNotPrint.Name = "btnPrintPnlNotPrint";
+            this.btnPrintPnlNotPrint.Size = new System.Drawing.Size(105, 29);
+            this.btnPrintPnlNotPrint.TabIndex = 1;
+            this.btnPrintPnlNotPrint.Text = "Not Print";
+            this.btnPrintPnlNotPrint.UseVisualStyleBackColor = false;
+            // 
+            // btnPrintPnlPrintOne
+            // 
+            this.btnPrintPnlPrintOne.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnPrintPnlPrintOne.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnPrintPnlPrintOne.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrintPnlPrintOne.ForeColor = System.Drawing.Color.Black;
+            this.btnPrintPnlPrintOne.Location = new System.Drawing.Point(140, 38);
+            this.btnPrintPnlPrintOne.Name = "btnPrintPnlPrintOne";
+            this.btnPrintPnlPrintOne.Size = new System.Drawing.Size(105, 29);
+            this.btnPrintPnlPrintOne.TabIndex = 2;
+            this.btnPrintPnlPrintOne.Text = "One Copy";
+            this.btnPrintPnlPrintOne.UseVisualStyleBackColor = false;
+            // 
+            // btnPrintPnlPrintTwo
+            // 
+            this.btnPrintPnlPrintTwo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnPrintPnlPrintTwo.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnPrintPnlPrintTwo.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrintPnlPrintTwo.ForeColor = System.Drawing.Color.Black;
+            this.btnPrintPnlPrintTwo.Location = new System.Drawing.Point(260, 38);
+            this.btnPrintPnlPrintTwo.Name = "btnPrintPnlPrintTwo";
+            this.btnPrintPnlPrintTwo.Size = new System.Drawing.Size(105, 29);
+            this.btnPrintPnlPrintTwo.TabIndex = 3;
+            this.btnPrintPnlPrintTwo.Text = "Two Copy";
+            this.btnPrintPnlPrintTwo.UseVisualStyleBackColor = false;
+            // 
+            // btnPrintPnlPrintThree
+            // 
+            this.btnPrintPnlPrintThree.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnPrintPnlPrintThree.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnPrintPnlPrintThree.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPrintPnlPrintThree.ForeColor = System.Drawing.Color.Black;
+            this.btnPrintPnlPrintThree.Location = new System.Drawing.Point(380, 38);
+            this.btnPrintPnlPrintThree.Name = "btnPrintPnlPrintThree";
+            this.btnPrintPnlPrintThree.Size = new System.Drawing.Size(105, 29);
+            this.btnPrintPnlPrintThree.TabIndex = 4;
+            this.btnPrintPnlPrintThree.Text = "Three Copy";
+            this.btnPrintPnlPrintThree.UseVisualStyleBackColor = false;
+            // 
+            // btnSaveToDrive
+            // 
+            this.btnSaveToDrive.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnSaveToDrive.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnSaveToDrive.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSaveToDrive.ForeColor = System.Drawing.Color.Black;
+            this.btnSaveToDrive.Location = new System.Drawing.Point(500, 38);
+            this.btnSaveToDrive.Name = "btnSaveToDrive";
+            this.btnSaveToDrive.Size = new System.Drawing.Size(105, 29);
+            this.btnSaveToDrive.TabIndex = 5;
+            this.btnSaveToDrive.Text = "Save PDF";
+            this.btnSaveToDrive.UseVisualStyleBackColor = false;
+            // 
+            // ucPrintAndPdfOnly
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.btnSaveToDrive);
+            this.Controls.Add(this.btnPrintPnlPrintThree);
+            this.Controls.Add(this.btnPrintPnlPrintTwo);
+            this.Controls.Add(this.btnPrintPnlPrintOne);
+            this.Controls.Add(this.btnPrintPnlNotPrint);
+            this.Controls.Add(this.lblTitle);
+            this.Name = "ucPrintAndPdfOnly";
+            this.Size = new System.Drawing.Size(626, 76);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblTitle;
+        private System.Windows.Forms.Button btnPrintPnlNotPrint;
+        private System.Windows.Forms.Button btnPrintPnlPrintOne;
+        private System.Windows.Forms.Button btnPrintPnlPrintTwo;
+        private System.Windows.Forms.Button btnPrintPnlPrintThree;
+        private System.Windows.Forms.Button btnSaveToDrive;
+    }
+}
