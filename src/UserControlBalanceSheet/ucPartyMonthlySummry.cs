@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GstBilling.AppClass;
-using GstBilling.FormatClass;
 using GstBilling.GridClass;
 using GstBilling.DbClass;
 using GstBilling.UserControlBalanceSheet;
