@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GstBilling.EntryStaticMember;
 using GstBilling.Printing.Reports;
-using GstBilling.CMD;
 using GstBilling.CSV.Reports;
 using GstBilling.AppClass;
 using GstBilling.GridClass;

@@ -3,7 +3,6 @@ using System.Text;
 using GstBilling.AppClass;
 using GstBilling.MemoryTable;
 using GstBilling.DbClass;
-using GstBilling.OtherForm;
 
 namespace GstBilling.Printing
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using GstBilling.DbClass;
 using GstBilling.AppClass;
 using GstBilling.Printing.Reports;
-using GstBilling.BrasaLia.Reports;
 using GstBilling.CSV.Reports;
 using GstBilling.EntryStaticMember;
 using GstBilling.UserCustomControl;

@@ -5,7 +5,6 @@ using GstBilling.DbClass;
 using GstBilling.GridClass;
 using System.Text;
 using System.Data;
-using GstBilling.ReportAnalysis;
 using System.Drawing;
 using GstBilling.CustomControl;
 using GstBilling.UserCustomControl;

@@ -1,7 +1,5 @@
 using GstBilling.AppClass;
-using GstBilling.DBLayer;
 using GstBilling.MemoryTable;
-using GstBilling.ReportForms.Purchase;
 using System;
 using System.Data;
 using System.Drawing.Printing;

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.Drawing.Printing;
 using GstBilling.MemoryTable;
 using GstBilling.AppClass;
-using GstBilling.Master.Firm;
 
 namespace GstBilling.Printing.DayBook
 {

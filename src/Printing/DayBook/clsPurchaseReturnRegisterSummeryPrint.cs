@@ -4,7 +4,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Data;
 using GstBilling.AppClass;
-using GstBilling.Reporting.DayBook;
 using GstBilling.MemoryTable;
 using CrystalDecisions.Shared;
 

@@ -7,9 +7,7 @@ using System.Drawing.Printing;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using GstBilling.DbClass;
-using GstBilling.PrintManager;
 using GstBilling.MemoryTable;
-using GstBilling.CrystalReport;
 using System.Windows.Forms;
 
 namespace GstBilling.Printing.DayBook

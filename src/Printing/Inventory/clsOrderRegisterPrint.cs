@@ -5,7 +5,6 @@ using System.Text;
 using GstBilling.AppClass;
 using GstBilling.MemoryTable;
 using System.Windows.Forms;
-using GstBilling.ChemistDB;
 using System.Data;
 using System.Text.RegularExpressions;
 

@@ -7,7 +7,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GstBilling.AppClass;
-using GstBilling.Global;
 using GstBilling.MemoryTable;
 
 namespace GstBilling.Printing.Reports

@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using GstBilling.MemoryTable;
 using Newtonsoft.Json;
 using System.Windows.Forms;
-using GstBilling.SpecialManagement.CrystalReport;
 
 namespace GstBilling.Printing.Reports
 {

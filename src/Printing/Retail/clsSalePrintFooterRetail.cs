@@ -1,7 +1,6 @@
 using GstBilling.AppClass;
 using GstBilling.DbClass;
 using GstBilling.MemoryTable;
-using GstBilling.Report.Text;
 using System;
 using System.Data;
 using System.Linq;
