@@ -65,7 +65,7 @@ namespace GstBilling.Printing
                    string printerName = printersetting.PrinterName;
                    // Unicode characters are stripped before raw output, including the box-drawing
                    // characters used for the table lines.
-                   string Printertext = clsStringFormating.removeUnicodeChar(strtotal);
+                   StringBuilder Printertext = clsStringFormating.removeUnicodeChar(strtotal);
                    RawPrinterHelper.Print(printerName, Printertext);
                }
                else
