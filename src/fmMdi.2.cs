@@ -260,8 +260,15 @@ namespace GstBilling
         private fmAssesmentYearSwitch objSwitchAssment = new fmAssesmentYearSwitch();
         #endregion
 
+        /// <summary>
+        /// Constructor. InitializeComponent has to run before any code touches the menu items,
+        /// panels or labels declared below. Until it does, those fields are null and using them
+        /// throws.
+        /// </summary>
         public fmMdi()
         {
+            // Creates the controls, sets their properties and wires their event handlers. Anything
+            // that reads or changes a control must come after this call.
             InitializeComponent();
             
             // DoubleBuffered is protected on Panel, so reflection is the only way to set it from

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using GstBilling.CrystalReports;
+using GstBilling.Rpt;
 using GstBilling.DbClass;
 using GstBilling.AppClass;
 using CrystalDecisions.Windows.Forms;

@@ -56,18 +56,6 @@ namespace GstBilling
         /// </summary>
         public static string currentFormName;
         /// <summary>
-        /// Constructor. InitializeComponent has to run before any code touches the menu items,
-        /// panels or labels declared below. Until it does, those fields are null and using them
-        /// throws.
-        /// </summary>
-        public fmMdi()
-        {
-            // Creates the controls, sets their properties and wires their event handlers. Anything
-            // that reads or changes a control must come after this call.
-            InitializeComponent();
-        }
-
-        /// <summary>
         /// Holds components that need disposing together with the form, such as the context menu
         /// and the background worker declared below.
         /// </summary>
