@@ -1078,5 +1078,865 @@ namespace GstBilling
             objBill.MdiParent = this;
             objBill.Show();
         }
+
+        #region Master
+        private void addUpdateProductMasterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Master.fmProductMaster objBill = new GstBilling.Master.fmProductMaster();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void partyMasterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Master.fmPartyMaster objBill = new GstBilling.Master.fmPartyMaster();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void gSTMasterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Master.fmGstMaster objBill = new GstBilling.Master.fmGstMaster();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void doctorMasterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Master.fmDoctorMaster objBill = new GstBilling.Master.fmDoctorMaster();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void changeProductFieldWiseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Master.fmChangeProductFieldWise objBill = new GstBilling.Master.fmChangeProductFieldWise();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void changePartyFiedlWiseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Master.fmChangePartyFieldWise objBill = new GstBilling.Master.fmChangePartyFieldWise();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void addModifyBalanceSheetHeadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Master.fmAddModifyBalanceSheetHead objBill = new GstBilling.Master.fmAddModifyBalanceSheetHead();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void defineBillSerialForDistributionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Master.fmDefineBillSerialDistribution objBill = new GstBilling.Master.fmDefineBillSerialDistribution();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+        #endregion
+
+        #region Voucher
+        private void wholeSaleLocalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmSale objBill = new GstBilling.Entry.fmSale(clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL, "");
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void wholeSaleIGSTToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmSale objBill = new GstBilling.Entry.fmSale(clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST, "");
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void distributionSaleInvoiceIntraStateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmSale objBill = new GstBilling.Entry.fmSale(clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL, "");
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void distributionSaleInvoiceinterStateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmSale objBill = new GstBilling.Entry.fmSale(clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST, "");
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void retailSaleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Retail.fmRetailSale objBill = new GstBilling.Retail.fmRetailSale(clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_LOCAL);
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void purchaseLocalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmPurchase objBill = new GstBilling.Entry.fmPurchase(clsPitEntryMember.F_BILLTYPE_NORMAL, clsPitEntryMember.F_EXUP_LOCAL);
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void purchaseIGSTToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmPurchase objBill = new GstBilling.Entry.fmPurchase(clsPitEntryMember.F_BILLTYPE_NORMAL, clsPitEntryMember.F_EXUP_IGST);
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void distributionPurchaseInvoiceIntraStateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmPurchase objBill = new GstBilling.Entry.fmPurchase(clsPitEntryMember.F_BILLTYPE_DISTRIBUTION, clsPitEntryMember.F_EXUP_LOCAL);
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void distributionPurchaseInvoiceInterStateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmPurchase objBill = new GstBilling.Entry.fmPurchase(clsPitEntryMember.F_BILLTYPE_DISTRIBUTION, clsPitEntryMember.F_EXUP_IGST);
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void cashBookToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmCashBook objBill = new GstBilling.Entry.fmCashBook(false);
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void journalBookToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmJournalBook objBill = new GstBilling.Entry.fmJournalBook();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void cashRealisationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            showCallerFm(ENM_CALLER_ENTRY.CASH_REALISATION);
+        }
+
+        private void normalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmCashRealisation objBill = new GstBilling.Entry.fmCashRealisation();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void partyWiseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmCashRealisationPartyWise objBill = new GstBilling.Entry.fmCashRealisationPartyWise();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void chequeRealisationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            showCallerFm(ENM_CALLER_ENTRY.CHEQUE_REALISATION);
+        }
+
+        private void normalToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmChequeRealisation objBill = new GstBilling.Entry.fmChequeRealisation();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void partyWiseToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmChequeRealisationPartyWise objBill = new GstBilling.Entry.fmChequeRealisationPartyWise();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void chequeDepositInBankToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmChequeDipositInBank objBill = new GstBilling.Entry.fmChequeDipositInBank();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void paymentRecivedThroughRTGSNEFTToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmPaymentRecivedThroughRtgs objBill = new GstBilling.Entry.fmPaymentRecivedThroughRtgs();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void cashPaidToSupplierToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmCashPaidToSupplier objBill = new GstBilling.Entry.fmCashPaidToSupplier();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void chequeIssueToPartyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmChequeIssueToParty objBill = new GstBilling.Entry.fmChequeIssueToParty();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void selfBreakageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmSelfBreakage objBill = new GstBilling.Entry.fmSelfBreakage();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void inwardServicesOthersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmInwardServices objBill = new GstBilling.Entry.fmInwardServices();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void outwardServicesOthersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmOutwardServices objBill = new GstBilling.Entry.fmOutwardServices();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void unSalableGoodsRetrunFromPartySaleBaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmUnsableGoodReturnFromPartySaleBase objBill = new GstBilling.Entry.fmUnsableGoodReturnFromPartySaleBase();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void creditNoteIssueToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmCreditNoteIssue objBill = new GstBilling.Entry.fmCreditNoteIssue();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void creditNoteAdjustmentOnBillToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmCreditNoteAdjustOnBill objBill = new GstBilling.Entry.fmCreditNoteAdjustOnBill();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void goodsReturnToSupplierToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmGoodsReturnToSupplier objBill = new GstBilling.Entry.fmGoodsReturnToSupplier();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void directDebitNoteToPartyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmDirectDebitNote objBill = new GstBilling.Entry.fmDirectDebitNote();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void creditNoteOfPurchaseReturnToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmCreditNotePurchaseReturn objBill = new GstBilling.Entry.fmCreditNotePurchaseReturn();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void palinPurchaseSaleEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmPlainPurchase objBill = new GstBilling.Entry.fmPlainPurchase();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void plainSaleEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmPlainSale objBill = new GstBilling.Entry.fmPlainSale();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void plainCreditNoteToDebtorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Entry.fmPlainCreditNote objBill = new GstBilling.Entry.fmPlainCreditNote();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void plainDebitNoteToDebtorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+        }
+        #endregion
+
+        #region Day Book
+        private void saleRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmSaleRegister objBill = new GstBilling.DayBook.fmSaleRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void purchaseRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmPurchaseRegister objBill = new GstBilling.DayBook.fmPurchaseRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void purchaseReturnRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmPurchaseReturnRegister objBill = new GstBilling.DayBook.fmPurchaseReturnRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void cashRealisationRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmCashRealisationRegister objBill = new GstBilling.DayBook.fmCashRealisationRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void chequeRealisationRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmChequeRealisationRegister objBill = new GstBilling.DayBook.fmChequeRealisationRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void printCollectionStatementToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmPrintCollectionStatement objBill = new GstBilling.DayBook.fmPrintCollectionStatement();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void printBillDetailWithPaymentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmPrintBillDetail objBill = new GstBilling.DayBook.fmPrintBillDetail();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void listOfChequesAtHandToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmListOfChequeAtHand objBill = new GstBilling.DayBook.fmListOfChequeAtHand();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void paymentRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmPaymentRegister objBill = new GstBilling.DayBook.fmPaymentRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void creditNoteDetailToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmCreditNoteDetail objBill = new GstBilling.DayBook.fmCreditNoteDetail();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void debitNoteDetailToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmDebitNoteDetail objBill = new GstBilling.DayBook.fmDebitNoteDetail();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void freshGoodsDebitNoteRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmFreshGoodsDebitNoteRegister objBill = new GstBilling.DayBook.fmFreshGoodsDebitNoteRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void monthlySaleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmMonthlySale objBill = new GstBilling.DayBook.fmMonthlySale();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void saleCumPurchaseChartToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmSaleCumPurchaseChart objBill = new GstBilling.DayBook.fmSaleCumPurchaseChart();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void goodsReturnRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmGoodsReturnRegister objBill = new GstBilling.DayBook.fmGoodsReturnRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void cashBookNormalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmCashBookNormal objBill = new GstBilling.DayBook.fmCashBookNormal();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void cashBalancesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DayBook.fmCashBalances objBill = new GstBilling.DayBook.fmCashBalances();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+        #endregion
+
+        #region Reports
+        private void ladgerBookDetailsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmLadgerBookDetails objBill = new GstBilling.Reports.fmLadgerBookDetails();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void trialBalanceAsOnDateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmTrialBalanceAsOnDate objBill = new GstBilling.Reports.fmTrialBalanceAsOnDate();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void sundryDebitorListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmSundryDebitorList objBill = new GstBilling.Reports.fmSundryDebitorList();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void sundryCreditorListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmSundryCreditorList objBill = new GstBilling.Reports.fmSundryCreditorList();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void ledgerReconcilationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmLadgerReconcilation objBill = new GstBilling.Reports.fmLadgerReconcilation();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void ladgerNonReconcilationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmLadgerNonReconcilation objBill = new GstBilling.Reports.fmLadgerNonReconcilation();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void partyProductWiseProfitAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmPartyProductWiseProfitAnalysis objBill = new GstBilling.Reports.fmPartyProductWiseProfitAnalysis();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void partyWiseProfitAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmPartyWiseProfitAnalysis objBill = new GstBilling.Reports.fmPartyWiseProfitAnalysis();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void summryOfBillWiseGPToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmSummaryOfDateWiseGP objBill = new GstBilling.Reports.fmSummaryOfDateWiseGP();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void partyProductWiseSaleWithGPToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Reports.fmProductWiseSaleWithGP objBill = new GstBilling.Reports.fmProductWiseSaleWithGP();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+        #endregion
+
+        #region Listing
+        private void listOfAccountToolStripMenuItem_Click_1(object sender, EventArgs e)
+        {
+            GstBilling.Listing.fmListOfAccount objBill = new GstBilling.Listing.fmListOfAccount();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void productListingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Listing.fmProductListing objBill = new GstBilling.Listing.fmProductListing();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+        #endregion
+
+        #region Inventory
+        private void productLedgerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Inventory.fmProductLedger objBill = new GstBilling.Inventory.fmProductLedger();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void uptoDateStockPositionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Inventory.fmUptoDateStockPosition objBill = new GstBilling.Inventory.fmUptoDateStockPosition();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void batchWiseStockPositionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Inventory.fmBatchWiseStockPosition objBill = new GstBilling.Inventory.fmBatchWiseStockPosition();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void dealLedgerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Inventory.fmDealLedger objBill = new GstBilling.Inventory.fmDealLedger();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void listOfExpirtyNearExpiryProductsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Inventory.fmListOfExpirtyNearExpiry objBill = new GstBilling.Inventory.fmListOfExpirtyNearExpiry();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void stockStatementToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+        }
+        #endregion
+
+        #region Special Management
+        private void employeeMasterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void dBaseImportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.OldDbaseImport.fmDbaseImport objBill = new GstBilling.OldDbaseImport.fmDbaseImport();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+        #endregion
+
+        #region GST Reports
+        private void gSTR1ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void inputRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.GstReports.fmInputRegister objBill = new GstBilling.GstReports.fmInputRegister();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+        #endregion
+
+        #region List
+        private void ledgerBookDetailsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.List.fmListLadgerBookDetails objBill = new GstBilling.List.fmListLadgerBookDetails();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void writeToLedgerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.List.fmWriteToLedger objBill = new GstBilling.List.fmWriteToLedger();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        private void partyOutstandingListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.List.fmPartyOutstandingList objBill = new GstBilling.List.fmPartyOutstandingList();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+        #endregion
+
+        #region Help
+        /// <summary>
+        /// Brings the database and the application settings up to this version: the update script
+        /// first, so the later steps find the new tables and columns, and the indexes last.
+        /// </summary>
+        private void updateDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            clsUpdateDatabase.UpdateScript();
+            clsUpdateDatabase.UpdateAppSetting();
+            clsUpdateDatabase.updateChqAmsId();
+            clsUpdateDatabase.updateFatControlJV();
+            clsUpdateDatabase.updatePrinterBsetMid();
+            clsUpdateDatabase.makePrintStyleIfNotExits();
+            clsUpdateDatabase.replaceSpeicalCharProduct();
+            clsUpdateDatabase.deleteDuplicateStateList();
+            clsUpdateDatabase.updateSbtOpeingBilltype();
+            clsUpdateDatabase.updateDptHsnFromPPT();
+            clsUpdateDatabase.updateInwardServiceFat();
+            clsUpdateDatabase.makeSbtExtFromSbt();
+            clsUpdateDatabase.updatePptWrongHsn_Space();
+            clsUpdateDatabase.updateSptWrongHsn_Space();
+            clsUpdateDatabase.hsnListUpdate();
+            clsUpdateDatabase.pinCodeListUpdate();
+            clsUpdateDatabase.deleteLogsAndErrors();
+            clsUpdateDatabase.updateProductCompany();
+            clsUpdateDatabase.updateCgstSgstAmtSpt();
+            clsUpdateDatabase.updateQtyOutwardService();
+            clsUpdateDatabase.UpdateIndex();
+            this.Cursor = Cursors.Default;
+            MessageBox.Show("Database Updated Successfully.", "Update Database", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void databaseBackupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Tools.fmDatabaseBackup objBill = new GstBilling.Tools.fmDatabaseBackup();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        /// <summary>
+        /// Restores a chosen backup file over the working database, after a backup of the working
+        /// database is taken as the cloud restore does, then ends the program.
+        /// </summary>
+        private void databaseRestoreToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = AppClass.clsFileFilter.DatabaseBackupFile;
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                DialogResult res = MessageBox.Show("Are You Sure Want To Restore " + clsConMember.db + " From Selected Backup?", "Restore", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                if (res != System.Windows.Forms.DialogResult.Yes)
+                    return;
+
+                if (clsPath.getWindowsDriveList().Length > 1)
+                {
+                    string folderPath = clsPath.getFirstWithoutWindowsDrive() + clsStaticMember.backupFolderName;
+                    if (!System.IO.Directory.Exists(folderPath))
+                        System.IO.Directory.CreateDirectory(folderPath);
+
+                    if (!clsDatabaseBackupRestore.backup(folderPath + @"\" + clsFileNames.getRestoreBackupFileNameFull()))
+                    {
+                        MessageBox.Show("Unable To Restore Data, Backup Faild Before Restore.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("Unable To Restore Data, There Are Only One Drive/Partition On Computer.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+
+                // The restore runs over a connection to MASTER because the database cannot be in
+                // use by the connection restoring into it. The program's databases keep the
+                // logical file name GSTBILL of the schema script.
+                System.Data.SqlClient.SqlConnection dynmicCon = clsConMgr.GetConnecionDynmic(clsConMember.server, "MASTER", clsConMember.security, clsConMember.id, clsConMember.password);
+                if (clsDatabaseBackupRestore.RestoreSplit(openFileDialog1.FileName, clsConMember.db, dynmicCon, "GSTBILL"))
+                {
+                    MessageBox.Show("Restore of " + clsConMember.db + " Completed, Run Program Again.", "Restore", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    IsClosingChecked = false;
+                    Application.Exit();
+                }
+                else
+                {
+                    MessageBox.Show("Database Restore Faild.", "Restore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        private void dBToolsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.DatabaseTools.fmDbTool objBill = new GstBilling.DatabaseTools.fmDbTool();
+            objBill.MdiParent = this;
+            objBill.Show();
+        }
+
+        /// <summary>
+        /// No remote support tool ships with the program; the user is told whom to contact.
+        /// </summary>
+        private void remoteSupportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (AppClass.clsStaticMember.IS_RENDAREN)
+            {
+                MessageBox.Show("For Remote Support, Contact RENDAREN : " + lblRendarenMobile.Text, "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("For Remote Support, Contact zalmeNia.", "zalmeNia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// Closing goes through fmMdi_FormClosing, so the exit checks and the closing backup run.
+        /// </summary>
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        #endregion
+
+        #region Left+Right Panel Theme
+        private void theme1ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Properties.Settings.Default.mdiLeftRightTheme = "1";
+            GstBilling.Properties.Settings.Default.Save();
+            changeLeftRightTheme();
+        }
+
+        private void theme2ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GstBilling.Properties.Settings.Default.mdiLeftRightTheme = "2";
+            GstBilling.Properties.Settings.Default.Save();
+            changeLeftRightTheme();
+        }
+
+        /// <summary>
+        /// The saved theme picks the wallpaper of the left and right panels; Theme-1 is the
+        /// default.
+        /// </summary>
+        private void changeLeftRightTheme()
+        {
+            if (GstBilling.Properties.Settings.Default.mdiLeftRightTheme == "2")
+            {
+                mdiLeftPnl.BackgroundImage = GstBilling.Properties.Resources.lorrelor_wall2;
+                mdiRighPnl.BackgroundImage = GstBilling.Properties.Resources.lorrelor_wall2;
+            }
+            else
+            {
+                mdiLeftPnl.BackgroundImage = GstBilling.Properties.Resources.lorrelor_wall1;
+                mdiRighPnl.BackgroundImage = GstBilling.Properties.Resources.lorrelor_wall1;
+            }
+        }
+        #endregion
+
+        #region Main Window
+        private void fmMdi_Load(object sender, EventArgs e)
+        {
+            // fmUserMenuConfiguration reads the main menu through this member.
+            clsMenuStaticMember.mainMenuStip = mainMenuStrip;
+            // Enter and Up are turned into Tab and Shift+Tab for every screen by PreFilterMessage.
+            Application.AddMessageFilter(this);
+
+            statMethodFroChild();
+            new clsMdiLoad().loadMdiCustom();
+
+            lblAssessment.Text = "Year : " + clsStaticMember.ASSESMENT_YEAR;
+            lblFirm.Text = clsStaticMember.getFirmNameTopOneCompany();
+            showDate();
+
+            // The main menu picture chosen through the year label's menu, if its file is still
+            // there.
+            string mdiImage = GstBilling.Properties.Settings.Default.mdiImageFullName;
+            if (!String.IsNullOrEmpty(mdiImage) && System.IO.File.Exists(mdiImage))
+                this.BackgroundImage = System.Drawing.Image.FromFile(mdiImage);
+            changeLeftRightTheme();
+
+            bgWorkerTime.DoWork += new System.ComponentModel.DoWorkEventHandler(bgWorkerTime_DoWork);
+            bgWorkerTime.RunWorkerAsync();
+            tmPimpOnline.Start();
+            bgDatabaseBackup.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Loads the shared tables of the working database that the screens read. The year switch
+        /// calls it again after it moves to another year's database.
+        /// </summary>
+        internal void statMethodFroChild()
+        {
+            clsMdiLoad objLoad = new clsMdiLoad();
+            objLoad.fillAmsList();
+            objLoad.fillPmsList();
+            objLoad.fillFatDictionary();
+            objLoad.fillAmsFixIDList();
+            objLoad.fillStateList();
+            objLoad.fillUnitList();
+            objLoad.fillGstMain();
+            objLoad.fillFirmMain();
+            objLoad.fillFirmMainNameIdOnlyAllFirm();
+            objLoad.fillFirmMainNameIdOnlyPakkaOnly();
+            objLoad.fillMic();
+            objLoad.fillSalePrintSetting();
+            objLoad.fillBalCategory();
+            objLoad.fillBal();
+            objLoad.fillDis();
+            objLoad.fillFunkey();
+            objLoad.fillAmsOld();
+            objLoad.fillScrl();
+            objLoad.fillHsnLst();
+            objLoad.fillPinCodeLst();
+            objLoad.fillDol2();
+            objLoad.fill_PURIMPITEM();
+            objLoad.fill_Doct();
+            objLoad.fill_Psm();
+            objLoad.fillExpiryItem();
+            objLoad.fill_Emp();
+        }
+
+        /// <summary>
+        /// The menu keys F2 to F9 drop down the top menus.
+        /// </summary>
+        private void fmMdi_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == clsShortKeys.MasterMenuKey)
+                masterToolStripMenuItem.ShowDropDown();
+            else if (e.KeyData == clsShortKeys.VoucherMenuKey)
+                entryToolStripMenuItem.ShowDropDown();
+            else if (e.KeyData == clsShortKeys.DaybookMenuKey)
+                dayBookToolStripMenuItem.ShowDropDown();
+            else if (e.KeyData == clsShortKeys.ReportsMenuKey)
+                reportsToolStripMenuItem.ShowDropDown();
+            else if (e.KeyData == clsShortKeys.ListingMenuKey)
+                listingToolStripMenuItem.ShowDropDown();
+            else if (e.KeyData == clsShortKeys.InventoryMenuKey)
+                inventoryToolStripMenuItem.ShowDropDown();
+            else if (e.KeyData == clsShortKeys.SpecialManagmentMenuKey)
+                specialManagementToolStripMenuItem.ShowDropDown();
+            else if (e.KeyData == clsShortKeys.GstReportsMenuKey)
+                gSTReportsToolStripMenuItem.ShowDropDown();
+        }
+
+        private void menuStrip1_KeyDown(object sender, KeyEventArgs e)
+        {
+            fmMdi_KeyDown(sender, e);
+        }
+
+        private void mainMenuStrip_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+        private void tabControl1_TabIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void picCloose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void picMinze_Click(object sender, EventArgs e)
+        {
+            this.WindowState = FormWindowState.Minimized;
+        }
+        #endregion
     }
 }
