@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 
-using GstBilling.PrintReport;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
 using GstBilling.Entry;

@@ -6,7 +6,6 @@ using GstBilling.Calculations;
 using System.Data;
 using Microsoft.SqlServer.Management.Common;
 using GstBilling.GridClass;
-using GstBilling.UserCustomForm;
 using System.Text.RegularExpressions;
 
 namespace GstBilling.Entry

@@ -1,6 +1,5 @@
 using GstBilling.EntryStaticMember;
 using GstBilling.GridClass;
-using GstBilling.Report;
 using GstBilling.UcCommon;
 using GstBilling.UserCustomControl;
 using System;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using GstBilling.DbLayer;
 using GstBilling.AppClass;
 using GstBilling.UserCustomControl;
 using GstBilling.Printing.Entry;

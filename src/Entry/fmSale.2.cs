@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GstBilling.Repository;
 using GstBilling.EntryStaticMember;
-using GstBilling.PopFormStaticMem;
 using System.ComponentModel.Design;
 using System.Data.SqlClient;
 using System.Xml.Linq;

@@ -2,25 +2,15 @@ using System;
 using System.Windows.Forms;
 
 using GstBilling.AppClass;
-using GstBilling.EntryExtended;
 using GstBilling.Printing.GstReports;
 using GstBilling.EntryStaticMember;
 using GstBilling.MemoryTable;
-using GstBilling.DatabaseTable;
-using GstBilling.NotePlotter;
-using GstBilling.AppExtensionClass;
-using GstBilling.TaxTreeStructure;
 using GstBilling.WhatsApp;
 using GstBilling.ErrorReporting;
 using GstBilling.GridClass;
 using GstBilling.GstReports.E_Invoice;
-using GstBilling.NumExten;
-using GstBilling.ReportStaticMember;
 using System.Text;
 using System.IO;
-using GstBilling.CounterReturn;
-using GstBilling.AppExtensionClass.clsFileTransport;
-using GstBilling.Entry.counter_sale;
 
 namespace GstBilling.Entry
 {

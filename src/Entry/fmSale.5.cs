@@ -16,8 +16,6 @@ using GstBilling.AppClass;
 using GstBilling.GridClass;
 using GstBilling.EntryStaticMember;
 using GstBilling.MemoryTable;
-using GstBilling.Purchase;
-using GstBilling.Challan;
 using GstBilling.CustomControl;
 
 namespace GstBilling.Entry

@@ -5,7 +5,6 @@ using CrystalDecisions.Shared;
 using System.Data.SqlClient;
 using System.ServiceProcess;
 using GstBilling.AppClass;
-using GstBilling.EntryStaticMember.SaleEntryMember;
 using GstBilling.UserCustomControl;
 using GstBilling.ErrorReporting;
 using System.Management;

@@ -7,20 +7,15 @@ using System.Resources;
 using System.Windows.Forms;
 using Microsoft.SqlServer.Management.Smo;
 using GstBilling.AppClass;
-using GstBilling.CommanMember;
 using GstBilling.UcCommon;
 using GstBilling.MemoryTable;
-using GstBilling.OleDbClass;
 using GstBilling.EntryStaticMember;
 using itext=iTextSharp;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 using System.Text.RegularExpressions;
 using GstBilling.CustomControl;
-using GstBilling.MemoryTable.HOMIST;
 using System.Drawing.Printing;
-using GstBilling.SPP;
 namespace GstBilling.Entry
 {
     public partial class fmSale : Form, IMessageFilter

@@ -58,6 +58,7 @@ namespace GstBilling.Entry
         private bool IsCreditNoteListSecondFirmShown;
         private bool IsForceClose;
         private bool IsShreeVijay;
+        private bool IsTalvoTor;
         private bool IsAlreadyExitsBillNo;
 
         /// <summary>
@@ -77,7 +78,6 @@ namespace GstBilling.Entry
         private clsSaleExtension objSaleExt;
         private List<clsSaleBillGenrateMember> objFinalTotalList;
         private List<string> modSttypeLst;
-        private List<int> lstSbtId;
 
         private ucPartyBalanceDetail pnlPartyBalanceDetails;
         private ucLastItemDetailOfParty pnlLastItemDetail;

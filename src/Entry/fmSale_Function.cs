@@ -890,7 +890,7 @@ namespace GstBilling.Entry
 
 				recalculateAmount();
 				// Marks the bill as loaded from the other server.
-				IsShreePrivedex = true;
+				IsTalvoTor = true;
 			}
 			else
 			{

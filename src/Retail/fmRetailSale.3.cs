@@ -4,9 +4,7 @@ using System;
 using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
-using GstBilling.DocPrinting;
 using GstBilling.GridClass;
-using GstBilling.GstReports.clsCalculation;
 
 #endregion
 
