@@ -429,5 +429,68 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             return getTable(cmd);
         }
+        private const string STOCK_LIST_QRY = "SELECT PPT.P_NAME AS [Product Name], PPT.P_PACKING AS [Packing], PPT.BAT_NO AS [Batch], PPT.F_EXPDT AS [Expiry], (PPT.F_QNT13+PPT.F_BQNT13) AS [Stock], " +
+            "PPT.F_MRP AS [M.R.P.], PPT.F_STRATE AS [St.Rate], PPT.F_TRADE AS [Trade], PPT.F_CTRADE AS [Dist.Rate], PPT.F_BOX AS [Box], PPT.F_CASE AS [Case], PPT.F_QNT AS [Net.Rate], " +
+            "PPT.F_DISC_BEF AS [Discount], PPT.F_DISC_AFT AS [Discount 2], PPT.F_CGSTRATE AS [CGST], PPT.F_SGSTRATE AS [SGST], PPT.F_IGSTRATE AS [IGST], PPT.F_MFD AS [Company], " +
+            "PMS.P_DIVISION AS [Division], PPT.F_HSN AS [HSN], PPT.F_SDEAL AS [Sale-Deal], PPT.F_PDEAL AS [Purchase-Deal], PPT.INVOICE_NO AS [Inv.No.], CONVERT(VARCHAR(10),PPT.F_DATE,103) AS [Inv.Date], " +
+            "AMS.A_PH_OFF AS [Phone Office], PPT.PMS_ID, PPT.AMS_ID, PPT.ID, PPT.F_RECSTO, PPT.PUR_QNT, PPT.F_UNIT, PMS.IS_ORD, PMS.DEF_SALE_OPT, PMS.F_CESSRATE AS [CESS%], " +
+            "PMS.F_CESSAMT AS [CES.UNIT.FACT.], PMS.P_CODE, PPT.F_STTYPE AS [COMP] FROM PPT INNER JOIN PMS ON PPT.PMS_ID=PMS.ID LEFT JOIN AMS ON PPT.AMS_ID=AMS.ID " +
+            "WHERE PPT.M_ID=@M_ID AND PPT.F_NORMAL<>@F_NORMAL_GODOWN AND PPT.P_NAME LIKE @P_NAME ";
+
+        /// <summary>
+        /// The batches in stock whose product name starts with P_NAME, with the columns of the
+        /// sale product list.
+        /// </summary>
+        internal DataTable SelectAllPpt_Stock_By_Pname(string nrf, char retwho)
+        {
+            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + "AND (PPT.F_QNT13+PPT.F_BQNT13)>0 ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@P_NAME", P_NAME + "%");
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The batches holding at least qnt whose product name contains P_NAME; the list used
+        /// when no name starts with it.
+        /// </summary>
+        internal DataTable SelectAllPpt_Stock_All_Qnt(string nrf, char retwho, decimal qnt)
+        {
+            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + "AND (PPT.F_QNT13+PPT.F_BQNT13)>=@QNT ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@P_NAME", "%" + P_NAME + "%");
+            cmd.Parameters.AddWithValue("@QNT", qnt);
+            return getTable(cmd);
+        }
+
+        private int modifyColumn(string column, object value, string where)
+        {
+            SqlCommand cmd = new SqlCommand("UPDATE PPT SET " + column + "=@VALUE WHERE " + where, con);
+            cmd.Parameters.AddWithValue("@VALUE", value ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@ID", ID);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            cmd.Parameters.AddWithValue("@BAT_NO", (object)BAT_NO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            return execute(cmd);
+        }
+
+        internal int ModifyTrade() { return modifyColumn("F_TRADE", F_TRADE, "ID=@ID"); }
+        internal int ModifyMrp() { return modifyColumn("F_MRP", F_MRP, "ID=@ID"); }
+        internal int ModifyBatch() { return modifyColumn("BAT_NO", BAT_NO, "ID=@ID"); }
+        internal int ModifyExpiry() { return modifyColumn("F_EXPDT", F_EXPDT, "ID=@ID"); }
+        internal int ModifyMfd() { return modifyColumn("F_MFD", F_MFD, "ID=@ID"); }
+        /// <summary>
+        /// The HSN code of every batch of the product PMS_ID.
+        /// </summary>
+        internal int ModifyHsn() { return modifyColumn("F_HSN", F_HSN, "PMS_ID=@PMS_ID"); }
+        /// <summary>
+        /// The sale deal of the batch BAT_NO of the product PMS_ID.
+        /// </summary>
+        internal int ModifySaleDeal() { return modifyColumn("F_SDEAL", F_SDEAL, "PMS_ID=@PMS_ID AND BAT_NO=@BAT_NO"); }
+        /// <summary>
+        /// Marks the batch F_RECSTO with F_CHALAN (a stock correction row).
+        /// </summary>
+        internal int updateNoStockCheck() { return modifyColumn("F_CHALAN", F_CHALAN, "F_RECSTO=@F_RECSTO"); }
     }
 }
