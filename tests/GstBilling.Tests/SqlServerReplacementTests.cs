@@ -1,0 +1,161 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using GstBilling.DbClass;
+using Xunit;
+
+namespace GstBilling.Tests
+{
+    // The SQL Server replacement (stubs/SqlServer) on PostgreSQL, through the program's own
+    // connection, query and table classes. Each run makes its own company database and tables
+    // from T-SQL.
+    [Collection("Database")]
+    public class SqlServerReplacementTests
+    {
+        private const string Db = "GSTTEST_SQLREPL";
+
+        private const string Schema = @"
+CREATE TABLE [dbo].[BAL](
+	[ID] [int] IDENTITY(1,1) NOT NULL,
+	[F_HEADS] [nvarchar](100) NULL,
+	[F_SHEDULE] [int] NULL,
+	[F_FLLON] [char](1) NULL,
+ CONSTRAINT [PK_BAL] PRIMARY KEY CLUSTERED
+(
+	[ID] ASC
+)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF) ON [PRIMARY]
+) ON [PRIMARY]
+GO
+CREATE TABLE [dbo].[FTA](
+	[ID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[F_DATE] [datetime] NULL,
+	[PARTICULAR] [varchar](max) NULL,
+	[AMOUNT] [money] NULL DEFAULT ((0)),
+	[IS_ACT] [bit] NOT NULL CONSTRAINT [DF_FTA_IS_ACT] DEFAULT ((1))
+)
+GO
+IF NOT EXISTS (SELECT * FROM sys.columns WHERE object_id = OBJECT_ID(N'[dbo].[FTA]') AND name = 'REF_NO')
+    ALTER TABLE [dbo].[FTA] ADD [REF_NO] [nvarchar](20) NULL
+GO";
+
+        public SqlServerReplacementTests()
+        {
+            clsConMember.server = "127.0.0.1";
+            clsConMember.security = false;
+            clsConMember.id = "sa";
+            clsConMember.password = "";
+            clsConMember.db = Db;
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            clsQueryClassDynmicConn.ExcuteQuery("CREATE DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            clsQueryClass.ExcuteQuery(Schema);
+        }
+
+        private static Type SqlClientType(string name)
+        {
+            return typeof(clsConMgr).Assembly.GetType("System.Data.SqlClient." + name, true);
+        }
+
+        [Fact]
+        public void TableClassSavesReadsChangesAndDeletesRows()
+        {
+            var bal = new BAL { F_HEADS = "CAPITAL", F_SHEDULE = 1, F_FLLON = 'L' };
+            Assert.Equal(1, bal.SaveBAL());
+            bal = new BAL { F_HEADS = "BANK", F_SHEDULE = 4, F_FLLON = 'A' };
+            Assert.Equal(1, bal.SaveBAL());
+            Assert.Equal(5, new BAL().getNextShedule());
+
+            DataTable all = new BAL().SelectAllBAL();
+            Assert.Equal(new[] { "ID", "F_HEADS", "F_SHEDULE", "F_FLLON" }, all.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(typeof(int), all.Columns["ID"].DataType);
+            int id = (int)all.Select("F_HEADS = 'BANK'")[0]["ID"];
+
+            var read = new BAL { ID = id };
+            read.GetBALDetailByID();
+            Assert.Equal("BANK", read.F_HEADS);
+            Assert.Equal(4, read.F_SHEDULE);
+            Assert.Equal('A', read.F_FLLON);
+
+            read.F_HEADS = "BANK ACCOUNTS";
+            read.F_SHEDULE = 7;
+            Assert.Equal(1, read.ModifyBAL());
+            Assert.Equal(new[] { "BANK ACCOUNTS", "CAPITAL" }, new BAL().get_Id_Head().Rows.Cast<DataRow>().Select(r => (string)r["F_HEADS"]));
+            Assert.Equal(8, new BAL().getNextShedule());
+
+            Assert.Equal(1, read.DeleteBAL());
+            Assert.Equal(0, read.DeleteBAL());
+            Assert.Single(new BAL().SelectAllBAL().Rows);
+        }
+
+        [Fact]
+        public void DataAdapterFillsAndCommandBuilderSavesTable()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO BAL(F_HEADS,F_SHEDULE) VALUES('SUNDRY DEBTORS',2)");
+            using (var con = clsConMgr.GetConnecion())
+            {
+                // The replacement's types are named through the program's assembly, as the
+                // framework's System.Data holds types of the same names.
+                var da = (DbDataAdapter)Activator.CreateInstance(SqlClientType("SqlDataAdapter"), "SELECT * FROM BAL", con);
+                var cb = (DbCommandBuilder)Activator.CreateInstance(SqlClientType("SqlCommandBuilder"), da);
+                var dt = new DataTable();
+                da.Fill(dt);
+                Assert.Single(dt.Rows);
+                Assert.Equal("SUNDRY DEBTORS", dt.Rows[0]["F_HEADS"]);
+
+                dt.Rows[0]["F_SHEDULE"] = 3;
+                DataRow row = dt.NewRow();
+                row["F_HEADS"] = "STOCK";
+                row["F_SHEDULE"] = 9;
+                dt.Rows.Add(row);
+                Assert.Equal(2, da.Update(dt));
+            }
+            Assert.Equal(12m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(F_SHEDULE) FROM BAL"));
+            Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM BAL"));
+        }
+
+        [Fact]
+        public void TransactSqlOfTheProgramRuns()
+        {
+            int id;
+            using (var con = clsConMgr.GetConnecion())
+            {
+                var cmd = con.CreateCommand();
+                cmd.CommandText = "INSERT INTO FTA(F_DATE,PARTICULAR,AMOUNT,REF_NO) OUTPUT INSERTED.ID VALUES(@F_DATE,@PARTICULAR,@AMOUNT,@REF_NO)";
+                cmd.Parameters.AddWithValue("@F_DATE", new DateTime(2024, 3, 5));
+                cmd.Parameters.AddWithValue("@PARTICULAR", "Cash, Sale");
+                cmd.Parameters.AddWithValue("@AMOUNT", "150.50");
+                cmd.Parameters.AddWithValue("@REF_NO", "R1");
+                con.Open();
+                id = (int)cmd.ExecuteScalar();
+                cmd.Parameters["@F_DATE"].Value = new DateTime(2024, 4, 1);
+                cmd.Parameters["@REF_NO"].Value = "R2";
+                Assert.Equal(id + 1, (int)cmd.ExecuteScalar());
+                con.Close();
+            }
+            clsQueryClass.ExcuteQuery("UPDATE FTA SET IS_ACT=0 WHERE REF_NO='R2'");
+
+            Assert.Equal("05/03/2024", clsQueryClass.ExecuteScalerString("SELECT TOP 1 CONVERT(VARCHAR(10),F_DATE,103) FROM FTA ORDER BY F_DATE"));
+            Assert.Equal("R2: Cash, Sale", clsQueryClass.ExecuteScalerString("SELECT TOP (1) [REF_NO] + ': ' + ISNULL(PARTICULAR,'') FROM [dbo].[FTA] WHERE IS_ACT = 0"));
+            Assert.Equal(301m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FTA WHERE PARTICULAR LIKE 'cash%' AND LEN(REF_NO) = 2"));
+            Assert.Equal(27, clsQueryClass.ExecuteScalerInt("SELECT MAX(DATEDIFF(DAY,F_DATE,CONVERT(DATETIME,'2024-04-01'))) FROM FTA"));
+            Assert.Equal(" Sale", clsQueryClass.ExecuteScalerString("SELECT SUBSTRING(PARTICULAR, CHARINDEX(',', PARTICULAR) + 1, LEN(PARTICULAR)) FROM FTA WHERE ID=" + id));
+
+            DataTable dt = clsQueryClass.getDataTable("SELECT CONVERT(VARCHAR(10),F_DATE,103) AS [F_DATE],AMOUNT,REF_NO FROM FTA WHERE F_DATE < GETDATE() ORDER BY CONVERT(DATETIME,F_DATE) DESC");
+            Assert.Equal(new[] { "01/04/2024", "05/03/2024" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["F_DATE"]));
+            Assert.Equal(150.5m, dt.Rows[0]["AMOUNT"]);
+        }
+
+        [Fact]
+        public void YearDatabasesAreListedByName()
+        {
+            foreach (string db in new[] { "MAIN_2097_98", "MAIN_2098_99" })
+            {
+                clsQueryClassDynmicConn.ExcuteQuery("IF NOT EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + db + "') CREATE DATABASE [" + db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            }
+
+            DataTable years = clsDbExtension.getAssmentYearByDbName();
+            var rows = years.Rows.Cast<DataRow>().Select(r => r["NAME"] + "=" + r["ID"]).ToList();
+            Assert.True(rows.IndexOf("MAIN_2098_99=2098-99") >= 0 && rows.IndexOf("MAIN_2098_99=2098-99") < rows.IndexOf("MAIN_2097_98=2097-98"), string.Join(",", rows));
+        }
+    }
+}
