@@ -216,7 +216,7 @@ namespace System.Data.SqlClient
             }
             if (first.RestoreDatabase != null)
             {
-                PgTools.Restore(connection.DataSource, first.RestoreDatabase, first.RestoreFile, connection.Pg);
+                PgTools.Restore(connection.DataSource, first.RestoreDatabase, first.RestoreFile, first.RestoreReplace);
                 return -1;
             }
             using (NpgsqlCommand pgc = Make(chunk))
@@ -554,20 +554,31 @@ namespace System.Data.SqlClient
 
         internal static void Backup(string source, string db, string file)
         {
-            Run("pg_dump", Target(source, SqlConnection.PgName(db)) + " -Fc -f \"" + file + "\"");
+            Run("pg_dump", Target(source, SqlConnection.PgName(db)) + " -Fc -f \"" + file.Replace('\\', '/') + "\"");
         }
 
-        internal static void Restore(string source, string db, string file, NpgsqlConnection admin)
+        /// <summary>Makes the database anew from a pg_dump file; an existing one goes only with replace.</summary>
+        internal static void Restore(string source, string db, string file, bool replace)
         {
             NpgsqlConnection.ClearAllPools();
             string name = SqlConnection.PgName(db);
-            using (var cmd = new NpgsqlCommand("DROP DATABASE IF EXISTS " + TSqlRewriter.QuoteDb(db) + " WITH (FORCE)", admin))
+            using (var admin = new NpgsqlConnection(SqlConnection.PgConnectionString(source, "postgres", 15)))
             {
-                cmd.ExecuteNonQuery();
+                admin.Open();
+                var cmd = new NpgsqlCommand("SELECT COUNT(*) FROM pg_database WHERE datname = @n", admin);
+                cmd.Parameters.AddWithValue("n", name);
+                if (System.Convert.ToInt32(cmd.ExecuteScalar()) > 0)
+                {
+                    if (!replace)
+                    {
+                        throw new SqlException("The backup set holds a backup of a database other than the existing '" + db + "' database.", 3154, null);
+                    }
+                    new NpgsqlCommand("DROP DATABASE " + TSqlRewriter.QuoteDb(db) + " WITH (FORCE)", admin).ExecuteNonQuery();
+                }
             }
             TSqlDefinitions.Forget(name);
             SqlConnection.CreateDatabase(source, name);
-            Run("pg_restore", Target(source, name) + " --no-owner \"" + file + "\"");
+            Run("pg_restore", Target(source, name) + " --no-owner \"" + file.Replace('\\', '/') + "\"");
         }
     }
 }

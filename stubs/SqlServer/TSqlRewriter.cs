@@ -69,6 +69,7 @@ namespace System.Data.SqlClient
             public string UseDatabase;   // USE db
             public string DropDatabase;  // the database a DROP/ALTER/RESTORE DATABASE needs free
             public string RestoreDatabase, RestoreFile;
+            public bool RestoreReplace;
             public string Condition;     // IF cond before a statement that can't run in a block
         }
 
@@ -1093,7 +1094,7 @@ namespace System.Data.SqlClient
                     break;
                 }
             }
-            return new Statement { RestoreDatabase = s[ni].Name, RestoreFile = file, Alone = true, DropDatabase = s[ni].Name };
+            return new Statement { RestoreDatabase = s[ni].Name, RestoreFile = file, RestoreReplace = s.Any(x => x.Is("REPLACE")), Alone = true, DropDatabase = s[ni].Name };
         }
 
         // CREATE TABLE / ALTER TABLE / CREATE INDEX / DROP INDEX and what else comes as DDL.

@@ -157,5 +157,43 @@ GO";
             var rows = years.Rows.Cast<DataRow>().Select(r => r["NAME"] + "=" + r["ID"]).ToList();
             Assert.True(rows.IndexOf("MAIN_2098_99=2098-99") >= 0 && rows.IndexOf("MAIN_2098_99=2098-99") < rows.IndexOf("MAIN_2097_98=2097-98"), string.Join(",", rows));
         }
+    
+
+        [Fact]
+        public void ServerScriptBackupAndRestoreGoThroughSmo()
+        {
+            const string year = "MAIN_2096_97";
+            var server = clsConMgrSmo.GetServer();
+            server.ConnectionContext.ExecuteNonQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + year + "') DROP DATABASE [" + year + "]\nGO\nCREATE DATABASE [" + year + "]\nGO\nUSE [" + year + "]\nGO\n"
+                + "CREATE TABLE [dbo].[DOCT]([ID] [int] IDENTITY(1,1) NOT NULL, [F_NAME] [nvarchar](50) NULL)\nGO\nINSERT INTO DOCT(F_NAME) VALUES ('DR. RAO')\nINSERT INTO DOCT(F_NAME) VALUES ('DR. SEN')\nGO");
+            var con = clsConMgr.GetConnecionDynmicPredict(year);
+            Assert.Equal(2, clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows.Count);
+
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), year + ".BAK");
+            var backup = new Microsoft.SqlServer.Management.Smo.Backup();
+            backup.Action = Microsoft.SqlServer.Management.Smo.BackupActionType.Database;
+            backup.Database = year;
+            backup.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
+            int percent = 0;
+            backup.PercentComplete += (s, e) => percent = e.Percent;
+            backup.SqlBackup(clsConMgrSmo.GetServer());
+            Assert.Equal(100, percent);
+
+            clsQueryClassDynmicConn.ExcuteQuery("DELETE FROM DOCT WHERE F_NAME = 'DR. SEN'", con);
+            Assert.Single(clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows);
+
+            var restore = new Microsoft.SqlServer.Management.Smo.Restore();
+            restore.Database = year;
+            restore.Action = Microsoft.SqlServer.Management.Smo.RestoreActionType.Database;
+            restore.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
+            restore.ReplaceDatabase = true;
+            server.KillAllProcesses(year);
+            restore.SqlRestore(server);
+
+            DataTable dt = clsQueryClassDynmicConn.getDataTable("SELECT F_NAME FROM DOCT ORDER BY ID", clsConMgr.GetConnecionDynmicPredict(year));
+            Assert.Equal(new[] { "DR. RAO", "DR. SEN" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            // The identity goes on from the restored rows.
+            Assert.Equal(3, clsQueryClassDynmicConn.getDataTable("INSERT INTO DOCT(F_NAME) OUTPUT INSERTED.ID VALUES ('DR. PAL')", clsConMgr.GetConnecionDynmicPredict(year)).Rows[0]["ID"]);
+        }
     }
 }
