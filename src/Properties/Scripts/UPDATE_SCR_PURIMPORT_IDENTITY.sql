@@ -1,0 +1,33 @@
+-- The purchase-import tables (import formats per supplier company and the product/party
+-- code links), each with its identity key; made only where missing.
+USE [GSTBILL];
+GO
+IF OBJECT_ID(N'[dbo].[PURIMPITEM]', N'U') IS NULL
+CREATE TABLE [dbo].[PURIMPITEM](
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [COMP_CODE] NVARCHAR(250) NULL,
+    [HEAD_CHAR] NVARCHAR(250) NULL,
+    [FOOT_CHAR] NVARCHAR(250) NULL,
+    [ITEM_CHAR] NVARCHAR(250) NULL,
+    [INV_INDX] INT NULL,
+    [PARTY_CODE_INDX] INT NULL,
+    [INV_DT_INDX] INT NULL,
+    [REC_DT_INDX] INT NULL,
+    [COL] NVARCHAR(250) NULL,
+    [TXT] NVARCHAR(MAX) NULL,
+    [INDX] INT NULL,
+    [DTFORMAT] NVARCHAR(250) NULL,
+    [IS_DEAL_QNT] BIT NULL,
+    [IS_FILE_WITH_COL_NM] BIT NULL
+);
+GO
+IF OBJECT_ID(N'[dbo].[IMPORT]', N'U') IS NULL
+CREATE TABLE [dbo].[IMPORT](
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [COMP_CODE] NVARCHAR(250) NULL,
+    [IMP_PROD_CODE] NVARCHAR(250) NULL,
+    [PMS_ID] INT NULL,
+    [IMP_PARTY_CODE] NVARCHAR(250) NULL,
+    [AMS_ID] INT NULL
+);
+GO
