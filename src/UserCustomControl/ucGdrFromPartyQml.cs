@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
-using GstBilling.Others;
 
 namespace GstBilling.UserCustomControl
 {

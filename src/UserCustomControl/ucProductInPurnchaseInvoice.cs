@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing.Drawing2D;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
-using GstBilling.Others;
 
 namespace GstBilling.UserCustomControl
 {

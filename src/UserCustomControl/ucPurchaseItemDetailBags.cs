@@ -10,12 +10,6 @@ using GstBilling.EntryStaticMember;
 using GstBilling.Entry;
 using GstBilling.MemoryTable;
 using GstBilling.OldDbaseImport;
-using GstBilling.Reports.QUERY_SCREEN;
-using GstBilling.Reports.xsd;
-using GstBilling.Report;
-using GstBilling.Utility;
-using GstBilling.Utility.ConnectionControl;
-using GstBilling.Utility.DbBackup;
 namespace GstBilling.UserCustomControl
 {
 	public class ucPurchaseItemDetailBags : UserControl

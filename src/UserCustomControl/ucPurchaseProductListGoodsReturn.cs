@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using GstBilling.DataAccess;
 using GstBilling.DbClass;
 using GstBilling.AppClass;
 
