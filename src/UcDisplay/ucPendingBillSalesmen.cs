@@ -1,0 +1,120 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
+
+namespace GstBilling.UcDisplay
+{
+    /// <summary>
+    /// Pending sale bills of a salesman (fillList with the salesman in AMS_ID); shown for reading.
+    /// </summary>
+    public partial class ucPendingBillSalesmen : UserControl
+    {
+        public ucPendingBillSalesmen()
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Receives focus back when Escape closes the list.
+        /// </summary>
+        internal Control ctr;
+        private SBT objSbt = new SBT();
+        internal int SBT_ID;
+
+        private void uc_Load(object sender, EventArgs e)
+        {
+            // Stays hidden until a search returns rows.
+            this.Hide();
+            listView1.Columns.Add("Bill No.", 150);
+            listView1.Columns.Add("Date", 120);
+            listView1.Columns.Add("Amount", 130);
+            listView1.Columns.Add("Balance", 130);
+            listView1.Columns.Add("ID", 0);
+        }
+
+        internal int AMS_ID;
+        internal int BNAME_ID;
+
+        /// <summary>
+        /// Lists the bills of AMS_ID that still have a balance; the list stays hidden when there
+        /// are none.
+        /// </summary>
+        internal void fillList()
+        {
+            listView1.Items.Clear();
+            objSbt.M_ID = clsStaticMember.M_ID;
+            objSbt.F_PCODE2 = AMS_ID;
+            objSbt.BNAME_ID = BNAME_ID;
+            DataTable dt = objSbt.getOutstandingListSalemen();
+            if (dt.Rows.Count > 0)
+            {
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    DataRow dr = dt.Rows[i];
+                    ListViewItem lvwitem = new ListViewItem(dr["BILL_NO"].ToString());
+                    lvwitem.SubItems.Add(dr["F_DATE"].ToString());
+                    lvwitem.SubItems.Add(Convert.ToDecimal(dr["BIL_TOT_AM"]).ToString("0.00"));
+                    lvwitem.SubItems.Add(Convert.ToDecimal(dr["BAL"]).ToString("0.00"));
+                    lvwitem.SubItems.Add(dr["ID"].ToString());
+                    listView1.Items.Add(lvwitem);
+                }
+                this.Show();
+                this.BringToFront();
+            }
+            else
+            {
+                this.Hide();
+            }
+        }
+
+        private event EventHandler aee;
+        /// <summary>
+        /// Raised on Return or double-click, after the chosen row is stored.
+        /// </summary>
+        public event EventHandler onItemSelect
+        {
+            add { aee += value; }
+            remove { aee -= value; }
+        }
+
+        private void uc_Enter(object sender, EventArgs e)
+        {
+            listView1.Focus();
+            if (listView1.Items.Count > 0)
+            {
+                listView1.Items[0].Selected = true;
+                listView1.Items[0].Focused = true;
+            }
+        }
+
+        private void listView1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                onListViewItemSelect(sender, e);
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                this.Hide();
+                ctr.Focus();
+            }
+        }
+
+        private void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            onListViewItemSelect(sender, e);
+        }
+
+        private void onListViewItemSelect(object sender, EventArgs e)
+        {
+            if (aee != null && listView1.FocusedItem != null)
+            {
+                int x = listView1.FocusedItem.Index;
+                SBT_ID = Convert.ToInt32(listView1.Items[x].SubItems[4].Text);
+                aee(this, e);
+                this.Hide();
+            }
+        }
+    }
+}
