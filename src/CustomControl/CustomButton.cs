@@ -19,6 +19,14 @@ namespace GstBilling.CustomControl
             Font = new Font("Verdana", 9F, FontStyle.Bold);
         }
 
+        /// <summary>
+        /// The designer form: the button joins the form's component container.
+        /// </summary>
+        public CustomButton(System.ComponentModel.IContainer container) : this()
+        {
+            container.Add(this);
+        }
+
         protected override void OnEnter(EventArgs e)
         {
             backColor = BackColor;

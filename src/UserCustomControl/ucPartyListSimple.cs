@@ -208,7 +208,7 @@ namespace GstBilling.UserCustomControl
 
                         // Colours rows by schedule only for an ALL search; debtors show green and
                         // creditors purple.
-                        if (pt == PARTY_TYPE.ALL)
+                        if (pt == PARTY_TYPE.ALL_PARTY)
                         {
                             if (Convert.ToInt32(dt.Rows[i]["F_SHEDULE"]) == clsBalStaticMember.SUNDRY_DEBTOR_AC)
                             {
