@@ -8,6 +8,7 @@ namespace GstBilling.EntryExupStaticMember
         public static char F_EXUP_LOCAL = 'U';
         public static char F_EXUP_IGST = 'E';
         public static char F_BILLWHAT_DIRECT_DBNOTE = 'F';
+        public static int PAGESIZE6 = 6, PAGESIZE8 = 8, PAGESIZE12 = 12;
 
     }
 }
