@@ -429,5 +429,36 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             return getTable(cmd);
         }
+
+        /// <summary>
+        /// The MRPs of the product PMS_ID among its batches in stock; more than one row means the
+        /// product sells at two prices.
+        /// </summary>
+        internal DataTable getDoubleMrp()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT DISTINCT F_MRP FROM PPT WHERE PMS_ID=@PMS_ID AND (F_QNT13+F_BQNT13)>0", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The normal (not godown, replacement or returned) lines of the purchase PIT_ID in their
+        /// order.
+        /// </summary>
+        internal DataTable SelectAllPPT_By_PitId_F_NORMAL()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT * FROM PPT WHERE PIT_ID=@PIT_ID AND F_NORMAL=@F_NORMAL ORDER BY ID", con);
+            cmd.Parameters.AddWithValue("@PIT_ID", (object)PIT_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_NORMAL", EntryExupStaticMember.clsPptEntryMember.F_NORMAL_NORMAL);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The rates of the last batch bought of each product.
+        /// </summary>
+        internal DataTable get_StRate_Trade_Mrp_LastRecord()
+        {
+            return getTable(new SqlCommand("SELECT PMS_ID, F_STRATE, F_TRADE, F_CTRADE, F_MRP FROM PPT WHERE ID IN (SELECT MAX(ID) FROM PPT GROUP BY PMS_ID)", con));
+        }
     }
 }

@@ -290,5 +290,40 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             return execute(cmd);
         }
+
+        /// <summary>
+        /// The lines of the packing slip F_SERIAL of the day F_DATE, as SelectAllSPT_by_SbtId gives
+        /// those of a bill.
+        /// </summary>
+        internal DataTable SelectAllSPT_by_Series()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PPT.F_TRADE, PPT.F_MFDDT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
+                "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.F_DATE=@F_DATE AND SPT.F_SERIAL=@F_SERIAL ORDER BY SPT.ID", con);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The amount of the packing slip's lines of the kind F_WHATTODO.
+        /// </summary>
+        internal decimal getTotalAmountBySerialWhatToDo()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(AMOUNT),0) FROM SPT WHERE F_DATE=@F_DATE AND F_SERIAL=@F_SERIAL AND F_WHATTODO=@F_WHATTODO", con);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? DBNull.Value);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
+        }
+
+        internal int getTotalItemInBillBySerial()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM SPT WHERE F_DATE=@F_DATE AND F_SERIAL=@F_SERIAL", con);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
+        }
     }
 }

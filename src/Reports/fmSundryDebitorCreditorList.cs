@@ -164,7 +164,7 @@ namespace GstBilling.Reports
                 F_STTYPE = null;
             }
             // Re-enables the form that Load disabled while the selector was showing.
-            this.Enable();
+            this.Enable(true);
             cmbType.Focus();
         }
 
@@ -194,7 +194,7 @@ namespace GstBilling.Reports
             {
                 // The form stays disabled until a firm is picked.
                 this.Enable(false);
-                pnlFirmList.Enable();
+                pnlFirmList.Enable(true);
             }
         }
 
