@@ -325,5 +325,19 @@ namespace GstBilling.DbClass
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
         }
+
+        /// <summary>
+        /// The bill SBT_ID summed by HSN code and GST rate, for the e-way bill: the taxable value
+        /// (F_CGSTAMT on a local line, F_IGSTAMT on an IGST line; the other is 0), the tax, and
+        /// the two together. F_IGSTRATE holds the whole GST rate on both kinds of line.
+        /// </summary>
+        internal DataTable getEwayBill()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT F_HSN, CAST(SUM(S_QNT) AS INT) AS S_QNT, F_IGSTRATE AS RATE, SUM(F_CGSTAMT+F_IGSTAMT) AS TAXVAL, " +
+                "SUM(F_CGST+F_SGST+F_IGST) AS GSTAMT, SUM(F_CGSTAMT+F_IGSTAMT+F_CGST+F_SGST+F_IGST) AS AMOUNT FROM SPT WHERE SBT_ID=@SBT_ID " +
+                "GROUP BY F_HSN, F_IGSTRATE ORDER BY F_HSN, F_IGSTRATE", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
     }
 }
