@@ -1,0 +1,205 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.GridClass;
+using GstBilling.Printing.Reports;
+
+namespace GstBilling.Reports
+{
+    /// <summary>
+    /// Sale and gross profit of each product (name and packing) between two dates.
+    /// </summary>
+    public partial class fmProductWiseSaleWithGp : Form
+    {
+        clsProductWiseSaleWithGpPrint objPrint = new clsProductWiseSaleWithGpPrint();
+        clsSaleGpExt objExt = new clsSaleGpExt();
+        int BNAME_ID = 0;
+
+        public fmProductWiseSaleWithGp()
+        {
+            InitializeComponent();
+
+            pnlTitle = new UserCustomControl.ucFormHeaderPanel();
+            this.Controls.Add(pnlTitle);
+            pnlTitle.LblTitle.Text = "Product Wise Sale With GP";
+
+            if (clsStaticMember.dtFirmMain.Rows.Count > 1)
+            {
+                pnlFirmList = new UserCustomControl.ucFirmSelectSingle();
+                pnlFirmList.IsMultiFirm = true;
+                pnlFirmList.Location = new Point((this.Width - pnlFirmList.Width) / 2, (this.Height - pnlFirmList.Height) / 2);
+                this.Controls.Add(pnlFirmList);
+                pnlFirmList.Show();
+                pnlFirmList.BringToFront();
+                pnlFirmList.onItemSelect += new EventHandler(pnlFirmList_onItemSelect);
+            }
+            else
+            {
+                BNAME_ID = clsStaticMember.getFirmIdSingleCompany();
+            }
+
+            pnlPaperSize = new UcCommon.ucPaperSize();
+            pnlPaperSize.Location = new Point((this.Width - pnlPaperSize.Width) / 2, (this.Height - pnlPaperSize.Height) / 2);
+            this.Controls.Add(pnlPaperSize);
+            pnlPaperSize.Hide();
+            pnlPaperSize.Btn6Inch.Click += new EventHandler(Btn6Inch_Click);
+            pnlPaperSize.Btn8Inch.Click += new EventHandler(Btn8Inch_Click);
+            pnlPaperSize.Btn12Inch.Click += new EventHandler(Btn12Inch_Click);
+
+            pnlReportBtn.BtnShow.Click += new EventHandler(BtnShow_Click);
+            pnlReportBtn.BtnClose.Click += new EventHandler(BtnClose_Click);
+            pnlReportBtn.BtnPrint.Click += new EventHandler(BtnPrint_Click);
+            pnlReportBtn.BtnExport.Hide();
+        }
+
+        private void BtnPrint_Click(object sender, EventArgs e)
+        {
+            pnlPaperSize.Show();
+            pnlPaperSize.BringToFront();
+            pnlPaperSize.Btn6Inch.Focus();
+        }
+
+        private void Btn12Inch_Click(object sender, EventArgs e)
+        {
+            pnlPaperSize.Hide();
+            printBill(12);
+            dtStdt.Focus();
+        }
+
+        private void Btn8Inch_Click(object sender, EventArgs e)
+        {
+            pnlPaperSize.Hide();
+            printBill(8);
+            dtStdt.Focus();
+        }
+
+        private void Btn6Inch_Click(object sender, EventArgs e)
+        {
+            pnlPaperSize.Hide();
+            printBill(6);
+            dtStdt.Focus();
+        }
+
+        private void printBill(int paperSize)
+        {
+            setDataToPrintClass(paperSize);
+            objPrint.printToPrinter();
+        }
+
+        internal void setDataToPrintClass(int paperSize)
+        {
+            objPrint.BNAME_ID = BNAME_ID;
+            objPrint.PAPER_SIZE = paperSize;
+            objPrint.STDT = dtStdt.Value.Date;
+            objPrint.ENDDT = dtEndDt.Value.Date;
+            objPrint.lblTotalValue = lblTotalValue.Text;
+            objPrint.lblTotalProfit = lblTotalProfit.Text;
+            objPrint.lblTotalProfit_Percent = lblTotalPercent.Text;
+            objPrint.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
+        }
+
+        private void BtnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void BtnShow_Click(object sender, EventArgs e)
+        {
+            fillGrid();
+        }
+
+        void pnlFirmList_onItemSelect(object sender, EventArgs e)
+        {
+            pnlTitle.LblTitle.Text = pnlTitle.LblTitle.Text + " (" + pnlFirmList.FIRM_NAME + ")";
+            BNAME_ID = pnlFirmList.BNAME_ID;
+            this.Enable(true);
+            dtStdt.Focus();
+        }
+
+        void gridColumn()
+        {
+            gridMain.Columns.Add("pname", "Product Name");
+            gridMain.Columns.Add("packing", "Packing");
+            gridMain.Columns.Add("qnt", "Quantity");
+            gridMain.Columns.Add("value", "Value");
+            gridMain.Columns.Add("profit", "Profit");
+            gridMain.Columns.Add("percent", "%");
+            clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, true);
+            gridMain.Columns["pname"].Width = 380;
+            gridMain.Columns["packing"].Width = 120;
+            gridMain.Columns["qnt"].Width = 120;
+            gridMain.Columns["value"].Width = 140;
+            gridMain.Columns["profit"].Width = 130;
+            gridMain.Columns["percent"].Width = 90;
+            gridMain.Columns["value"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            gridMain.Columns["profit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            gridMain.Columns["percent"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            gridMain.ReadOnly = true;
+            gridMain.AllowUserToAddRows = false;
+            gridMain.AllowUserToDeleteRows = false;
+        }
+
+        private void fmProductWiseSaleWithGp_Load(object sender, EventArgs e)
+        {
+            dtStdt.Value = clsStaticMember.STDT;
+            gridColumn();
+            if (pnlFirmList != null && pnlFirmList.Visible)
+            {
+                this.Enable(false);
+                pnlFirmList.Enable(true);
+            }
+        }
+
+        internal void fillGrid()
+        {
+            gridMain.Rows.Clear();
+            objExt.M_ID = clsStaticMember.M_ID;
+            objExt.BNAME_ID = BNAME_ID;
+            objExt.STDT = dtStdt.Value.Date;
+            objExt.ENDDT = dtEndDt.Value.Date;
+            DataTable dt = objExt.getProductWiseGp();
+            foreach (DataRow dr in dt.Rows)
+            {
+                decimal value = dr["AMOUNT"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["AMOUNT"]);
+                decimal profit = dr["PROFIT"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["PROFIT"]);
+                gridMain.Rows.Add();
+                DataGridViewRow row = gridMain.Rows[gridMain.Rows.Count - 1];
+                row.Cells["pname"].Value = dr["P_NAME"];
+                row.Cells["packing"].Value = dr["P_PACKING"];
+                row.Cells["qnt"].Value = dr["QNT"];
+                row.Cells["value"].Value = value.ToString("0.00");
+                row.Cells["profit"].Value = profit.ToString("0.00");
+                row.Cells["percent"].Value = clsSaleGpExt.getPercent(value, profit);
+            }
+            if (gridMain.Rows.Count == 0)
+            {
+                this.ShowMessage("No Record Found...");
+            }
+            decimal totValue = clsGridCalculation.ColumnValue(gridMain, "value");
+            decimal totProfit = clsGridCalculation.ColumnValue(gridMain, "profit");
+            lblTotalValue.Text = totValue.ToString("0.00");
+            lblTotalProfit.Text = totProfit.ToString("0.00");
+            lblTotalPercent.Text = clsSaleGpExt.getPercent(totValue, totProfit);
+        }
+
+        private void fmProductWiseSaleWithGp_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                if (pnlPaperSize.Visible)
+                {
+                    pnlPaperSize.Hide();
+                    return;
+                }
+                Close();
+            }
+        }
+
+        private void fmProductWiseSaleWithGp_Shown(object sender, EventArgs e)
+        {
+            dtStdt.Focus();
+        }
+    }
+}
