@@ -1891,10 +1891,14 @@ namespace GstBilling
         }
 
         /// <summary>
-        /// The menu keys F2 to F9 drop down the top menus.
+        /// The menu keys F2 to F9 drop down the top menus while no screen is open; with KeyPreview
+        /// this form sees the keys of its child screens first, and the sale and purchase screens
+        /// use the same keys.
         /// </summary>
         private void fmMdi_KeyDown(object sender, KeyEventArgs e)
         {
+            if (this.ActiveMdiChild != null)
+                return;
             if (e.KeyData == clsShortKeys.MasterMenuKey)
                 masterToolStripMenuItem.ShowDropDown();
             else if (e.KeyData == clsShortKeys.VoucherMenuKey)
