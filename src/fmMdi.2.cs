@@ -51,7 +51,7 @@ namespace GstBilling
                     // dropped down, so it can pick a menu item or confirm a calculation instead of
                     // moving focus.
                     if (!fmCal.Visible && !masterToolStripMenuItem.Pressed && !entryToolStripMenuItem.Pressed && !dayBookToolStripMenuItem.Pressed && !reportsToolStripMenuItem.Pressed && !listingToolStripMenuItem.Pressed &&
-                        !inventoryToolStripMenuItem.Pressed && !specialManagementToolStripMenuItem.Pressed && !gSTR1ToolStripMenuItem.Pressed && !helpToolStripMenuItem.Pressed)
+                        !inventoryToolStripMenuItem.Pressed && !specialManagementToolStripMenuItem.Pressed && !gSTReportsToolStripMenuItem.Pressed && !listToolStripMenuItem.Pressed && !helpToolStripMenuItem.Pressed)
                     {
                         // ActiveControl of the main form is the MDI child or a container; drilling
                         // down finds the control that really holds the caret.
