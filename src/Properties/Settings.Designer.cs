@@ -255,6 +255,18 @@ namespace GstBilling.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string mdiLeftRightTheme {
+            get {
+                return ((string)(this["mdiLeftRightTheme"]));
+            }
+            set {
+                this["mdiLeftRightTheme"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool IsSmartRetailio {
             get {
