@@ -1831,7 +1831,7 @@ namespace GstBilling
         private void fmMdi_Load(object sender, EventArgs e)
         {
             // fmUserMenuConfiguration reads the main menu through this member.
-            clsMenuStaticMember.mainMenuStip = mainMenuStrip;
+            StaticMember.clsMenuStaticMember.mainMenuStip = mainMenuStrip;
             // Enter and Up are turned into Tab and Shift+Tab for every screen by PreFilterMessage.
             Application.AddMessageFilter(this);
 
@@ -1891,10 +1891,14 @@ namespace GstBilling
         }
 
         /// <summary>
-        /// The menu keys F2 to F9 drop down the top menus.
+        /// The menu keys F2 to F9 drop down the top menus while no screen is open; with KeyPreview
+        /// this form sees the keys of its child screens first, and the sale and purchase screens
+        /// use the same keys.
         /// </summary>
         private void fmMdi_KeyDown(object sender, KeyEventArgs e)
         {
+            if (this.ActiveMdiChild != null)
+                return;
             if (e.KeyData == clsShortKeys.MasterMenuKey)
                 masterToolStripMenuItem.ShowDropDown();
             else if (e.KeyData == clsShortKeys.VoucherMenuKey)
