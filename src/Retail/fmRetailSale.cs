@@ -1,4 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using GstBilling.MemoryTable;
+using GstBilling.UserCustomControl;
+using GstBilling.UcCommon;
+using GstBilling.UcDisplay;
+using GstBilling.CustomControl;
 using GstBilling.AppClass;
 using GstBilling.EntryStaticMember;
 using GstBilling.DbClass;
@@ -9,6 +16,689 @@ namespace GstBilling.Retail
 {
     public partial class fmRetailSale : Form, IMessageFilter
     {
+        #region Members
+        private char F_BILLTYPE;
+        private char RETWHO;
+        private bool IsIgst;
+        private bool IsSave = true;
+        private bool IsBillDateCheck = true;
+        private bool IsBillDateYes;
+        private bool IsQuctionMarkMode;
+        private bool IsPartyWiseQuestionMark;
+        private bool IsSingleSeries;
+        private bool IsSaveInProccess;
+        private bool IsPendingToListSecondFirmShown;
+        private int MODIFY_AMS_ID;
+        private int SPT_SERIAL;
+        private int billFormat;
+        private decimal dis1CellEnterValue;
+        private decimal gstPercent;
+        private DataGridViewCell currentCell;
+        private Control currentCtrEsc;
+        private List<string> modSttypeLst;
+        private List<clsSaleBillGenrateMember> objFinalTotalList;
+        private clsRetailSaleExtension objSaleExt;
+
+        private AMS objAms;
+        private AMS objAcc;
+        private DOCT objDoc;
+        private DOCT objPaitent;
+        private PPT objPpt;
+        private SBT objSbt;
+        private SPT objSpt;
+        private FAT objFat;
+        private SBTEXT objSbtExt = new SBTEXT();
+        private SBTEXT objSbtExt_Prv = new SBTEXT();
+        private SBT objSbtEway = new SBT();
+        private Rectangle OldRect = Rectangle.Empty;
+
+        private System.ComponentModel.IContainer components;
+        private Label lblPaitentName = new Label();
+        private ucFormHeaderPanel ucHeader;
+        private ucPartyListSimple pnlPartyList;
+        private ucPartyListSimple pnlAccountList;
+        private ucDoctorList pnlDoctorList;
+        private ucAddPatient pnlAddPaitent;
+        private ucProductListStock ucProdLstStck;
+        private ucCurrentStockPnl pnlStock;
+        private ucRetailSaleRemark pnlRemark;
+        private ucSaleBillAlreadyExitsPnl ucBillAlreadyExits;
+        private ucSaleBillAlreadyExitsPnl ucBillExitsBillNo;
+        private ucSaleProfitTotal pnlProfitTotal;
+        private ucPartyMaster pnlPartyMaster;
+        private ucProductPreviousSaleToPartList pnlPrviousSoldItemBatchToParty;
+        private ucPartyBalanceDetail pnlPartyBalanceDetails;
+        private ucBatchWiseStock pnlBatchWiseStock;
+        private ucProductInBill pnlProductInBill;
+        private ucSaleProductSoldToPartyOptions pnlPriviousSoldProductToPartyOptions;
+        private ucSaleProductSoldToParty pnlPriviousSoldProductToParty;
+        private ucPartyPendingBillSale pnlPendingBillList;
+        private ucPurchaseDetailOfItemWhileSale pnlItemDetailForLanding;
+        private ucLaderOptionBtn pnlLedgerOptonBtn;
+        private ucLadgerBook pnlLadgerBook;
+        private ucEscapeFromEnterModePnl pnlEsceEnterMode;
+        private ucSaleBelowCostWarning pnlBelowCostWarning;
+        private ucPrintPreview pnlPrintPreview;
+        private ucLastItemDetailOfParty pnlLastItemDetail;
+        private ucPaperSize pnlPaperSize;
+        private ucPaperSize pnlPaperSizeQuestionGrid;
+        #endregion
+
+        public fmRetailSale(char _BILL_TYPE)
+        {
+            InitializeComponent();
+            F_BILLTYPE = _BILL_TYPE;
+            IsIgst = _BILL_TYPE == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST;
+
+            ucHeader = new ucFormHeaderPanel();
+            this.Controls.Add(ucHeader);
+            ucHeader.LblTitle.Text = IsIgst ? "Retail Sale Bill (IGST)" : "Retail Sale Bill";
+
+            pnlPartyList = new ucPartyListSimple();
+            addPopup(pnlPartyList);
+            pnlPartyList.ctr = txtPartyName;
+            pnlPartyList.onItemSelect += new EventHandler(pnlPartyList_onItemSelect);
+
+            pnlAccountList = new ucPartyListSimple();
+            addPopup(pnlAccountList);
+            pnlAccountList.ctr = txtAcOf;
+            pnlAccountList.onItemSelect += new EventHandler(pnlAccountList_onItemSelect);
+
+            pnlDoctorList = new ucDoctorList();
+            addPopup(pnlDoctorList);
+            pnlDoctorList.ctr = txtDoctor;
+            pnlDoctorList.onItemSelect += new EventHandler(pnlDoctorList_onItemSelect);
+
+            pnlAddPaitent = new ucAddPatient();
+            addPopup(pnlAddPaitent);
+            pnlAddPaitent.onSave += new EventHandler(pnlAddPaitent_onSave);
+
+            ucProdLstStck = new ucProductListStock();
+            ucProdLstStck.Width = this.Width - 40;
+            ucProdLstStck.Height = 250;
+            addPopup(ucProdLstStck);
+            ucProdLstStck.ctr = gridMain;
+            ucProdLstStck.GridSaleItem.KeyDown += new KeyEventHandler(GridSaleItem_KeyDown);
+            ucProdLstStck.GridSaleItem.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(GridSaleItem_CellMouseDoubleClick);
+
+            pnlStock = new ucCurrentStockPnl();
+            addPopup(pnlStock);
+
+            pnlRemark = new ucRetailSaleRemark();
+            addPopup(pnlRemark);
+            pnlRemark.VisibleChanged += new EventHandler(pnlRemark_VisibleChanged);
+
+            ucBillAlreadyExits = new ucSaleBillAlreadyExitsPnl();
+            addPopup(ucBillAlreadyExits);
+            ucBillAlreadyExits.BtnCorrect.Click += new EventHandler(ucBillAlreadyExitsBtnCorrect_Click);
+            ucBillAlreadyExits.BtnClose.Click += new EventHandler(ucBillAlreadyExitsBtnClose_Click);
+            ucBillAlreadyExits.BtnCancel.Click += new EventHandler(ucBillAlreadyExitsBtnCancel_Click);
+            ucBillAlreadyExits.BtnDelete.Click += new EventHandler(ucBillAlreadyExitsBtnDelete_Click);
+
+            ucBillExitsBillNo = new ucSaleBillAlreadyExitsPnl();
+            addPopup(ucBillExitsBillNo);
+            ucBillExitsBillNo.BtnCorrect.Click += new EventHandler(ucBillExitsBillNoBtnCorrect_Click);
+            ucBillExitsBillNo.BtnClose.Click += new EventHandler(ucBillExitsBillNoBtnClose_Click);
+            ucBillExitsBillNo.BtnCancel.Click += new EventHandler(ucBillExitsBillNoBtnCancel_Click);
+            ucBillExitsBillNo.BtnDelete.Click += new EventHandler(ucBillExitsBillNoBtnDelete_Click);
+
+            pnlProfitTotal = new ucSaleProfitTotal();
+            addPopup(pnlProfitTotal);
+            pnlPartyMaster = new ucPartyMaster();
+            addPopup(pnlPartyMaster);
+            pnlPrviousSoldItemBatchToParty = new ucProductPreviousSaleToPartList();
+            addPopup(pnlPrviousSoldItemBatchToParty);
+            pnlPartyBalanceDetails = new ucPartyBalanceDetail();
+            addPopup(pnlPartyBalanceDetails);
+            pnlBatchWiseStock = new ucBatchWiseStock();
+            addPopup(pnlBatchWiseStock);
+            pnlProductInBill = new ucProductInBill();
+            addPopup(pnlProductInBill);
+            pnlPriviousSoldProductToPartyOptions = new ucSaleProductSoldToPartyOptions();
+            addPopup(pnlPriviousSoldProductToPartyOptions);
+            pnlPriviousSoldProductToParty = new ucSaleProductSoldToParty();
+            addPopup(pnlPriviousSoldProductToParty);
+            pnlPendingBillList = new ucPartyPendingBillSale();
+            addPopup(pnlPendingBillList);
+            pnlPendingBillList.ctr = gridMain;
+            pnlItemDetailForLanding = new ucPurchaseDetailOfItemWhileSale();
+            addPopup(pnlItemDetailForLanding);
+            pnlLedgerOptonBtn = new ucLaderOptionBtn();
+            addPopup(pnlLedgerOptonBtn);
+            pnlLadgerBook = new ucLadgerBook();
+            addPopup(pnlLadgerBook);
+            pnlEsceEnterMode = new ucEscapeFromEnterModePnl();
+            addPopup(pnlEsceEnterMode);
+            pnlBelowCostWarning = new ucSaleBelowCostWarning();
+            addPopup(pnlBelowCostWarning);
+            pnlBelowCostWarning.BtnBelowCastOK.Click += new EventHandler(BtnBelowCastOK_Click);
+            pnlPrintPreview = new ucPrintPreview();
+            addPopup(pnlPrintPreview);
+            pnlLastItemDetail = new ucLastItemDetailOfParty();
+            addPopup(pnlLastItemDetail);
+            pnlPaperSize = new ucPaperSize();
+            addPopup(pnlPaperSize);
+            pnlPaperSizeQuestionGrid = new ucPaperSize();
+            addPopup(pnlPaperSizeQuestionGrid);
+        }
+
+        /// <summary>
+        /// A pop-up panel is centred on the form, added to it and hidden until called.
+        /// </summary>
+        private void addPopup(Control pnl)
+        {
+            pnl.Location = new Point((Width - pnl.Width) / 2, (Height - pnl.Height) / 2);
+            this.Controls.Add(pnl);
+            pnl.Hide();
+        }
+
+        private void fmSale_Load(object sender, EventArgs e)
+        {
+            objAms = new AMS();
+            objAcc = new AMS();
+            objDoc = new DOCT();
+            objPaitent = new DOCT();
+            objPpt = new PPT();
+            objSbt = new SBT();
+            objSpt = new SPT();
+            objFat = new FAT();
+            modSttypeLst = new List<string>();
+
+            gridQuestion.Hide();
+            cmbBillFormat.SelectedIndex = 0;
+            new CustomBindControl.clsBillTypeCombo().fillCombo(cmbInvType);
+            objSaleExt = new clsRetailSaleExtension();
+            objSaleExt.mainGridColumn(gridMain, IsIgst);
+            cmbInvType.SelectedValue = (clsBsetStaticMember.S_DV == null) ? "C" : clsBsetStaticMember.S_DV;
+            RETWHO = clsStaticMember.getF_RETWHO_FIRST_COMP();
+
+            // With one firm, or for a user who is not a manager, the bill-or-challan choice is
+            // skipped and bills only are made.
+            if (clsStaticMember.dtFirmMain.Rows.Count == 1 || !clsStaticMember.IsManager)
+            {
+                billFormat = clsSaleStaticMember.BILL_FORMAT_BILL_ONLY;
+                pnlBillOrChallanSelection.Hide();
+                showLastBillDetail();
+                dtInvDate.Focus();
+            }
+            else
+            {
+                cmbBillFormat.Focus();
+            }
+            Application.AddMessageFilter(this);
+            pnlModifyPartyDateWise.Hide();
+            pnlSingleAllSeries.Hide();
+            clsDate.setCurrentDateToPicker(dtInvDate);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Application.RemoveMessageFilter(this);
+            base.OnFormClosed(e);
+        }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg == 0x100) //Keydown
+            {
+                Keys keyPressed = (Keys)(int)m.WParam & Keys.KeyCode;
+                // While the product list is open, navigation keys from a grid row go to the list.
+                if (gridMain.CurrentRow != null && ucProdLstStck.Visible)
+                {
+                    if (keyPressed == Keys.Down || keyPressed == Keys.Up || keyPressed == Keys.Enter || keyPressed == Keys.Left || keyPressed == Keys.Right || keyPressed == Keys.Tab)
+                    {
+                        ucProdLstStck.Focus();
+                    }
+                }
+            }
+            return false;
+        }
+
+        #region Header Events
+        private void txtInvNo_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txtPartyName_TextChanged(object sender, EventArgs e)
+        {
+            if (txtPartyName.Text.Trim() != "" && txtPartyName.Focused)
+            {
+                pnlPartyList.SALE_CACR = cmbInvType.SelectedValue.ToString();
+                pnlPartyList.fillList(txtPartyName.Text, PARTY_TYPE.ALL_DEBTOR);
+                if (!pnlPartyList.Visible && objAms.ID == 0)
+                {
+                    this.ShowMessage("No Party Found. Press F2 To Add New Party.");
+                }
+            }
+            else
+            {
+                pnlPartyList.Hide();
+            }
+        }
+
+        private void txtPartyName_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Down)
+            {
+                pnlPartyList.Focus();
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                txtPartyName.Clear();
+                txtPartyName.IsRequired = false;
+                pnlPartyList.Hide();
+                dtInvDate.Focus();
+            }
+            else if (e.KeyCode == clsShortKeys.Sale_AddNewParty)
+            {
+                txtPartyName.IsRequired = false;
+                pnlPartyMaster.Enable(true);
+                pnlPartyMaster.Show();
+                pnlPartyMaster.BringToFront();
+                pnlPartyMaster.TxtName.Focus();
+            }
+        }
+
+        private void pnlPartyList_onItemSelect(object sender, EventArgs e)
+        {
+            objAms.ID = pnlPartyList.objAms.ID;
+            objAms.GetAMSDetailByID();
+            txtPartyName.Text = objAms.A_NAME + "," + objAms.A_ADR;
+            if (txtPartyName.Text.Length > 52)
+            {
+                txtPartyName.Text = txtPartyName.Text.Substring(0, 52);
+            }
+            pnlPartyList.Hide();
+            if (txtInvNo.Text == "?")
+            {
+                IsPartyWiseQuestionMark = true;
+                fillGridQustionMark();
+            }
+            else
+            {
+                txtDoctor.Focus();
+            }
+        }
+
+        private void pnlAccountList_onItemSelect(object sender, EventArgs e)
+        {
+            objAcc.ID = pnlAccountList.objAms.ID;
+            objAcc.GetAMSDetailByID();
+            txtAcOf.Text = objAcc.A_NAME + ", " + objAcc.A_ADR;
+            pnlAccountList.Hide();
+            continueToGrid();
+        }
+
+        private void pnlDoctorList_onItemSelect(object sender, EventArgs e)
+        {
+            objDoc.ID = pnlDoctorList.objDoct.ID;
+            objDoc.GetDOCTDetailByID();
+            txtDoctor.Text = objDoc.NAME;
+            pnlDoctorList.Hide();
+            if (cmbInvType.SelectedValue.ToString()[0] == 'C')
+            {
+                continueToGrid();
+            }
+            else
+            {
+                txtAcOf.Focus();
+            }
+        }
+
+        private void pnlAddPaitent_onSave(object sender, EventArgs e)
+        {
+            objPaitent.ID = pnlAddPaitent.ID;
+            objPaitent.GetDOCTDetailByID();
+            txtMobile.Text = objPaitent.MOB;
+            DynPatientNameCtrl(objPaitent.NAME);
+            pnlAddPaitent.Hide();
+            txtDoctor.Focus();
+        }
+        #endregion
+
+        #region Grid Events
+        private void gridMain_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            var tb = e.Control as TextBox;
+            if (tb != null)
+            {
+                tb.TextChanged -= new EventHandler(txtProduct_TextChanged);
+                tb.TextChanged += new EventHandler(txtProduct_TextChanged);
+            }
+        }
+
+        private void txtProduct_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (gridMain.CurrentCell.OwningColumn.Name == "pname")
+                {
+                    string sPname = ((TextBox)sender).Text.Trim();
+                    if (sPname != "")
+                    {
+                        string sNrf = gridMain.CurrentRow.Cells["nrf"].Value.ToString().ToUpper();
+                        ucProdLstStck.fillList(sPname, sNrf, RETWHO, 0);
+                    }
+                }
+            }
+            catch { }
+        }
+
+        private void gridMain_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            gridMain.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = clsColor.CcEditingBackClr;
+            gridMain.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.ForeColor = clsColor.CcEditingForeClr;
+            if (gridMain.Columns[e.ColumnIndex].Name == "qnt" && gridMain.Rows[e.RowIndex].Cells["recsto"].Value != null)
+            {
+                // The stock shown is what is left plus what this line already holds.
+                DataGridViewRow drv = gridMain.Rows[e.RowIndex];
+                objPpt.F_RECSTO = Convert.ToInt32(drv.Cells["recsto"].Value);
+                decimal lineQnt = drv.Cells["qnt"].Value == null ? 0 : Convert.ToDecimal(drv.Cells["qnt"].Value);
+                decimal curStock = objPpt.getCurrentStcokByRecsto() + lineQnt;
+                drv.Cells["ostock"].Value = curStock;
+                pnlStock.LblStock.Text = curStock.ToString("0.0");
+                pnlStock.Show();
+                pnlStock.BringToFront();
+            }
+        }
+
+        private void gridMain_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            pnlItemDetailForLanding.Hide();
+            string headerText = gridMain.Columns[e.ColumnIndex].Name;
+            gridMain.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = clsColor.CcEndEditBackClr;
+            gridMain.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.ForeColor = clsColor.CcEndEditForeClr;
+            if (headerText == "pname")
+            {
+                if (ucProdLstStck.Visible)
+                {
+                    ucProdLstStck.Focus();
+                }
+            }
+            else if (headerText == "qnt" || headerText == "deal" || headerText == "saleRate" || headerText == "dis1" || headerText == "dis2" || headerText == "GST%")
+            {
+                pnlStock.Hide();
+                objSaleExt.amtCalculation(gridMain, IsIgst);
+                objSaleExt.getItemDetailToGrid(pnlFooter, gridMain.Rows[e.RowIndex], gridMain);
+                // Editing an amount on the last row opens the next one.
+                if (e.RowIndex == gridMain.Rows.Count - 1)
+                {
+                    gridMain.Rows.Add();
+                }
+            }
+        }
+
+        private void GridSaleItem_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.Handled = true;
+                productSelectedFromList();
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                ucProdLstStck.Hide();
+                gridMain.Focus();
+            }
+        }
+
+        private void GridSaleItem_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            productSelectedFromList();
+        }
+
+        /// <summary>
+        /// The product line picked from the stock list fills the current row; entry goes on at the
+        /// quantity.
+        /// </summary>
+        private void productSelectedFromList()
+        {
+            objSaleExt.setItemDetailToGrid(ucProdLstStck, gridMain, pnlStock, IsIgst);
+            ucProdLstStck.Hide();
+            gridMain.CurrentRow.Cells["fillOk"].Value = 1;
+            gridMain.CurrentCell = gridMain.CurrentRow.Cells["qnt"];
+            gridMain.Focus();
+            gridMain.BeginEdit(true);
+        }
+
+        private void BtnBelowCastOK_Click(object sender, EventArgs e)
+        {
+            gridMain.Enable(true);
+            pnlBelowCostWarning.Hide();
+            gridMain.Focus();
+        }
+        #endregion
+
+        #region Save
+        /// <summary>
+        /// Splits the grid into one bill per firm series, numbers the bills, writes the bill rows,
+        /// their lines and their ledger rows, then opens the remark panel of the saved bills.
+        /// </summary>
+        private void BtnSave_Click()
+        {
+            if (IsSaveInProccess)
+            {
+                return;
+            }
+            gridMain.EndEdit();
+            if (pnlPartyMaster.Visible)
+            {
+                return;
+            }
+            if (billFormat != clsSaleStaticMember.BILL_FORMAT_BILL_AND_CHALLAN)
+            {
+                objSaleExt.setBillFormat(billFormat, gridMain);
+            }
+            if (objSaleExt.getGrandTotal(gridMain) <= Convert.ToDecimal(0.5))
+            {
+                this.ShowMessage("Invoice Amount Must Be Greater...");
+                return;
+            }
+            if (cmbInvType.SelectedValue.ToString()[0] == 'R' && objAms.ID == 0)
+            {
+                this.ShowMessage("Please Enter Party Name...");
+                txtPartyName.Focus();
+                return;
+            }
+            IsSaveInProccess = true;
+            gridMain.CellValidating -= gridMain_CellValidating;
+
+            if (IsSave)
+            {
+                SPT_SERIAL = objSpt.getNextSerial();
+            }
+            objFinalTotalList = objSaleExt.genrateBillNo(objAms.A_GSTIN, gridMain, cmbInvType.SelectedValue.ToString()[0], IsIgst);
+            objFinalTotalList = objSaleExt.getFinalTotal(gridMain, objFinalTotalList, IsIgst);
+            objFinalTotalList = objSaleExt.removeZeroTotal(objFinalTotalList, IsSave);
+
+            sbtMemberValGet();
+            sptMemberValSet();
+            fatMemberValSet();
+
+            gridMain.Enable(false);
+            pnlRemark.IsSave = IsSave;
+            pnlRemark.objSaleMember = objFinalTotalList;
+            pnlRemark.LoadCustom();
+            pnlRemark.Location = new Point((Width - pnlRemark.Width) / 2, (Height - pnlRemark.Height) / 2);
+            pnlRemark.Show();
+            pnlRemark.BringToFront();
+            pnlRemark.Enable(true);
+        }
+
+        private void pnlRemark_VisibleChanged(object sender, EventArgs e)
+        {
+            // Closing the remark panel after a save starts the next bill.
+            if (!pnlRemark.Visible && IsSaveInProccess)
+            {
+                clearTxt();
+            }
+        }
+
+        /// <summary>
+        /// Writes the item lines of each saved bill: a grid row goes under the bill of its firm
+        /// series. Lines loaded for modify are changed in place, or deleted when their quantity is
+        /// set to zero.
+        /// </summary>
+        private void sptMemberValSet()
+        {
+            for (int i = 0; i < objFinalTotalList.Count; i++)
+            {
+                if (objFinalTotalList[i].SBT_ID == 0)
+                {
+                    continue;
+                }
+                string F_STTYPE = objFinalTotalList[i].F_STTYPE;
+                for (int j = 0; j < gridMain.Rows.Count; j++)
+                {
+                    DataGridViewRow row = gridMain.Rows[j];
+                    if (row.IsNewRow || row.Cells["sttype"].Value == null || row.Cells["qnt"].Value == null)
+                    {
+                        continue;
+                    }
+                    if (row.Cells["sttype"].Value.ToString() != F_STTYPE)
+                    {
+                        continue;
+                    }
+                    objSpt.M_ID = clsStaticMember.M_ID;
+                    objSpt.AMS_ID = objAms.ID == 0 ? (int?)null : objAms.ID;
+                    objSpt.BILL_NO = objFinalTotalList[i].F_BILLNO;
+                    objSpt.F_DATE = dtInvDate.Value.Date;
+                    objSpt.SBT_ID = objFinalTotalList[i].SBT_ID;
+                    objSpt.PMS_ID = Convert.ToInt32(row.Cells["pmsid"].Value);
+                    objSpt.BAT_NO = row.Cells["batch"].Value == null ? "" : row.Cells["batch"].Value.ToString();
+                    objSpt.S_QNT = Convert.ToDecimal(row.Cells["qnt"].Value);
+                    objSpt.F_QNT = row.Cells["deal"].FormattedValue == null ? "" : row.Cells["deal"].FormattedValue.ToString();
+                    objSpt.AMOUNT = Convert.ToDecimal(row.Cells["amt"].Value);
+                    objSpt.F_DISC = row.Cells["dis1"].Value == null ? 0 : Convert.ToDecimal(row.Cells["dis1"].Value);
+                    objSpt.F_DISC2 = row.Cells["dis2"].Value == null ? 0 : Convert.ToDecimal(row.Cells["dis2"].Value);
+                    objSpt.F_DISC3 = 0;
+                    objSpt.F_RATE = Convert.ToDecimal(row.Cells["saleRate"].Value);
+                    objSpt.F_MRP = row.Cells["mrp"].Value == null ? 0 : Convert.ToDecimal(row.Cells["mrp"].Value);
+                    objSpt.F_SERIAL = SPT_SERIAL;
+                    objSpt.F_STTYPE = F_STTYPE[0];
+                    objSpt.CASH_CRDT = cmbInvType.SelectedValue.ToString()[0];
+                    objSpt.F_EXPDT = row.Cells["exp"].Value == null ? "" : row.Cells["exp"].Value.ToString();
+                    objSpt.F_RECSTO = Convert.ToInt32(row.Cells["recsto"].Value);
+                    char nrf = row.Cells["nrf"].Value == null ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
+                    objSpt.F_WHATTODO = (nrf == 'R' || nrf == 'F') ? nrf : 'N';
+                    objSpt.F_NETP = row.Cells["profit"].Value == null ? 0 : Convert.ToDecimal(row.Cells["profit"].Value);
+                    objSpt.F_BILLTYPE = F_BILLTYPE;
+                    objSpt.F_BOX = "B";
+                    objSpt.F_PTR = row.Cells["trade"].Value == null ? 0 : Convert.ToDecimal(row.Cells["trade"].Value);
+                    objSpt.F_HSN = row.Cells["hsn"].Value == null ? "" : row.Cells["hsn"].Value.ToString();
+                    decimal gst = row.Cells["GST%"].Value == null ? 0 : Convert.ToDecimal(row.Cells["GST%"].Value);
+                    decimal taxable = Convert.ToDecimal(row.Cells["amtAfterDis1"].Value);
+                    if (IsIgst)
+                    {
+                        objSpt.F_CGSTRATE = objSpt.F_SGSTRATE = gst / 2;
+                        objSpt.F_CGSTAMT = objSpt.F_CGST = objSpt.F_SGSTAMT = objSpt.F_SGST = 0;
+                        objSpt.F_IGSTRATE = gst;
+                        objSpt.F_IGSTAMT = taxable;
+                        objSpt.F_IGST = Convert.ToDecimal(row.Cells["amtIgst"].Value);
+                    }
+                    else
+                    {
+                        objSpt.F_CGSTRATE = objSpt.F_SGSTRATE = gst / 2;
+                        objSpt.F_CGSTAMT = objSpt.F_SGSTAMT = taxable;
+                        objSpt.F_CGST = Convert.ToDecimal(row.Cells["amtCgst"].Value);
+                        objSpt.F_SGST = Convert.ToDecimal(row.Cells["amtSgst"].Value);
+                        objSpt.F_IGSTRATE = gst;
+                        objSpt.F_IGSTAMT = objSpt.F_IGST = 0;
+                    }
+                    objSpt.IS_BILMK = false;
+                    if (row.Cells["msptid"].Value == null || row.Cells["msptid"].Value.ToString() == "0")
+                    {
+                        if (objSpt.S_QNT > 0)
+                        {
+                            clsDbChangesLog.sptModify(objSpt.SaveSPT(), "Save");
+                        }
+                    }
+                    else
+                    {
+                        objSpt.ID = Convert.ToInt32(row.Cells["msptid"].Value);
+                        if (objSpt.S_QNT > 0)
+                        {
+                            objSpt.ModifySPT();
+                            clsDbChangesLog.sptModify(objSpt.ID, "Modify");
+                        }
+                        else
+                        {
+                            clsDbChangesLog.sptModify(objSpt.ID, "Delete");
+                            objSpt.DeleteSPT();
+                        }
+                    }
+                }
+            }
+        }
+        #endregion
+
+        #region Bill Already Exists
+        private void ucBillAlreadyExitsBtnCorrect_Click(object sender, EventArgs e)
+        {
+            ucBillAlreadyExits.Hide();
+            objSbt.ID = Convert.ToInt32(gridQuestion.CurrentRow.Cells["ID"].Value);
+            IsSave = false;
+            gridQuestion.Hide();
+            gridMain.Show();
+            fillGridModifyMain();
+        }
+
+        private void ucBillAlreadyExitsBtnClose_Click(object sender, EventArgs e)
+        {
+            ucBillAlreadyExits.Hide();
+            gridQuestion.Focus();
+        }
+
+        private void ucBillAlreadyExitsBtnCancel_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Want To Cancel This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                objSaleExt.cancelBill(Convert.ToInt32(gridQuestion.CurrentRow.Cells["ID"].Value));
+                clearTxt();
+            }
+        }
+
+        private void ucBillAlreadyExitsBtnDelete_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Want To Delete This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                objSaleExt.deleteBill(Convert.ToInt32(gridQuestion.CurrentRow.Cells["ID"].Value), true);
+                clearTxt();
+            }
+        }
+
+        private void ucBillExitsBillNoBtnCorrect_Click(object sender, EventArgs e)
+        {
+            ucBillExitsBillNo.Hide();
+            IsSave = false;
+            fillGridModifyMain();
+        }
+
+        private void ucBillExitsBillNoBtnClose_Click(object sender, EventArgs e)
+        {
+            ucBillExitsBillNo.Hide();
+            txtInvNo.Focus();
+        }
+
+        private void ucBillExitsBillNoBtnCancel_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Want To Cancel This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                objSaleExt.cancelBill(objSbt.ID);
+                clearTxt();
+            }
+        }
+
+        private void ucBillExitsBillNoBtnDelete_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Want To Delete This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                objSaleExt.deleteBill(objSbt.ID, true);
+                clearTxt();
+            }
+        }
+        #endregion
+
         /// <summary>
         /// Writes one sales bill row per entry in objFinalTotalList (one, or two when the sale is
         /// split into a bill and an estimate). It then tells pnlRemark which saved row is the bill
