@@ -449,9 +449,9 @@ namespace GstBilling.Entry
             IsSave = false;
 
             objCgb.VOUCHER_NO = dRow.Cells["vno"].Value.ToString();
-            objCgb.VOUCHER_DATE = dRow.Cells["vdate"].Value.ToString().getDateFormStr_British();
+            objCgb.VOUCHER_DATE = clsDate.getDateFormStr_British(dRow.Cells["vdate"].Value.ToString());
             objCgb.BILL_NO = dRow.Cells["bno"].Value.ToString();
-            objCgb.BILL_DATE = dRow.Cells["bdate"].Value.ToString().getDateFormStr_British();
+            objCgb.BILL_DATE = clsDate.getDateFormStr_British(dRow.Cells["bdate"].Value.ToString());
 
             txtVoucherNo.Text = objCgb.VOUCHER_NO;
             dtVoucherDate.Value = objCgb.VOUCHER_DATE.Value;

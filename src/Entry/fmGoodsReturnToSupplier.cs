@@ -482,7 +482,7 @@ namespace GstBilling.Entry
                 fillGrid(dtPur);
                 fillCourierDetail();
                 this.Enable(true);
-                this.Enable(pnlHead2, false);
+                pnlHead2.Enable(false);
                 gridMain.Focus();
                 this.gridMain.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridMain_CellValueChanged);
             }
@@ -515,7 +515,7 @@ namespace GstBilling.Entry
                 fillGrid(dtPur);
                 fillCourierDetail();
                 this.Enable(true);
-                this.Enable(pnlHead2, false);
+                pnlHead2.Enable(false);
                 gridMain.PerformLayout();
                 gridMain.Focus();
                 this.gridMain.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridMain_CellValueChanged);
@@ -668,7 +668,7 @@ namespace GstBilling.Entry
             {
                 objRbt.getID_DebitNote();
                 this.Enable(false);
-                this.Enable(pnlAlreadyExits, true);
+                pnlAlreadyExits.Enable(true);
                 pnlAlreadyExits.Show();
                 pnlAlreadyExits.BringToFront();
                 pnlAlreadyExits.BtnCorrect.Focus();
@@ -810,7 +810,7 @@ namespace GstBilling.Entry
             pnlTotalAmount.LblTotalAmount.Text = "0.00";
             pnlTotalItem.LblTotalItem.Text = "0";
             pnlTotalSelectedItem.LblTotalItem.Text = "0";
-            this.dtDate.setCurrentMasked();
+            clsDate.setCurrentMasked(this.dtDate);
             txtDbNo.Clear();
             txtPartyName.Clear();
             objAms.ID = 0;

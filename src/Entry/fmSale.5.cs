@@ -601,7 +601,7 @@ namespace GstBilling.Entry
                 }
                 gridMain.CurrentRow.Cells["ostock"].Value = curStock;
                 pnlStock.LblStock.Text = curStock.ToString("0.0");
-                gridMain.setControlLocationBelowCell_SaleStockPnl(pnlStock);
+                clsGridCellFormating.setControlLocationBelowCell_SaleStockPnl(gridMain, pnlStock);
                 pnlStock.Show();
                 pnlStock.BringToFront();
                 pnlStock.Enable(true);
