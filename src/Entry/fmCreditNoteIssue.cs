@@ -1,0 +1,70 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
+using GstBilling.EntryStaticMember;
+
+namespace GstBilling.Entry
+{
+    /// <summary>
+    /// Issues the credit note of a goods return from a party (the RPT rows of one return number):
+    /// clsDirectCN numbers and saves the note and marks the return rows, and clsCreditNoteFat
+    /// writes its ledger rows.
+    /// </summary>
+    public partial class fmCreditNoteIssue : Form
+    {
+        public fmCreditNoteIssue()
+        {
+            InitializeComponent();
+        }
+
+        private void fmCreditNoteIssue_Load(object sender, EventArgs e)
+        {
+            cmbFirm.DisplayMember = "N_NAME";
+            cmbFirm.ValueMember = "ID";
+            cmbFirm.DataSource = clsStaticMember.dtFirmMain;
+            cmbParty.DisplayMember = "A_NAME";
+            cmbParty.ValueMember = "ID";
+            cmbParty.DataSource = new AMS().getSearchPartyWhitoutSearch(PARTY_TYPE.ALL_DEBTOR);
+            dtDate.Value = DateTime.Now.Date;
+        }
+
+        private void btnShow_Click(object sender, EventArgs e)
+        {
+            RPT objRpt = new RPT();
+            objRpt.F_ENTRY = clsRptEntryMember.F_ENTRY_GOODS_RETURN_FROM_PARTY_SALE_BASE;
+            objRpt.M_ID = clsStaticMember.M_ID;
+            objRpt.BNAME_ID = Convert.ToInt32(cmbFirm.SelectedValue);
+            objRpt.F_RPTNO = txtRptNo.Text.Trim();
+            gridMain.DataSource = objRpt.getAllRpt_GdrFromPartySaleBase_By_RptNo();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            btnShow_Click(sender, e);
+            if (gridMain.Rows.Count == 0)
+            {
+                MessageBox.Show("No Goods Return Found For This Return No.", "Credit Note", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            clsDirectCN objCn = new clsDirectCN();
+            objCn.RPT_F_RPTNO = txtRptNo.Text.Trim();
+            objCn.RPT_F_DATE = dtDate.Value.Date;
+            objCn.IsIgst = chkIgst.Checked;
+            objCn.AMS_ID = Convert.ToInt32(cmbParty.SelectedValue);
+            objCn.BNAME_ID = Convert.ToInt32(cmbFirm.SelectedValue);
+            RBT objRbt = objCn.createCN();
+            DbClass.FatEntry.clsCreditNoteFat.deleteFat(objRbt);
+            DbClass.FatEntry.clsCreditNoteFat.fatSave(objRbt);
+            MessageBox.Show("Credit Note No. " + objRbt.F_CRNOTE + " Saved.", "Credit Note", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            txtRptNo.Clear();
+            gridMain.DataSource = null;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
