@@ -429,5 +429,14 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             return getTable(cmd);
         }
+
+        /// <summary>
+        /// The rates of every purchased batch, newest first, so the first row of a product is its
+        /// last purchase.
+        /// </summary>
+        internal DataTable get_StRate_Trade_Mrp_LastRecord()
+        {
+            return getTable(new SqlCommand("SELECT PMS_ID,F_STRATE,F_TRADE,F_CTRADE,F_MRP FROM PPT ORDER BY ID DESC", con));
+        }
     }
 }

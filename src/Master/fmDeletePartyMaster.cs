@@ -9,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using static GstBilling.AppClass.GuiExtensionMethods;
-using static GstBilling.AppClass.AppClass;
 using GstBilling.UcDisplay;
 
 namespace GstBilling.Master
@@ -151,7 +150,7 @@ namespace GstBilling.Master
             else
             {
                 pnlShow.BtnRefresh.Enabled = false;
-                ShowMessage(this, "No Record Found.");
+                this.ShowMessage("No Record Found.");
             }
         }
 
