@@ -434,8 +434,8 @@ namespace GstBilling.DbClass
             "PPT.F_DISC_BEF AS [Discount], PPT.F_DISC_AFT AS [Discount 2], PPT.F_CGSTRATE AS [CGST], PPT.F_SGSTRATE AS [SGST], PPT.F_IGSTRATE AS [IGST], PPT.F_MFD AS [Company], " +
             "PMS.P_DIVISION AS [Division], PPT.F_HSN AS [HSN], PPT.F_SDEAL AS [Sale-Deal], PPT.F_PDEAL AS [Purchase-Deal], PPT.INVOICE_NO AS [Inv.No.], CONVERT(VARCHAR(10),PPT.F_DATE,103) AS [Inv.Date], " +
             "AMS.A_PH_OFF AS [Phone Office], PPT.PMS_ID, PPT.AMS_ID, PPT.ID, PPT.F_RECSTO, PPT.PUR_QNT, PPT.F_UNIT, PMS.IS_ORD, PMS.DEF_SALE_OPT, PMS.F_CESSRATE AS [CESS%], " +
-            "PMS.F_CESSAMT AS [CES.UNIT.FACT.], PMS.P_CODE, PPT.F_STTYPE AS [COMP] FROM PPT INNER JOIN PMS ON PPT.PMS_ID=PMS.ID LEFT JOIN AMS ON PPT.AMS_ID=AMS.ID " +
-            "WHERE PPT.M_ID=@M_ID AND PPT.F_NORMAL<>@F_NORMAL_GODOWN AND PPT.P_NAME LIKE @P_NAME ";
+            "PMS.F_CESSAMT AS [CES.UNIT.FACT.], PMS.P_CODE, PPT.F_STTYPE AS [COMP] FROM PPT INNER JOIN PMS ON PPT.PMS_ID=PMS.ID LEFT JOIN AMS ON PPT.AMS_ID=AMS.ID ";
+        private const string STOCK_LIST_WHERE = "WHERE PPT.M_ID=@M_ID AND PPT.F_NORMAL<>@F_NORMAL_GODOWN AND PPT.P_NAME LIKE @P_NAME ";
 
         /// <summary>
         /// The batches in stock whose product name starts with P_NAME, with the columns of the
@@ -443,7 +443,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable SelectAllPpt_Stock_By_Pname(string nrf, char retwho)
         {
-            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + "AND (PPT.F_QNT13+PPT.F_BQNT13)>0 ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + STOCK_LIST_WHERE + "AND (PPT.F_QNT13+PPT.F_BQNT13)>0 ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
             cmd.Parameters.AddWithValue("@P_NAME", P_NAME + "%");
@@ -456,7 +456,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable SelectAllPpt_Stock_All_Qnt(string nrf, char retwho, decimal qnt)
         {
-            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + "AND (PPT.F_QNT13+PPT.F_BQNT13)>=@QNT ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + STOCK_LIST_WHERE + "AND (PPT.F_QNT13+PPT.F_BQNT13)>=@QNT ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
             cmd.Parameters.AddWithValue("@P_NAME", "%" + P_NAME + "%");
@@ -492,5 +492,141 @@ namespace GstBilling.DbClass
         /// Marks the batch F_RECSTO with F_CHALAN (a stock correction row).
         /// </summary>
         internal int updateNoStockCheck() { return modifyColumn("F_CHALAN", F_CHALAN, "F_RECSTO=@F_RECSTO"); }
+        /// <summary>
+        /// The batch ID with the columns of the sale product list.
+        /// </summary>
+        internal DataTable SelectPpt_Stock_By_ID(char retwho)
+        {
+            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + "WHERE PPT.ID=@ID", con);
+            cmd.Parameters.AddWithValue("@ID", ID);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// ID becomes the product PMS_ID's last purchased batch, 0 when it has none.
+        /// </summary>
+        internal void get_last_purchased_item_Id_by_ProductCode()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT TOP 1 ID FROM PPT WHERE PMS_ID=@PMS_ID ORDER BY ID DESC", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            DataTable dt = getTable(cmd);
+            ID = dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
+        }
+
+        internal void getLastPurchasedItemDetailById()
+        {
+            GetPPTDetailByID();
+        }
+
+        internal DataTable getProductList_By_PIT_Id()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT P_NAME AS [Product Name], P_PACKING AS [Packing], P_QNT AS [Quantity], F_PDEAL AS [Deal], F_STRATE AS [St.Rate], F_TRADE AS [Trade], " +
+                "F_DISC_BEF AS [Dis.1], F_DISC_AFT AS [Dis.2], AMOUNT AS [Amount], F_MRP AS [M.R.P.], BAT_NO AS [Batch No.], F_CGSTRATE AS [CGST Rate], F_SGSTRATE AS [SGST Rate], " +
+                "F_IGSTRATE AS [IGST Rate] FROM PPT WHERE PIT_ID=@PIT_ID ORDER BY ID", con);
+            cmd.Parameters.AddWithValue("@PIT_ID", (object)PIT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The purchases of the product PMS_ID for the firm type F_STTYPE, newest first, to pick
+        /// the one goods go back against.
+        /// </summary>
+        internal DataTable getPptListForGoodsReturn()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT PPT.ID, PPT.AMS_ID, (AMS.A_NAME+', '+AMS.A_ADR) AS [Party/Address], PPT.INVOICE_NO AS [Inv.No.], CONVERT(VARCHAR(10),PPT.F_DATE,103) AS [Inv.Date], " +
+                "CONVERT(VARCHAR(10),PPT.F_RECDT,103) AS [Rec.Date], PPT.BAT_NO AS [Batch No.], PPT.F_EXPDT AS [Expiry], PPT.F_MRP AS [M.R.P.], PPT.F_PDEAL AS [Deal] " +
+                "FROM PPT INNER JOIN AMS ON PPT.AMS_ID=AMS.ID WHERE PPT.PMS_ID=@PMS_ID AND PPT.F_STTYPE=@F_STTYPE ORDER BY PPT.F_RECDT DESC, PPT.ID DESC", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The oldest batch of the product PMS_ID holding ORD_QNT, to sell an order from.
+        /// </summary>
+        internal DataTable getTopRowByOrderQnt()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT TOP 1 * FROM PPT WHERE PMS_ID=@PMS_ID AND M_ID=@M_ID AND F_NORMAL<>@F_NORMAL_GODOWN AND (F_QNT13+F_BQNT13)>=@ORD_QNT ORDER BY F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@ORD_QNT", ORD_QNT);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The quantity sold (SPT) from the batch F_RECSTO.
+        /// </summary>
+        internal decimal getSaleQntByRecsto()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(S_QNT),0) FROM SPT WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
+        }
+
+        /// <summary>
+        /// The stock of the batch F_RECSTO in loose units (stock times units per pack), as retail
+        /// sells it.
+        /// </summary>
+        internal decimal getCurrentStcokByRecsto_Retail()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM((F_QNT13+F_BQNT13)*ISNULL(F_UNIT,1)),0) FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
+        }
+
+        /// <summary>
+        /// The MRPs at which the product PMS_ID is in stock; more than one row means two MRPs.
+        /// </summary>
+        internal DataTable getDoubleMrp()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT DISTINCT F_MRP FROM PPT WHERE PMS_ID=@PMS_ID AND M_ID=@M_ID AND (F_QNT13+F_BQNT13)>0", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            return getTable(cmd);
+        }
+
+        internal int getIdCoutByRecsto()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
+        }
+
+        internal DataTable SelectAllPPT_F_RECSTO()
+        {
+            return getTable(new SqlCommand("SELECT F_RECSTO FROM PPT", con));
+        }
+
+        /// <summary>
+        /// The batches of the working year still holding stock, carried to the next year.
+        /// </summary>
+        internal DataTable SelectAllPptByMid()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT * FROM PPT WHERE M_ID=@M_ID AND (F_QNT13+F_BQNT13)<>0 ORDER BY F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            return getTable(cmd);
+        }
+
+        internal DataTable SelectAll_Only_Mfd()
+        {
+            return getTable(new SqlCommand("SELECT DISTINCT F_MFD FROM PPT WHERE F_MFD IS NOT NULL", con));
+        }
+
+        /// <summary>
+        /// Another batch (F_RECSTO) of the product PMS_ID holding at least P_QNT, 0 when none.
+        /// </summary>
+        internal int getRecstoOfGivenStockQnt()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT TOP 1 F_RECSTO FROM PPT WHERE PMS_ID=@PMS_ID AND F_STTYPE=@F_STTYPE AND (F_QNT13+F_BQNT13)>=@P_QNT ORDER BY F_RECSTO", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@P_QNT", P_QNT);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
+        }
     }
 }

@@ -237,8 +237,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable SelectAllSPT_by_SbtId()
         {
-            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PPT.F_TRADE, PPT.F_MFDDT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
-                "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.SBT_ID=@SBT_ID ORDER BY SPT.ID", con);
+            SqlCommand cmd = new SqlCommand(SPT_PMS_QRY + "WHERE SPT.SBT_ID=@SBT_ID ORDER BY SPT.ID", con);
             cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
             return getTable(cmd);
         }
@@ -287,6 +286,82 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@NEW_RECSTO", NEW_RECSTO);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             return execute(cmd);
+        }
+        private const string SPT_PMS_QRY = "SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PPT.F_TRADE, PPT.F_MFDDT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
+            "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO ";
+
+        /// <summary>
+        /// The lines saved under the line serial F_SERIAL on the date F_DATE (the bills of one
+        /// packing slip), in their order.
+        /// </summary>
+        internal DataTable SelectAllSPT_by_Series()
+        {
+            SqlCommand cmd = new SqlCommand(SPT_PMS_QRY + "WHERE SPT.F_SERIAL=@F_SERIAL AND SPT.F_DATE=@F_DATE ORDER BY SPT.ID", con);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            return getTable(cmd);
+        }
+
+        internal int getTotalItemInBillBySerial()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM SPT WHERE F_SERIAL=@F_SERIAL AND F_DATE=@F_DATE", con);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
+        }
+
+        /// <summary>
+        /// The amount with tax of the lines of kind F_WHATTODO under the line serial F_SERIAL on
+        /// F_DATE.
+        /// </summary>
+        internal decimal getTotalAmountBySerialWhatToDo()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(AMOUNT+F_CGST+F_SGST+F_IGST),0) FROM SPT WHERE F_SERIAL=@F_SERIAL AND F_DATE=@F_DATE AND F_WHATTODO=@F_WHATTODO", con);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? DBNull.Value);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
+        }
+
+        /// <summary>
+        /// Each retail line's quantity in loose units, batch and the batch's units per pack, to give
+        /// the stock back.
+        /// </summary>
+        internal DataTable getSqntRecstoUnitBySbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT SPT.S_QNT, SPT.F_RECSTO, SPT.F_WHATTODO, ISNULL(PPT.F_UNIT,1) AS F_UNIT FROM SPT LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.SBT_ID=@SBT_ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        internal DataTable getFqntRecstoUnitBySbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT SPT.F_QNT, SPT.F_RECSTO, SPT.F_WHATTODO, ISNULL(PPT.F_UNIT,1) AS F_UNIT FROM SPT LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.SBT_ID=@SBT_ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        internal DataTable getProductList_By_SbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT PMS.P_NAME AS [Product Name], PMS.P_PACKING AS [Packing], SPT.S_QNT AS [Quantity], SPT.F_QNT AS [Deal], SPT.F_RATE AS [Rate], " +
+                "SPT.F_DISC AS [Dis.1], SPT.F_DISC2 AS [Dis.2], SPT.AMOUNT AS [Amount], SPT.F_MRP AS [M.R.P.], SPT.BAT_NO AS [Batch No.], SPT.F_CGSTRATE AS [CGST Rate], " +
+                "SPT.F_SGSTRATE AS [SGST Rate], SPT.F_IGSTRATE AS [IGST Rate] FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID WHERE SPT.SBT_ID=@SBT_ID ORDER BY SPT.ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The cess of the bill SBT_ID's lines at the CGST rate F_CGSTRATE.
+        /// </summary>
+        internal decimal getCessAmtByGstPercent()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(F_CESSAMT),0) FROM SPT WHERE SBT_ID=@SBT_ID AND F_CGSTRATE=@F_CGSTRATE", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
         }
     }
 }
