@@ -577,17 +577,6 @@ namespace GstBilling.DbClass
             return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
         }
 
-        /// <summary>
-        /// The MRPs at which the product PMS_ID is in stock; more than one row means two MRPs.
-        /// </summary>
-        internal DataTable getDoubleMrp()
-        {
-            SqlCommand cmd = new SqlCommand("SELECT DISTINCT F_MRP FROM PPT WHERE PMS_ID=@PMS_ID AND M_ID=@M_ID AND (F_QNT13+F_BQNT13)>0", con);
-            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
-            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-            return getTable(cmd);
-        }
-
         internal int getIdCoutByRecsto()
         {
             SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
@@ -627,6 +616,37 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@P_QNT", P_QNT);
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
+        }
+
+        /// <summary>
+        /// The MRPs of the product PMS_ID among its batches in stock; more than one row means the
+        /// product sells at two prices.
+        /// </summary>
+        internal DataTable getDoubleMrp()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT DISTINCT F_MRP FROM PPT WHERE PMS_ID=@PMS_ID AND (F_QNT13+F_BQNT13)>0", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The normal (not godown, replacement or returned) lines of the purchase PIT_ID in their
+        /// order.
+        /// </summary>
+        internal DataTable SelectAllPPT_By_PitId_F_NORMAL()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT * FROM PPT WHERE PIT_ID=@PIT_ID AND F_NORMAL=@F_NORMAL ORDER BY ID", con);
+            cmd.Parameters.AddWithValue("@PIT_ID", (object)PIT_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_NORMAL", EntryExupStaticMember.clsPptEntryMember.F_NORMAL_NORMAL);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The rates of the last batch bought of each product.
+        /// </summary>
+        internal DataTable get_StRate_Trade_Mrp_LastRecord()
+        {
+            return getTable(new SqlCommand("SELECT PMS_ID, F_STRATE, F_TRADE, F_CTRADE, F_MRP FROM PPT WHERE ID IN (SELECT MAX(ID) FROM PPT GROUP BY PMS_ID)", con));
         }
     }
 }

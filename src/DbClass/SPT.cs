@@ -237,7 +237,8 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable SelectAllSPT_by_SbtId()
         {
-            SqlCommand cmd = new SqlCommand(SPT_PMS_QRY + "WHERE SPT.SBT_ID=@SBT_ID ORDER BY SPT.ID", con);
+            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PPT.F_TRADE, PPT.F_MFDDT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
+                "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.SBT_ID=@SBT_ID ORDER BY SPT.ID", con);
             cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
             return getTable(cmd);
         }
@@ -287,42 +288,54 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             return execute(cmd);
         }
-        private const string SPT_PMS_QRY = "SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PPT.F_TRADE, PPT.F_MFDDT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
-            "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO ";
 
         /// <summary>
-        /// The lines saved under the line serial F_SERIAL on the date F_DATE (the bills of one
-        /// packing slip), in their order.
+        /// The lines of the packing slip F_SERIAL of the day F_DATE, as SelectAllSPT_by_SbtId gives
+        /// those of a bill.
         /// </summary>
         internal DataTable SelectAllSPT_by_Series()
         {
-            SqlCommand cmd = new SqlCommand(SPT_PMS_QRY + "WHERE SPT.F_SERIAL=@F_SERIAL AND SPT.F_DATE=@F_DATE ORDER BY SPT.ID", con);
-            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PPT.F_TRADE, PPT.F_MFDDT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
+                "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.F_DATE=@F_DATE AND SPT.F_SERIAL=@F_SERIAL ORDER BY SPT.ID", con);
             cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
             return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The amount of the packing slip's lines of the kind F_WHATTODO.
+        /// </summary>
+        internal decimal getTotalAmountBySerialWhatToDo()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(AMOUNT),0) FROM SPT WHERE F_DATE=@F_DATE AND F_SERIAL=@F_SERIAL AND F_WHATTODO=@F_WHATTODO", con);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? DBNull.Value);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
         }
 
         internal int getTotalItemInBillBySerial()
         {
-            SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM SPT WHERE F_SERIAL=@F_SERIAL AND F_DATE=@F_DATE", con);
-            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM SPT WHERE F_DATE=@F_DATE AND F_SERIAL=@F_SERIAL", con);
             cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
         }
 
         /// <summary>
-        /// The amount with tax of the lines of kind F_WHATTODO under the line serial F_SERIAL on
-        /// F_DATE.
+        /// The bill SBT_ID summed by HSN code and GST rate, for the e-way bill: the taxable value
+        /// (F_CGSTAMT on a local line, F_IGSTAMT on an IGST line; the other is 0), the tax, and
+        /// the two together. F_IGSTRATE holds the whole GST rate on both kinds of line.
         /// </summary>
-        internal decimal getTotalAmountBySerialWhatToDo()
+        internal DataTable getEwayBill()
         {
-            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(AMOUNT+F_CGST+F_SGST+F_IGST),0) FROM SPT WHERE F_SERIAL=@F_SERIAL AND F_DATE=@F_DATE AND F_WHATTODO=@F_WHATTODO", con);
-            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
-            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
-            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? DBNull.Value);
-            DataTable dt = getTable(cmd);
-            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
+            SqlCommand cmd = new SqlCommand("SELECT F_HSN, CAST(SUM(S_QNT) AS INT) AS S_QNT, F_IGSTRATE AS RATE, SUM(F_CGSTAMT+F_IGSTAMT) AS TAXVAL, " +
+                "SUM(F_CGST+F_SGST+F_IGST) AS GSTAMT, SUM(F_CGSTAMT+F_IGSTAMT+F_CGST+F_SGST+F_IGST) AS AMOUNT FROM SPT WHERE SBT_ID=@SBT_ID " +
+                "GROUP BY F_HSN, F_IGSTRATE ORDER BY F_HSN, F_IGSTRATE", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
         }
 
         /// <summary>
