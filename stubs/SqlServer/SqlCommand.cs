@@ -142,7 +142,18 @@ namespace System.Data.SqlClient
             try
             {
                 NpgsqlDataReader r = pgc.ExecuteReader(behavior & ~CommandBehavior.CloseConnection);
-                return new SqlDataReader(r, pgc, connection, behavior);
+                var names = new Dictionary<string, string>();
+                if (last >= 0)
+                {
+                    foreach (TSqlRewriter.Statement st in chunks[last])
+                    {
+                        if (st.Names != null)
+                        {
+                            foreach (var kv in st.Names) names[kv.Key] = kv.Value;
+                        }
+                    }
+                }
+                return new SqlDataReader(r, pgc, connection, behavior, names);
             }
             catch
             {

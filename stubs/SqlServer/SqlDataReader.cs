@@ -1,5 +1,5 @@
 // SQL Server replacement on PostgreSQL: SqlDataReader over Npgsql's reader. It shows what SQL
-// Server would: column names in upper case where PostgreSQL folded them to lower case, COUNT and
+// Server would: column names as the query or the schema wrote them where PostgreSQL folded them, COUNT and
 // other bigint results as int, and it skips the empty results of INSERT/UPDATE/DELETE as SQL
 // Server gives none.
 using System;
@@ -16,9 +16,11 @@ namespace System.Data.SqlClient
         private readonly NpgsqlCommand command;
         private readonly SqlConnection connection;
         private readonly CommandBehavior behavior;
+        private readonly System.Collections.Generic.Dictionary<string, string> names;
 
-        internal SqlDataReader(NpgsqlDataReader r, NpgsqlCommand command, SqlConnection connection, CommandBehavior behavior)
+        internal SqlDataReader(NpgsqlDataReader r, NpgsqlCommand command, SqlConnection connection, CommandBehavior behavior, System.Collections.Generic.Dictionary<string, string> names)
         {
+            this.names = names;
             this.r = r;
             this.command = command;
             this.connection = connection;
@@ -33,11 +35,18 @@ namespace System.Data.SqlClient
             }
         }
 
-        internal static string Name(string n)
+        // A name as SQL Server gives it: an alias as the query wrote it, a table's column in upper
+        // case (as the schema writes them), none for an unnamed expression.
+        private string Name(string n)
         {
+            string written;
             if (n == "?column?")
             {
                 return "";
+            }
+            if (names.TryGetValue(n, out written))
+            {
+                return written;
             }
             return n == n.ToLowerInvariant() ? n.ToUpperInvariant() : n;
         }

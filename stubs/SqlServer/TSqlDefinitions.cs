@@ -10,7 +10,7 @@ namespace System.Data.SqlClient
 {
     internal static class TSqlDefinitions
     {
-        private const int Version = 1;
+        private const int Version = 2;
         private static readonly HashSet<string> done = new HashSet<string>();
 
         internal static void Ensure(NpgsqlConnection con)
@@ -77,6 +77,25 @@ DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = integer, RIGHTARG = boolean, FU
 
 -- String + string.
 DO $$ BEGIN CREATE OPERATOR public.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+
+-- A string compared with a number is read as a number, as SQL Server converts it.
+CREATE OR REPLACE FUNCTION sys.text_num_cmp(text, numeric) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 IS NULL OR $2 IS NULL THEN NULL ELSE sign(trim($1)::numeric - $2)::integer END';
+CREATE OR REPLACE FUNCTION sys.text_eq_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) = 0';
+CREATE OR REPLACE FUNCTION sys.text_ne_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) <> 0';
+CREATE OR REPLACE FUNCTION sys.text_lt_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) < 0';
+CREATE OR REPLACE FUNCTION sys.text_gt_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) > 0';
+CREATE OR REPLACE FUNCTION sys.text_le_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) <= 0';
+CREATE OR REPLACE FUNCTION sys.text_ge_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) >= 0';
+CREATE OR REPLACE FUNCTION sys.num_eq_text(numeric, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($2, $1) = 0';
+CREATE OR REPLACE FUNCTION sys.num_ne_text(numeric, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($2, $1) <> 0';
+DO $$ BEGIN CREATE OPERATOR public.= (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_eq_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_ne_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.< (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_lt_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.> (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_gt_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.<= (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_le_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.>= (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_ge_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.= (LEFTARG = numeric, RIGHTARG = text, FUNCTION = sys.num_eq_text); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = numeric, RIGHTARG = text, FUNCTION = sys.num_ne_text); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 
 -- Dates.
 CREATE OR REPLACE FUNCTION public.getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT localtimestamp(3)';
@@ -180,6 +199,9 @@ CREATE OR REPLACE FUNCTION public.db_name() RETURNS text LANGUAGE sql STABLE AS 
 CREATE OR REPLACE FUNCTION public.object_id(text, text DEFAULT NULL) RETURNS integer LANGUAGE sql STABLE AS $f$
 SELECT c.oid::integer FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
 WHERE n.nspname = 'public' AND c.relname = lower(regexp_replace(regexp_replace($1, '^.*\.', ''), '[\[\]""]', '', 'g'))$f$;
+CREATE OR REPLACE FUNCTION public.col_length(text, text) RETURNS integer LANGUAGE sql STABLE AS $f$
+SELECT CASE WHEN a.atttypmod > 4 AND a.attlen = -1 THEN a.atttypmod - 4 ELSE a.attlen::integer END
+FROM pg_attribute a WHERE a.attrelid = public.object_id($1) AND a.attname = lower($2) AND NOT a.attisdropped$f$;
 CREATE OR REPLACE FUNCTION sys.identity_reset(text) RETURNS void LANGUAGE plpgsql AS $f$
 DECLARE r record;
 BEGIN

@@ -71,6 +71,7 @@ namespace System.Data.SqlClient
             public string RestoreDatabase, RestoreFile;
             public bool RestoreReplace;
             public string Condition;     // IF cond before a statement that can't run in a block
+            public Dictionary<string, string> Names; // column aliases as written, by PostgreSQL's folded name
         }
 
         private static readonly ConcurrentDictionary<string, List<Statement>> cache = new ConcurrentDictionary<string, List<Statement>>();
@@ -392,7 +393,7 @@ namespace System.Data.SqlClient
                 if (x.Kind == K.Ident && !x.Quoted)
                 {
                     int n = Next(t, i);
-                    bool call = n < t.Count && t[n].Kind == K.Group && (i == 0 || t[Prev(t, i)].Kind != K.Dot);
+                    bool call = n < t.Count && t[n].Kind == K.Group && (Prev(t, i) < 0 || t[Prev(t, i)].Kind != K.Dot);
                     if (call)
                     {
                         Function(t, i, n);
@@ -910,8 +911,10 @@ namespace System.Data.SqlClient
                         yield return x;
                     }
                     yield break;
-                case "INSERT":
                 case "UPDATE":
+                    yield return new Statement { Sql = Text(Output(UpdateFrom(s))) };
+                    yield break;
+                case "INSERT":
                 case "DELETE":
                     yield return new Statement { Sql = Text(Output(s)) };
                     yield break;
@@ -929,7 +932,128 @@ namespace System.Data.SqlClient
                     yield return new Statement { Sql = Ddl(s, head, second) };
                     yield break;
             }
-            yield return new Statement { Sql = Text(s) };
+            yield return new Statement { Sql = Text(s), Names = head == "SELECT" ? Aliases(s) : null };
+        }
+
+        // The names the select list gives its columns (AS Name), which PostgreSQL folds to lower case.
+        private static Dictionary<string, string> Aliases(List<Tok> s)
+        {
+            var names = new Dictionary<string, string>();
+            for (int i = 1; i < s.Count && !s[i].Is("FROM"); i++)
+            {
+                if (s[i].Is("AS") && Next(s, i) < s.Count && s[Next(s, i)].Kind == K.Ident && !s[Next(s, i)].Quoted)
+                {
+                    string n = s[Next(s, i)].Name;
+                    names[n.ToLowerInvariant()] = n;
+                }
+            }
+            return names;
+        }
+
+        private static int Find(List<Tok> s, int from, params string[] words)
+        {
+            for (int i = from; i < s.Count; i++)
+            {
+                if (words.Any(w => s[i].Is(w)))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        // UPDATE t SET t.a = x.b FROM t JOIN x ON c WHERE w: PostgreSQL names the target once, so t
+        // leaves the FROM list and its join condition joins the WHERE; SET names no table.
+        private static List<Tok> UpdateFrom(List<Tok> s)
+        {
+            int ti = Next(s, 0);
+            int set = Find(s, ti, "SET");
+            if (ti >= s.Count || set < 0)
+            {
+                return s;
+            }
+            string target = s[ti].Name;
+            int from = Find(s, set, "FROM");
+            int where = Find(s, set, "WHERE");
+            int setEnd = from >= 0 ? from : where >= 0 ? where : s.Count;
+            var head = new List<Tok>(s.GetRange(0, set + 1));
+            var assigns = SplitCommas(s.GetRange(set + 1, setEnd - set - 1));
+            foreach (List<Tok> a in assigns)
+            {
+                int k = 0;
+                while (k < a.Count && (a[k].Kind == K.Space || a[k].Kind == K.Comment)) k++;
+                if (k + 2 < a.Count && a[k].Kind == K.Ident && a[k + 1].Kind == K.Dot && a[k + 2].Kind == K.Ident)
+                {
+                    a.RemoveRange(k, 2);
+                }
+            }
+            var r = head;
+            r.AddRange(JoinCommas(assigns));
+            if (from < 0)
+            {
+                r.AddRange(s.GetRange(setEnd, s.Count - setEnd));
+                return r;
+            }
+            int fromEnd = where >= 0 ? where : s.Count;
+            List<Tok> f = Trim(s.GetRange(from + 1, fromEnd - from - 1));
+            var cond = new List<Tok>();
+            int k0 = Next(f, 0);
+            if (At(f, k0, "AS")) k0 = Next(f, k0);
+            bool aliased = k0 < f.Count && f[k0].Kind == K.Ident && !f[k0].Is("INNER") && !f[k0].Is("JOIN") && !f[k0].Is("LEFT") && !f[k0].Is("CROSS");
+            if (f.Count > 0 && f[0].Kind == K.Ident && (f[0].IsName(target) || aliased && f[k0].IsName(target)))
+            {
+                int k = aliased ? Next(f, k0) : k0;
+                r[ti] = Raw(f[0] + (aliased ? " " + f[k0] : ""));
+                if (At(f, k, "INNER")) k = Next(f, k);
+                if (k >= f.Count)
+                {
+                    f = new List<Tok>();
+                }
+                else if (At(f, k, "JOIN"))
+                {
+                    int on = Find(f, k, "ON");
+                    int next = Find(f, on + 1, "INNER", "JOIN", "LEFT", "RIGHT", "CROSS", "FULL");
+                    if (on < 0)
+                    {
+                        return s;
+                    }
+                    int ce = next < 0 ? f.Count : next;
+                    cond = f.GetRange(on + 1, ce - on - 1);
+                    var nf = new List<Tok>(f.GetRange(k + 1, on - k - 1));
+                    nf.AddRange(f.GetRange(ce, f.Count - ce));
+                    f = nf;
+                }
+                else
+                {
+                    return s;
+                }
+            }
+            if (f.Count > 0)
+            {
+                r.Add(Sp());
+                r.Add(Word("FROM"));
+                r.Add(Sp());
+                r.AddRange(f);
+            }
+            if (cond.Count > 0 || where >= 0)
+            {
+                r.Add(Sp());
+                r.Add(Word("WHERE"));
+                r.Add(Sp());
+                if (cond.Count > 0)
+                {
+                    r.Add(Group(cond));
+                }
+                if (cond.Count > 0 && where >= 0)
+                {
+                    r.Add(Raw(" AND "));
+                }
+                if (where >= 0)
+                {
+                    r.Add(Group(s.GetRange(where + 1, s.Count - where - 1)));
+                }
+            }
+            return r;
         }
 
         // OUTPUT INSERTED.x, .. of INSERT/UPDATE/DELETE becomes RETURNING x, .. at the end.
