@@ -175,10 +175,6 @@ namespace System.Data.SqlClient
                 throw new InvalidOperationException("ExecuteReader: Connection property has not been initialized.");
             }
             string text = CommandText ?? "";
-            if (CommandType == CommandType.StoredProcedure)
-            {
-                text = "EXEC " + text;
-            }
             var chunks = new List<List<TSqlRewriter.Statement>>();
             foreach (TSqlRewriter.Statement st in TSqlRewriter.Rewrite(text))
             {
