@@ -96,7 +96,6 @@ namespace GstBilling.DbClass
 
         private void addParameters(SqlCommand cmd)
         {
-            cmd.Parameters.AddWithValue("@M_ID", M_ID);
             cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
             cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
@@ -143,7 +142,6 @@ namespace GstBilling.DbClass
         {
             object v;
             ID = Convert.ToInt32(r["ID"]);
-            v = r["M_ID"]; M_ID = v == DBNull.Value ? 0 : Convert.ToInt32(v);
             v = r["F_DATE"]; F_DATE = v == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(v);
             v = r["SBT_ID"]; SBT_ID = v == DBNull.Value ? null : (int?)Convert.ToInt32(v);
             v = r["PMS_ID"]; PMS_ID = v == DBNull.Value ? 0 : Convert.ToInt32(v);
@@ -194,7 +192,7 @@ namespace GstBilling.DbClass
             int id = 0;
             try
             {
-                SqlCommand cmd = new SqlCommand("INSERT INTO SPT(M_ID,F_DATE,SBT_ID,PMS_ID,BAT_NO,S_QNT,F_QNT,AMOUNT,F_DISC,F_DISC2,F_DISC3,F_RATE,F_MRP,F_SERIAL,F_STTYPE,CASH_CRDT,F_EXPDT,F_RECSTO,F_WHATTODO,F_NETP,F_BILLTYPE,F_BOX,F_PTR,F_ACD,F_RCD,S_QNT1,F_HSN,F_CGSTRATE,F_CGSTAMT,F_CGST,F_SGSTRATE,F_SGSTAMT,F_SGST,F_IGSTRATE,F_IGSTAMT,F_IGST,F_CESSAMT,F_CESSRATE,AMS_ID,BILL_NO,IS_BILMK) OUTPUT INSERTED.ID VALUES(@M_ID,@F_DATE,@SBT_ID,@PMS_ID,@BAT_NO,@S_QNT,@F_QNT,@AMOUNT,@F_DISC,@F_DISC2,@F_DISC3,@F_RATE,@F_MRP,@F_SERIAL,@F_STTYPE,@CASH_CRDT,@F_EXPDT,@F_RECSTO,@F_WHATTODO,@F_NETP,@F_BILLTYPE,@F_BOX,@F_PTR,@F_ACD,@F_RCD,@S_QNT1,@F_HSN,@F_CGSTRATE,@F_CGSTAMT,@F_CGST,@F_SGSTRATE,@F_SGSTAMT,@F_SGST,@F_IGSTRATE,@F_IGSTAMT,@F_IGST,@F_CESSAMT,@F_CESSRATE,@AMS_ID,@BILL_NO,@IS_BILMK)", con);
+                SqlCommand cmd = new SqlCommand("INSERT INTO SPT(F_DATE,SBT_ID,PMS_ID,BAT_NO,S_QNT,F_QNT,AMOUNT,F_DISC,F_DISC2,F_DISC3,F_RATE,F_MRP,F_SERIAL,F_STTYPE,CASH_CRDT,F_EXPDT,F_RECSTO,F_WHATTODO,F_NETP,F_BILLTYPE,F_BOX,F_PTR,F_ACD,F_RCD,S_QNT1,F_HSN,F_CGSTRATE,F_CGSTAMT,F_CGST,F_SGSTRATE,F_SGSTAMT,F_SGST,F_IGSTRATE,F_IGSTAMT,F_IGST,F_CESSAMT,F_CESSRATE,AMS_ID,BILL_NO,IS_BILMK) OUTPUT INSERTED.ID VALUES(@F_DATE,@SBT_ID,@PMS_ID,@BAT_NO,@S_QNT,@F_QNT,@AMOUNT,@F_DISC,@F_DISC2,@F_DISC3,@F_RATE,@F_MRP,@F_SERIAL,@F_STTYPE,@CASH_CRDT,@F_EXPDT,@F_RECSTO,@F_WHATTODO,@F_NETP,@F_BILLTYPE,@F_BOX,@F_PTR,@F_ACD,@F_RCD,@S_QNT1,@F_HSN,@F_CGSTRATE,@F_CGSTAMT,@F_CGST,@F_SGSTRATE,@F_SGSTAMT,@F_SGST,@F_IGSTRATE,@F_IGSTAMT,@F_IGST,@F_CESSAMT,@F_CESSRATE,@AMS_ID,@BILL_NO,@IS_BILMK)", con);
                 addParameters(cmd);
                 con.Open();
                 id = Convert.ToInt32(cmd.ExecuteScalar());
@@ -211,7 +209,7 @@ namespace GstBilling.DbClass
 
         internal int ModifySPT()
         {
-            SqlCommand cmd = new SqlCommand("UPDATE SPT SET M_ID=@M_ID,F_DATE=@F_DATE,SBT_ID=@SBT_ID,PMS_ID=@PMS_ID,BAT_NO=@BAT_NO,S_QNT=@S_QNT,F_QNT=@F_QNT,AMOUNT=@AMOUNT,F_DISC=@F_DISC,F_DISC2=@F_DISC2,F_DISC3=@F_DISC3,F_RATE=@F_RATE,F_MRP=@F_MRP,F_SERIAL=@F_SERIAL,F_STTYPE=@F_STTYPE,CASH_CRDT=@CASH_CRDT,F_EXPDT=@F_EXPDT,F_RECSTO=@F_RECSTO,F_WHATTODO=@F_WHATTODO,F_NETP=@F_NETP,F_BILLTYPE=@F_BILLTYPE,F_BOX=@F_BOX,F_PTR=@F_PTR,F_ACD=@F_ACD,F_RCD=@F_RCD,S_QNT1=@S_QNT1,F_HSN=@F_HSN,F_CGSTRATE=@F_CGSTRATE,F_CGSTAMT=@F_CGSTAMT,F_CGST=@F_CGST,F_SGSTRATE=@F_SGSTRATE,F_SGSTAMT=@F_SGSTAMT,F_SGST=@F_SGST,F_IGSTRATE=@F_IGSTRATE,F_IGSTAMT=@F_IGSTAMT,F_IGST=@F_IGST,F_CESSAMT=@F_CESSAMT,F_CESSRATE=@F_CESSRATE,AMS_ID=@AMS_ID,BILL_NO=@BILL_NO,IS_BILMK=@IS_BILMK WHERE ID=@ID", con);
+            SqlCommand cmd = new SqlCommand("UPDATE SPT SET F_DATE=@F_DATE,SBT_ID=@SBT_ID,PMS_ID=@PMS_ID,BAT_NO=@BAT_NO,S_QNT=@S_QNT,F_QNT=@F_QNT,AMOUNT=@AMOUNT,F_DISC=@F_DISC,F_DISC2=@F_DISC2,F_DISC3=@F_DISC3,F_RATE=@F_RATE,F_MRP=@F_MRP,F_SERIAL=@F_SERIAL,F_STTYPE=@F_STTYPE,CASH_CRDT=@CASH_CRDT,F_EXPDT=@F_EXPDT,F_RECSTO=@F_RECSTO,F_WHATTODO=@F_WHATTODO,F_NETP=@F_NETP,F_BILLTYPE=@F_BILLTYPE,F_BOX=@F_BOX,F_PTR=@F_PTR,F_ACD=@F_ACD,F_RCD=@F_RCD,S_QNT1=@S_QNT1,F_HSN=@F_HSN,F_CGSTRATE=@F_CGSTRATE,F_CGSTAMT=@F_CGSTAMT,F_CGST=@F_CGST,F_SGSTRATE=@F_SGSTRATE,F_SGSTAMT=@F_SGSTAMT,F_SGST=@F_SGST,F_IGSTRATE=@F_IGSTRATE,F_IGSTAMT=@F_IGSTAMT,F_IGST=@F_IGST,F_CESSAMT=@F_CESSAMT,F_CESSRATE=@F_CESSRATE,AMS_ID=@AMS_ID,BILL_NO=@BILL_NO,IS_BILMK=@IS_BILMK WHERE ID=@ID", con);
             addParameters(cmd);
             cmd.Parameters.AddWithValue("@ID", ID);
             return execute(cmd);
@@ -289,6 +287,55 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@NEW_RECSTO", NEW_RECSTO);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             return execute(cmd);
+        }
+
+        /// <summary>
+        /// The lines of the packing slip F_SERIAL of the day F_DATE, as SelectAllSPT_by_SbtId gives
+        /// those of a bill.
+        /// </summary>
+        internal DataTable SelectAllSPT_by_Series()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PPT.F_TRADE, PPT.F_MFDDT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
+                "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.F_DATE=@F_DATE AND SPT.F_SERIAL=@F_SERIAL ORDER BY SPT.ID", con);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The amount of the packing slip's lines of the kind F_WHATTODO.
+        /// </summary>
+        internal decimal getTotalAmountBySerialWhatToDo()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(AMOUNT),0) FROM SPT WHERE F_DATE=@F_DATE AND F_SERIAL=@F_SERIAL AND F_WHATTODO=@F_WHATTODO", con);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? DBNull.Value);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
+        }
+
+        internal int getTotalItemInBillBySerial()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM SPT WHERE F_DATE=@F_DATE AND F_SERIAL=@F_SERIAL", con);
+            cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
+        }
+
+        /// <summary>
+        /// The bill SBT_ID summed by HSN code and GST rate, for the e-way bill: the taxable value
+        /// (F_CGSTAMT on a local line, F_IGSTAMT on an IGST line; the other is 0), the tax, and
+        /// the two together. F_IGSTRATE holds the whole GST rate on both kinds of line.
+        /// </summary>
+        internal DataTable getEwayBill()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT F_HSN, CAST(SUM(S_QNT) AS INT) AS S_QNT, F_IGSTRATE AS RATE, SUM(F_CGSTAMT+F_IGSTAMT) AS TAXVAL, " +
+                "SUM(F_CGST+F_SGST+F_IGST) AS GSTAMT, SUM(F_CGSTAMT+F_IGSTAMT+F_CGST+F_SGST+F_IGST) AS AMOUNT FROM SPT WHERE SBT_ID=@SBT_ID " +
+                "GROUP BY F_HSN, F_IGSTRATE ORDER BY F_HSN, F_IGSTRATE", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
         }
     }
 }
