@@ -1,6 +1,9 @@
+using System;
 using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 using GstBilling.CustomControl;
+using GstBilling.UserCustomControl;
 using Xunit;
 
 namespace GstBilling.Tests
@@ -39,6 +42,25 @@ namespace GstBilling.Tests
             Assert.False(box.Validate());
             box.Text = "12";
             Assert.True(box.Validate());
+        }
+
+        [Fact]
+        public void PlainPurchaseAmountsSplitGstInHalvesAndAddUpToTheGrandTotal()
+        {
+            ucPurchaseInwardIntraState pnl = new ucPurchaseInwardIntraState();
+            TextBox txtTaxVal5 = (TextBox)pnl.Controls["txtTaxVal5"];
+            TextBox txtAdjest = (TextBox)pnl.Controls["txtAdjest"];
+            MethodInfo onValidated = typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            txtTaxVal5.Text = "1000";
+            onValidated.Invoke(txtTaxVal5, new object[] { EventArgs.Empty });
+            Assert.Equal(25m, pnl.Cgst2);
+            Assert.Equal(25m, pnl.Sgst2);
+            Assert.Equal(1050m, pnl.GrandTotal);
+
+            txtAdjest.Text = "-0.50";
+            onValidated.Invoke(txtAdjest, new object[] { EventArgs.Empty });
+            Assert.Equal(1049.50m, pnl.GrandTotal);
         }
     }
 }
