@@ -15,7 +15,7 @@ namespace GstBilling.Listing
     /// </summary>
     public partial class fmProductListing : Form
     {
-        private clsProductListingPrint objPrint = new clsProductListingPrint();
+        internal clsProductListingPrint objPrint = new clsProductListingPrint();
         PMS objPms = new PMS();
         PPT objPpt = new PPT();
         DataTable DtPms;

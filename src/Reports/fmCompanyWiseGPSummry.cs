@@ -13,7 +13,7 @@ namespace GstBilling.Reports
     /// </summary>
     public partial class fmCompanyWiseGPSummry : Form
     {
-        clsCompanyWiseGpPrint objPrint = new clsCompanyWiseGpPrint();
+        internal clsCompanyWiseGpPrint objPrint = new clsCompanyWiseGpPrint();
         clsSaleGpExt objExt = new clsSaleGpExt();
         int BNAME_ID = 0;
 

@@ -13,7 +13,7 @@ namespace GstBilling.Reports
     /// </summary>
     public partial class fmProductWiseSaleWithGp : Form
     {
-        clsProductWiseSaleWithGpPrint objPrint = new clsProductWiseSaleWithGpPrint();
+        internal clsProductWiseSaleWithGpPrint objPrint = new clsProductWiseSaleWithGpPrint();
         clsSaleGpExt objExt = new clsSaleGpExt();
         int BNAME_ID = 0;
 

@@ -13,7 +13,7 @@ namespace GstBilling.Reports
     /// </summary>
     public partial class fmSundryCreditorList : Form
     {
-        clsSunderyCreditorListPrint objPrint = new clsSunderyCreditorListPrint();
+        internal clsSunderyCreditorListPrint objPrint = new clsSunderyCreditorListPrint();
         DbClass.FAT objFat = new DbClass.FAT();
         private char? F_STTYPE;
         int BNAME_ID = 0;

@@ -13,7 +13,7 @@ namespace GstBilling.Reports
     /// </summary>
     public partial class fmSundryDebitorList : Form
     {
-        clsSundryDebitorListPrint objPrint = new clsSundryDebitorListPrint();
+        internal clsSundryDebitorListPrint objPrint = new clsSundryDebitorListPrint();
         DbClass.FAT objFat = new DbClass.FAT();
         private char? F_STTYPE;
         int BNAME_ID = 0;

@@ -13,7 +13,7 @@ namespace GstBilling.Reports
     /// </summary>
     public partial class fmTrailBalanceAsOnDate : Form
     {
-        clsTrialBalancePrint objPrint = new clsTrialBalancePrint();
+        internal clsTrialBalancePrint objPrint = new clsTrialBalancePrint();
         clsTrialBalanceAsOnDateExt objExt = new clsTrialBalanceAsOnDateExt();
         private char? F_STTYPE;
         int BNAME_ID = 0;

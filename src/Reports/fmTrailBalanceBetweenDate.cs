@@ -14,7 +14,7 @@ namespace GstBilling.Reports
     /// </summary>
     public partial class fmTrailBalanceBetweenDate : Form
     {
-        clsTrialBalancePrint objPrint = new clsTrialBalancePrint();
+        internal clsTrialBalancePrint objPrint = new clsTrialBalancePrint();
         clsTrialBalanceAsOnDateExt objExt = new clsTrialBalanceAsOnDateExt();
         private char? F_STTYPE;
         int BNAME_ID = 0;
