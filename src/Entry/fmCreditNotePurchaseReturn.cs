@@ -149,7 +149,6 @@ namespace GstBilling.Entry
                 }
             }
 
-            MessageBox.Show("Credit Note Saved.", "Credit Note", MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtCrNote.Clear();
             txtTax0.Clear(); txtTax5.Clear(); txtTax12.Clear(); txtTax18.Clear(); txtTax28.Clear();
         }

@@ -225,7 +225,6 @@ namespace GstBilling.Entry
             }
             saveFat(objPit, taxable, tax, exempt);
 
-            MessageBox.Show("Purchase Saved.", "Purchase", MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtInvNo.Clear();
             gridMain.Rows.Clear();
             showTotal();
