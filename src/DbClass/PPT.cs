@@ -522,14 +522,6 @@ namespace GstBilling.DbClass
         internal DataTable get_StRate_Trade_Mrp_LastRecord()
         {
             return getTable(new SqlCommand("SELECT PMS_ID, F_STRATE, F_TRADE, F_CTRADE, F_MRP FROM PPT WHERE ID IN (SELECT MAX(ID) FROM PPT GROUP BY PMS_ID)", con));
-
-        /// <summary>
-        /// The rates of every purchased batch, newest first, so the first row of a product is its
-        /// last purchase.
-        /// </summary>
-        internal DataTable get_StRate_Trade_Mrp_LastRecord()
-        {
-            return getTable(new SqlCommand("SELECT PMS_ID,F_STRATE,F_TRADE,F_CTRADE,F_MRP FROM PPT ORDER BY ID DESC", con));
         }
     }
 }
