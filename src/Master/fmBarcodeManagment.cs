@@ -51,6 +51,11 @@ namespace GstBilling.Master
         private void BtnSave_Click(object sender, EventArgs e)
         {
             gridMain.EndEdit();
+            // The row being edited is committed to its table before the changes are read.
+            if (gridMain.DataSource != null)
+            {
+                this.BindingContext[gridMain.DataSource].EndCurrentEdit();
+            }
             DataTable dt = (DataTable)gridMain.DataSource;
             DataTable changed = dt.GetChanges(DataRowState.Modified);
             if (changed == null)

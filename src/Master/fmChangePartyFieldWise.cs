@@ -120,6 +120,11 @@ namespace GstBilling.Master
         private void BtnSave_Click(object sender, EventArgs e)
         {
             gridMain.EndEdit();
+            // The row being edited is committed to its table before the changes are read.
+            if (gridMain.DataSource != null)
+            {
+                this.BindingContext[gridMain.DataSource].EndCurrentEdit();
+            }
             DataTable dt = gridMain.DataSource as DataTable;
             DataTable changed = dt == null ? null : dt.GetChanges(DataRowState.Modified);
             if (changed == null)

@@ -175,6 +175,10 @@ namespace GstBilling.Master
                 objAms.A_FOODLIC = "";
                 objAms.PARTY_TYP = "W";
                 objAms.IS_ACT = true;
+                // The insert takes the licence validity dates as they are; an update stores today
+                // for a missing one, and so does a new party.
+                objAms.A_DL_VAL = DateTime.Now.Date;
+                objAms.A_RET_DL_VAL = DateTime.Now.Date;
             }
         }
 

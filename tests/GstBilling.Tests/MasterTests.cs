@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
+using GstBilling.EntryStaticMember;
+using GstBilling.Master;
+using Xunit;
+
+namespace GstBilling.Tests
+{
+    // The Master menu's screens on a company database made from the program's own scripts, on the
+    // SQL Server replacement: each screen is shown, its controls filled and its buttons pressed,
+    // and the rows it saved are read back through the table classes.
+    [Collection("Database")]
+    public class MasterTests : IDisposable
+    {
+        private const string Db = "GSTTEST_MASTERS";
+
+        // Answers every message box the screens show with Yes (OK for the plain ones) and keeps
+        // the text of each, so the refusals can be read.
+        private readonly Timer answer = new Timer { Interval = 50 };
+        private readonly List<string> messages = new List<string>();
+
+        public MasterTests()
+        {
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                            .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                }
+            };
+            answer.Start();
+
+            clsConMember.server = "127.0.0.1";
+            clsConMember.security = false;
+            clsConMember.id = "sa";
+            clsConMember.password = "";
+            clsConMember.db = Db;
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            // As clsCreateDb makes a company database: the schema and data scripts through SMO,
+            // under its name.
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_SCRIPT_ONLY.sql"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_DATA_ONLY.sql"));
+
+            clsStaticMember.M_ID = 1;
+            clsStaticMember.STDT = new DateTime(2025, 4, 1);
+            clsStaticMember.STATE_CODE = 9;
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillStateList();
+            load.fillGstMain();
+            load.fillBal();
+            load.fillFirmMain();
+            load.fillFirmMainNameIdOnlyAllFirm();
+        }
+
+        private static string Script(string file)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "src", "Properties", "Scripts", file)))
+            {
+                dir = dir.Parent;
+            }
+            return File.ReadAllText(Path.Combine(dir.FullName, "src", "Properties", "Scripts", file)).Replace("[GSTBILL]", "[" + Db + "]");
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+        }
+
+        private T Find<T>(Form fm, string name) where T : Control
+        {
+            return (T)fm.Controls.Find(name, true)[0];
+        }
+
+        private void Click(Form fm, string savePanel, string button)
+        {
+            UserCustomControl.ucSavePanel1 pnl = Find<UserCustomControl.ucSavePanel1>(fm, savePanel);
+            ((Button)pnl.GetType().GetProperty(button).GetValue(pnl)).PerformClick();
+        }
+
+        private void PressOnRow(Form fm, int row, Keys key)
+        {
+            DataGridView grid = Find<DataGridView>(fm, "gridMain");
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            grid.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
+        }
+
+        private int RowOf(Form fm, string column, string value)
+        {
+            DataGridView grid = Find<DataGridView>(fm, "gridMain");
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[column].Value) == value).Select(r => r.Index).DefaultIfEmpty(-1).First();
+        }
+
+        private int AddParty(fmPartyMaster fm, string name, string gstin, int stateCode)
+        {
+            Find<TextBox>(fm, "txtName").Text = name;
+            Find<TextBox>(fm, "txtAdr").Text = "MAIN ROAD";
+            Find<TextBox>(fm, "txtCity").Text = "LUCKNOW";
+            Find<TextBox>(fm, "txtGstin").Text = gstin;
+            Find<ComboBox>(fm, "cmbState").SelectedValue = clsStaticMember.getStateIdByCode(stateCode);
+            Click(fm, "ucSavePnl", "BtnSave");
+            return clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE A_NAME='" + name + "'");
+        }
+
+        [Fact]
+        public void PartyIsAddedFoundChangedFieldWiseAndDeleted()
+        {
+            using (fmPartyMaster fm = new fmPartyMaster())
+            {
+                fm.Show();
+                Assert.Equal(1, AddParty(fm, "GUPTA MEDICALS", "09AAAPA0001A1Z4", 9));
+                int row = RowOf(fm, "name", "GUPTA MEDICALS");
+                Assert.True(row >= 0);
+
+                PressOnRow(fm, row, Keys.Return);
+                Assert.Equal("MAIN ROAD", Find<TextBox>(fm, "txtAdr").Text);
+                Find<TextBox>(fm, "txtPin").Text = "226001";
+                Click(fm, "ucSavePnl", "BtnSave");
+                int id = Convert.ToInt32(Find<DataGridView>(fm, "gridMain").Rows[RowOf(fm, "name", "GUPTA MEDICALS")].Cells["id"].Value);
+                AMS ams = new AMS { ID = id };
+                ams.GetAMSDetailByID();
+                Assert.Equal("226001", ams.A_PIN);
+                Assert.Equal(clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC), ams.BAL_ID);
+
+                using (fmChangePartyFieldWise fmChange = new fmChangePartyFieldWise())
+                {
+                    fmChange.Show();
+                    UserCustomControl.ucPrartyMasterFieldList fields = fmChange.Controls.OfType<UserCustomControl.ucPrartyMasterFieldList>().First();
+                    fields.chkListCtrl.SetItemChecked(2, true);
+                    Find<TextBox>(fmChange, "txtName").Text = "GUPTA";
+                    Find<Button>(fmChange, "btnShow").PerformClick();
+                    DataGridView grid = Find<DataGridView>(fmChange, "gridMain");
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.False(grid.Columns["A_CITY"].ReadOnly);
+                    Assert.True(grid.Columns["A_NAME"].ReadOnly);
+                    grid.Rows[0].Cells["A_CITY"].Value = "KANPUR";
+                    Click(fmChange, "ucSavePnl", "BtnSave");
+                }
+                ams.GetAMSDetailByID();
+                Assert.Equal("KANPUR", ams.A_CITY);
+                Assert.Equal("226001", ams.A_PIN);
+
+                Click(fm, "ucSavePnl", "BtnRefresh");
+                PressOnRow(fm, RowOf(fm, "name", "GUPTA MEDICALS"), Keys.Delete);
+                Assert.Equal(-1, RowOf(fm, "name", "GUPTA MEDICALS"));
+                Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE ID='" + id + "'"));
+            }
+        }
+
+        [Fact]
+        public void PartyMasterRefusesDuplicatesWrongGstinOtherStateAndDeletingAPartyInUse()
+        {
+            using (fmPartyMaster fm = new fmPartyMaster())
+            {
+                fm.Show();
+                Assert.Equal(1, AddParty(fm, "SHARMA AGENCIES", "09AAAPA0001A1Z4", 9));
+
+                // The same name again, a GSTIN with a wrong check character, a GSTIN of
+                // Maharashtra for a party of Uttar Pradesh, and the GSTIN of another party.
+                Assert.Equal(1, AddParty(fm, "SHARMA AGENCIES", "", 9));
+                Assert.Contains(messages, m => m.Contains("Party Already Exists."));
+                Assert.Equal(0, AddParty(fm, "VERMA AND SONS", "09AAAPA0001A1Z5", 9));
+                Assert.Contains(messages, m => m.Contains("Wrong GSTIN Number."));
+                Assert.Equal(0, AddParty(fm, "VERMA AND SONS", "27AAPFU0939F1ZV", 9));
+                Assert.Contains(messages, m => m.Contains("GSTIN Does Not Belong To The State Selected."));
+                Assert.Equal(0, AddParty(fm, "VERMA AND SONS", "09AAAPA0001A1Z4", 9));
+                Assert.Contains(messages, m => m.Contains("GSTIN Already Given To Another Party."));
+                Assert.Equal(1, AddParty(fm, "VERMA AND SONS", "27AAPFU0939F1ZV", 27));
+
+                // A party with an opening balance entry is in use.
+                int id = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='VERMA AND SONS'");
+                FAT fat = new FAT { A_CODE = id, ENTRY = clsFatStaticMember.OPENING_BALANCE, DBT_CDT = 'D', AMOUNT = -10, F_COMP = 'F', F_DATE = clsStaticMember.STDT.AddDays(-1), PARTICULAR = "" };
+                Assert.True(fat.SaveFAT() > 0);
+                PressOnRow(fm, RowOf(fm, "name", "VERMA AND SONS"), Keys.Delete);
+                Assert.Contains(messages, m => m.Contains("This Party Is In Use, Unable To Delete."));
+                Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE ID='" + id + "'"));
+            }
+        }
+    }
+}
