@@ -188,5 +188,77 @@ namespace GstBilling.Tests
                 Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE ID='" + id + "'"));
             }
         }
+
+        private int AddProduct(fmProductMaster fm, string name, string packing, string gst)
+        {
+            Find<TextBox>(fm, "txtName").Text = name;
+            Find<TextBox>(fm, "txtPacking").Text = packing;
+            Find<TextBox>(fm, "txtMfd").Text = "CIPLA";
+            Find<TextBox>(fm, "txtGst").Text = gst;
+            Find<TextBox>(fm, "txtMrp").Text = "30";
+            Click(fm, "ucSavePnl", "BtnSave");
+            return clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PMS WHERE P_NAME='" + name + "'");
+        }
+
+        [Fact]
+        public void ProductIsAddedFoundChangedFieldWiseAndDeleted()
+        {
+            using (fmProductMaster fm = new fmProductMaster())
+            {
+                fm.Show();
+                Assert.Equal(1, AddProduct(fm, "PARACIP 500", "10 TAB", "12"));
+                int id = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='PARACIP 500'");
+                PMS pms = new PMS { ID = id };
+                pms.GetPMSDetailByID();
+                Assert.Equal(6m, pms.F_CGST);
+                Assert.Equal(12m, pms.F_IGST);
+
+                PressOnRow(fm, RowOf(fm, "pname", "PARACIP 500"), Keys.Return);
+                Assert.Equal("CIPLA", Find<TextBox>(fm, "txtMfd").Text);
+                Find<TextBox>(fm, "txtTrade").Text = "21.50";
+                Click(fm, "ucSavePnl", "BtnSave");
+                pms.GetPMSDetailByID();
+                Assert.Equal(21.5m, pms.F_TRADE);
+                Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PMS"));
+
+                using (fmChangeProductFieldWise fmChange = new fmChangeProductFieldWise())
+                {
+                    fmChange.Show();
+                    DataGridView grid = Find<DataGridView>(fmChange, "gridMain");
+                    Assert.Equal(1, grid.Rows.Count);
+                    grid.Rows[0].Cells["F_MRP"].Value = 32m;
+                    Click(fmChange, "ucSavePnl", "BtnSave");
+                }
+                pms.GetPMSDetailByID();
+                Assert.Equal(32m, pms.F_MRP);
+                Assert.Equal(21.5m, pms.F_TRADE);
+
+                Click(fm, "ucSavePnl", "BtnRefresh");
+                PressOnRow(fm, RowOf(fm, "pname", "PARACIP 500"), Keys.Delete);
+                Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PMS"));
+            }
+        }
+
+        [Fact]
+        public void ProductMasterRefusesDuplicatesRatesOutOfTheGstMasterAndDeletingAProductInStock()
+        {
+            using (fmProductMaster fm = new fmProductMaster())
+            {
+                fm.Show();
+                Assert.Equal(1, AddProduct(fm, "AZEE 250", "6 TAB", "12"));
+                Assert.Equal(1, AddProduct(fm, "AZEE 250", "6 TAB", "5"));
+                Assert.Contains(messages, m => m.Contains("Product Already Exists."));
+                Assert.Equal(0, AddProduct(fm, "AZEE 500", "3 TAB", "13"));
+                Assert.Contains(messages, m => m.Contains("GST Rate Is Not In GST Master."));
+                Assert.Equal(2, AddProduct(fm, "AZEE 250", "10 TAB", "12"));
+
+                int id = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='AZEE 250' AND P_PACKING='6 TAB'");
+                PPT ppt = new PPT { M_ID = 1, PMS_ID = id, AMS_ID = clsAmsStaticMember.Opening_Stock_Ac, F_QNT13 = 5, F_RECSTO = 1, F_STTYPE = 'F', F_CACR = 'R', F_NORMAL = 'N', F_WHATREP = 'N', F_RECDT = clsStaticMember.STDT };
+                Assert.True(ppt.SavePPT() > 0);
+                PressOnRow(fm, RowOf(fm, "pck", "6 TAB"), Keys.Delete);
+                Assert.Contains(messages, m => m.Contains("This Product Is In Use, Unable To Delete."));
+                Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PMS"));
+            }
+        }
     }
 }
