@@ -138,8 +138,16 @@ namespace GstBilling.Master
             objPpt.F_DATE = clsStaticMember.STDT;
             objPpt.F_RECDT = clsStaticMember.STDT;
             objPpt.F_STTYPE = clsStaticMember.getFirmSttype(Convert.ToInt32(cmbFirm.SelectedValue));
-            objPpt.F_CACR = 'R';
+            // As the stock import fills an opening batch.
+            objPpt.F_WHATREP = ' ';
+            objPpt.F_CACR = ' ';
             objPpt.F_NORMAL = clsPptEntryMember.F_NORMAL_NORMAL;
+            objPpt.F_EXUP = clsPptEntryMember.F_EXUP_LOCAL;
+            objPpt.F_CHALAN = "";
+            objPpt.F_RACKNO = "";
+            objPpt.F_REMARK = "";
+            objPpt.F_SDEAL = "";
+            objPpt.F_PDEAL = "";
             objPpt.F_CGSTRATE = objPms.F_CGST;
             objPpt.F_SGSTRATE = objPms.F_SGST;
             objPpt.F_IGSTRATE = objPms.F_IGST;

@@ -62,6 +62,7 @@ namespace GstBilling.Tests
             load.fillBal();
             load.fillFirmMain();
             load.fillFirmMainNameIdOnlyAllFirm();
+            load.fillAmsFixIDList();
         }
 
         private static string Script(string file)
@@ -253,11 +254,74 @@ namespace GstBilling.Tests
                 Assert.Equal(2, AddProduct(fm, "AZEE 250", "10 TAB", "12"));
 
                 int id = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='AZEE 250' AND P_PACKING='6 TAB'");
-                PPT ppt = new PPT { M_ID = 1, PMS_ID = id, AMS_ID = clsAmsStaticMember.Opening_Stock_Ac, F_QNT13 = 5, F_RECSTO = 1, F_STTYPE = 'F', F_CACR = 'R', F_NORMAL = 'N', F_WHATREP = 'N', F_RECDT = clsStaticMember.STDT };
+                PPT ppt = new PPT { M_ID = 1, PMS_ID = id, AMS_ID = clsAmsStaticMember.Opening_Stock_Ac, F_QNT13 = 5, F_RECSTO = 1, F_STTYPE = 'F', F_CACR = ' ', F_NORMAL = 'N', F_WHATREP = ' ', F_RECDT = clsStaticMember.STDT };
                 Assert.True(ppt.SavePPT() > 0);
                 PressOnRow(fm, RowOf(fm, "pck", "6 TAB"), Keys.Delete);
                 Assert.Contains(messages, m => m.Contains("This Product Is In Use, Unable To Delete."));
                 Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PMS"));
+            }
+        }
+
+        [Fact]
+        public void OpeningStockAndOpeningBalancesAreFilled()
+        {
+            PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 };
+            Assert.Equal(1, pms.SavePMS());
+            int pmsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='CROCIN'");
+            using (fmOpeingStock fm = new fmOpeingStock())
+            {
+                fm.Show();
+                Find<ComboBox>(fm, "cmbProduct").SelectedValue = pmsId;
+                Find<TextBox>(fm, "txtBatch").Text = "B101";
+                Find<TextBox>(fm, "txtExpiry").Text = "12/27";
+                Find<TextBox>(fm, "txtQnt").Text = "10";
+                Find<TextBox>(fm, "txtFree").Text = "2";
+                Find<TextBox>(fm, "txtRate").Text = "20";
+                Find<TextBox>(fm, "txtMrp").Text = "30";
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal(0, RowOf(fm, "batch", "B101"));
+
+                PPT ppt = new PPT { F_RECSTO = Convert.ToInt32(Find<DataGridView>(fm, "gridMain").Rows[0].Cells["recsto"].Value) };
+                ppt.GetPPTDetailBy_Recsto();
+                Assert.Equal(pmsId, ppt.PMS_ID);
+                Assert.Equal(clsAmsStaticMember.Opening_Stock_Ac, ppt.AMS_ID);
+                Assert.Null(ppt.PIT_ID);
+                Assert.Equal(10m, ppt.F_QNT13);
+                Assert.Equal(2m, ppt.F_BQNT13);
+                Assert.Equal(200m, ppt.AMOUNT);
+                Assert.Equal(clsStaticMember.STDT, ppt.F_RECDT);
+
+                PressOnRow(fm, 0, Keys.Delete);
+                Assert.Equal(0, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PPT"));
+            }
+
+            using (fmPartyMaster fmParty = new fmPartyMaster())
+            {
+                fmParty.Show();
+                Assert.Equal(1, AddParty(fmParty, "JAIN DRUG HOUSE", "", 9));
+            }
+            int amsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='JAIN DRUG HOUSE'");
+            using (fmOpeningBalance fm = new fmOpeningBalance())
+            {
+                fm.Show();
+                Find<ComboBox>(fm, "cmbType").SelectedIndex = 3;
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                grid.Rows[0].Cells["amt"].Value = "1500";
+                grid.Rows[0].Cells["drcr"].Value = 'D';
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal(-1500m, clsQueryClass.ExecuteScalerDecimal("SELECT AMOUNT FROM FAT WHERE A_CODE='" + amsId + "' AND ENTRY='OP' AND F_DATE='20250331'"));
+                Assert.Equal(1500m, Convert.ToDecimal(grid.Rows[0].Cells["amt"].Value));
+                Assert.Equal('D', Convert.ToChar(grid.Rows[0].Cells["drcr"].Value));
+
+                // Saving again writes the balance again rather than adding a second one; zero
+                // clears it.
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM FAT WHERE A_CODE='" + amsId + "'"));
+                grid.Rows[0].Cells["amt"].Value = "0";
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM FAT WHERE A_CODE='" + amsId + "'"));
             }
         }
     }
