@@ -324,5 +324,86 @@ namespace GstBilling.Tests
                 Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM FAT WHERE A_CODE='" + amsId + "'"));
             }
         }
+
+        [Fact]
+        public void SaltHsnCodeGstRateGstStructureAndBillSerialsAreDefined()
+        {
+            using (fmSaltMaster fm = new fmSaltMaster())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtSalt").Text = "PARACETAMOL";
+                Click(fm, "ucSavePnl", "BtnSave");
+                Find<TextBox>(fm, "txtSalt").Text = "paracetamol";
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Contains(messages, m => m.Contains("Salt Already Exists."));
+                Assert.Equal(1, new SALT().SelectAllSALT().Rows.Count);
+            }
+            int saltId = new SALT { F_SALT = "PARACETAMOL" }.GetIdByName();
+
+            using (fmHsnCodeList fm = new fmHsnCodeList())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtCode").Text = "3004";
+                Find<TextBox>(fm, "txtTxt").Text = "MEDICAMENTS";
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal("MEDICAMENTS", clsStaticMember.getTxtByHsnCode("3004"));
+            }
+
+            using (fmGstMaster fm = new fmGstMaster())
+            {
+                fm.Show();
+                int rates = Find<DataGridView>(fm, "gridMain").Rows.Count;
+                Find<TextBox>(fm, "txtCgst").Text = "20";
+                Find<TextBox>(fm, "txtSgst").Text = "20";
+                Find<TextBox>(fm, "txtIgst").Text = "40";
+                Find<DateTimePicker>(fm, "dtStart").Value = new DateTime(2025, 9, 22);
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal(rates + 1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Assert.True(clsStaticMember.IsGstValid(40, 2));
+
+                Find<TextBox>(fm, "txtCgst").Text = "20";
+                Find<TextBox>(fm, "txtSgst").Text = "20";
+                Find<TextBox>(fm, "txtIgst").Text = "40";
+                Find<DateTimePicker>(fm, "dtStart").Value = new DateTime(2025, 9, 22);
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Contains(messages, m => m.Contains("GST Rate Already Exists."));
+                Assert.Equal(rates + 1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+            }
+
+            PMS pms = new PMS { M_ID = 1, P_NAME = "CALPOL", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", P_DIVISION = "GSK OTC", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1, SALT_ID = saltId };
+            Assert.Equal(1, pms.SavePMS());
+
+            using (fmGstStructure fm = new fmGstStructure())
+            {
+                fm.Show();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(12m, Convert.ToDecimal(grid.Rows[0].Cells["F_IGST"].Value));
+                grid.Rows[0].Cells["F_HSN"].Value = "3004";
+                grid.Rows[0].Cells["F_STDT"].Value = new DateTime(2025, 4, 1);
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal("3004", new GSTST().SelectAllGSTST().Rows[0]["F_HSN"]);
+            }
+
+            using (fmDefineBillSerialDivision fm = new fmDefineBillSerialDivision())
+            {
+                fm.Show();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(0, RowOf(fm, "div", "GSK OTC"));
+                grid.Rows[0].Cells["srl"].Value = "g";
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal("G", clsStaticMember.getSerialByDivision("GSK OTC"));
+            }
+
+            using (fmDefineBillSerialDistribution fm = new fmDefineBillSerialDistribution())
+            {
+                fm.Show();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(0, RowOf(fm, "mfd", "GSK"));
+                grid.Rows[0].Cells["srl"].Value = "K";
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Equal("K", new DOL1().SelectAllDOL1().Rows[0]["F_SERIAL"]);
+            }
+        }
     }
 }
