@@ -405,5 +405,47 @@ namespace GstBilling.Tests
                 Assert.Equal("K", new DOL1().SelectAllDOL1().Rows[0]["F_SERIAL"]);
             }
         }
+
+        [Fact]
+        public void DoctorIsAddedChangedAndDeleted()
+        {
+            using (fmDoctorMaster fm = new fmDoctorMaster())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtName").Text = "DR. R. K. SINGH";
+                Find<TextBox>(fm, "txtQual").Text = "MBBS";
+                Click(fm, "ucSavePnl", "BtnSave");
+                PressOnRow(fm, RowOf(fm, "name", "DR. R. K. SINGH"), Keys.Return);
+                Assert.Equal("MBBS", Find<TextBox>(fm, "txtQual").Text);
+                Find<TextBox>(fm, "txtQual").Text = "MBBS, MD";
+                Click(fm, "ucSavePnl", "BtnSave");
+                DataRow dr = new DOCT { NAME = "DR.", TYP = clsDoctStat.TYP_DOCTOR }.SelectAllAMS_By_Name().Rows.Cast<DataRow>().Single();
+                Assert.Equal("MBBS, MD", dr["QUAL"]);
+
+                PressOnRow(fm, RowOf(fm, "name", "DR. R. K. SINGH"), Keys.Delete);
+                Assert.Equal(0, new DOCT().SelectAllDOCT().Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void BarcodeIsGivenToOneProductOnly()
+        {
+            foreach (string name in new[] { "DOLO 650", "DOLO 500" })
+            {
+                Assert.Equal(1, new PMS { M_ID = 1, P_NAME = name, P_PACKING = "15 TAB", F_MFD = "MICRO", F_ORMFD = "MICRO", F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 }.SavePMS());
+            }
+            using (fmBarcodeManagment fm = new fmBarcodeManagment())
+            {
+                fm.Show();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                grid.Rows[RowOf(fm, "Product Name", "DOLO 650")].Cells["Barcode"].Value = "8901234567890";
+                Click(fm, "ucSavePnl", "BtnSave");
+                grid.Rows[RowOf(fm, "Product Name", "DOLO 500")].Cells["Barcode"].Value = "8901234567890";
+                Click(fm, "ucSavePnl", "BtnSave");
+                Assert.Contains(messages, m => m.Contains("Already Given To Another Product."));
+            }
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PMS WHERE F_BARCODE='8901234567890'"));
+            Assert.Equal("DOLO 650", clsQueryClass.ExecuteScalerString("SELECT P_NAME FROM PMS WHERE F_BARCODE='8901234567890'"));
+        }
     }
 }
