@@ -11,6 +11,10 @@ using GstBilling.EntryStaticMember;
 using GstBilling.Master;
 using Xunit;
 
+// The screens read the shared tables of clsStaticMember (states, firms, heads), which other test
+// classes fill with tables of their own: the classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GstBilling.Tests
 {
     // The Master menu's screens on a company database made from the program's own scripts, on the
