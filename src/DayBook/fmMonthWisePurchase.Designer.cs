@@ -1,5 +1,4 @@
 using GstBilling.AppClass;
-using GstBilling.CommonValue;
 using GstBilling.CustomControl;
 using GstBilling.DayBook;
 using GstBilling.DbClass;

@@ -1,5 +1,4 @@
 using GstBilling.AppClass;
-using GstBilling.CommonValue;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
 using GstBilling.UcCommon;

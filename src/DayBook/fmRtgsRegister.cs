@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
-using GstBilling.LocalizationClass;
 using GstBilling.Printing.DayBook;
 using GstBilling.UcCommon;
 using GstBilling.UserCustomControl;

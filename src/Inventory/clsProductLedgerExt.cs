@@ -1,7 +1,6 @@
 using GstBilling.AppClass;
 using GstBilling.EntryExupStaticMember;
 using GstBilling.EntryStaticMember;
-using GstBilling.ExceptionClass;
 using GstBilling.GridClass;
 using System;
 using System.Linq;

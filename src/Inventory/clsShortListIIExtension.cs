@@ -1,5 +1,3 @@
-using GstBilling.Display;
-using GstBilling.DL;
 using GstBilling.GridClass;
 using System.Windows.Forms;
 

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using GstBilling.BLL;
 using System.Windows.Forms;
 
 namespace GstBilling.CSV.DayBook

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using GstBilling.MemoryTable;
 using System.Data;
-using GstBilling.Inventory_SQL;
 using GstBilling.AppClass;
 
 namespace GstBilling.CSV.Inventory

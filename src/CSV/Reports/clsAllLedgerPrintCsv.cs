@@ -9,7 +9,6 @@ using CrystalDecisions.CrystalReports.Engine;
 
 using GstBilling.MemoryTable;
 using GstBilling.EntryExupStaticMember;
-using GstBilling.MessageClass;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
 

@@ -10,7 +10,6 @@ using CrystalDecisions.CrystalReports.Engine;
 
 using GstBilling.MemoryTable;
 using GstBilling.EntryExupStaticMember;
-using GstBilling.MessageClass;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
 
