@@ -85,11 +85,11 @@ namespace GstBilling.Converter
             {
                 if (isCondense)
                 {
-                    printFont = new iTextSharp.text.Font(bf, 6.6f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                    printFont = new iTextSharp.text.Font(bf, 6.6f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 }
                 else
                 {
-                    printFont = new iTextSharp.text.Font(bf, 9.8f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                    printFont = new iTextSharp.text.Font(bf, 9.8f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 }
 
             }
@@ -97,11 +97,11 @@ namespace GstBilling.Converter
             {
                 if (isCondense)
                 {
-                    printFont = new iTextSharp.text.Font(bf, 6.8f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                    printFont = new iTextSharp.text.Font(bf, 6.8f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 }
                 else
                 {
-                    printFont = new iTextSharp.text.Font(bf, 9f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                    printFont = new iTextSharp.text.Font(bf, 9f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 }
             }
 
@@ -109,7 +109,7 @@ namespace GstBilling.Converter
             if (isBold)
             {
                 
-                printFont = new iTextSharp.text.Font(bf, printFont.Size, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+                printFont = new iTextSharp.text.Font(bf, printFont.Size, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
             }
             else
             {
@@ -123,7 +123,7 @@ namespace GstBilling.Converter
             if (isUnderLine)
             {
                
-                printFont = new iTextSharp.text.Font(bf, printFont.Size, iTextSharp.text.Font.BOLDITALIC, iTextSharp.text.BaseColor.BLACK);
+                printFont = new iTextSharp.text.Font(bf, printFont.Size, iTextSharp.text.Font.BOLDITALIC, iTextSharp.text.BaseColor.Black);
                 
             }
             else
@@ -143,7 +143,7 @@ namespace GstBilling.Converter
             try
             {
                 doc = new Document(PageSize.A4, 0f, 0f, 0f, 0f);
-                printFont = FontFactory.GetFont("Courier", 9f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                printFont = FontFactory.GetFont("Courier", 9f, iTextSharp.text.Font.NORMAL, BaseColor.Black);
                 // Both Courier faces are loaded from the Windows fonts folder and embedded with
                 // Identity-H, so the PDF shows the same monospaced layout without the font
                 // installed.
@@ -420,7 +420,7 @@ namespace GstBilling.Converter
                 else if (isBold)
                 {
 
-                    cb.SetColorStroke(BaseColor.RED);
+                    cb.SetColorStroke(BaseColor.Red);
                     cb.SetFontAndSize(bf_bold, printFont.Size);
                     cb.SetTextMatrix(rect.X, rect.Y);
                     cb.ShowText(text);

@@ -241,7 +241,7 @@ namespace GstBilling.DayBook
             // The hidden ctrl column tags row kinds: "date", "chqtot" and "daytot". Detail rows
             // leave it empty.
             gridMain.Columns.Add("ctrl", "ctrl");
-            gridMain.GridDesignReportWithoudBorder_LowFont(false);
+            clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, false);
             gridMain.ReadOnly = true;
 
             gridMain.Columns["ctrl"].Visible = false;

@@ -12,7 +12,7 @@ namespace GstBilling.DbClass
     /// F_BQNT13) and its rates. F_RECSTO is the stock number that sale and return rows point at.
     /// Set the public fields before calling a method.
     /// </summary>
-    public class PPT
+    public partial class PPT
     {
         SqlConnection con = clsConMgr.GetConnecion();
 

@@ -10,7 +10,7 @@ namespace GstBilling.DbClass
     /// quantity F_QNT from the stock batch F_RECSTO of PPT. Set the public fields before calling a
     /// method.
     /// </summary>
-    public class SPT
+    public partial class SPT
     {
         SqlConnection con = clsConMgr.GetConnecion();
 

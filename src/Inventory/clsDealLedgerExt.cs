@@ -57,7 +57,7 @@ namespace GstBilling.Inventory
             gridMain.Columns.Add("mrp", "M.R.P.");
             gridMain.Columns.Add("exp", "Expiry");
             gridMain.Columns.Add("typ", "type");
-            clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain);
+            clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, false);
             gridMain.ReadOnly = true;
             // The hidden typ column carries each row's kind code, which getTotalWhere reads.
             gridMain.Columns["typ"].Visible = false;

@@ -173,7 +173,7 @@ namespace GstBilling.Inventory
         private void fillGrid()
         {
             gridMain.Rows.Clear();
-            objPpt.F_STTYPE = this.F_STTYPE;
+            objPpt.F_STTYPE = this.F_STTYPE.GetValueOrDefault();
             objPpt.F_RECDT = dtRecDate.Value.Date;
 
             DataTable dt = objPpt.getListOfExpiryItems_ByRecDate();

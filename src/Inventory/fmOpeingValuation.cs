@@ -255,7 +255,7 @@ namespace GstBilling.Inventory
             objPpt.F_RECDT = GstBilling.AppClass.clsStaticMember.STDT.Date.AddDays(-1);
             objExt.dtPpt = objPpt.getAllPQNT_ByRecDt();
 
-            objPpt.F_STTYPE = this.F_STTYPE;
+            objPpt.F_STTYPE = this.F_STTYPE.GetValueOrDefault();
             if (cmbValuation.SelectedIndex == 0)
             {
                 // With one database file per year, the purchases that make up opening stock sit in
@@ -277,7 +277,7 @@ namespace GstBilling.Inventory
                         objPpt = new PPT();
 
                         objPpt.F_RECDT = GstBilling.AppClass.clsStaticMember.STDT.Date.AddDays(-1);
-                        objPpt.F_STTYPE = this.F_STTYPE;
+                        objPpt.F_STTYPE = this.F_STTYPE.GetValueOrDefault();
                         objExt.dtPptLanding = objPpt.getLanding_ByDate();
 
                         clsConMember.db = currentDbName;
@@ -288,7 +288,7 @@ namespace GstBilling.Inventory
 
                         objPpt.M_ID = clsStaticMember.M_ID;
                        objPpt.F_RECDT = GstBilling.AppClass.clsStaticMember.STDT.Date.AddDays(-1);
-                       objPpt.F_STTYPE = this.F_STTYPE;
+                       objPpt.F_STTYPE = this.F_STTYPE.GetValueOrDefault();
                     }
                     else
                     {

@@ -130,7 +130,7 @@ namespace GstBilling.Inventory
         /// While the firm picker is showing, the rest of the form stays disabled until a firm is
         /// chosen.
         /// </summary>
-        void fmProductPartyWiseSaleWithValue_Load(object sender, EventArgs e) { this.gridColumn(); if (this.pnlFirmList != null && this.pnlFirmList.Visible) { this.Enable(false); this.Enable(this.pnlFirmList, true); return; } this.txtProduct.Focus(); }
+        void fmProductPartyWiseSaleWithValue_Load(object sender, EventArgs e) { this.gridColumn(); if (this.pnlFirmList != null && this.pnlFirmList.Visible) { this.Enable(false); this.pnlFirmList.Enable(true); return; } this.txtProduct.Focus(); }
 
         decimal amt = 0;
         void fillGrid()
@@ -217,7 +217,7 @@ namespace GstBilling.Inventory
         /// Once a product is picked, the company box is cleared and disabled so both filters never
         /// apply together.
         /// </summary>
-        void txtProduct_Validating(object sender, CancelEventArgs e) { if (pnlProductList.Visible) { pnlProductList.Focus(); } if (objPms.ID != 0 && !String.IsNullOrEmpty(txtProduct.Text)) { this.Enable(txtMfd, false); txtMfd.Clear(); } }
+        void txtProduct_Validating(object sender, CancelEventArgs e) { if (pnlProductList.Visible) { pnlProductList.Focus(); } if (objPms.ID != 0 && !String.IsNullOrEmpty(txtProduct.Text)) { txtMfd.Enable(false); txtMfd.Clear(); } }
         void txtProduct_KeyDown(object sender, KeyEventArgs e)
         {
             // Escape first closes an open product list. Only when no list is showing does it close

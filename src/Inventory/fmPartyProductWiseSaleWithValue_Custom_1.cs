@@ -246,7 +246,7 @@ namespace GstBilling.Inventory
             gridMain.Columns.Add("rate", "Rate");
             gridMain.Columns.Add("amt", "Amount");
             gridMain.Columns.Add("okSum", "okSum");
-            gridMain.GridDesignReportWithoudBorder_LowFont(false);
+            clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, false);
             gridMain.DefaultCellStyle.BackColor = SystemColors.Info;
             gridMain.ReadOnly = true;
             gridMain.Columns["okSum"].Visible = false;
@@ -275,7 +275,7 @@ namespace GstBilling.Inventory
             if (pnlFirmList != null && pnlFirmList.Visible)
             {
                 this.Enable(false);
-                this.Enable(pnlFirmList, true);
+                pnlFirmList.Enable(true);
             }
             else
             {
@@ -384,7 +384,7 @@ namespace GstBilling.Inventory
                 // The last customer's subtotal is written here because no further AMS_ID change
                 // triggers it.
                 detailViewDayTotal();
-                lblTotalAmt.Text = gridMain.ColumnValue_SaleRegister("amt", "okSum").ToString("0." + "".PadLeft(clsStaticMember.AMT_POINT, '0'));
+                lblTotalAmt.Text = clsGridCalculation.ColumnValue_SaleRegister(gridMain, "amt", "okSum").ToString("0." + "".PadLeft(clsStaticMember.AMT_POINT, '0'));
             }
             else
             {
@@ -454,7 +454,7 @@ namespace GstBilling.Inventory
             // disabled, so fillGrid never gets both filters.
             if (objPms.ID != 0 && !string.IsNullOrEmpty(txtProduct.Text))
             {
-                this.Enable(txtMfd, false);
+                txtMfd.Enable(false);
                 txtMfd.Clear();
             }
         }

@@ -216,7 +216,7 @@ namespace GstBilling.Inventory
             }
             // Load disabled the form while the firm picker was open. Selecting a firm re-enables
             // it.
-            this.Enable();
+            this.Enable(true);
             txtProduct.Focus();
         }
 
@@ -250,7 +250,7 @@ namespace GstBilling.Inventory
             gridMain.Columns.Add("exp", "Expiry");
             gridMain.Columns.Add("mrp", "M.R.P.");
             gridMain.Columns.Add("okSum", "okSum");
-            clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain);
+            clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, false);
             gridMain.DefaultCellStyle.BackColor = SystemColors.Info;
             gridMain.ReadOnly = true;
             gridMain.Columns["okSum"].Visible = false;
@@ -277,7 +277,7 @@ namespace GstBilling.Inventory
                 this.Enable(false);
                 // The picker is a child of the form, so it is re-enabled after the form is
                 // disabled to keep it usable.
-                pnlFirmList.Enable();
+                pnlFirmList.Enable(true);
             }
             else
             {

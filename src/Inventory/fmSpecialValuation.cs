@@ -403,7 +403,7 @@ namespace GstBilling.Inventory
             {
                 F_STTYPE = null;
             }
-            this.Enable();
+            this.Enable(true);
             dtDate.Focus();
         }
 
@@ -448,7 +448,7 @@ namespace GstBilling.Inventory
             if (pnlFirmList != null && pnlFirmList.Visible)
             {
                 this.Enable(false);
-                pnlFirmList.Enable();
+                pnlFirmList.Enable(true);
             }
             else
             {
@@ -469,7 +469,7 @@ namespace GstBilling.Inventory
 
                 objPpt.F_RECDT = dtDate.Value.Date;
                 objExt.dtPpt = objPpt.getAllPQNT_ByRecDt();
-                objPpt.F_STTYPE = F_STTYPE;
+                objPpt.F_STTYPE = F_STTYPE.GetValueOrDefault();
 
                 // Index 0 selects landing rates and any other index selects pre-tax rates. The
                 // same test decides which rate each row uses, so both checks must stay in step.
@@ -599,7 +599,7 @@ namespace GstBilling.Inventory
                     gridMain.Rows.Add();
                     DataGridViewRow gridRowS = gridMain.Rows[gridMain.Rows.Count - 1];
                     gridRowS.Cells["rate"].Value = "Grand Total";
-                    gridRowS.Cells["value"].Value = gridMain.ColumnValue_SaleRegister("value", "okSum").ToString("0.00");
+                    gridRowS.Cells["value"].Value = clsGridCalculation.ColumnValue_SaleRegister(gridMain, "value", "okSum").ToString("0.00");
                     gridRowS.DefaultCellStyle.BackColor = Color.FromArgb(232, 255, 245);
                     gridRowS.DefaultCellStyle.Font = dateAndTotalFont;
                     #endregion

@@ -267,7 +267,7 @@ namespace GstBilling.Inventory
             objOpeingExt.dtPpt = objPpt.getAllPQNT_ByRecDt();
 
             //Receipt Details..
-            objPpt.F_STTYPE = F_STTYPE;
+            objPpt.F_STTYPE = F_STTYPE.GetValueOrDefault();
             objPpt.F_RECDT = dtStDate.Date;
             objPpt.ENDDT = dtEndDate.Date;
             objPpt.F_NORMAL = clsPptEntryMember.F_NORMAL_REPLACEMENT;

@@ -258,7 +258,7 @@ namespace GstBilling.Inventory
                 objExt.dtPpt = objPpt.getAllPQNT_ByRecDt();
                 // The landing and pre-tax fetches below read F_STTYPE, so it must be set before
                 // either runs.
-                objPpt.F_STTYPE = F_STTYPE;
+                objPpt.F_STTYPE = F_STTYPE.GetValueOrDefault();
                 // Index 0 loads landing rates and any other index loads pre-tax rates. The loop
                 // below tests the same index, so it reads only the table loaded here.
                 if (cmbValuation.SelectedIndex == 0)

@@ -190,7 +190,7 @@ namespace GstBilling.Inventory
             {
                 F_STTYPE = null;
             }
-            this.Enable();
+            this.Enable(true);
             dtDate.Focus();
         }
 
@@ -225,7 +225,7 @@ namespace GstBilling.Inventory
             if (pnlFirmList != null && pnlFirmList.Visible)
             {
                 this.Enable(false);
-                pnlFirmList.Enable();
+                pnlFirmList.Enable(true);
             }
             else
             {
@@ -247,7 +247,7 @@ namespace GstBilling.Inventory
                 objExt.dtPpt = objPpt.getAllPQNT_ByRecDt();
                 // The stock type is set after the quantity query, so only the rate queries below
                 // see it here.
-                objPpt.F_STTYPE = F_STTYPE;
+                objPpt.F_STTYPE = F_STTYPE.GetValueOrDefault();
                 if (cmbValuation.SelectedIndex == 0)
                 {
                     objExt.dtPptLanding = objPpt.getLanding_ByDate();

@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Data;
+using ClosedXML.Excel;
+
+namespace GstBilling.Converter
+{
+    /// <summary>
+    /// Writes the sheet that clsCsvToExcel lays out: header lines, one caption row, the data rows
+    /// and the footer lines, then saves the .xlsx file (through ClosedXML).
+    /// </summary>
+    class clsCsvToExcelExtension
+    {
+        XLWorkbook book = new XLWorkbook();
+        IXLWorksheet sheet;
+        string fileName;
+
+        internal clsCsvToExcelExtension(string exclName)
+        {
+            fileName = exclName;
+            sheet = book.Worksheets.Add("Sheet1");
+        }
+
+        internal void HeaderMakeDesign(List<string> hList, int colCount)
+        {
+            for (int i = 0; i < hList.Count; i++)
+            {
+                sheet.Cell(i + 1, 1).Value = hList[i];
+                if (colCount > 1)
+                {
+                    sheet.Range(i + 1, 1, i + 1, colCount).Merge();
+                }
+                sheet.Cell(i + 1, 1).Style.Font.Bold = true;
+                sheet.Cell(i + 1, 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
+            }
+        }
+
+        internal void ColumnDesign(DataTable dt, int headerCount)
+        {
+            for (int c = 0; c < dt.Columns.Count; c++)
+            {
+                sheet.Cell(headerCount + 1, c + 1).Value = dt.Columns[c].ColumnName;
+                sheet.Cell(headerCount + 1, c + 1).Style.Font.Bold = true;
+            }
+        }
+
+        internal void FooterMakeDesign(List<string> fList, int colCount, int dataLastRow)
+        {
+            for (int i = 0; i < fList.Count; i++)
+            {
+                sheet.Cell(dataLastRow + i, 1).Value = fList[i];
+                sheet.Cell(dataLastRow + i, 1).Style.Font.Bold = true;
+            }
+        }
+
+        internal void WriteData(DataTable dt, int headerCount, List<string> tList)
+        {
+            for (int r = 0; r < dt.Rows.Count; r++)
+            {
+                for (int c = 0; c < dt.Columns.Count; c++)
+                {
+                    object value = dt.Rows[r][c];
+                    IXLCell cell = sheet.Cell(headerCount + 2 + r, c + 1);
+                    string type = c < tList.Count ? tList[c].Trim() : "C";
+                    decimal number;
+                    if (type.StartsWith("N") && decimal.TryParse(value.ToString(), out number))
+                    {
+                        cell.Value = number;
+                        cell.Style.NumberFormat.Format = type == "N0" ? "0" : "0." + "".PadLeft(type.Length > 1 ? int.Parse(type.Substring(1)) : 2, '0');
+                    }
+                    else
+                    {
+                        cell.Value = value == null || value is System.DBNull ? "" : value.ToString();
+                    }
+                }
+            }
+        }
+
+        internal void CloseExcl()
+        {
+            sheet.Columns().AdjustToContents();
+            book.SaveAs(fileName);
+            book.Dispose();
+        }
+    }
+}
