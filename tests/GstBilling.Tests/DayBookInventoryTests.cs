@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
+using GstBilling.EntryStaticMember;
+using GstBilling.Inventory;
+using Xunit;
+
+namespace GstBilling.Tests
+{
+    // The Day Book and Inventory screens on a company database made from the program's own
+    // scripts, on the SQL Server replacement: a product is bought and sold through the table
+    // classes, each screen is shown, its Show button pressed and its grid read.
+    [Collection("Database")]
+    public class DayBookInventoryTests : IDisposable
+    {
+        private const string Db = "GSTTEST_DAYBOOK";
+        private static readonly DateTime Day = new DateTime(2025, 5, 10);
+        private readonly Timer answer = new Timer { Interval = 50 };
+        private readonly List<string> messages = new List<string>();
+        private readonly List<Form> forms = new List<Form>();
+        private int pmsId;
+        private int partyId;
+
+        public DayBookInventoryTests()
+        {
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        messages.Add(f.Text);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            answer.Start();
+
+            clsConMember.server = "127.0.0.1";
+            clsConMember.security = false;
+            clsConMember.id = "sa";
+            clsConMember.password = "";
+            clsConMember.db = Db;
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_SCRIPT_ONLY.sql"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_DATA_ONLY.sql"));
+
+            clsStaticMember.M_ID = 1;
+            clsStaticMember.STDT = new DateTime(2025, 4, 1);
+            clsStaticMember.STATE_CODE = 9;
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillStateList();
+            load.fillGstMain();
+            load.fillBal();
+            load.fillFirmMain();
+            load.fillFirmMainNameIdOnlyAllFirm();
+            load.fillAmsFixIDList();
+
+            // A product bought at a net rate of 20 (12% GST: landing 22.40), 10 on 2 May, and a
+            // party that buys 3 of it (and 1 free) on 10 May.
+            PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 };
+            Assert.Equal(1, pms.SavePMS());
+            pmsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='CROCIN'");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY) VALUES(1,'RAM MEDICALS','MAIN ROAD','LUCKNOW')");
+            partyId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='RAM MEDICALS'");
+
+            PPT ppt = new PPT
+            {
+                M_ID = 1, PMS_ID = pmsId, AMS_ID = partyId, P_NAME = "CROCIN", P_PACKING = "15 TAB", BAT_NO = "B1", F_EXPDT = "12/26",
+                P_QNT = 10, F_QNT13 = 10, F_QNT = 20, F_MRP = 30, F_TRADE = 25, F_CGSTRATE = 6, F_SGSTRATE = 6, F_MFD = "GSK",
+                F_RECSTO = 1, F_STTYPE = 'F', F_CACR = ' ', F_NORMAL = 'N', F_WHATREP = ' ', F_EXUP = 'U', F_DATE = new DateTime(2025, 5, 2), F_RECDT = new DateTime(2025, 5, 2)
+            };
+            Assert.True(ppt.SavePPT() > 0);
+
+            SBT sbt = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = "1", F_DATE = Day, CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = 'N', DBTCDT_ADDLESS = ' ', F_CANCEL = false };
+            int sbtId = sbt.SaveSBT();
+            Assert.True(sbtId > 0);
+            SPT spt = new SPT
+            {
+                M_ID = 1, SBT_ID = sbtId, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 3, F_QNT = "1", F_RATE = 25, F_MRP = 30, F_DATE = Day, F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            };
+            Assert.True(spt.SaveSPT() > 0);
+        }
+
+        private static string Script(string file)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "src", "Properties", "Scripts", file)))
+            {
+                dir = dir.Parent;
+            }
+            return File.ReadAllText(Path.Combine(dir.FullName, "src", "Properties", "Scripts", file)).Replace("[GSTBILL]", "[" + Db + "]");
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+            foreach (Form f in forms)
+            {
+                f.Dispose();
+            }
+        }
+
+        private T Show<T>() where T : Form, new()
+        {
+            T fm = new T();
+            forms.Add(fm);
+            fm.Show();
+            Application.DoEvents();
+            return fm;
+        }
+
+        private static T Find<T>(Form fm, string name) where T : Control
+        {
+            return (T)fm.Controls.Find(name, true)[0];
+        }
+
+        private static void PressShow(Form fm)
+        {
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnShow.PerformClick();
+            Application.DoEvents();
+        }
+
+        private static List<DataGridViewRow> Rows(Form fm, string column, string value)
+        {
+            return Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[column].Value) == value).ToList();
+        }
+
+        [Fact]
+        public void ValuationAsOnDateValuesTheClosingStockAtLandingAndNetRate()
+        {
+            fmValuationAsOnDate fm = Show<fmValuationAsOnDate>();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
+            PressShow(fm);
+            // 10 bought, 3 sold and 1 free: 6 left at 22.40.
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("6.0", row.Cells["close"].Value);
+            Assert.Equal(134.40m, Convert.ToDecimal(row.Cells["value"].Value));
+            Assert.Equal("134.40", Rows(fm, "rate", "Grand Total").Single().Cells["value"].Value);
+
+            // At net rate, and before the sale: all 10 at 20.
+            Find<ComboBox>(fm, "cmbValuation").SelectedIndex = 1;
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day.AddDays(-1);
+            PressShow(fm);
+            row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("10.0", row.Cells["close"].Value);
+            Assert.Equal(200m, Convert.ToDecimal(row.Cells["value"].Value));
+        }
+
+        [Fact]
+        public void UptoDateStockPositionSplitsReceiptSaleAndClosing()
+        {
+            fmUptoDateStockPosition fm = Show<fmUptoDateStockPosition>();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal(10m, Convert.ToDecimal(row.Cells["op"].Value));
+            Assert.Equal(4m, Convert.ToDecimal(row.Cells["sale"].Value));
+            Assert.Equal(6m, Convert.ToDecimal(row.Cells["close"].Value));
+
+            // "Zero" keeps only products with nothing left.
+            Find<ComboBox>(fm, "cmbType").SelectedIndex = 1;
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "pname", "CROCIN"));
+        }
+    }
+}
