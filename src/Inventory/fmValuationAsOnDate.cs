@@ -11,8 +11,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static GstBilling.EntryExupStaticMember;
-using static GstBilling.EntryStaticMember;
+using GstBilling.EntryExupStaticMember;
+using GstBilling.EntryStaticMember;
 using System.Linq;
 using System.Text;
 using System.IO;
@@ -258,7 +258,7 @@ namespace GstBilling.Inventory
                 objExt.dtPpt = objPpt.getAllPQNT_ByRecDt();
                 // The landing and pre-tax fetches below read F_STTYPE, so it must be set before
                 // either runs.
-                objPpt.F_STTYPE = F_STTYPE;
+                objPpt.F_STTYPE = F_STTYPE.GetValueOrDefault();
                 // Index 0 loads landing rates and any other index loads pre-tax rates. The loop
                 // below tests the same index, so it reads only the table loaded here.
                 if (cmbValuation.SelectedIndex == 0)
