@@ -222,6 +222,13 @@ namespace GstBilling.DbClass
             return execute(cmd);
         }
 
+        internal int DeleteSPT()
+        {
+            SqlCommand cmd = new SqlCommand("DELETE FROM SPT WHERE ID=@ID", con);
+            cmd.Parameters.AddWithValue("@ID", ID);
+            return execute(cmd);
+        }
+
         internal void GetSPTDetailByID()
         {
             SqlCommand cmd = new SqlCommand("SELECT * FROM SPT WHERE ID=@ID", con);
