@@ -88,6 +88,52 @@ GO";
         }
 
         [Fact]
+        public void PartyMasterRowsInTheCompanyDatabaseFromTheProgramsScripts()
+        {
+            const string company = "GSTTEST_COMPANY";
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + company + "') DROP DATABASE [" + company + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            // The schema and data scripts go to the server through SMO as clsCreateDb sends them.
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "GstBilling.csproj")))
+            {
+                dir = System.IO.Path.GetDirectoryName(dir.TrimEnd('/', '\\'));
+            }
+            foreach (string script in new[] { "GSTBILL_SCRIPT_ONLY.sql", "GSTBILL_DATA_ONLY.sql" })
+            {
+                string sql = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "src", "Properties", "Scripts", script));
+                clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("[GSTBILL]", "[" + company + "]"));
+            }
+            clsConMember.db = company;
+
+            var ams = new AMS
+            {
+                M_ID = 1, BAL_ID = 2, A_NAME = "SHREE MEDICALS", A_ADR = "MAIN ROAD", A_CITY = "PUNE", A_DIST = "PUNE", A_AREA = "CAMP",
+                A_DUEDT = 30, A_DL_NO = "DL1", A_DL_NO2 = "DL2", A_DL_VAL = new DateTime(2027, 3, 31), A_GSTIN = "27AAPFU0939F1ZV", A_OTHRID = "",
+                A_PH_OFF = "", A_MOBILE = "9800000000", A_EMAIL = "", A_PIN = "411001", A_RET_DL_NO = "", A_RET_DL_NO2 = "",
+                A_RET_DL_VAL = new DateTime(2027, 3, 31), A_OPBAL = 1500.25m, A_LIMIT = 0, A_FOODLIC = "", STATE_CD = 27, IS_TCS = true, IS_ACT = true
+            };
+            int id = ams.SaveAMS_GetId();
+            Assert.True(id > 0);
+
+            var read = new AMS { ID = id };
+            read.GetAMSDetailByID();
+            Assert.Equal("SHREE MEDICALS", read.A_NAME);
+            Assert.Equal(30, read.A_DUEDT);
+            Assert.Equal(new DateTime(2027, 3, 31), read.A_DL_VAL);
+            Assert.Equal(1500.25m, read.A_OPBAL);
+            Assert.True(read.IS_TCS);
+            Assert.False(read.IS_DISTRB);
+            Assert.Equal("W", read.PARTY_TYP);
+
+            read.A_NAME = "SHREE MEDICAL STORES";
+            read.IS_TCS = false;
+            Assert.Equal(1, read.ModifyAMS());
+            Assert.Equal("SHREE MEDICAL STORES", clsQueryClass.ExecuteScalerString("SELECT A_NAME FROM AMS WHERE IS_TCS = 0 AND ID = " + id));
+            Assert.Equal(1, read.DeleteAMS(false));
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM AMS WHERE ID = " + id));
+        }
+
+        [Fact]
         public void DataAdapterFillsAndCommandBuilderSavesTable()
         {
             clsQueryClass.ExcuteQuery("INSERT INTO BAL(F_HEADS,F_SHEDULE) VALUES('SUNDRY DEBTORS',2)");
