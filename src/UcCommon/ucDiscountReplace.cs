@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UcCommon
 {
     /// <summary>
-    /// Puts the discounts typed into every item of mainGrid (columns DiscColName_1 and DiscColName_2); IsReplace tells the screen, when the panel hides, whether it did.
+    /// Puts the discounts typed into every item of mainGrid (columns DiscColName_1 and
+    /// DiscColName_2); IsReplace tells the screen, when the panel hides, whether it did.
     /// </summary>
     public partial class ucDiscountReplace : UserControl
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UcCommon
 {
     /// <summary>
-    /// Asks again when a date typed falls on a Sunday: Yes goes on to CtrlNextFocus, No returns to the date.
+    /// Asks again when a date typed falls on a Sunday: Yes goes on to CtrlNextFocus, No returns to
+    /// the date.
     /// </summary>
     public partial class ucHolidayYesNo : UserControl
     {

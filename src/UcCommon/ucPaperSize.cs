@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UcCommon
 {
     /// <summary>
-    /// Asks for the paper size to print on; the screen attaches the Click handlers and hides the panel.
+    /// Asks for the paper size to print on; the screen attaches the Click handlers and hides the
+    /// panel.
     /// </summary>
     public partial class ucPaperSize : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UcCommon
 {
     /// <summary>
-    /// Makes a new party from a sale screen: on Save the party is added under F_SHEDULE and AMS_ID and NAME_ADR are set; the panel then hides, which the screen waits for.
+    /// Makes a new party from a sale screen: on Save the party is added under F_SHEDULE and AMS_ID
+    /// and NAME_ADR are set; the panel then hides, which the screen waits for.
     /// </summary>
     public partial class ucPartyMaster : UserControl
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UcDisplay
 {
     /// <summary>
-    /// Footer of goods return to supplier: where the current item was bought and returned from, set by the screen.
+    /// Footer of goods return to supplier: where the current item was bought and returned from, set
+    /// by the screen.
     /// </summary>
     public partial class ucGdrToSupplierFooterPnl : UserControl
     {

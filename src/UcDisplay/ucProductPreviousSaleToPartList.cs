@@ -8,7 +8,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UcDisplay
 {
     /// <summary>
-    /// Earlier sales of the current product to the party (fillList); the rate of the chosen sale is left in RATE.
+    /// Earlier sales of the current product to the party (fillList); the rate of the chosen sale is
+    /// left in RATE.
     /// </summary>
     public partial class ucProductPreviousSaleToPartList : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UcDisplay
 {
     /// <summary>
-    /// Purchase details of the stock batch being sold (showDetail with RECSTO): supplier, invoice, rates and deal.
+    /// Purchase details of the stock batch being sold (showDetail with RECSTO): supplier, invoice,
+    /// rates and deal.
     /// </summary>
     public partial class ucPurchaseDetailOfItemWhileSale : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.CustomBindControl;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Pick list of breakage types; IsFresh adds the Fresh type. The chosen type code is left in SELECTED_VAL.
+    /// Pick list of breakage types; IsFresh adds the Fresh type. The chosen type code is left in
+    /// SELECTED_VAL.
     /// </summary>
     public partial class ucBreakageTypeList : UserControl
     {

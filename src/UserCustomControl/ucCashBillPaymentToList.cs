@@ -5,7 +5,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// The cash paid against a cash bill: the amount received is typed and the amount to return shown; Enter or Escape hides the panel, which the screen waits for.
+    /// The cash paid against a cash bill: the amount received is typed and the amount to return
+    /// shown; Enter or Escape hides the panel, which the screen waits for.
     /// </summary>
     public partial class ucCashBillPaymentToList : UserControl
     {

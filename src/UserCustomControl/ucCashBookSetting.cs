@@ -5,7 +5,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Which entry types the cash book shows; load reads the saved setting and Save stores it (the screen then hides the panel).
+    /// Which entry types the cash book shows; load reads the saved setting and Save stores it (the
+    /// screen then hides the panel).
     /// </summary>
     public partial class ucCashBookSetting : UserControl
     {

@@ -8,7 +8,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// The last five purchase invoices from the suppliers whose name starts with the text typed (Enter); Escape hides the panel.
+    /// The last five purchase invoices from the suppliers whose name starts with the text typed
+    /// (Enter); Escape hides the panel.
     /// </summary>
     public partial class ucFivePurchase : UserControl
     {

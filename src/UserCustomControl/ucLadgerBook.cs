@@ -7,7 +7,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Ledger of a party between STDT and ENDDT, with its opening balance and running balance; the screen closes it from GridLedger.
+    /// Ledger of a party between STDT and ENDDT, with its opening balance and running balance; the
+    /// screen closes it from GridLedger.
     /// </summary>
     public partial class ucLadgerBook : UserControl
     {

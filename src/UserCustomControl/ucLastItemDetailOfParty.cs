@@ -8,7 +8,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// The last sale of the current product to the party (setDetails, or dt set by the screen), shown under the sale grid.
+    /// The last sale of the current product to the party (setDetails, or dt set by the screen),
+    /// shown under the sale grid.
     /// </summary>
     public partial class ucLastItemDetailOfParty : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Pending online orders with their customer, filled each time the list is shown; the screen takes the order from GridOrd (ordno, amsId).
+    /// Pending online orders with their customer, filled each time the list is shown; the screen
+    /// takes the order from GridOrd (ordno, amsId).
     /// </summary>
     public partial class ucOrderList : UserControl
     {

@@ -7,7 +7,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Pending bills of a party with their balance (fillGrid); the screen closes it from GridBalance.
+    /// Pending bills of a party with their balance (fillGrid); the screen closes it from
+    /// GridBalance.
     /// </summary>
     public partial class ucPartyBalanceDetail : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.AppClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Lists the parties (lstParty) whose balance could not be carried to the next year because they are missing there.
+    /// Lists the parties (lstParty) whose balance could not be carried to the next year because
+    /// they are missing there.
     /// </summary>
     public partial class ucPartyListNotFoundNextYear : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Checklist of the product divisions with their company; the screen reads the ticked rows of dt (CHK, DEV).
+    /// Checklist of the product divisions with their company; the screen reads the ticked rows of
+    /// dt (CHK, DEV).
     /// </summary>
     public partial class ucProductDivisionListChk : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Products of one online order (fillList with ORD_NO and AMS_ID); the screen closes it from Grid.
+    /// Products of one online order (fillList with ORD_NO and AMS_ID); the screen closes it from
+    /// Grid.
     /// </summary>
     public partial class ucProductInOrderRetailio : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Product search list: fillList shows the products whose name starts with the text typed; the chosen one is left in objPms.
+    /// Product search list: fillList shows the products whose name starts with the text typed; the
+    /// chosen one is left in objPms.
     /// </summary>
     public partial class ucProductListSimple : UserControl
     {

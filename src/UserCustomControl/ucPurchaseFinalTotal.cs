@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Totals of a purchase invoice by tax rate, with shipping, TCS, TDS and expense, set by the screen; the remark is typed here.
+    /// Totals of a purchase invoice by tax rate, with shipping, TCS, TDS and expense, set by the
+    /// screen; the remark is typed here.
     /// </summary>
     public partial class ucPurchaseFinalTotal : UserControl
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Footer of the purchase screens: last and present rates and margins of the current item, set and read by the screen.
+    /// Footer of the purchase screens: last and present rates and margins of the current item, set
+    /// and read by the screen.
     /// </summary>
     public partial class ucPurchaseFooterDetail : UserControl
     {

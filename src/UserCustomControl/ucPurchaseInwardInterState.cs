@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Amounts of a plain purchase from another state: taxable values by rate with their IGST, adjustment and grand total.
+    /// Amounts of a plain purchase from another state: taxable values by rate with their IGST,
+    /// adjustment and grand total.
     /// </summary>
     public partial class ucPurchaseInwardInterState : UserControl
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Amounts of a plain purchase within the state: taxable values by rate with their CGST and SGST, adjustment and grand total.
+    /// Amounts of a plain purchase within the state: taxable values by rate with their CGST and
+    /// SGST, adjustment and grand total.
     /// </summary>
     public partial class ucPurchaseInwardIntraState : UserControl
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Show, Print, Export and Close buttons of a report screen; the screen attaches the Click handlers.
+    /// Show, Print, Export and Close buttons of a report screen; the screen attaches the Click
+    /// handlers.
     /// </summary>
     public partial class ucReportButton : UserControl
     {

@@ -7,7 +7,8 @@ using GstBilling.EntryStaticMember;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Asked when the discount of a sale line is changed: keeps it as the discount of the party on the product, its company or all products, or not; the panel then hides.
+    /// Asked when the discount of a sale line is changed: keeps it as the discount of the party on
+    /// the product, its company or all products, or not; the panel then hides.
     /// </summary>
     public partial class ucSaleDiscountDiffPnl : UserControl
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Footer of the sale screens: the batch, expiry, MRP and rates of the current item and the bill totals, set by the screen.
+    /// Footer of the sale screens: the batch, expiry, MRP and rates of the current item and the
+    /// bill totals, set by the screen.
     /// </summary>
     public partial class ucSaleFooterPnl : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Asks for the GSTIN (and licences) of a party that has none; on Save the party and its state are updated and the panel hides, which the screen waits for.
+    /// Asks for the GSTIN (and licences) of a party that has none; on Save the party and its state
+    /// are updated and the panel hides, which the screen waits for.
     /// </summary>
     public partial class ucSaleGstinFill : UserControl
     {

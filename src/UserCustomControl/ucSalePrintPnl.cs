@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Asks how to print the saved bill: not at all, one to three copies, on screen, as a PDF or as a CSV file.
+    /// Asks how to print the saved bill: not at all, one to three copies, on screen, as a PDF or as
+    /// a CSV file.
     /// </summary>
     public partial class ucSalePrintPnl : UserControl
     {

@@ -8,7 +8,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Sales of a product to a party (fillList) from which goods come back; the chosen sale line is left in SPT_ID.
+    /// Sales of a product to a party (fillList) from which goods come back; the chosen sale line is
+    /// left in SPT_ID.
     /// </summary>
     public partial class ucSaleProductListGoodsReturn : UserControl
     {

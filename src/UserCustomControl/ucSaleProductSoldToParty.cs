@@ -8,7 +8,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Products sold to a party with their stock (fillDetails); IsAll false keeps those still in stock. The screen takes the product from gridSoldProduct.
+    /// Products sold to a party with their stock (fillDetails); IsAll false keeps those still in
+    /// stock. The screen takes the product from gridSoldProduct.
     /// </summary>
     public partial class ucSaleProductSoldToParty : UserControl
     {

@@ -5,7 +5,8 @@ using System.Data;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Amount and profit of the bill being made, by GST rate, from the items of the sale grid (dtMain); Escape hides it.
+    /// Amount and profit of the bill being made, by GST rate, from the items of the sale grid
+    /// (dtMain); Escape hides it.
     /// </summary>
     public partial class ucSaleProfitTotal : UserControl
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Shipping charge of a sale with its GST: CGST and SGST at half the rate each, or IGST at the full rate; Enter on the rate closes the panel.
+    /// Shipping charge of a sale with its GST: CGST and SGST at half the rate each, or IGST at the
+    /// full rate; Enter on the rate closes the panel.
     /// </summary>
     public partial class ucSaleShipWithGst : UserControl
     {

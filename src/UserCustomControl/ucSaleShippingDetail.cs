@@ -7,7 +7,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Shipping details (acknowledgement, vehicle, G.R. and P.O.) of the bills just saved; Save stores them for each bill in lstSbtId and hides the panel.
+    /// Shipping details (acknowledgement, vehicle, G.R. and P.O.) of the bills just saved; Save
+    /// stores them for each bill in lstSbtId and hides the panel.
     /// </summary>
     public partial class ucSaleShippingDetail : UserControl
     {

@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Salt search list: fillList shows the salts whose name starts with the text typed; the chosen one is left in objSalt.
+    /// Salt search list: fillList shows the salts whose name starts with the text typed; the chosen
+    /// one is left in objSalt.
     /// </summary>
     public partial class ucSaltList : UserControl
     {

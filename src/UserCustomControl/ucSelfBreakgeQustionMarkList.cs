@@ -6,7 +6,8 @@ using GstBilling.DbClass;
 namespace GstBilling.UserCustomControl
 {
     /// <summary>
-    /// Self breakage slips of the firm (fillGrid); the screen reads the chosen slip from GridQuestionMarkList on onItemSelect.
+    /// Self breakage slips of the firm (fillGrid); the screen reads the chosen slip from
+    /// GridQuestionMarkList on onItemSelect.
     /// </summary>
     public partial class ucSelfBreakgeQustionMarkList : UserControl
     {
