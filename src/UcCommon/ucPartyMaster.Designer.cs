@@ -56,7 +56,6 @@ namespace GstBilling.UcCommon
             // lblCapName
             // 
             this.lblCapName.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapName.Location = new System.Drawing.Point(10, 38);
             this.lblCapName.Name = "lblCapName";
             this.lblCapName.Size = new System.Drawing.Size(110, 22);
@@ -71,12 +70,10 @@ namespace GstBilling.UcCommon
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(280, 23);
             this.txtName.TabIndex = 2;
-            this.txtName.Text = "";
             // 
             // lblCapAdr
             // 
             this.lblCapAdr.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapAdr.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAdr.Location = new System.Drawing.Point(10, 66);
             this.lblCapAdr.Name = "lblCapAdr";
             this.lblCapAdr.Size = new System.Drawing.Size(110, 22);
@@ -91,12 +88,10 @@ namespace GstBilling.UcCommon
             this.txtAdr.Name = "txtAdr";
             this.txtAdr.Size = new System.Drawing.Size(280, 23);
             this.txtAdr.TabIndex = 4;
-            this.txtAdr.Text = "";
             // 
             // lblCapCity
             // 
             this.lblCapCity.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapCity.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCity.Location = new System.Drawing.Point(10, 94);
             this.lblCapCity.Name = "lblCapCity";
             this.lblCapCity.Size = new System.Drawing.Size(110, 22);
@@ -111,12 +106,10 @@ namespace GstBilling.UcCommon
             this.txtCity.Name = "txtCity";
             this.txtCity.Size = new System.Drawing.Size(280, 23);
             this.txtCity.TabIndex = 6;
-            this.txtCity.Text = "";
             // 
             // lblCapGstin
             // 
             this.lblCapGstin.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapGstin.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGstin.Location = new System.Drawing.Point(10, 122);
             this.lblCapGstin.Name = "lblCapGstin";
             this.lblCapGstin.Size = new System.Drawing.Size(110, 22);
@@ -131,13 +124,11 @@ namespace GstBilling.UcCommon
             this.txtGstin.Name = "txtGstin";
             this.txtGstin.Size = new System.Drawing.Size(280, 23);
             this.txtGstin.TabIndex = 8;
-            this.txtGstin.Text = "";
             this.txtGstin.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             // 
             // lblCapMobile
             // 
             this.lblCapMobile.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapMobile.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapMobile.Location = new System.Drawing.Point(10, 150);
             this.lblCapMobile.Name = "lblCapMobile";
             this.lblCapMobile.Size = new System.Drawing.Size(110, 22);
@@ -152,7 +143,6 @@ namespace GstBilling.UcCommon
             this.txtMobile.Name = "txtMobile";
             this.txtMobile.Size = new System.Drawing.Size(280, 23);
             this.txtMobile.TabIndex = 10;
-            this.txtMobile.Text = "";
             // 
             // btnSave
             // 

@@ -50,7 +50,6 @@ namespace GstBilling.UcCommon
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(180, 23);
             this.txtPassword.TabIndex = 1;
-            this.txtPassword.Text = "";
             this.txtPassword.PasswordChar = '*';
             // 
             // btnContinue

@@ -44,7 +44,6 @@ namespace GstBilling.UcDisplay
             // 
             // lblCapPurchaseFrom
             // 
-            this.lblCapPurchaseFrom.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPurchaseFrom.Location = new System.Drawing.Point(5, 7);
             this.lblCapPurchaseFrom.Name = "lblCapPurchaseFrom";
             this.lblCapPurchaseFrom.Size = new System.Drawing.Size(110, 20);
@@ -56,18 +55,15 @@ namespace GstBilling.UcDisplay
             // lblPurchaseFrom
             // 
             this.lblPurchaseFrom.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPurchaseFrom.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblPurchaseFrom.Location = new System.Drawing.Point(115, 5);
             this.lblPurchaseFrom.Name = "lblPurchaseFrom";
             this.lblPurchaseFrom.Size = new System.Drawing.Size(330, 22);
             this.lblPurchaseFrom.TabIndex = 1;
-            this.lblPurchaseFrom.Text = "";
             this.lblPurchaseFrom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblPurchaseFrom.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapReturnFrom
             // 
-            this.lblCapReturnFrom.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapReturnFrom.Location = new System.Drawing.Point(460, 7);
             this.lblCapReturnFrom.Name = "lblCapReturnFrom";
             this.lblCapReturnFrom.Size = new System.Drawing.Size(110, 20);
@@ -79,18 +75,15 @@ namespace GstBilling.UcDisplay
             // lblReturnFrom
             // 
             this.lblReturnFrom.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblReturnFrom.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblReturnFrom.Location = new System.Drawing.Point(570, 5);
             this.lblReturnFrom.Name = "lblReturnFrom";
             this.lblReturnFrom.Size = new System.Drawing.Size(330, 22);
             this.lblReturnFrom.TabIndex = 3;
-            this.lblReturnFrom.Text = "";
             this.lblReturnFrom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblReturnFrom.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapInvDt
             // 
-            this.lblCapInvDt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapInvDt.Location = new System.Drawing.Point(5, 33);
             this.lblCapInvDt.Name = "lblCapInvDt";
             this.lblCapInvDt.Size = new System.Drawing.Size(110, 20);
@@ -102,18 +95,15 @@ namespace GstBilling.UcDisplay
             // lblInvDt
             // 
             this.lblInvDt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblInvDt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblInvDt.Location = new System.Drawing.Point(115, 31);
             this.lblInvDt.Name = "lblInvDt";
             this.lblInvDt.Size = new System.Drawing.Size(330, 22);
             this.lblInvDt.TabIndex = 5;
-            this.lblInvDt.Text = "";
             this.lblInvDt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblInvDt.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapPurchaseDeal
             // 
-            this.lblCapPurchaseDeal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPurchaseDeal.Location = new System.Drawing.Point(460, 33);
             this.lblCapPurchaseDeal.Name = "lblCapPurchaseDeal";
             this.lblCapPurchaseDeal.Size = new System.Drawing.Size(110, 20);
@@ -125,18 +115,15 @@ namespace GstBilling.UcDisplay
             // lblPurchaseDeal
             // 
             this.lblPurchaseDeal.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPurchaseDeal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblPurchaseDeal.Location = new System.Drawing.Point(570, 31);
             this.lblPurchaseDeal.Name = "lblPurchaseDeal";
             this.lblPurchaseDeal.Size = new System.Drawing.Size(330, 22);
             this.lblPurchaseDeal.TabIndex = 7;
-            this.lblPurchaseDeal.Text = "";
             this.lblPurchaseDeal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblPurchaseDeal.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapStRate
             // 
-            this.lblCapStRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapStRate.Location = new System.Drawing.Point(5, 59);
             this.lblCapStRate.Name = "lblCapStRate";
             this.lblCapStRate.Size = new System.Drawing.Size(110, 20);
@@ -148,18 +135,15 @@ namespace GstBilling.UcDisplay
             // lblStRate
             // 
             this.lblStRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblStRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblStRate.Location = new System.Drawing.Point(115, 57);
             this.lblStRate.Name = "lblStRate";
             this.lblStRate.Size = new System.Drawing.Size(330, 22);
             this.lblStRate.TabIndex = 9;
-            this.lblStRate.Text = "";
             this.lblStRate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblStRate.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapPacking
             // 
-            this.lblCapPacking.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPacking.Location = new System.Drawing.Point(460, 59);
             this.lblCapPacking.Name = "lblCapPacking";
             this.lblCapPacking.Size = new System.Drawing.Size(110, 20);
@@ -171,12 +155,10 @@ namespace GstBilling.UcDisplay
             // lblPacking
             // 
             this.lblPacking.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPacking.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblPacking.Location = new System.Drawing.Point(570, 57);
             this.lblPacking.Name = "lblPacking";
             this.lblPacking.Size = new System.Drawing.Size(330, 22);
             this.lblPacking.TabIndex = 11;
-            this.lblPacking.Text = "";
             this.lblPacking.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblPacking.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 

@@ -39,7 +39,6 @@ namespace GstBilling.UcDisplay
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.Size = new System.Drawing.Size(390, 54);
             this.lblMessage.TabIndex = 0;
-            this.lblMessage.Text = "";
             // 
             // ucMessageBox
             // 

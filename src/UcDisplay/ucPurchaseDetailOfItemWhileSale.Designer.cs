@@ -48,7 +48,6 @@ namespace GstBilling.UcDisplay
             // 
             // lblCapSupplier
             // 
-            this.lblCapSupplier.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSupplier.Location = new System.Drawing.Point(5, 7);
             this.lblCapSupplier.Name = "lblCapSupplier";
             this.lblCapSupplier.Size = new System.Drawing.Size(100, 20);
@@ -60,18 +59,15 @@ namespace GstBilling.UcDisplay
             // lblSupplier
             // 
             this.lblSupplier.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSupplier.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSupplier.Location = new System.Drawing.Point(105, 5);
             this.lblSupplier.Name = "lblSupplier";
             this.lblSupplier.Size = new System.Drawing.Size(220, 22);
             this.lblSupplier.TabIndex = 1;
-            this.lblSupplier.Text = "";
             this.lblSupplier.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblSupplier.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapInvoiceNo
             // 
-            this.lblCapInvoiceNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapInvoiceNo.Location = new System.Drawing.Point(340, 7);
             this.lblCapInvoiceNo.Name = "lblCapInvoiceNo";
             this.lblCapInvoiceNo.Size = new System.Drawing.Size(100, 20);
@@ -83,18 +79,15 @@ namespace GstBilling.UcDisplay
             // lblInvoiceNo
             // 
             this.lblInvoiceNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblInvoiceNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblInvoiceNo.Location = new System.Drawing.Point(440, 5);
             this.lblInvoiceNo.Name = "lblInvoiceNo";
             this.lblInvoiceNo.Size = new System.Drawing.Size(220, 22);
             this.lblInvoiceNo.TabIndex = 3;
-            this.lblInvoiceNo.Text = "";
             this.lblInvoiceNo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblInvoiceNo.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapRecDate
             // 
-            this.lblCapRecDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRecDate.Location = new System.Drawing.Point(5, 33);
             this.lblCapRecDate.Name = "lblCapRecDate";
             this.lblCapRecDate.Size = new System.Drawing.Size(100, 20);
@@ -106,18 +99,15 @@ namespace GstBilling.UcDisplay
             // lblRecDate
             // 
             this.lblRecDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblRecDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblRecDate.Location = new System.Drawing.Point(105, 31);
             this.lblRecDate.Name = "lblRecDate";
             this.lblRecDate.Size = new System.Drawing.Size(220, 22);
             this.lblRecDate.TabIndex = 5;
-            this.lblRecDate.Text = "";
             this.lblRecDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblRecDate.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapBatch
             // 
-            this.lblCapBatch.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapBatch.Location = new System.Drawing.Point(340, 33);
             this.lblCapBatch.Name = "lblCapBatch";
             this.lblCapBatch.Size = new System.Drawing.Size(100, 20);
@@ -129,18 +119,15 @@ namespace GstBilling.UcDisplay
             // lblBatch
             // 
             this.lblBatch.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBatch.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblBatch.Location = new System.Drawing.Point(440, 31);
             this.lblBatch.Name = "lblBatch";
             this.lblBatch.Size = new System.Drawing.Size(220, 22);
             this.lblBatch.TabIndex = 7;
-            this.lblBatch.Text = "";
             this.lblBatch.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblBatch.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapMrp
             // 
-            this.lblCapMrp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapMrp.Location = new System.Drawing.Point(5, 59);
             this.lblCapMrp.Name = "lblCapMrp";
             this.lblCapMrp.Size = new System.Drawing.Size(100, 20);
@@ -152,7 +139,6 @@ namespace GstBilling.UcDisplay
             // lblMrp
             // 
             this.lblMrp.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMrp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblMrp.Location = new System.Drawing.Point(105, 57);
             this.lblMrp.Name = "lblMrp";
             this.lblMrp.Size = new System.Drawing.Size(220, 22);
@@ -163,7 +149,6 @@ namespace GstBilling.UcDisplay
             // 
             // lblCapStRate
             // 
-            this.lblCapStRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapStRate.Location = new System.Drawing.Point(340, 59);
             this.lblCapStRate.Name = "lblCapStRate";
             this.lblCapStRate.Size = new System.Drawing.Size(100, 20);
@@ -175,7 +160,6 @@ namespace GstBilling.UcDisplay
             // lblStRate
             // 
             this.lblStRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblStRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblStRate.Location = new System.Drawing.Point(440, 57);
             this.lblStRate.Name = "lblStRate";
             this.lblStRate.Size = new System.Drawing.Size(220, 22);
@@ -186,7 +170,6 @@ namespace GstBilling.UcDisplay
             // 
             // lblCapTrade
             // 
-            this.lblCapTrade.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTrade.Location = new System.Drawing.Point(5, 85);
             this.lblCapTrade.Name = "lblCapTrade";
             this.lblCapTrade.Size = new System.Drawing.Size(100, 20);
@@ -198,7 +181,6 @@ namespace GstBilling.UcDisplay
             // lblTrade
             // 
             this.lblTrade.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTrade.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTrade.Location = new System.Drawing.Point(105, 83);
             this.lblTrade.Name = "lblTrade";
             this.lblTrade.Size = new System.Drawing.Size(220, 22);
@@ -209,7 +191,6 @@ namespace GstBilling.UcDisplay
             // 
             // lblCapPDeal
             // 
-            this.lblCapPDeal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPDeal.Location = new System.Drawing.Point(340, 85);
             this.lblCapPDeal.Name = "lblCapPDeal";
             this.lblCapPDeal.Size = new System.Drawing.Size(100, 20);
@@ -221,12 +202,10 @@ namespace GstBilling.UcDisplay
             // lblPDeal
             // 
             this.lblPDeal.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPDeal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblPDeal.Location = new System.Drawing.Point(440, 83);
             this.lblPDeal.Name = "lblPDeal";
             this.lblPDeal.Size = new System.Drawing.Size(220, 22);
             this.lblPDeal.TabIndex = 15;
-            this.lblPDeal.Text = "";
             this.lblPDeal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblPDeal.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 

@@ -37,7 +37,6 @@ namespace GstBilling.UserCustomControl
             // lblCapName
             // 
             this.lblCapName.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapName.Location = new System.Drawing.Point(5, 8);
             this.lblCapName.Name = "lblCapName";
             this.lblCapName.Size = new System.Drawing.Size(80, 22);

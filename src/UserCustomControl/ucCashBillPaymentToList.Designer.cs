@@ -50,7 +50,6 @@ namespace GstBilling.UserCustomControl
             // lblCapBill
             // 
             this.lblCapBill.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapBill.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapBill.Location = new System.Drawing.Point(10, 38);
             this.lblCapBill.Name = "lblCapBill";
             this.lblCapBill.Size = new System.Drawing.Size(130, 22);
@@ -61,7 +60,6 @@ namespace GstBilling.UserCustomControl
             // lblBillAmt
             // 
             this.lblBillAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBillAmt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblBillAmt.Location = new System.Drawing.Point(145, 38);
             this.lblBillAmt.Name = "lblBillAmt";
             this.lblBillAmt.Size = new System.Drawing.Size(120, 22);
@@ -73,7 +71,6 @@ namespace GstBilling.UserCustomControl
             // lblCapAmt
             // 
             this.lblCapAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapAmt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAmt.Location = new System.Drawing.Point(10, 66);
             this.lblCapAmt.Name = "lblCapAmt";
             this.lblCapAmt.Size = new System.Drawing.Size(130, 22);
@@ -94,7 +91,6 @@ namespace GstBilling.UserCustomControl
             // lblCapRet
             // 
             this.lblCapRet.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapRet.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRet.Location = new System.Drawing.Point(10, 94);
             this.lblCapRet.Name = "lblCapRet";
             this.lblCapRet.Size = new System.Drawing.Size(130, 22);
@@ -105,7 +101,6 @@ namespace GstBilling.UserCustomControl
             // lblReturn
             // 
             this.lblReturn.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblReturn.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblReturn.Location = new System.Drawing.Point(145, 94);
             this.lblReturn.Name = "lblReturn";
             this.lblReturn.Size = new System.Drawing.Size(120, 22);

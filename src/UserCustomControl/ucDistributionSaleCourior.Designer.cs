@@ -66,7 +66,6 @@ namespace GstBilling.UserCustomControl
             // lblCapOrderNo
             // 
             this.lblCapOrderNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapOrderNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapOrderNo.Location = new System.Drawing.Point(10, 38);
             this.lblCapOrderNo.Name = "lblCapOrderNo";
             this.lblCapOrderNo.Size = new System.Drawing.Size(130, 22);
@@ -81,12 +80,10 @@ namespace GstBilling.UserCustomControl
             this.txtOrderNo.Name = "txtOrderNo";
             this.txtOrderNo.Size = new System.Drawing.Size(270, 23);
             this.txtOrderNo.TabIndex = 2;
-            this.txtOrderNo.Text = "";
             // 
             // lblCapOrderDate
             // 
             this.lblCapOrderDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapOrderDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapOrderDate.Location = new System.Drawing.Point(10, 66);
             this.lblCapOrderDate.Name = "lblCapOrderDate";
             this.lblCapOrderDate.Size = new System.Drawing.Size(130, 22);
@@ -106,7 +103,6 @@ namespace GstBilling.UserCustomControl
             // lblCapOrderThru
             // 
             this.lblCapOrderThru.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapOrderThru.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapOrderThru.Location = new System.Drawing.Point(10, 94);
             this.lblCapOrderThru.Name = "lblCapOrderThru";
             this.lblCapOrderThru.Size = new System.Drawing.Size(130, 22);
@@ -121,12 +117,10 @@ namespace GstBilling.UserCustomControl
             this.txtOrderThru.Name = "txtOrderThru";
             this.txtOrderThru.Size = new System.Drawing.Size(270, 23);
             this.txtOrderThru.TabIndex = 6;
-            this.txtOrderThru.Text = "";
             // 
             // lblCapCarrier
             // 
             this.lblCapCarrier.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapCarrier.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCarrier.Location = new System.Drawing.Point(10, 122);
             this.lblCapCarrier.Name = "lblCapCarrier";
             this.lblCapCarrier.Size = new System.Drawing.Size(130, 22);
@@ -141,12 +135,10 @@ namespace GstBilling.UserCustomControl
             this.txtCarrier.Name = "txtCarrier";
             this.txtCarrier.Size = new System.Drawing.Size(270, 23);
             this.txtCarrier.TabIndex = 8;
-            this.txtCarrier.Text = "";
             // 
             // lblCapLrNo
             // 
             this.lblCapLrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapLrNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapLrNo.Location = new System.Drawing.Point(10, 150);
             this.lblCapLrNo.Name = "lblCapLrNo";
             this.lblCapLrNo.Size = new System.Drawing.Size(130, 22);
@@ -161,12 +153,10 @@ namespace GstBilling.UserCustomControl
             this.txtLrNo.Name = "txtLrNo";
             this.txtLrNo.Size = new System.Drawing.Size(270, 23);
             this.txtLrNo.TabIndex = 10;
-            this.txtLrNo.Text = "";
             // 
             // lblCapLrDate
             // 
             this.lblCapLrDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapLrDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapLrDate.Location = new System.Drawing.Point(10, 178);
             this.lblCapLrDate.Name = "lblCapLrDate";
             this.lblCapLrDate.Size = new System.Drawing.Size(130, 22);
@@ -186,7 +176,6 @@ namespace GstBilling.UserCustomControl
             // lblCapPvtMark
             // 
             this.lblCapPvtMark.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapPvtMark.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPvtMark.Location = new System.Drawing.Point(10, 206);
             this.lblCapPvtMark.Name = "lblCapPvtMark";
             this.lblCapPvtMark.Size = new System.Drawing.Size(130, 22);
@@ -201,12 +190,10 @@ namespace GstBilling.UserCustomControl
             this.txtPvtMark.Name = "txtPvtMark";
             this.txtPvtMark.Size = new System.Drawing.Size(270, 23);
             this.txtPvtMark.TabIndex = 14;
-            this.txtPvtMark.Text = "";
             // 
             // lblCapWeight
             // 
             this.lblCapWeight.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapWeight.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapWeight.Location = new System.Drawing.Point(10, 234);
             this.lblCapWeight.Name = "lblCapWeight";
             this.lblCapWeight.Size = new System.Drawing.Size(130, 22);
@@ -225,7 +212,6 @@ namespace GstBilling.UserCustomControl
             // lblCapFrieght
             // 
             this.lblCapFrieght.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapFrieght.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapFrieght.Location = new System.Drawing.Point(10, 262);
             this.lblCapFrieght.Name = "lblCapFrieght";
             this.lblCapFrieght.Size = new System.Drawing.Size(130, 22);
@@ -244,7 +230,6 @@ namespace GstBilling.UserCustomControl
             // lblCapCase
             // 
             this.lblCapCase.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapCase.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCase.Location = new System.Drawing.Point(10, 290);
             this.lblCapCase.Name = "lblCapCase";
             this.lblCapCase.Size = new System.Drawing.Size(130, 22);
@@ -263,7 +248,6 @@ namespace GstBilling.UserCustomControl
             // lblCapRemark
             // 
             this.lblCapRemark.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapRemark.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRemark.Location = new System.Drawing.Point(10, 318);
             this.lblCapRemark.Name = "lblCapRemark";
             this.lblCapRemark.Size = new System.Drawing.Size(130, 22);
@@ -278,7 +262,6 @@ namespace GstBilling.UserCustomControl
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(270, 23);
             this.txtRemark.TabIndex = 22;
-            this.txtRemark.Text = "";
             // 
             // ucDistributionSaleCourior
             // 

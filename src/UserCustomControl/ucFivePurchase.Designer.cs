@@ -37,7 +37,6 @@ namespace GstBilling.UserCustomControl
             // lblCapName
             // 
             this.lblCapName.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapName.Location = new System.Drawing.Point(5, 8);
             this.lblCapName.Name = "lblCapName";
             this.lblCapName.Size = new System.Drawing.Size(80, 22);
@@ -52,7 +51,6 @@ namespace GstBilling.UserCustomControl
             this.txtPartyName.Name = "txtPartyName";
             this.txtPartyName.Size = new System.Drawing.Size(300, 23);
             this.txtPartyName.TabIndex = 1;
-            this.txtPartyName.Text = "";
             this.txtPartyName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPartyName_KeyDown);
             // 
             // gridPurchase

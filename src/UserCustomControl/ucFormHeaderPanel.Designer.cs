@@ -38,7 +38,6 @@ namespace GstBilling.UserCustomControl
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(800, 32);
             this.lblTitle.TabIndex = 0;
-            this.lblTitle.Text = "";
             this.lblTitle.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblTitle.ForeColor = System.Drawing.Color.White;
             this.lblTitle.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

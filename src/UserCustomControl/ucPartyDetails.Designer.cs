@@ -48,7 +48,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapPartyName
             // 
-            this.lblCapPartyName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPartyName.Location = new System.Drawing.Point(5, 7);
             this.lblCapPartyName.Name = "lblCapPartyName";
             this.lblCapPartyName.Size = new System.Drawing.Size(80, 20);
@@ -60,18 +59,15 @@ namespace GstBilling.UserCustomControl
             // lblPartyName
             // 
             this.lblPartyName.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPartyName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblPartyName.Location = new System.Drawing.Point(85, 5);
             this.lblPartyName.Name = "lblPartyName";
             this.lblPartyName.Size = new System.Drawing.Size(230, 22);
             this.lblPartyName.TabIndex = 1;
-            this.lblPartyName.Text = "";
             this.lblPartyName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblPartyName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapAddress
             // 
-            this.lblCapAddress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAddress.Location = new System.Drawing.Point(5, 33);
             this.lblCapAddress.Name = "lblCapAddress";
             this.lblCapAddress.Size = new System.Drawing.Size(80, 20);
@@ -83,18 +79,15 @@ namespace GstBilling.UserCustomControl
             // lblAddress
             // 
             this.lblAddress.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblAddress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblAddress.Location = new System.Drawing.Point(85, 31);
             this.lblAddress.Name = "lblAddress";
             this.lblAddress.Size = new System.Drawing.Size(230, 22);
             this.lblAddress.TabIndex = 3;
-            this.lblAddress.Text = "";
             this.lblAddress.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblAddress.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapCity
             // 
-            this.lblCapCity.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCity.Location = new System.Drawing.Point(5, 59);
             this.lblCapCity.Name = "lblCapCity";
             this.lblCapCity.Size = new System.Drawing.Size(80, 20);
@@ -106,18 +99,15 @@ namespace GstBilling.UserCustomControl
             // lblCity
             // 
             this.lblCity.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCity.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCity.Location = new System.Drawing.Point(85, 57);
             this.lblCity.Name = "lblCity";
             this.lblCity.Size = new System.Drawing.Size(230, 22);
             this.lblCity.TabIndex = 5;
-            this.lblCity.Text = "";
             this.lblCity.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCity.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapGstin
             // 
-            this.lblCapGstin.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGstin.Location = new System.Drawing.Point(5, 85);
             this.lblCapGstin.Name = "lblCapGstin";
             this.lblCapGstin.Size = new System.Drawing.Size(80, 20);
@@ -129,18 +119,15 @@ namespace GstBilling.UserCustomControl
             // lblGstin
             // 
             this.lblGstin.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblGstin.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblGstin.Location = new System.Drawing.Point(85, 83);
             this.lblGstin.Name = "lblGstin";
             this.lblGstin.Size = new System.Drawing.Size(230, 22);
             this.lblGstin.TabIndex = 7;
-            this.lblGstin.Text = "";
             this.lblGstin.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblGstin.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapPhone
             // 
-            this.lblCapPhone.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPhone.Location = new System.Drawing.Point(5, 111);
             this.lblCapPhone.Name = "lblCapPhone";
             this.lblCapPhone.Size = new System.Drawing.Size(80, 20);
@@ -152,18 +139,15 @@ namespace GstBilling.UserCustomControl
             // lblPhone
             // 
             this.lblPhone.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPhone.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblPhone.Location = new System.Drawing.Point(85, 109);
             this.lblPhone.Name = "lblPhone";
             this.lblPhone.Size = new System.Drawing.Size(230, 22);
             this.lblPhone.TabIndex = 9;
-            this.lblPhone.Text = "";
             this.lblPhone.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblPhone.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapMobile
             // 
-            this.lblCapMobile.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapMobile.Location = new System.Drawing.Point(5, 137);
             this.lblCapMobile.Name = "lblCapMobile";
             this.lblCapMobile.Size = new System.Drawing.Size(80, 20);
@@ -175,18 +159,15 @@ namespace GstBilling.UserCustomControl
             // lblMobile
             // 
             this.lblMobile.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMobile.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblMobile.Location = new System.Drawing.Point(85, 135);
             this.lblMobile.Name = "lblMobile";
             this.lblMobile.Size = new System.Drawing.Size(230, 22);
             this.lblMobile.TabIndex = 11;
-            this.lblMobile.Text = "";
             this.lblMobile.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblMobile.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapDlNo
             // 
-            this.lblCapDlNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapDlNo.Location = new System.Drawing.Point(5, 163);
             this.lblCapDlNo.Name = "lblCapDlNo";
             this.lblCapDlNo.Size = new System.Drawing.Size(80, 20);
@@ -198,18 +179,15 @@ namespace GstBilling.UserCustomControl
             // lblDlNo
             // 
             this.lblDlNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDlNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblDlNo.Location = new System.Drawing.Point(85, 161);
             this.lblDlNo.Name = "lblDlNo";
             this.lblDlNo.Size = new System.Drawing.Size(230, 22);
             this.lblDlNo.TabIndex = 13;
-            this.lblDlNo.Text = "";
             this.lblDlNo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblDlNo.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapBalance
             // 
-            this.lblCapBalance.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapBalance.Location = new System.Drawing.Point(5, 189);
             this.lblCapBalance.Name = "lblCapBalance";
             this.lblCapBalance.Size = new System.Drawing.Size(80, 20);
@@ -221,12 +199,10 @@ namespace GstBilling.UserCustomControl
             // lblBalance
             // 
             this.lblBalance.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBalance.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblBalance.Location = new System.Drawing.Point(85, 187);
             this.lblBalance.Name = "lblBalance";
             this.lblBalance.Size = new System.Drawing.Size(230, 22);
             this.lblBalance.TabIndex = 15;
-            this.lblBalance.Text = "";
             this.lblBalance.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblBalance.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 

@@ -98,7 +98,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapExemputedPurchase
             // 
-            this.lblCapExemputedPurchase.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExemputedPurchase.Location = new System.Drawing.Point(5, 7);
             this.lblCapExemputedPurchase.Name = "lblCapExemputedPurchase";
             this.lblCapExemputedPurchase.Size = new System.Drawing.Size(95, 20);
@@ -110,7 +109,6 @@ namespace GstBilling.UserCustomControl
             // lblExemputedPurchase
             // 
             this.lblExemputedPurchase.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblExemputedPurchase.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblExemputedPurchase.Location = new System.Drawing.Point(100, 5);
             this.lblExemputedPurchase.Name = "lblExemputedPurchase";
             this.lblExemputedPurchase.Size = new System.Drawing.Size(85, 22);
@@ -121,7 +119,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal5
             // 
-            this.lblCapTaxVal5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal5.Location = new System.Drawing.Point(200, 7);
             this.lblCapTaxVal5.Name = "lblCapTaxVal5";
             this.lblCapTaxVal5.Size = new System.Drawing.Size(95, 20);
@@ -133,7 +130,6 @@ namespace GstBilling.UserCustomControl
             // lblTaxVal5
             // 
             this.lblTaxVal5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTaxVal5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTaxVal5.Location = new System.Drawing.Point(295, 5);
             this.lblTaxVal5.Name = "lblTaxVal5";
             this.lblTaxVal5.Size = new System.Drawing.Size(85, 22);
@@ -144,7 +140,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal12
             // 
-            this.lblCapTaxVal12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal12.Location = new System.Drawing.Point(395, 7);
             this.lblCapTaxVal12.Name = "lblCapTaxVal12";
             this.lblCapTaxVal12.Size = new System.Drawing.Size(95, 20);
@@ -156,7 +151,6 @@ namespace GstBilling.UserCustomControl
             // lblTaxVal12
             // 
             this.lblTaxVal12.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTaxVal12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTaxVal12.Location = new System.Drawing.Point(490, 5);
             this.lblTaxVal12.Name = "lblTaxVal12";
             this.lblTaxVal12.Size = new System.Drawing.Size(85, 22);
@@ -167,7 +161,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal18
             // 
-            this.lblCapTaxVal18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal18.Location = new System.Drawing.Point(590, 7);
             this.lblCapTaxVal18.Name = "lblCapTaxVal18";
             this.lblCapTaxVal18.Size = new System.Drawing.Size(95, 20);
@@ -179,7 +172,6 @@ namespace GstBilling.UserCustomControl
             // lblTaxVal18
             // 
             this.lblTaxVal18.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTaxVal18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTaxVal18.Location = new System.Drawing.Point(685, 5);
             this.lblTaxVal18.Name = "lblTaxVal18";
             this.lblTaxVal18.Size = new System.Drawing.Size(85, 22);
@@ -190,7 +182,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal28
             // 
-            this.lblCapTaxVal28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal28.Location = new System.Drawing.Point(785, 7);
             this.lblCapTaxVal28.Name = "lblCapTaxVal28";
             this.lblCapTaxVal28.Size = new System.Drawing.Size(95, 20);
@@ -202,7 +193,6 @@ namespace GstBilling.UserCustomControl
             // lblTaxVal28
             // 
             this.lblTaxVal28.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTaxVal28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTaxVal28.Location = new System.Drawing.Point(880, 5);
             this.lblTaxVal28.Name = "lblTaxVal28";
             this.lblTaxVal28.Size = new System.Drawing.Size(85, 22);
@@ -213,7 +203,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst2
             // 
-            this.lblCapCgst2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst2.Location = new System.Drawing.Point(5, 33);
             this.lblCapCgst2.Name = "lblCapCgst2";
             this.lblCapCgst2.Size = new System.Drawing.Size(95, 20);
@@ -225,7 +214,6 @@ namespace GstBilling.UserCustomControl
             // lblCgst2
             // 
             this.lblCgst2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCgst2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCgst2.Location = new System.Drawing.Point(100, 31);
             this.lblCgst2.Name = "lblCgst2";
             this.lblCgst2.Size = new System.Drawing.Size(85, 22);
@@ -236,7 +224,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst6
             // 
-            this.lblCapCgst6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst6.Location = new System.Drawing.Point(200, 33);
             this.lblCapCgst6.Name = "lblCapCgst6";
             this.lblCapCgst6.Size = new System.Drawing.Size(95, 20);
@@ -248,7 +235,6 @@ namespace GstBilling.UserCustomControl
             // lblCgst6
             // 
             this.lblCgst6.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCgst6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCgst6.Location = new System.Drawing.Point(295, 31);
             this.lblCgst6.Name = "lblCgst6";
             this.lblCgst6.Size = new System.Drawing.Size(85, 22);
@@ -259,7 +245,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst9
             // 
-            this.lblCapCgst9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst9.Location = new System.Drawing.Point(395, 33);
             this.lblCapCgst9.Name = "lblCapCgst9";
             this.lblCapCgst9.Size = new System.Drawing.Size(95, 20);
@@ -271,7 +256,6 @@ namespace GstBilling.UserCustomControl
             // lblCgst9
             // 
             this.lblCgst9.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCgst9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCgst9.Location = new System.Drawing.Point(490, 31);
             this.lblCgst9.Name = "lblCgst9";
             this.lblCgst9.Size = new System.Drawing.Size(85, 22);
@@ -282,7 +266,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst14
             // 
-            this.lblCapCgst14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst14.Location = new System.Drawing.Point(590, 33);
             this.lblCapCgst14.Name = "lblCapCgst14";
             this.lblCapCgst14.Size = new System.Drawing.Size(95, 20);
@@ -294,7 +277,6 @@ namespace GstBilling.UserCustomControl
             // lblCgst14
             // 
             this.lblCgst14.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCgst14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCgst14.Location = new System.Drawing.Point(685, 31);
             this.lblCgst14.Name = "lblCgst14";
             this.lblCgst14.Size = new System.Drawing.Size(85, 22);
@@ -305,7 +287,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCESS
             // 
-            this.lblCapCESS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCESS.Location = new System.Drawing.Point(785, 33);
             this.lblCapCESS.Name = "lblCapCESS";
             this.lblCapCESS.Size = new System.Drawing.Size(95, 20);
@@ -317,7 +298,6 @@ namespace GstBilling.UserCustomControl
             // lblCESS
             // 
             this.lblCESS.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCESS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCESS.Location = new System.Drawing.Point(880, 31);
             this.lblCESS.Name = "lblCESS";
             this.lblCESS.Size = new System.Drawing.Size(85, 22);
@@ -328,7 +308,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst2
             // 
-            this.lblCapSgst2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst2.Location = new System.Drawing.Point(5, 59);
             this.lblCapSgst2.Name = "lblCapSgst2";
             this.lblCapSgst2.Size = new System.Drawing.Size(95, 20);
@@ -340,7 +319,6 @@ namespace GstBilling.UserCustomControl
             // lblSgst2
             // 
             this.lblSgst2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSgst2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSgst2.Location = new System.Drawing.Point(100, 57);
             this.lblSgst2.Name = "lblSgst2";
             this.lblSgst2.Size = new System.Drawing.Size(85, 22);
@@ -351,7 +329,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst6
             // 
-            this.lblCapSgst6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst6.Location = new System.Drawing.Point(200, 59);
             this.lblCapSgst6.Name = "lblCapSgst6";
             this.lblCapSgst6.Size = new System.Drawing.Size(95, 20);
@@ -363,7 +340,6 @@ namespace GstBilling.UserCustomControl
             // lblSgst6
             // 
             this.lblSgst6.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSgst6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSgst6.Location = new System.Drawing.Point(295, 57);
             this.lblSgst6.Name = "lblSgst6";
             this.lblSgst6.Size = new System.Drawing.Size(85, 22);
@@ -374,7 +350,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst9
             // 
-            this.lblCapSgst9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst9.Location = new System.Drawing.Point(395, 59);
             this.lblCapSgst9.Name = "lblCapSgst9";
             this.lblCapSgst9.Size = new System.Drawing.Size(95, 20);
@@ -386,7 +361,6 @@ namespace GstBilling.UserCustomControl
             // lblSgst9
             // 
             this.lblSgst9.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSgst9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSgst9.Location = new System.Drawing.Point(490, 57);
             this.lblSgst9.Name = "lblSgst9";
             this.lblSgst9.Size = new System.Drawing.Size(85, 22);
@@ -397,7 +371,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst14
             // 
-            this.lblCapSgst14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst14.Location = new System.Drawing.Point(590, 59);
             this.lblCapSgst14.Name = "lblCapSgst14";
             this.lblCapSgst14.Size = new System.Drawing.Size(95, 20);
@@ -409,7 +382,6 @@ namespace GstBilling.UserCustomControl
             // lblSgst14
             // 
             this.lblSgst14.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSgst14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSgst14.Location = new System.Drawing.Point(685, 57);
             this.lblSgst14.Name = "lblSgst14";
             this.lblSgst14.Size = new System.Drawing.Size(85, 22);
@@ -420,7 +392,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapDicsount
             // 
-            this.lblCapDicsount.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapDicsount.Location = new System.Drawing.Point(785, 59);
             this.lblCapDicsount.Name = "lblCapDicsount";
             this.lblCapDicsount.Size = new System.Drawing.Size(95, 20);
@@ -432,7 +403,6 @@ namespace GstBilling.UserCustomControl
             // lblDicsount
             // 
             this.lblDicsount.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDicsount.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblDicsount.Location = new System.Drawing.Point(880, 57);
             this.lblDicsount.Name = "lblDicsount";
             this.lblDicsount.Size = new System.Drawing.Size(85, 22);
@@ -443,7 +413,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst5
             // 
-            this.lblCapIgst5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst5.Location = new System.Drawing.Point(5, 85);
             this.lblCapIgst5.Name = "lblCapIgst5";
             this.lblCapIgst5.Size = new System.Drawing.Size(95, 20);
@@ -455,7 +424,6 @@ namespace GstBilling.UserCustomControl
             // lblIgst5
             // 
             this.lblIgst5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblIgst5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblIgst5.Location = new System.Drawing.Point(100, 83);
             this.lblIgst5.Name = "lblIgst5";
             this.lblIgst5.Size = new System.Drawing.Size(85, 22);
@@ -466,7 +434,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst12
             // 
-            this.lblCapIgst12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst12.Location = new System.Drawing.Point(200, 85);
             this.lblCapIgst12.Name = "lblCapIgst12";
             this.lblCapIgst12.Size = new System.Drawing.Size(95, 20);
@@ -478,7 +445,6 @@ namespace GstBilling.UserCustomControl
             // lblIgst12
             // 
             this.lblIgst12.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblIgst12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblIgst12.Location = new System.Drawing.Point(295, 83);
             this.lblIgst12.Name = "lblIgst12";
             this.lblIgst12.Size = new System.Drawing.Size(85, 22);
@@ -489,7 +455,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst18
             // 
-            this.lblCapIgst18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst18.Location = new System.Drawing.Point(395, 85);
             this.lblCapIgst18.Name = "lblCapIgst18";
             this.lblCapIgst18.Size = new System.Drawing.Size(95, 20);
@@ -501,7 +466,6 @@ namespace GstBilling.UserCustomControl
             // lblIgst18
             // 
             this.lblIgst18.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblIgst18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblIgst18.Location = new System.Drawing.Point(490, 83);
             this.lblIgst18.Name = "lblIgst18";
             this.lblIgst18.Size = new System.Drawing.Size(85, 22);
@@ -512,7 +476,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst28
             // 
-            this.lblCapIgst28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst28.Location = new System.Drawing.Point(590, 85);
             this.lblCapIgst28.Name = "lblCapIgst28";
             this.lblCapIgst28.Size = new System.Drawing.Size(95, 20);
@@ -524,7 +487,6 @@ namespace GstBilling.UserCustomControl
             // lblIgst28
             // 
             this.lblIgst28.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblIgst28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblIgst28.Location = new System.Drawing.Point(685, 83);
             this.lblIgst28.Name = "lblIgst28";
             this.lblIgst28.Size = new System.Drawing.Size(85, 22);
@@ -535,7 +497,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapFrieght
             // 
-            this.lblCapFrieght.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapFrieght.Location = new System.Drawing.Point(785, 85);
             this.lblCapFrieght.Name = "lblCapFrieght";
             this.lblCapFrieght.Size = new System.Drawing.Size(95, 20);
@@ -547,7 +508,6 @@ namespace GstBilling.UserCustomControl
             // lblFrieght
             // 
             this.lblFrieght.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblFrieght.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblFrieght.Location = new System.Drawing.Point(880, 83);
             this.lblFrieght.Name = "lblFrieght";
             this.lblFrieght.Size = new System.Drawing.Size(85, 22);
@@ -558,7 +518,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSHIP_VAL
             // 
-            this.lblCapSHIP_VAL.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSHIP_VAL.Location = new System.Drawing.Point(5, 111);
             this.lblCapSHIP_VAL.Name = "lblCapSHIP_VAL";
             this.lblCapSHIP_VAL.Size = new System.Drawing.Size(95, 20);
@@ -570,7 +529,6 @@ namespace GstBilling.UserCustomControl
             // lblSHIP_VAL
             // 
             this.lblSHIP_VAL.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSHIP_VAL.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSHIP_VAL.Location = new System.Drawing.Point(100, 109);
             this.lblSHIP_VAL.Name = "lblSHIP_VAL";
             this.lblSHIP_VAL.Size = new System.Drawing.Size(85, 22);
@@ -581,7 +539,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSHIP_GST_RATE
             // 
-            this.lblCapSHIP_GST_RATE.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSHIP_GST_RATE.Location = new System.Drawing.Point(200, 111);
             this.lblCapSHIP_GST_RATE.Name = "lblCapSHIP_GST_RATE";
             this.lblCapSHIP_GST_RATE.Size = new System.Drawing.Size(95, 20);
@@ -593,7 +550,6 @@ namespace GstBilling.UserCustomControl
             // lblSHIP_GST_RATE
             // 
             this.lblSHIP_GST_RATE.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSHIP_GST_RATE.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSHIP_GST_RATE.Location = new System.Drawing.Point(295, 109);
             this.lblSHIP_GST_RATE.Name = "lblSHIP_GST_RATE";
             this.lblSHIP_GST_RATE.Size = new System.Drawing.Size(85, 22);
@@ -604,7 +560,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSHIP_CGST
             // 
-            this.lblCapSHIP_CGST.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSHIP_CGST.Location = new System.Drawing.Point(395, 111);
             this.lblCapSHIP_CGST.Name = "lblCapSHIP_CGST";
             this.lblCapSHIP_CGST.Size = new System.Drawing.Size(95, 20);
@@ -616,7 +571,6 @@ namespace GstBilling.UserCustomControl
             // lblSHIP_CGST
             // 
             this.lblSHIP_CGST.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSHIP_CGST.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSHIP_CGST.Location = new System.Drawing.Point(490, 109);
             this.lblSHIP_CGST.Name = "lblSHIP_CGST";
             this.lblSHIP_CGST.Size = new System.Drawing.Size(85, 22);
@@ -627,7 +581,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSHIP_SGST
             // 
-            this.lblCapSHIP_SGST.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSHIP_SGST.Location = new System.Drawing.Point(590, 111);
             this.lblCapSHIP_SGST.Name = "lblCapSHIP_SGST";
             this.lblCapSHIP_SGST.Size = new System.Drawing.Size(95, 20);
@@ -639,7 +592,6 @@ namespace GstBilling.UserCustomControl
             // lblSHIP_SGST
             // 
             this.lblSHIP_SGST.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSHIP_SGST.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSHIP_SGST.Location = new System.Drawing.Point(685, 109);
             this.lblSHIP_SGST.Name = "lblSHIP_SGST";
             this.lblSHIP_SGST.Size = new System.Drawing.Size(85, 22);
@@ -650,7 +602,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSHIP_IGST
             // 
-            this.lblCapSHIP_IGST.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSHIP_IGST.Location = new System.Drawing.Point(785, 111);
             this.lblCapSHIP_IGST.Name = "lblCapSHIP_IGST";
             this.lblCapSHIP_IGST.Size = new System.Drawing.Size(95, 20);
@@ -662,7 +613,6 @@ namespace GstBilling.UserCustomControl
             // lblSHIP_IGST
             // 
             this.lblSHIP_IGST.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSHIP_IGST.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSHIP_IGST.Location = new System.Drawing.Point(880, 109);
             this.lblSHIP_IGST.Name = "lblSHIP_IGST";
             this.lblSHIP_IGST.Size = new System.Drawing.Size(85, 22);
@@ -673,7 +623,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTcsPoint1
             // 
-            this.lblCapTcsPoint1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTcsPoint1.Location = new System.Drawing.Point(5, 137);
             this.lblCapTcsPoint1.Name = "lblCapTcsPoint1";
             this.lblCapTcsPoint1.Size = new System.Drawing.Size(95, 20);
@@ -685,7 +634,6 @@ namespace GstBilling.UserCustomControl
             // lblTcsPoint1
             // 
             this.lblTcsPoint1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTcsPoint1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTcsPoint1.Location = new System.Drawing.Point(100, 135);
             this.lblTcsPoint1.Name = "lblTcsPoint1";
             this.lblTcsPoint1.Size = new System.Drawing.Size(85, 22);
@@ -696,7 +644,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTcsPoint75
             // 
-            this.lblCapTcsPoint75.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTcsPoint75.Location = new System.Drawing.Point(200, 137);
             this.lblCapTcsPoint75.Name = "lblCapTcsPoint75";
             this.lblCapTcsPoint75.Size = new System.Drawing.Size(95, 20);
@@ -708,7 +655,6 @@ namespace GstBilling.UserCustomControl
             // lblTcsPoint75
             // 
             this.lblTcsPoint75.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTcsPoint75.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTcsPoint75.Location = new System.Drawing.Point(295, 135);
             this.lblTcsPoint75.Name = "lblTcsPoint75";
             this.lblTcsPoint75.Size = new System.Drawing.Size(85, 22);
@@ -719,7 +665,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTDS
             // 
-            this.lblCapTDS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTDS.Location = new System.Drawing.Point(395, 137);
             this.lblCapTDS.Name = "lblCapTDS";
             this.lblCapTDS.Size = new System.Drawing.Size(95, 20);
@@ -731,7 +676,6 @@ namespace GstBilling.UserCustomControl
             // lblTDS
             // 
             this.lblTDS.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTDS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTDS.Location = new System.Drawing.Point(490, 135);
             this.lblTDS.Name = "lblTDS";
             this.lblTDS.Size = new System.Drawing.Size(85, 22);
@@ -742,7 +686,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapExpenseVal
             // 
-            this.lblCapExpenseVal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExpenseVal.Location = new System.Drawing.Point(590, 137);
             this.lblCapExpenseVal.Name = "lblCapExpenseVal";
             this.lblCapExpenseVal.Size = new System.Drawing.Size(95, 20);
@@ -754,7 +697,6 @@ namespace GstBilling.UserCustomControl
             // lblExpenseVal
             // 
             this.lblExpenseVal.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblExpenseVal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblExpenseVal.Location = new System.Drawing.Point(685, 135);
             this.lblExpenseVal.Name = "lblExpenseVal";
             this.lblExpenseVal.Size = new System.Drawing.Size(85, 22);
@@ -765,7 +707,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapAdjest
             // 
-            this.lblCapAdjest.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAdjest.Location = new System.Drawing.Point(785, 137);
             this.lblCapAdjest.Name = "lblCapAdjest";
             this.lblCapAdjest.Size = new System.Drawing.Size(95, 20);
@@ -777,7 +718,6 @@ namespace GstBilling.UserCustomControl
             // lblAdjest
             // 
             this.lblAdjest.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblAdjest.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblAdjest.Location = new System.Drawing.Point(880, 135);
             this.lblAdjest.Name = "lblAdjest";
             this.lblAdjest.Size = new System.Drawing.Size(85, 22);
@@ -788,7 +728,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapExpNarr
             // 
-            this.lblCapExpNarr.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExpNarr.Location = new System.Drawing.Point(5, 163);
             this.lblCapExpNarr.Name = "lblCapExpNarr";
             this.lblCapExpNarr.Size = new System.Drawing.Size(95, 20);
@@ -800,18 +739,15 @@ namespace GstBilling.UserCustomControl
             // lblExpNarr
             // 
             this.lblExpNarr.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblExpNarr.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblExpNarr.Location = new System.Drawing.Point(100, 161);
             this.lblExpNarr.Name = "lblExpNarr";
             this.lblExpNarr.Size = new System.Drawing.Size(85, 22);
             this.lblExpNarr.TabIndex = 61;
-            this.lblExpNarr.Text = "";
             this.lblExpNarr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblExpNarr.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapRemark
             // 
-            this.lblCapRemark.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRemark.Location = new System.Drawing.Point(200, 163);
             this.lblCapRemark.Name = "lblCapRemark";
             this.lblCapRemark.Size = new System.Drawing.Size(95, 20);
@@ -830,7 +766,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTotal
             // 
-            this.lblCapTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTotal.Location = new System.Drawing.Point(395, 163);
             this.lblCapTotal.Name = "lblCapTotal";
             this.lblCapTotal.Size = new System.Drawing.Size(95, 20);
@@ -842,7 +777,6 @@ namespace GstBilling.UserCustomControl
             // lblTotal
             // 
             this.lblTotal.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTotal.Location = new System.Drawing.Point(490, 161);
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Size = new System.Drawing.Size(85, 22);

@@ -52,7 +52,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapLastMrp
             // 
-            this.lblCapLastMrp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapLastMrp.Location = new System.Drawing.Point(5, 7);
             this.lblCapLastMrp.Name = "lblCapLastMrp";
             this.lblCapLastMrp.Size = new System.Drawing.Size(100, 20);
@@ -64,18 +63,15 @@ namespace GstBilling.UserCustomControl
             // lblLastMrp
             // 
             this.lblLastMrp.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblLastMrp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLastMrp.Location = new System.Drawing.Point(105, 5);
             this.lblLastMrp.Name = "lblLastMrp";
             this.lblLastMrp.Size = new System.Drawing.Size(80, 22);
             this.lblLastMrp.TabIndex = 1;
-            this.lblLastMrp.Text = "";
             this.lblLastMrp.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblLastMrp.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapLastStRate
             // 
-            this.lblCapLastStRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapLastStRate.Location = new System.Drawing.Point(200, 7);
             this.lblCapLastStRate.Name = "lblCapLastStRate";
             this.lblCapLastStRate.Size = new System.Drawing.Size(100, 20);
@@ -87,18 +83,15 @@ namespace GstBilling.UserCustomControl
             // lblLastStRate
             // 
             this.lblLastStRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblLastStRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLastStRate.Location = new System.Drawing.Point(300, 5);
             this.lblLastStRate.Name = "lblLastStRate";
             this.lblLastStRate.Size = new System.Drawing.Size(80, 22);
             this.lblLastStRate.TabIndex = 3;
-            this.lblLastStRate.Text = "";
             this.lblLastStRate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblLastStRate.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapLastTrade
             // 
-            this.lblCapLastTrade.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapLastTrade.Location = new System.Drawing.Point(395, 7);
             this.lblCapLastTrade.Name = "lblCapLastTrade";
             this.lblCapLastTrade.Size = new System.Drawing.Size(100, 20);
@@ -110,18 +103,15 @@ namespace GstBilling.UserCustomControl
             // lblLastTrade
             // 
             this.lblLastTrade.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblLastTrade.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLastTrade.Location = new System.Drawing.Point(495, 5);
             this.lblLastTrade.Name = "lblLastTrade";
             this.lblLastTrade.Size = new System.Drawing.Size(80, 22);
             this.lblLastTrade.TabIndex = 5;
-            this.lblLastTrade.Text = "";
             this.lblLastTrade.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblLastTrade.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapGst
             // 
-            this.lblCapGst.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGst.Location = new System.Drawing.Point(590, 7);
             this.lblCapGst.Name = "lblCapGst";
             this.lblCapGst.Size = new System.Drawing.Size(100, 20);
@@ -133,18 +123,15 @@ namespace GstBilling.UserCustomControl
             // lblGst
             // 
             this.lblGst.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblGst.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblGst.Location = new System.Drawing.Point(690, 5);
             this.lblGst.Name = "lblGst";
             this.lblGst.Size = new System.Drawing.Size(80, 22);
             this.lblGst.TabIndex = 7;
-            this.lblGst.Text = "";
             this.lblGst.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblGst.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapExpiry
             // 
-            this.lblCapExpiry.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExpiry.Location = new System.Drawing.Point(785, 7);
             this.lblCapExpiry.Name = "lblCapExpiry";
             this.lblCapExpiry.Size = new System.Drawing.Size(100, 20);
@@ -156,18 +143,15 @@ namespace GstBilling.UserCustomControl
             // lblExpiry
             // 
             this.lblExpiry.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblExpiry.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblExpiry.Location = new System.Drawing.Point(885, 5);
             this.lblExpiry.Name = "lblExpiry";
             this.lblExpiry.Size = new System.Drawing.Size(80, 22);
             this.lblExpiry.TabIndex = 9;
-            this.lblExpiry.Text = "";
             this.lblExpiry.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblExpiry.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapPrestStRate
             // 
-            this.lblCapPrestStRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPrestStRate.Location = new System.Drawing.Point(5, 33);
             this.lblCapPrestStRate.Name = "lblCapPrestStRate";
             this.lblCapPrestStRate.Size = new System.Drawing.Size(100, 20);
@@ -179,7 +163,6 @@ namespace GstBilling.UserCustomControl
             // lblPrestStRate
             // 
             this.lblPrestStRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPrestStRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblPrestStRate.Location = new System.Drawing.Point(105, 31);
             this.lblPrestStRate.Name = "lblPrestStRate";
             this.lblPrestStRate.Size = new System.Drawing.Size(80, 22);
@@ -190,7 +173,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapPrestTrade
             // 
-            this.lblCapPrestTrade.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPrestTrade.Location = new System.Drawing.Point(200, 33);
             this.lblCapPrestTrade.Name = "lblCapPrestTrade";
             this.lblCapPrestTrade.Size = new System.Drawing.Size(100, 20);
@@ -202,7 +184,6 @@ namespace GstBilling.UserCustomControl
             // lblPrestTrade
             // 
             this.lblPrestTrade.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPrestTrade.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblPrestTrade.Location = new System.Drawing.Point(300, 31);
             this.lblPrestTrade.Name = "lblPrestTrade";
             this.lblPrestTrade.Size = new System.Drawing.Size(80, 22);
@@ -213,7 +194,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapDistributionRate
             // 
-            this.lblCapDistributionRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapDistributionRate.Location = new System.Drawing.Point(395, 33);
             this.lblCapDistributionRate.Name = "lblCapDistributionRate";
             this.lblCapDistributionRate.Size = new System.Drawing.Size(100, 20);
@@ -225,7 +205,6 @@ namespace GstBilling.UserCustomControl
             // lblDistributionRate
             // 
             this.lblDistributionRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDistributionRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblDistributionRate.Location = new System.Drawing.Point(495, 31);
             this.lblDistributionRate.Name = "lblDistributionRate";
             this.lblDistributionRate.Size = new System.Drawing.Size(80, 22);
@@ -236,7 +215,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSMarg
             // 
-            this.lblCapSMarg.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSMarg.Location = new System.Drawing.Point(590, 33);
             this.lblCapSMarg.Name = "lblCapSMarg";
             this.lblCapSMarg.Size = new System.Drawing.Size(100, 20);
@@ -248,18 +226,15 @@ namespace GstBilling.UserCustomControl
             // lblSMarg
             // 
             this.lblSMarg.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSMarg.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSMarg.Location = new System.Drawing.Point(690, 31);
             this.lblSMarg.Name = "lblSMarg";
             this.lblSMarg.Size = new System.Drawing.Size(80, 22);
             this.lblSMarg.TabIndex = 17;
-            this.lblSMarg.Text = "";
             this.lblSMarg.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblSMarg.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapTMarg
             // 
-            this.lblCapTMarg.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTMarg.Location = new System.Drawing.Point(785, 33);
             this.lblCapTMarg.Name = "lblCapTMarg";
             this.lblCapTMarg.Size = new System.Drawing.Size(100, 20);
@@ -271,12 +246,10 @@ namespace GstBilling.UserCustomControl
             // lblTMarg
             // 
             this.lblTMarg.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTMarg.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTMarg.Location = new System.Drawing.Point(885, 31);
             this.lblTMarg.Name = "lblTMarg";
             this.lblTMarg.Size = new System.Drawing.Size(80, 22);
             this.lblTMarg.TabIndex = 19;
-            this.lblTMarg.Text = "";
             this.lblTMarg.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblTMarg.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 

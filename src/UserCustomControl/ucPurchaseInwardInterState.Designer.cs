@@ -60,7 +60,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapExemputedPurchase
             // 
-            this.lblCapExemputedPurchase.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExemputedPurchase.Location = new System.Drawing.Point(5, 7);
             this.lblCapExemputedPurchase.Name = "lblCapExemputedPurchase";
             this.lblCapExemputedPurchase.Size = new System.Drawing.Size(110, 20);
@@ -81,7 +80,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapQantity
             // 
-            this.lblCapQantity.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapQantity.Location = new System.Drawing.Point(240, 7);
             this.lblCapQantity.Name = "lblCapQantity";
             this.lblCapQantity.Size = new System.Drawing.Size(110, 20);
@@ -102,7 +100,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal5
             // 
-            this.lblCapTaxVal5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal5.Location = new System.Drawing.Point(5, 33);
             this.lblCapTaxVal5.Name = "lblCapTaxVal5";
             this.lblCapTaxVal5.Size = new System.Drawing.Size(110, 20);
@@ -123,7 +120,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst5
             // 
-            this.lblCapIgst5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst5.Location = new System.Drawing.Point(240, 33);
             this.lblCapIgst5.Name = "lblCapIgst5";
             this.lblCapIgst5.Size = new System.Drawing.Size(110, 20);
@@ -144,7 +140,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal12
             // 
-            this.lblCapTaxVal12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal12.Location = new System.Drawing.Point(5, 59);
             this.lblCapTaxVal12.Name = "lblCapTaxVal12";
             this.lblCapTaxVal12.Size = new System.Drawing.Size(110, 20);
@@ -165,7 +160,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst12
             // 
-            this.lblCapIgst12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst12.Location = new System.Drawing.Point(240, 59);
             this.lblCapIgst12.Name = "lblCapIgst12";
             this.lblCapIgst12.Size = new System.Drawing.Size(110, 20);
@@ -186,7 +180,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal18
             // 
-            this.lblCapTaxVal18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal18.Location = new System.Drawing.Point(5, 85);
             this.lblCapTaxVal18.Name = "lblCapTaxVal18";
             this.lblCapTaxVal18.Size = new System.Drawing.Size(110, 20);
@@ -207,7 +200,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst18
             // 
-            this.lblCapIgst18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst18.Location = new System.Drawing.Point(240, 85);
             this.lblCapIgst18.Name = "lblCapIgst18";
             this.lblCapIgst18.Size = new System.Drawing.Size(110, 20);
@@ -228,7 +220,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal28
             // 
-            this.lblCapTaxVal28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal28.Location = new System.Drawing.Point(5, 111);
             this.lblCapTaxVal28.Name = "lblCapTaxVal28";
             this.lblCapTaxVal28.Size = new System.Drawing.Size(110, 20);
@@ -249,7 +240,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst28
             // 
-            this.lblCapIgst28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst28.Location = new System.Drawing.Point(240, 111);
             this.lblCapIgst28.Name = "lblCapIgst28";
             this.lblCapIgst28.Size = new System.Drawing.Size(110, 20);
@@ -270,7 +260,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapAdjest
             // 
-            this.lblCapAdjest.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAdjest.Location = new System.Drawing.Point(5, 137);
             this.lblCapAdjest.Name = "lblCapAdjest";
             this.lblCapAdjest.Size = new System.Drawing.Size(110, 20);
@@ -291,7 +280,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapGrandTotal
             // 
-            this.lblCapGrandTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGrandTotal.Location = new System.Drawing.Point(240, 137);
             this.lblCapGrandTotal.Name = "lblCapGrandTotal";
             this.lblCapGrandTotal.Size = new System.Drawing.Size(110, 20);
@@ -311,7 +299,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapHSN
             // 
-            this.lblCapHSN.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapHSN.Location = new System.Drawing.Point(5, 163);
             this.lblCapHSN.Name = "lblCapHSN";
             this.lblCapHSN.Size = new System.Drawing.Size(110, 20);
@@ -330,7 +317,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapRemark
             // 
-            this.lblCapRemark.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRemark.Location = new System.Drawing.Point(240, 163);
             this.lblCapRemark.Name = "lblCapRemark";
             this.lblCapRemark.Size = new System.Drawing.Size(110, 20);

@@ -68,7 +68,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapExemputedPurchase
             // 
-            this.lblCapExemputedPurchase.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExemputedPurchase.Location = new System.Drawing.Point(5, 7);
             this.lblCapExemputedPurchase.Name = "lblCapExemputedPurchase";
             this.lblCapExemputedPurchase.Size = new System.Drawing.Size(110, 20);
@@ -89,7 +88,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapQantity
             // 
-            this.lblCapQantity.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapQantity.Location = new System.Drawing.Point(240, 7);
             this.lblCapQantity.Name = "lblCapQantity";
             this.lblCapQantity.Size = new System.Drawing.Size(110, 20);
@@ -110,7 +108,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapHSN
             // 
-            this.lblCapHSN.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapHSN.Location = new System.Drawing.Point(475, 7);
             this.lblCapHSN.Name = "lblCapHSN";
             this.lblCapHSN.Size = new System.Drawing.Size(110, 20);
@@ -129,7 +126,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal5
             // 
-            this.lblCapTaxVal5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal5.Location = new System.Drawing.Point(5, 33);
             this.lblCapTaxVal5.Name = "lblCapTaxVal5";
             this.lblCapTaxVal5.Size = new System.Drawing.Size(110, 20);
@@ -150,7 +146,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst2
             // 
-            this.lblCapCgst2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst2.Location = new System.Drawing.Point(240, 33);
             this.lblCapCgst2.Name = "lblCapCgst2";
             this.lblCapCgst2.Size = new System.Drawing.Size(110, 20);
@@ -171,7 +166,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst2
             // 
-            this.lblCapSgst2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst2.Location = new System.Drawing.Point(475, 33);
             this.lblCapSgst2.Name = "lblCapSgst2";
             this.lblCapSgst2.Size = new System.Drawing.Size(110, 20);
@@ -192,7 +186,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal12
             // 
-            this.lblCapTaxVal12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal12.Location = new System.Drawing.Point(5, 59);
             this.lblCapTaxVal12.Name = "lblCapTaxVal12";
             this.lblCapTaxVal12.Size = new System.Drawing.Size(110, 20);
@@ -213,7 +206,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst6
             // 
-            this.lblCapCgst6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst6.Location = new System.Drawing.Point(240, 59);
             this.lblCapCgst6.Name = "lblCapCgst6";
             this.lblCapCgst6.Size = new System.Drawing.Size(110, 20);
@@ -234,7 +226,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst6
             // 
-            this.lblCapSgst6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst6.Location = new System.Drawing.Point(475, 59);
             this.lblCapSgst6.Name = "lblCapSgst6";
             this.lblCapSgst6.Size = new System.Drawing.Size(110, 20);
@@ -255,7 +246,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal18
             // 
-            this.lblCapTaxVal18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal18.Location = new System.Drawing.Point(5, 85);
             this.lblCapTaxVal18.Name = "lblCapTaxVal18";
             this.lblCapTaxVal18.Size = new System.Drawing.Size(110, 20);
@@ -276,7 +266,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst9
             // 
-            this.lblCapCgst9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst9.Location = new System.Drawing.Point(240, 85);
             this.lblCapCgst9.Name = "lblCapCgst9";
             this.lblCapCgst9.Size = new System.Drawing.Size(110, 20);
@@ -297,7 +286,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst9
             // 
-            this.lblCapSgst9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst9.Location = new System.Drawing.Point(475, 85);
             this.lblCapSgst9.Name = "lblCapSgst9";
             this.lblCapSgst9.Size = new System.Drawing.Size(110, 20);
@@ -318,7 +306,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal28
             // 
-            this.lblCapTaxVal28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal28.Location = new System.Drawing.Point(5, 111);
             this.lblCapTaxVal28.Name = "lblCapTaxVal28";
             this.lblCapTaxVal28.Size = new System.Drawing.Size(110, 20);
@@ -339,7 +326,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst14
             // 
-            this.lblCapCgst14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst14.Location = new System.Drawing.Point(240, 111);
             this.lblCapCgst14.Name = "lblCapCgst14";
             this.lblCapCgst14.Size = new System.Drawing.Size(110, 20);
@@ -360,7 +346,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst14
             // 
-            this.lblCapSgst14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst14.Location = new System.Drawing.Point(475, 111);
             this.lblCapSgst14.Name = "lblCapSgst14";
             this.lblCapSgst14.Size = new System.Drawing.Size(110, 20);
@@ -381,7 +366,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapAdjest
             // 
-            this.lblCapAdjest.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAdjest.Location = new System.Drawing.Point(5, 137);
             this.lblCapAdjest.Name = "lblCapAdjest";
             this.lblCapAdjest.Size = new System.Drawing.Size(110, 20);
@@ -402,7 +386,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapGrandTotal
             // 
-            this.lblCapGrandTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGrandTotal.Location = new System.Drawing.Point(240, 137);
             this.lblCapGrandTotal.Name = "lblCapGrandTotal";
             this.lblCapGrandTotal.Size = new System.Drawing.Size(110, 20);
@@ -422,7 +405,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapRemark
             // 
-            this.lblCapRemark.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRemark.Location = new System.Drawing.Point(475, 137);
             this.lblCapRemark.Name = "lblCapRemark";
             this.lblCapRemark.Size = new System.Drawing.Size(110, 20);

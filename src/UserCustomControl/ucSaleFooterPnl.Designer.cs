@@ -52,7 +52,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapBatch
             // 
-            this.lblCapBatch.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapBatch.Location = new System.Drawing.Point(5, 7);
             this.lblCapBatch.Name = "lblCapBatch";
             this.lblCapBatch.Size = new System.Drawing.Size(95, 20);
@@ -64,18 +63,15 @@ namespace GstBilling.UserCustomControl
             // lblBatch
             // 
             this.lblBatch.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBatch.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblBatch.Location = new System.Drawing.Point(100, 5);
             this.lblBatch.Name = "lblBatch";
             this.lblBatch.Size = new System.Drawing.Size(90, 22);
             this.lblBatch.TabIndex = 1;
-            this.lblBatch.Text = "";
             this.lblBatch.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblBatch.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapExpiry
             // 
-            this.lblCapExpiry.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExpiry.Location = new System.Drawing.Point(205, 7);
             this.lblCapExpiry.Name = "lblCapExpiry";
             this.lblCapExpiry.Size = new System.Drawing.Size(95, 20);
@@ -87,18 +83,15 @@ namespace GstBilling.UserCustomControl
             // lblExpiry
             // 
             this.lblExpiry.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblExpiry.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblExpiry.Location = new System.Drawing.Point(300, 5);
             this.lblExpiry.Name = "lblExpiry";
             this.lblExpiry.Size = new System.Drawing.Size(90, 22);
             this.lblExpiry.TabIndex = 3;
-            this.lblExpiry.Text = "";
             this.lblExpiry.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblExpiry.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapMrp
             // 
-            this.lblCapMrp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapMrp.Location = new System.Drawing.Point(405, 7);
             this.lblCapMrp.Name = "lblCapMrp";
             this.lblCapMrp.Size = new System.Drawing.Size(95, 20);
@@ -110,7 +103,6 @@ namespace GstBilling.UserCustomControl
             // lblMrp
             // 
             this.lblMrp.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMrp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblMrp.Location = new System.Drawing.Point(500, 5);
             this.lblMrp.Name = "lblMrp";
             this.lblMrp.Size = new System.Drawing.Size(90, 22);
@@ -121,7 +113,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapGstRate
             // 
-            this.lblCapGstRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGstRate.Location = new System.Drawing.Point(605, 7);
             this.lblCapGstRate.Name = "lblCapGstRate";
             this.lblCapGstRate.Size = new System.Drawing.Size(95, 20);
@@ -133,7 +124,6 @@ namespace GstBilling.UserCustomControl
             // lblGstRate
             // 
             this.lblGstRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblGstRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblGstRate.Location = new System.Drawing.Point(700, 5);
             this.lblGstRate.Name = "lblGstRate";
             this.lblGstRate.Size = new System.Drawing.Size(90, 22);
@@ -144,7 +134,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSingleQtyAmt
             // 
-            this.lblCapSingleQtyAmt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSingleQtyAmt.Location = new System.Drawing.Point(805, 7);
             this.lblCapSingleQtyAmt.Name = "lblCapSingleQtyAmt";
             this.lblCapSingleQtyAmt.Size = new System.Drawing.Size(95, 20);
@@ -156,7 +145,6 @@ namespace GstBilling.UserCustomControl
             // lblSingleQtyAmt
             // 
             this.lblSingleQtyAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSingleQtyAmt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblSingleQtyAmt.Location = new System.Drawing.Point(900, 5);
             this.lblSingleQtyAmt.Name = "lblSingleQtyAmt";
             this.lblSingleQtyAmt.Size = new System.Drawing.Size(90, 22);
@@ -167,7 +155,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCurrentTotal
             // 
-            this.lblCapCurrentTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCurrentTotal.Location = new System.Drawing.Point(5, 33);
             this.lblCapCurrentTotal.Name = "lblCapCurrentTotal";
             this.lblCapCurrentTotal.Size = new System.Drawing.Size(95, 20);
@@ -179,7 +166,6 @@ namespace GstBilling.UserCustomControl
             // lblCurrentTotal
             // 
             this.lblCurrentTotal.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCurrentTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCurrentTotal.Location = new System.Drawing.Point(100, 31);
             this.lblCurrentTotal.Name = "lblCurrentTotal";
             this.lblCurrentTotal.Size = new System.Drawing.Size(90, 22);
@@ -190,7 +176,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapProfit
             // 
-            this.lblCapProfit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapProfit.Location = new System.Drawing.Point(205, 33);
             this.lblCapProfit.Name = "lblCapProfit";
             this.lblCapProfit.Size = new System.Drawing.Size(95, 20);
@@ -202,18 +187,15 @@ namespace GstBilling.UserCustomControl
             // lblProfit
             // 
             this.lblProfit.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblProfit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblProfit.Location = new System.Drawing.Point(300, 31);
             this.lblProfit.Name = "lblProfit";
             this.lblProfit.Size = new System.Drawing.Size(90, 22);
             this.lblProfit.TabIndex = 13;
-            this.lblProfit.Text = "";
             this.lblProfit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblProfit.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapTotalProfit
             // 
-            this.lblCapTotalProfit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTotalProfit.Location = new System.Drawing.Point(405, 33);
             this.lblCapTotalProfit.Name = "lblCapTotalProfit";
             this.lblCapTotalProfit.Size = new System.Drawing.Size(95, 20);
@@ -225,18 +207,15 @@ namespace GstBilling.UserCustomControl
             // lblTotalProfit
             // 
             this.lblTotalProfit.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTotalProfit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTotalProfit.Location = new System.Drawing.Point(500, 31);
             this.lblTotalProfit.Name = "lblTotalProfit";
             this.lblTotalProfit.Size = new System.Drawing.Size(90, 22);
             this.lblTotalProfit.TabIndex = 15;
-            this.lblTotalProfit.Text = "";
             this.lblTotalProfit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblTotalProfit.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // 
             // lblCapTotalItems
             // 
-            this.lblCapTotalItems.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTotalItems.Location = new System.Drawing.Point(605, 33);
             this.lblCapTotalItems.Name = "lblCapTotalItems";
             this.lblCapTotalItems.Size = new System.Drawing.Size(95, 20);
@@ -248,7 +227,6 @@ namespace GstBilling.UserCustomControl
             // lblTotalItems
             // 
             this.lblTotalItems.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTotalItems.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTotalItems.Location = new System.Drawing.Point(700, 31);
             this.lblTotalItems.Name = "lblTotalItems";
             this.lblTotalItems.Size = new System.Drawing.Size(90, 22);
@@ -259,7 +237,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapGradTotal
             // 
-            this.lblCapGradTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGradTotal.Location = new System.Drawing.Point(805, 33);
             this.lblCapGradTotal.Name = "lblCapGradTotal";
             this.lblCapGradTotal.Size = new System.Drawing.Size(95, 20);
@@ -271,7 +248,6 @@ namespace GstBilling.UserCustomControl
             // lblGradTotal
             // 
             this.lblGradTotal.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblGradTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblGradTotal.Location = new System.Drawing.Point(900, 31);
             this.lblGradTotal.Name = "lblGradTotal";
             this.lblGradTotal.Size = new System.Drawing.Size(90, 22);

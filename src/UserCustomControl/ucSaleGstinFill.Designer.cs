@@ -54,7 +54,6 @@ namespace GstBilling.UserCustomControl
             // lblCapGstin
             // 
             this.lblCapGstin.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapGstin.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGstin.Location = new System.Drawing.Point(10, 38);
             this.lblCapGstin.Name = "lblCapGstin";
             this.lblCapGstin.Size = new System.Drawing.Size(120, 22);
@@ -69,14 +68,12 @@ namespace GstBilling.UserCustomControl
             this.txtGstin.Name = "txtGstin";
             this.txtGstin.Size = new System.Drawing.Size(240, 23);
             this.txtGstin.TabIndex = 2;
-            this.txtGstin.Text = "";
             this.txtGstin.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGstin.MaxLength = 15;
             // 
             // lblCapDl
             // 
             this.lblCapDl.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapDl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapDl.Location = new System.Drawing.Point(10, 66);
             this.lblCapDl.Name = "lblCapDl";
             this.lblCapDl.Size = new System.Drawing.Size(120, 22);
@@ -91,12 +88,10 @@ namespace GstBilling.UserCustomControl
             this.txtDlNo.Name = "txtDlNo";
             this.txtDlNo.Size = new System.Drawing.Size(240, 23);
             this.txtDlNo.TabIndex = 4;
-            this.txtDlNo.Text = "";
             // 
             // lblCapDl2
             // 
             this.lblCapDl2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapDl2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapDl2.Location = new System.Drawing.Point(10, 94);
             this.lblCapDl2.Name = "lblCapDl2";
             this.lblCapDl2.Size = new System.Drawing.Size(120, 22);
@@ -111,12 +106,10 @@ namespace GstBilling.UserCustomControl
             this.txtDlNo2.Name = "txtDlNo2";
             this.txtDlNo2.Size = new System.Drawing.Size(240, 23);
             this.txtDlNo2.TabIndex = 6;
-            this.txtDlNo2.Text = "";
             // 
             // lblCapFood
             // 
             this.lblCapFood.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapFood.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapFood.Location = new System.Drawing.Point(10, 122);
             this.lblCapFood.Name = "lblCapFood";
             this.lblCapFood.Size = new System.Drawing.Size(120, 22);
@@ -131,7 +124,6 @@ namespace GstBilling.UserCustomControl
             this.txtFoodLic.Name = "txtFoodLic";
             this.txtFoodLic.Size = new System.Drawing.Size(240, 23);
             this.txtFoodLic.TabIndex = 8;
-            this.txtFoodLic.Text = "";
             // 
             // btnSave
             // 

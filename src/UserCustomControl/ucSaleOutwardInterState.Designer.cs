@@ -62,7 +62,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapExemputedPurchase
             // 
-            this.lblCapExemputedPurchase.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExemputedPurchase.Location = new System.Drawing.Point(5, 7);
             this.lblCapExemputedPurchase.Name = "lblCapExemputedPurchase";
             this.lblCapExemputedPurchase.Size = new System.Drawing.Size(110, 20);
@@ -83,7 +82,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapQantity
             // 
-            this.lblCapQantity.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapQantity.Location = new System.Drawing.Point(240, 7);
             this.lblCapQantity.Name = "lblCapQantity";
             this.lblCapQantity.Size = new System.Drawing.Size(110, 20);
@@ -104,7 +102,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal5
             // 
-            this.lblCapTaxVal5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal5.Location = new System.Drawing.Point(5, 33);
             this.lblCapTaxVal5.Name = "lblCapTaxVal5";
             this.lblCapTaxVal5.Size = new System.Drawing.Size(110, 20);
@@ -125,7 +122,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst5
             // 
-            this.lblCapIgst5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst5.Location = new System.Drawing.Point(240, 33);
             this.lblCapIgst5.Name = "lblCapIgst5";
             this.lblCapIgst5.Size = new System.Drawing.Size(110, 20);
@@ -146,7 +142,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal12
             // 
-            this.lblCapTaxVal12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal12.Location = new System.Drawing.Point(5, 59);
             this.lblCapTaxVal12.Name = "lblCapTaxVal12";
             this.lblCapTaxVal12.Size = new System.Drawing.Size(110, 20);
@@ -167,7 +162,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst12
             // 
-            this.lblCapIgst12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst12.Location = new System.Drawing.Point(240, 59);
             this.lblCapIgst12.Name = "lblCapIgst12";
             this.lblCapIgst12.Size = new System.Drawing.Size(110, 20);
@@ -188,7 +182,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal18
             // 
-            this.lblCapTaxVal18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal18.Location = new System.Drawing.Point(5, 85);
             this.lblCapTaxVal18.Name = "lblCapTaxVal18";
             this.lblCapTaxVal18.Size = new System.Drawing.Size(110, 20);
@@ -209,7 +202,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst18
             // 
-            this.lblCapIgst18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst18.Location = new System.Drawing.Point(240, 85);
             this.lblCapIgst18.Name = "lblCapIgst18";
             this.lblCapIgst18.Size = new System.Drawing.Size(110, 20);
@@ -230,7 +222,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal28
             // 
-            this.lblCapTaxVal28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal28.Location = new System.Drawing.Point(5, 111);
             this.lblCapTaxVal28.Name = "lblCapTaxVal28";
             this.lblCapTaxVal28.Size = new System.Drawing.Size(110, 20);
@@ -251,7 +242,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapIgst28
             // 
-            this.lblCapIgst28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapIgst28.Location = new System.Drawing.Point(240, 111);
             this.lblCapIgst28.Name = "lblCapIgst28";
             this.lblCapIgst28.Size = new System.Drawing.Size(110, 20);
@@ -272,7 +262,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapAdjest
             // 
-            this.lblCapAdjest.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAdjest.Location = new System.Drawing.Point(5, 137);
             this.lblCapAdjest.Name = "lblCapAdjest";
             this.lblCapAdjest.Size = new System.Drawing.Size(110, 20);
@@ -293,7 +282,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapGrandTotal
             // 
-            this.lblCapGrandTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGrandTotal.Location = new System.Drawing.Point(240, 137);
             this.lblCapGrandTotal.Name = "lblCapGrandTotal";
             this.lblCapGrandTotal.Size = new System.Drawing.Size(110, 20);
@@ -313,7 +301,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapHSN
             // 
-            this.lblCapHSN.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapHSN.Location = new System.Drawing.Point(5, 163);
             this.lblCapHSN.Name = "lblCapHSN";
             this.lblCapHSN.Size = new System.Drawing.Size(110, 20);
@@ -332,7 +319,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapRemark
             // 
-            this.lblCapRemark.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRemark.Location = new System.Drawing.Point(240, 163);
             this.lblCapRemark.Name = "lblCapRemark";
             this.lblCapRemark.Size = new System.Drawing.Size(110, 20);
@@ -351,7 +337,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCompany
             // 
-            this.lblCapCompany.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCompany.Location = new System.Drawing.Point(5, 189);
             this.lblCapCompany.Name = "lblCapCompany";
             this.lblCapCompany.Size = new System.Drawing.Size(110, 20);

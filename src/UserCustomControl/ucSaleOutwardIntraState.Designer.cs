@@ -70,7 +70,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapExemputedPurchase
             // 
-            this.lblCapExemputedPurchase.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapExemputedPurchase.Location = new System.Drawing.Point(5, 7);
             this.lblCapExemputedPurchase.Name = "lblCapExemputedPurchase";
             this.lblCapExemputedPurchase.Size = new System.Drawing.Size(110, 20);
@@ -91,7 +90,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapQantity
             // 
-            this.lblCapQantity.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapQantity.Location = new System.Drawing.Point(240, 7);
             this.lblCapQantity.Name = "lblCapQantity";
             this.lblCapQantity.Size = new System.Drawing.Size(110, 20);
@@ -112,7 +110,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapHSN
             // 
-            this.lblCapHSN.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapHSN.Location = new System.Drawing.Point(475, 7);
             this.lblCapHSN.Name = "lblCapHSN";
             this.lblCapHSN.Size = new System.Drawing.Size(110, 20);
@@ -131,7 +128,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal5
             // 
-            this.lblCapTaxVal5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal5.Location = new System.Drawing.Point(5, 33);
             this.lblCapTaxVal5.Name = "lblCapTaxVal5";
             this.lblCapTaxVal5.Size = new System.Drawing.Size(110, 20);
@@ -152,7 +148,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst2
             // 
-            this.lblCapCgst2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst2.Location = new System.Drawing.Point(240, 33);
             this.lblCapCgst2.Name = "lblCapCgst2";
             this.lblCapCgst2.Size = new System.Drawing.Size(110, 20);
@@ -173,7 +168,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst2
             // 
-            this.lblCapSgst2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst2.Location = new System.Drawing.Point(475, 33);
             this.lblCapSgst2.Name = "lblCapSgst2";
             this.lblCapSgst2.Size = new System.Drawing.Size(110, 20);
@@ -194,7 +188,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal12
             // 
-            this.lblCapTaxVal12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal12.Location = new System.Drawing.Point(5, 59);
             this.lblCapTaxVal12.Name = "lblCapTaxVal12";
             this.lblCapTaxVal12.Size = new System.Drawing.Size(110, 20);
@@ -215,7 +208,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst6
             // 
-            this.lblCapCgst6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst6.Location = new System.Drawing.Point(240, 59);
             this.lblCapCgst6.Name = "lblCapCgst6";
             this.lblCapCgst6.Size = new System.Drawing.Size(110, 20);
@@ -236,7 +228,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst6
             // 
-            this.lblCapSgst6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst6.Location = new System.Drawing.Point(475, 59);
             this.lblCapSgst6.Name = "lblCapSgst6";
             this.lblCapSgst6.Size = new System.Drawing.Size(110, 20);
@@ -257,7 +248,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal18
             // 
-            this.lblCapTaxVal18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal18.Location = new System.Drawing.Point(5, 85);
             this.lblCapTaxVal18.Name = "lblCapTaxVal18";
             this.lblCapTaxVal18.Size = new System.Drawing.Size(110, 20);
@@ -278,7 +268,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst9
             // 
-            this.lblCapCgst9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst9.Location = new System.Drawing.Point(240, 85);
             this.lblCapCgst9.Name = "lblCapCgst9";
             this.lblCapCgst9.Size = new System.Drawing.Size(110, 20);
@@ -299,7 +288,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst9
             // 
-            this.lblCapSgst9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst9.Location = new System.Drawing.Point(475, 85);
             this.lblCapSgst9.Name = "lblCapSgst9";
             this.lblCapSgst9.Size = new System.Drawing.Size(110, 20);
@@ -320,7 +308,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapTaxVal28
             // 
-            this.lblCapTaxVal28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTaxVal28.Location = new System.Drawing.Point(5, 111);
             this.lblCapTaxVal28.Name = "lblCapTaxVal28";
             this.lblCapTaxVal28.Size = new System.Drawing.Size(110, 20);
@@ -341,7 +328,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCgst14
             // 
-            this.lblCapCgst14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCgst14.Location = new System.Drawing.Point(240, 111);
             this.lblCapCgst14.Name = "lblCapCgst14";
             this.lblCapCgst14.Size = new System.Drawing.Size(110, 20);
@@ -362,7 +348,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapSgst14
             // 
-            this.lblCapSgst14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapSgst14.Location = new System.Drawing.Point(475, 111);
             this.lblCapSgst14.Name = "lblCapSgst14";
             this.lblCapSgst14.Size = new System.Drawing.Size(110, 20);
@@ -383,7 +368,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapAdjest
             // 
-            this.lblCapAdjest.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAdjest.Location = new System.Drawing.Point(5, 137);
             this.lblCapAdjest.Name = "lblCapAdjest";
             this.lblCapAdjest.Size = new System.Drawing.Size(110, 20);
@@ -404,7 +388,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapGrandTotal
             // 
-            this.lblCapGrandTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGrandTotal.Location = new System.Drawing.Point(240, 137);
             this.lblCapGrandTotal.Name = "lblCapGrandTotal";
             this.lblCapGrandTotal.Size = new System.Drawing.Size(110, 20);
@@ -424,7 +407,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapRemark
             // 
-            this.lblCapRemark.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRemark.Location = new System.Drawing.Point(475, 137);
             this.lblCapRemark.Name = "lblCapRemark";
             this.lblCapRemark.Size = new System.Drawing.Size(110, 20);
@@ -443,7 +425,6 @@ namespace GstBilling.UserCustomControl
             // 
             // lblCapCompany
             // 
-            this.lblCapCompany.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapCompany.Location = new System.Drawing.Point(5, 163);
             this.lblCapCompany.Name = "lblCapCompany";
             this.lblCapCompany.Size = new System.Drawing.Size(110, 20);

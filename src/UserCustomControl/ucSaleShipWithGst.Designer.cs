@@ -52,7 +52,6 @@ namespace GstBilling.UserCustomControl
             // lblCapVal
             // 
             this.lblCapVal.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapVal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapVal.Location = new System.Drawing.Point(10, 38);
             this.lblCapVal.Name = "lblCapVal";
             this.lblCapVal.Size = new System.Drawing.Size(130, 22);
@@ -72,7 +71,6 @@ namespace GstBilling.UserCustomControl
             // lblCapRate
             // 
             this.lblCapRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapRate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapRate.Location = new System.Drawing.Point(10, 66);
             this.lblCapRate.Name = "lblCapRate";
             this.lblCapRate.Size = new System.Drawing.Size(130, 22);
@@ -93,7 +91,6 @@ namespace GstBilling.UserCustomControl
             // lblCapTax
             // 
             this.lblCapTax.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapTax.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTax.Location = new System.Drawing.Point(10, 94);
             this.lblCapTax.Name = "lblCapTax";
             this.lblCapTax.Size = new System.Drawing.Size(130, 22);
@@ -104,7 +101,6 @@ namespace GstBilling.UserCustomControl
             // lblTax
             // 
             this.lblTax.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTax.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTax.Location = new System.Drawing.Point(145, 94);
             this.lblTax.Name = "lblTax";
             this.lblTax.Size = new System.Drawing.Size(120, 22);
@@ -116,7 +112,6 @@ namespace GstBilling.UserCustomControl
             // lblCapTot
             // 
             this.lblCapTot.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapTot.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapTot.Location = new System.Drawing.Point(10, 122);
             this.lblCapTot.Name = "lblCapTot";
             this.lblCapTot.Size = new System.Drawing.Size(130, 22);
@@ -127,7 +122,6 @@ namespace GstBilling.UserCustomControl
             // lblTotal
             // 
             this.lblTotal.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTotal.Location = new System.Drawing.Point(145, 122);
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Size = new System.Drawing.Size(120, 22);

@@ -57,7 +57,6 @@ namespace GstBilling.UserCustomControl
             // lblCapAckNO
             // 
             this.lblCapAckNO.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapAckNO.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAckNO.Location = new System.Drawing.Point(10, 38);
             this.lblCapAckNO.Name = "lblCapAckNO";
             this.lblCapAckNO.Size = new System.Drawing.Size(120, 22);
@@ -72,12 +71,10 @@ namespace GstBilling.UserCustomControl
             this.txtAckNO.Name = "txtAckNO";
             this.txtAckNO.Size = new System.Drawing.Size(220, 23);
             this.txtAckNO.TabIndex = 2;
-            this.txtAckNO.Text = "";
             // 
             // lblCapVehicleNo
             // 
             this.lblCapVehicleNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapVehicleNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapVehicleNo.Location = new System.Drawing.Point(10, 66);
             this.lblCapVehicleNo.Name = "lblCapVehicleNo";
             this.lblCapVehicleNo.Size = new System.Drawing.Size(120, 22);
@@ -92,12 +89,10 @@ namespace GstBilling.UserCustomControl
             this.txtVehicleNo.Name = "txtVehicleNo";
             this.txtVehicleNo.Size = new System.Drawing.Size(220, 23);
             this.txtVehicleNo.TabIndex = 4;
-            this.txtVehicleNo.Text = "";
             // 
             // lblCapGrNo
             // 
             this.lblCapGrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapGrNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapGrNo.Location = new System.Drawing.Point(10, 94);
             this.lblCapGrNo.Name = "lblCapGrNo";
             this.lblCapGrNo.Size = new System.Drawing.Size(120, 22);
@@ -112,12 +107,10 @@ namespace GstBilling.UserCustomControl
             this.txtGrNo.Name = "txtGrNo";
             this.txtGrNo.Size = new System.Drawing.Size(220, 23);
             this.txtGrNo.TabIndex = 6;
-            this.txtGrNo.Text = "";
             // 
             // lblCapPoNo
             // 
             this.lblCapPoNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapPoNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPoNo.Location = new System.Drawing.Point(10, 122);
             this.lblCapPoNo.Name = "lblCapPoNo";
             this.lblCapPoNo.Size = new System.Drawing.Size(120, 22);
@@ -132,12 +125,10 @@ namespace GstBilling.UserCustomControl
             this.txtPoNo.Name = "txtPoNo";
             this.txtPoNo.Size = new System.Drawing.Size(220, 23);
             this.txtPoNo.TabIndex = 8;
-            this.txtPoNo.Text = "";
             // 
             // lblCapAckDate
             // 
             this.lblCapAckDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapAckDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapAckDate.Location = new System.Drawing.Point(10, 150);
             this.lblCapAckDate.Name = "lblCapAckDate";
             this.lblCapAckDate.Size = new System.Drawing.Size(120, 22);
@@ -157,7 +148,6 @@ namespace GstBilling.UserCustomControl
             // lblCapPoDate
             // 
             this.lblCapPoDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCapPoDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCapPoDate.Location = new System.Drawing.Point(10, 178);
             this.lblCapPoDate.Name = "lblCapPoDate";
             this.lblCapPoDate.Size = new System.Drawing.Size(120, 22);
