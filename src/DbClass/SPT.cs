@@ -10,7 +10,7 @@ namespace GstBilling.DbClass
     /// quantity F_QNT from the stock batch F_RECSTO of PPT. Set the public fields before calling a
     /// method.
     /// </summary>
-    public class SPT
+    public partial class SPT
     {
         SqlConnection con = clsConMgr.GetConnecion();
 
@@ -336,6 +336,45 @@ namespace GstBilling.DbClass
                 "GROUP BY F_HSN, F_IGSTRATE ORDER BY F_HSN, F_IGSTRATE", con);
             cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
             return getTable(cmd);
+        }
+
+        /// <summary>
+        /// Each retail line's quantity in loose units, batch and the batch's units per pack, to give
+        /// the stock back.
+        /// </summary>
+        internal DataTable getSqntRecstoUnitBySbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT SPT.S_QNT, SPT.F_RECSTO, SPT.F_WHATTODO, ISNULL(PPT.F_UNIT,1) AS F_UNIT FROM SPT LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.SBT_ID=@SBT_ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        internal DataTable getFqntRecstoUnitBySbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT SPT.F_QNT, SPT.F_RECSTO, SPT.F_WHATTODO, ISNULL(PPT.F_UNIT,1) AS F_UNIT FROM SPT LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.SBT_ID=@SBT_ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        internal DataTable getProductList_By_SbtId()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT PMS.P_NAME AS [Product Name], PMS.P_PACKING AS [Packing], SPT.S_QNT AS [Quantity], SPT.F_QNT AS [Deal], SPT.F_RATE AS [Rate], " +
+                "SPT.F_DISC AS [Dis.1], SPT.F_DISC2 AS [Dis.2], SPT.AMOUNT AS [Amount], SPT.F_MRP AS [M.R.P.], SPT.BAT_NO AS [Batch No.], SPT.F_CGSTRATE AS [CGST Rate], " +
+                "SPT.F_SGSTRATE AS [SGST Rate], SPT.F_IGSTRATE AS [IGST Rate] FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID WHERE SPT.SBT_ID=@SBT_ID ORDER BY SPT.ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The cess of the bill SBT_ID's lines at the CGST rate F_CGSTRATE.
+        /// </summary>
+        internal decimal getCessAmtByGstPercent()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(F_CESSAMT),0) FROM SPT WHERE SBT_ID=@SBT_ID AND F_CGSTRATE=@F_CGSTRATE", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
         }
     }
 }
