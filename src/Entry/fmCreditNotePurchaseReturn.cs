@@ -100,6 +100,7 @@ namespace GstBilling.Entry
             objPit.F_CACR = clsPitEntryMember.F_CACR_CREDIT;
             objPit.F_STTYPE = clsStaticMember.getFirmSttype(BNAME_ID);
             objPit.INV_TOT_AM = total;
+            objPit.F_REMARK = objPit.F_HSN = objPit.F_CRNOTE = objPit.F_DBNOTE = objPit.F_EXPNARR = "";
             objPit.F_TGST0 = valueOf(txtTax0);
             if (IsIgst)
             {

@@ -196,6 +196,7 @@ namespace GstBilling.Entry
             objPit.F_STTYPE = F_STTYPE;
             objPit.INV_TOT_AM = total;
             objPit.F_TQTY = 0;
+            objPit.F_REMARK = objPit.F_HSN = objPit.F_CRNOTE = objPit.F_DBNOTE = objPit.F_EXPNARR = "";
             objPit.F_TGST0 = exempt;
             if (IsIgst)
             {
