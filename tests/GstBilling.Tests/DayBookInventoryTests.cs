@@ -35,7 +35,8 @@ namespace GstBilling.Tests
                 {
                     if (f.GetType().Name.Contains("MessageBox"))
                     {
-                        messages.Add(f.Text);
+                        messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                            .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
                         f.DialogResult = DialogResult.OK;
                     }
                 }
@@ -51,6 +52,8 @@ namespace GstBilling.Tests
             clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_SCRIPT_ONLY.sql"));
             clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_DATA_ONLY.sql"));
 
+            // The firm's licence dates, which every print and CSV header reads (clsBnameMemory).
+            clsQueryClass.ExcuteQuery("UPDATE BNAME SET N_DLVALID='20301231', R_DLVALID='20301231'");
             clsStaticMember.M_ID = 1;
             clsStaticMember.STDT = new DateTime(2025, 4, 1);
             clsStaticMember.STATE_CODE = 9;
@@ -67,7 +70,7 @@ namespace GstBilling.Tests
             PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 };
             Assert.Equal(1, pms.SavePMS());
             pmsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='CROCIN'");
-            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY) VALUES(1,'RAM MEDICALS','MAIN ROAD','LUCKNOW')");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,BAL_ID) VALUES(1,'RAM MEDICALS','MAIN ROAD','LUCKNOW'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ")");
             partyId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='RAM MEDICALS'");
 
             PPT ppt = new PPT
@@ -78,7 +81,7 @@ namespace GstBilling.Tests
             };
             Assert.True(ppt.SavePPT() > 0);
 
-            SBT sbt = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = "1", F_DATE = Day, CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = 'N', DBTCDT_ADDLESS = ' ', F_CANCEL = false };
+            SBT sbt = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = "1", F_DATE = Day, CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = 'N', DBTCDT_ADDLESS = ' ', F_CANCEL = false, BIL_TOT_AM = 84, F_PDAMT = 20 };
             int sbtId = sbt.SaveSBT();
             Assert.True(sbtId > 0);
             SPT spt = new SPT
@@ -87,6 +90,11 @@ namespace GstBilling.Tests
                 F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
             };
             Assert.True(spt.SaveSPT() > 0);
+
+            // The purchase invoice of the batch, on credit.
+            PIT pit = new PIT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, INVOICE_NO = "P-7", INV_DATE = new DateTime(2025, 5, 1), F_RECDT = new DateTime(2025, 5, 2), INV_TOT_AM = 224, F_CACR = 'R', F_STTYPE = 'F', F_BILLTYPE = 'N', F_REMARK = "", F_EXPNARR = "", F_EXUP = 'U' };
+            pit.SavePIT();
+            Assert.True(pit.ID > 0, string.Join("|", messages));
         }
 
         private static string Script(string file)
@@ -131,6 +139,90 @@ namespace GstBilling.Tests
         private static List<DataGridViewRow> Rows(Form fm, string column, string value)
         {
             return Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[column].Value) == value).ToList();
+        }
+
+        private static void SetDates(Form fm, DateTime from, DateTime to)
+        {
+            Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = from;
+            Find<CustomControl.MaskedDate>(fm, "dtEndDt").Value = to;
+        }
+
+        // Types the name into the screen's search box and picks the first line of the list that
+        // opens, as Enter on it does.
+        private static void Pick(Form fm, string text)
+        {
+            Find<TextBox>(fm, "txtFind").Text = text;
+            Control list = Find<Control>(fm, "txtFind").FindForm().Controls.Cast<Control>().First(c => c.GetType().Name.StartsWith("uc") && c.GetType().Name.Contains("ListSimple"));
+            ListView lv = list.Controls.OfType<ListView>().Single();
+            Assert.NotEmpty(lv.Items);
+            lv.FocusedItem = lv.Items[0];
+            list.GetType().GetMethod("onListViewItemSelect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { lv, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void RegistersListTheBillsOfThePeriodUnderCashOrCredit()
+        {
+            DayBook.fmSaleRegister sale = Show<DayBook.fmSaleRegister>();
+            SetDates(sale, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(sale);
+            DataGridViewRow bill = Rows(sale, "billNo", "1").Single();
+            Assert.Equal("84.00", bill.Cells["credit"].Value);
+            Assert.Null(bill.Cells["cash"].Value);
+            Assert.Equal("84.00", Rows(sale, "pname", "Total").Single().Cells["credit"].Value);
+
+            // A bill outside the period is not listed.
+            SetDates(sale, new DateTime(2025, 5, 11), new DateTime(2025, 5, 31));
+            PressShow(sale);
+            Assert.Empty(Rows(sale, "billNo", "1"));
+
+            DayBook.fmPurchaseRegister purchase = Show<DayBook.fmPurchaseRegister>();
+            SetDates(purchase, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(purchase);
+            Assert.Equal("224.00", Rows(purchase, "billNo", "P-7").Single().Cells["credit"].Value);
+        }
+
+        [Fact]
+        public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
+        {
+            DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
+            Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2025, 5, 30);
+            Pick(fm, "RAM");
+            PressShow(fm);
+            DataGridViewRow bill = Rows(fm, "billNo", "1").Single();
+            Assert.Equal("64.00", bill.Cells["balance"].Value);
+            Assert.Equal(20, bill.Cells["dueDt"].Value);
+            Assert.Equal("64.00", Rows(fm, "billNo", "Total").Single().Cells["balance"].Value);
+
+            // Paid in full, the bill drops out.
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET F_PDAMT=84");
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "billNo", "1"));
+        }
+
+        [Fact]
+        public void ProductLedgerRunsTheClosingStockAndExportsIt()
+        {
+            fmProductLedger fm = Show<fmProductLedger>();
+            SetDates(fm, new DateTime(2025, 4, 1), new DateTime(2025, 5, 31));
+            Pick(fm, "CROCIN");
+            PressShow(fm);
+            Assert.Equal(10m, Convert.ToDecimal(Rows(fm, "typ", "PR").Single().Cells["recQnt"].Value));
+            Assert.Equal("3+1", Rows(fm, "typ", "SA").Single().Cells["issueQnt"].Value);
+            Assert.Equal(6m, Convert.ToDecimal(Rows(fm, "typ", "TO").Single().Cells["closeQnt"].Value));
+
+            // From 11 May the purchase and the sale are in the opening balance.
+            SetDates(fm, new DateTime(2025, 5, 11), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Equal("6.0", Rows(fm, "typ", "OP").Single().Cells["closeQnt"].Value);
+
+            string file = Path.Combine(Path.GetTempPath(), "ledger-" + Guid.NewGuid() + ".xlsx");
+            fm.saveCsv(file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "Opening Balance");
+            }
+            File.Delete(file);
         }
 
         [Fact]
