@@ -255,6 +255,9 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int SavePPT()
         {
+            // In a year transfer each call takes the database clsConMember names at that moment.
+            if (AppClass.clsStaticMember.IS_YT_INPROCESS)
+                con = clsConMgr.GetConnecion();
             int id = 0;
             try
             {
@@ -309,6 +312,9 @@ namespace GstBilling.DbClass
 
         internal void GetPPTDetailByID()
         {
+            // In a year transfer each call takes the database clsConMember names at that moment.
+            if (AppClass.clsStaticMember.IS_YT_INPROCESS)
+                con = clsConMgr.GetConnecion();
             SqlCommand cmd = new SqlCommand("SELECT * FROM PPT WHERE ID=@ID", con);
             cmd.Parameters.AddWithValue("@ID", ID);
             DataTable dt = getTable(cmd);

@@ -189,6 +189,9 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int SaveSPT()
         {
+            // In a year transfer each call takes the database clsConMember names at that moment.
+            if (AppClass.clsStaticMember.IS_YT_INPROCESS)
+                con = clsConMgr.GetConnecion();
             int id = 0;
             try
             {
@@ -222,6 +225,11 @@ namespace GstBilling.DbClass
             return execute(cmd);
         }
 
+        internal DataTable selectAll()
+        {
+            return getTable(new SqlCommand("SELECT * FROM SPT ORDER BY ID", con));
+        }
+
         internal int DeleteSPT()
         {
             SqlCommand cmd = new SqlCommand("DELETE FROM SPT WHERE ID=@ID", con);
@@ -231,6 +239,9 @@ namespace GstBilling.DbClass
 
         internal void GetSPTDetailByID()
         {
+            // In a year transfer each call takes the database clsConMember names at that moment.
+            if (AppClass.clsStaticMember.IS_YT_INPROCESS)
+                con = clsConMgr.GetConnecion();
             SqlCommand cmd = new SqlCommand("SELECT * FROM SPT WHERE ID=@ID", con);
             cmd.Parameters.AddWithValue("@ID", ID);
             DataTable dt = getTable(cmd);
