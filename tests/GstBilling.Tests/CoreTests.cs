@@ -81,3 +81,88 @@ namespace GstBilling.Tests
         }
     }
 }
+
+namespace GstBilling.Tests
+{
+    // The stock the purchase, sale and cancel jobs move, through the table classes on a company
+    // database made by the program's own script (clsCreateDb) on the SQL Server replacement.
+    [Collection("Database")]
+    public class CoreDatabaseTests
+    {
+        private const string Db = "GSTTEST_CORE";
+
+        public CoreDatabaseTests()
+        {
+            DbClass.clsConMember.server = "127.0.0.1";
+            DbClass.clsConMember.security = false;
+            DbClass.clsConMember.id = "sa";
+            DbClass.clsConMember.password = "";
+            DbClass.clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", DbClass.clsConMgr.GetConnecionDynmicPredict("master"));
+            Setting.clsCreateDb.server = "127.0.0.1";
+            Setting.clsCreateDb.security = false;
+            Setting.clsCreateDb.userId = "sa";
+            Setting.clsCreateDb.password = "";
+            Setting.clsCreateDb.db = Db;
+            Setting.clsCreateDb.createDb();
+            DbClass.clsConMember.db = Db;
+            clsStaticMember.M_ID = 1;
+        }
+
+        [Fact]
+        public void SaleTakesStockFromTheBatchAndCancelGivesItBack()
+        {
+            DbClass.PMS objPms = new DbClass.PMS { M_ID = 1, P_NAME = "PARACETAMOL 500", P_PACKING = "10 TAB", F_MFD = "CIPLA", F_ORMFD = "CIPLA", P_DIVISION = "" };
+            objPms.ID = objPms.SavePMSReturnId();
+            Assert.NotEqual(0, objPms.ID);
+
+            // The purchase: 10 strips of one batch.
+            DbClass.PPT objPpt = new DbClass.PPT
+            {
+                M_ID = 1, PMS_ID = objPms.ID, P_NAME = objPms.P_NAME, P_PACKING = objPms.P_PACKING, BAT_NO = "B1", F_EXPDT = "12/30", F_MRP = 25, F_STRATE = 20,
+                F_TRADE = 18, F_QNT = 16, P_QNT = 10, PUR_QNT = 10, F_QNT13 = 10, F_UNIT = 10, F_BOX = 1, F_CASE = 1, F_RECDT = new DateTime(2026, 4, 2), F_DATE = new DateTime(2026, 4, 1),
+                F_STTYPE = 'F', F_NORMAL = 'N', F_CACR = 'R', F_WHATREP = ' ', F_EXUP = 'U', F_CGSTRATE = 6, F_SGSTRATE = 6, INVOICE_NO = "P-1"
+            };
+            objPpt.F_RECSTO = objPpt.getNextRecsto();
+            Assert.NotEqual(0, objPpt.SavePPT());
+            Assert.Equal(objPpt.F_RECSTO + 1, objPpt.getNextRecsto());
+
+            DataTable dtList = new DbClass.PPT { P_NAME = "PARA" }.SelectAllPpt_Stock_By_Pname("N", 'W');
+            Assert.Single(dtList.Rows);
+            Assert.Equal(10m, Convert.ToDecimal(dtList.Rows[0]["Stock"]));
+            Assert.Equal("B1", dtList.Rows[0]["Batch"]);
+            Assert.Equal(objPpt.F_RECSTO, Convert.ToInt32(dtList.Rows[0]["F_RECSTO"]));
+
+            // The sale: 3 strips and 1 free; the bill's lines as the sale screen saves them.
+            DbClass.SPT objSpt = new DbClass.SPT
+            {
+                SBT_ID = 1, F_DATE = new DateTime(2026, 5, 1), PMS_ID = objPms.ID, BAT_NO = "B1", S_QNT = 3, F_QNT = "1", F_RATE = 20, AMOUNT = 60, F_MRP = 25,
+                F_RECSTO = objPpt.F_RECSTO, F_STTYPE = 'F', CASH_CRDT = 'C', F_WHATTODO = 'N', F_BILLTYPE = 'N', F_EXPDT = "12/30", BILL_NO = "A-1"
+            };
+            objSpt.F_SERIAL = objSpt.getNextSerial();
+            Assert.NotEqual(0, objSpt.SaveSPT());
+            DataTable dtSale = new DataTable();
+            dtSale.Columns.Add("recsto");
+            dtSale.Columns.Add("qnt");
+            dtSale.Columns.Add("deal");
+            dtSale.Rows.Add(objPpt.F_RECSTO, 3, "1");
+            clsUpdateStockBulk.SpsStockUpdateAdd(dtSale);
+            Assert.Equal(6m, objPpt.getCurrentStcokByRecsto());
+
+            DataTable dtLines = new DbClass.SPT { SBT_ID = 1 }.SelectAllSPT_by_SbtId();
+            Assert.Single(dtLines.Rows);
+            Assert.Equal("PARACETAMOL 500", dtLines.Rows[0]["P_NAME"]);
+            Assert.Equal(18m, Convert.ToDecimal(dtLines.Rows[0]["F_TRADE"]));
+            Assert.Equal(1, new DbClass.SPT { SBT_ID = 1 }.getTotalItemInBill());
+
+            // The cancel gives the stock back and the bill's lines go.
+            clsUpdateStockBulk.SpsStockUpdateLess(dtSale);
+            Assert.Equal(10m, objPpt.getCurrentStcokByRecsto());
+            Assert.Equal(1, new DbClass.SPT { SBT_ID = 1 }.DeleteSptBySbtId());
+            Assert.Empty(new DbClass.SPT { SBT_ID = 1 }.SelectAllSPT_by_SbtId().Rows);
+
+            // A batch sold out leaves the sale list.
+            new DbClass.PPT { F_RECSTO = objPpt.F_RECSTO, F_QNT13 = -10 }.updateStockNF();
+            Assert.Empty(new DbClass.PPT { P_NAME = "PARA" }.SelectAllPpt_Stock_By_Pname("N", 'W').Rows);
+        }
+    }
+}
