@@ -97,6 +97,10 @@ namespace GstBilling.Tests
             DbClass.clsConMember.security = false;
             DbClass.clsConMember.id = "sa";
             DbClass.clsConMember.password = "";
+        }
+
+        private static void createCompanyDb()
+        {
             DbClass.clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", DbClass.clsConMgr.GetConnecionDynmicPredict("master"));
             Setting.clsCreateDb.server = "127.0.0.1";
             Setting.clsCreateDb.security = false;
@@ -109,8 +113,34 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ServerScreenTestsTheConnectionAndSavesTheSettings()
+        {
+            DbClass.clsQueryClassDynmicConn.ExcuteQuery("IF NOT EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = 'MAIN_2094_95') CREATE DATABASE [MAIN_2094_95]", DbClass.clsConMgr.GetConnecionDynmicPredict("master"));
+            using (Setting.fmServer fm = new Setting.fmServer())
+            {
+                fm.Show();
+                TextBox txtServer = (TextBox)fm.Controls.Find("txtServer", true)[0];
+                Label lblStatus = (Label)fm.Controls.Find("lblStatus", true)[0];
+                ((RadioButton)fm.Controls.Find("rdbSql", true)[0]).Checked = true;
+                txtServer.Text = "127.0.0.1";
+                ((TextBox)fm.Controls.Find("txtUser", true)[0]).Text = "sa";
+                ((Button)fm.Controls.Find("btnTest", true)[0]).PerformClick();
+                Assert.Equal("Connection Successful.", lblStatus.Text);
+
+                ((Button)fm.Controls.Find("btnSave", true)[0]).PerformClick();
+                Assert.Equal("127.0.0.1", Properties.Settings.Default.server);
+                Assert.False(Properties.Settings.Default.security);
+                // The newest year database is the one the program works on.
+                string newest = DbClass.clsDbExtension.getAssmentYearByDbName().Rows[0]["NAME"].ToString();
+                Assert.Equal(newest, DbClass.clsConMember.db);
+                Assert.Contains(newest, lblStatus.Text);
+            }
+        }
+
+        [Fact]
         public void SaleTakesStockFromTheBatchAndCancelGivesItBack()
         {
+            createCompanyDb();
             DbClass.PMS objPms = new DbClass.PMS { M_ID = 1, P_NAME = "PARACETAMOL 500", P_PACKING = "10 TAB", F_MFD = "CIPLA", F_ORMFD = "CIPLA", P_DIVISION = "" };
             objPms.ID = objPms.SavePMSReturnId();
             Assert.NotEqual(0, objPms.ID);
