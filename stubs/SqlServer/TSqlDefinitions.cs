@@ -10,7 +10,7 @@ namespace System.Data.SqlClient
 {
     internal static class TSqlDefinitions
     {
-        private const int Version = 2;
+        private const int Version = 3;
         private static readonly HashSet<string> done = new HashSet<string>();
 
         internal static void Ensure(NpgsqlConnection con)
@@ -227,7 +227,8 @@ CREATE OR REPLACE VIEW sys.indexes AS
   SELECT i.indrelid::integer AS object_id, upper(c.relname) AS name, i.indisunique AS is_unique, i.indisprimary AS is_primary_key
   FROM pg_index i JOIN pg_class c ON c.oid = i.indexrelid;
 CREATE OR REPLACE VIEW sys.database_files AS
-  SELECT current_database()::text AS name, (pg_database_size(current_database()) / 8192)::integer AS size, 0 AS type;
+  SELECT current_database()::text AS name, (pg_database_size(current_database()) / 8192)::integer AS size, 0 AS type,
+    current_setting('data_directory') || '/' || lower(current_database()) || '.mdf' AS physical_name;
 CREATE OR REPLACE FUNCTION sys.definitions_version() RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT @VERSION';
 ";
     }

@@ -207,7 +207,7 @@ GO";
     
 
         [Fact]
-        public void ServerScriptBackupAndRestoreGoThroughSmo()
+        public void ServerScriptBackupAndRestoreOfTheProgram()
         {
             const string year = "MAIN_2096_97";
             var server = clsConMgrSmo.GetServer();
@@ -216,27 +216,15 @@ GO";
             var con = clsConMgr.GetConnecionDynmicPredict(year);
             Assert.Equal(2, clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows.Count);
 
+            // The program's backup (SMO Backup) and its restore (RESTORE DATABASE .. FROM DISK).
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), year + ".BAK");
-            var backup = new Microsoft.SqlServer.Management.Smo.Backup();
-            backup.Action = Microsoft.SqlServer.Management.Smo.BackupActionType.Database;
-            backup.Database = year;
-            backup.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-            int percent = 0;
-            backup.PercentComplete += (s, e) => percent = e.Percent;
-            backup.SqlBackup(clsConMgrSmo.GetServer());
-            Assert.Equal(100, percent);
+            clsConMember.db = year;
+            Assert.True(GstBilling.AppClass.clsDatabaseBackupRestore.backup(file));
 
             clsQueryClassDynmicConn.ExcuteQuery("DELETE FROM DOCT WHERE F_NAME = 'DR. SEN'", con);
             Assert.Single(clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows);
 
-            var restore = new Microsoft.SqlServer.Management.Smo.Restore();
-            restore.Database = year;
-            restore.Action = Microsoft.SqlServer.Management.Smo.RestoreActionType.Database;
-            restore.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-            restore.ReplaceDatabase = true;
-            server.KillAllProcesses(year);
-            restore.SqlRestore(server);
-
+            Assert.True(GstBilling.AppClass.clsDatabaseBackupRestore.RestoreSplit(file, year, clsConMgr.GetConnecionDynmicPredict("master"), "GSTBILL"));
             DataTable dt = clsQueryClassDynmicConn.getDataTable("SELECT F_NAME FROM DOCT ORDER BY ID", clsConMgr.GetConnecionDynmicPredict(year));
             Assert.Equal(new[] { "DR. RAO", "DR. SEN" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             // The identity goes on from the restored rows.
