@@ -10,7 +10,7 @@ namespace System.Data.SqlClient
 {
     internal static class TSqlDefinitions
     {
-        private const int Version = 3;
+        private const int Version = 4;
         private static readonly HashSet<string> done = new HashSet<string>();
 
         internal static void Ensure(NpgsqlConnection con)
@@ -148,7 +148,8 @@ DO $$ BEGIN CREATE OPERATOR public.- (LEFTARG = timestamp, RIGHTARG = integer, F
 -- CONVERT(VARCHAR(n), value, style): the date styles; other values print plainly.
 CREATE OR REPLACE FUNCTION sys.convert_style(timestamp, integer) RETURNS text LANGUAGE sql IMMUTABLE AS $f$
 SELECT CASE $2
-  WHEN 0 THEN to_char($1, 'Mon FMDD YYYY FMHH12:MIAM') WHEN 100 THEN to_char($1, 'Mon FMDD YYYY FMHH12:MIAM')
+  WHEN 0 THEN sys.convert_style($1, 100)
+  WHEN 100 THEN to_char($1, 'Mon ') || lpad(to_char($1, 'FMDD'), 2) || to_char($1, ' YYYY ') || lpad(to_char($1, 'FMHH12'), 2) || to_char($1, ':MIAM')
   WHEN 1 THEN to_char($1, 'MM/DD/YY') WHEN 101 THEN to_char($1, 'MM/DD/YYYY')
   WHEN 2 THEN to_char($1, 'YY.MM.DD') WHEN 102 THEN to_char($1, 'YYYY.MM.DD')
   WHEN 3 THEN to_char($1, 'DD/MM/YY') WHEN 103 THEN to_char($1, 'DD/MM/YYYY')
@@ -164,7 +165,7 @@ SELECT CASE $2
   WHEN 20 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS') WHEN 120 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS')
   WHEN 21 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS.MS') WHEN 121 THEN to_char($1, 'YYYY-MM-DD HH24:MI:SS.MS')
   WHEN 126 THEN to_char($1, 'YYYY-MM-DD""T""HH24:MI:SS.MS')
-  ELSE to_char($1, 'Mon FMDD YYYY FMHH12:MIAM') END $f$;
+  ELSE sys.convert_style($1, 100) END $f$;
 CREATE OR REPLACE FUNCTION sys.convert_style(text, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1';
 CREATE OR REPLACE FUNCTION sys.convert_style(numeric, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1::text';
 CREATE OR REPLACE FUNCTION sys.convert_style(double precision, integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1::text';
