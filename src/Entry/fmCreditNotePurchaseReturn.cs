@@ -100,6 +100,7 @@ namespace GstBilling.Entry
             objPit.F_CACR = clsPitEntryMember.F_CACR_CREDIT;
             objPit.F_STTYPE = clsStaticMember.getFirmSttype(BNAME_ID);
             objPit.INV_TOT_AM = total;
+            objPit.F_REMARK = objPit.F_HSN = objPit.F_CRNOTE = objPit.F_DBNOTE = objPit.F_EXPNARR = "";
             objPit.F_TGST0 = valueOf(txtTax0);
             if (IsIgst)
             {
@@ -149,7 +150,6 @@ namespace GstBilling.Entry
                 }
             }
 
-            MessageBox.Show("Credit Note Saved.", "Credit Note", MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtCrNote.Clear();
             txtTax0.Clear(); txtTax5.Clear(); txtTax12.Clear(); txtTax18.Clear(); txtTax28.Clear();
         }
