@@ -104,6 +104,17 @@ GO";
                 clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("[GSTBILL]", "[" + company + "]"));
             }
             clsConMember.db = company;
+            // The update scripts run at every start, so a second run finds everything in place.
+            for (int run = 0; run < 2; run++)
+            {
+                foreach (string script in new[] { "UPDATE_SCR.sql", "UPDATE_SCR_IDENTITY.sql", "UPDATE_SCR_PURIMPORT_IDENTITY.sql", "INDEX_QRY.sql" })
+                {
+                    string sql = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "src", "Properties", "Scripts", script));
+                    clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("GSTBILL", company));
+                }
+            }
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SPS"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM sys.indexes WHERE name = N'IX_SBT_AMS_ID'"));
 
             var ams = new AMS
             {
