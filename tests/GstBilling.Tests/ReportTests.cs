@@ -1,7 +1,13 @@
+using System;
+using System.Data;
 using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Text;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
 using GstBilling.Printing;
 using Xunit;
 
@@ -53,6 +59,168 @@ namespace GstBilling.Tests
                 while (e.HasMorePages && pages < 10);
             }
             Assert.Equal(2, pages);
+        }
+    }
+
+    // The report jobs against the SQL Server replacement: a company database made from the
+    // program's own scripts, a few entries, then each screen shown, its Show button pressed and
+    // its rows, totals and printer text read.
+    [Collection("Database")]
+    public class ReportJobTests
+    {
+        private const string Db = "GSTTEST_REPORTS";
+        private static bool created;
+        private static readonly DateTime BillDate = new DateTime(2026, 5, 10);
+
+        public ReportJobTests()
+        {
+            clsConMember.server = "127.0.0.1";
+            clsConMember.security = false;
+            clsConMember.id = "sa";
+            clsConMember.password = "";
+            if (!created)
+            {
+                clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+                // As clsCreateDb makes a company database.
+                clsConMember.db = "MASTER";
+                var server = clsConMgrSmo.GetServer();
+                server.ConnectionContext.ExecuteNonQuery(Properties.Resources.GSTBILL_SCRIPT_ONLY.Replace("[GSTBILL]", "[" + Db + "]"));
+                server.ConnectionContext.ExecuteNonQuery(Properties.Resources.GSTBILL_DATA_ONLY.Replace("[GSTBILL]", "[" + Db + "]"));
+                clsConMember.db = Db;
+                // The firm's licence dates, as the firm master saves them.
+                clsQueryClass.ExcuteQuery("UPDATE BNAME SET N_NAME='SHREE MEDICOS',N_ADD='STATION ROAD',N_CITY='AGRA',N_DLVALID='20271231',R_DLVALID='20271231' WHERE ID=1");
+                new clsMdiLoad().fillBal();
+                int sd = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC);
+                int sc = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS);
+                int sales = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SALES_AC);
+                int purchase = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.PURCHASE_AC);
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(ID,M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,IS_ACT) VALUES(70001,1," + sd + ",'ALPHA STORES','MAIN ROAD','AGRA','1')");
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(ID,M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,IS_ACT) VALUES(70002,1," + sc + ",'BETA PHARMA','MG ROAD','DELHI','1')");
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(ID,M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,IS_ACT) VALUES(70003,1," + sales + ",'SALES GST 12%','','','1')");
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(ID,M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,IS_ACT) VALUES(70004,1," + purchase + ",'PURCHASE GST 12%','','','1')");
+                // A credit sale of 1180 to ALPHA and a purchase of 500 from BETA: a negative
+                // amount is a debit.
+                foreach (string v in new[] { "70001,-1180,'S'", "70003,1180,'S'", "70002,500,'P'", "70004,-500,'P'" })
+                    clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT,ENTRY,F_DATE,F_COMP) VALUES(1," + v + ",'20260510','F')");
+                // The bill: two items of two products, with the profit the sale saved.
+                clsQueryClass.ExcuteQuery("INSERT INTO PMS(P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE,F_TRADE,F_MRP) VALUES('ZINCOVIT','15 TAB','APEX','APEX',90,100,120)");
+                clsQueryClass.ExcuteQuery("INSERT INTO PMS(P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE,F_TRADE,F_MRP) VALUES('CALPOL','10 TAB','GSK','GSK',20,25,30)");
+                clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,P_NAME,P_PACKING,F_MFD,F_RECSTO,F_STRATE,F_TRADE,F_CTRADE,F_MRP) VALUES(1,1,'ZINCOVIT','15 TAB','APEX',1,95,105,98,125)");
+                clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,P_NAME,P_PACKING,F_MFD,F_RECSTO,F_STRATE,F_TRADE,F_CTRADE,F_MRP) VALUES(1,2,'CALPOL','10 TAB','GSK',2,21,26,24,32)");
+                clsQueryClass.ExcuteQuery("INSERT INTO PMS(P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE,F_TRADE,F_MRP) VALUES('DOLO','15 TAB','MICRO','MICRO',40,45,50)");
+                clsQueryClass.ExcuteQuery("INSERT INTO SBT(M_ID,BNAME_ID,F_DATE,BILL_NO,AMS_ID,BIL_TOT_AM,F_TNETP,F_CANCEL) VALUES(1,1,'20260510','1',70001,1180,160,'0')");
+                clsQueryClass.ExcuteQuery("INSERT INTO SPT(SBT_ID,F_DATE,PMS_ID,F_RECSTO,S_QNT,AMOUNT,F_NETP) VALUES(1,'20260510',1,1,10,1000,150)");
+                clsQueryClass.ExcuteQuery("INSERT INTO SPT(SBT_ID,F_DATE,PMS_ID,F_RECSTO,S_QNT,AMOUNT,F_NETP) VALUES(1,'20260510',2,2,4,80,10)");
+                created = true;
+            }
+            clsConMember.db = Db;
+            clsStaticMember.M_ID = 1;
+            clsStaticMember.STDT = new DateTime(2026, 4, 1);
+            MdiLoad();
+        }
+
+        private static void MdiLoad()
+        {
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillFirmMain();
+            load.fillBal();
+            load.fillPrinterAll();
+        }
+
+        private static T Find<T>(Form fm, string name) where T : Control
+        {
+            return (T)fm.Controls.Find(name, true)[0];
+        }
+
+        private static string[] Column(DataGridView grid, string col)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[col].Value)).ToArray();
+        }
+
+        [Fact]
+        public void TrialBalanceListsTheLedgersWithTheDebtorsAndCreditorsAsOneLineEach()
+        {
+            using (var fm = new Reports.fmTrailBalanceAsOnDate())
+            {
+                fm.Show();
+                Find<CustomControl.MaskedDate>(fm, "dtDate").Value = new DateTime(2027, 3, 31);
+                Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnShow.PerformClick();
+
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(new[] { "Sundry Debtors", "Sundry Creditors", "PURCHASE GST 12%, ", "SALES GST 12%, " }, Column(grid, "particular"));
+                Assert.Equal(new[] { "1180.00", "", "500.00", "" }, Column(grid, "db"));
+                Assert.Equal(new[] { "", "500.00", "", "1180.00" }, Column(grid, "cr"));
+                Assert.Equal("1680.00", Find<Label>(fm, "lblDebit").Text);
+                Assert.Equal("1680.00", Find<Label>(fm, "lblCredit").Text);
+
+                fm.setDataToPrintClass(8);
+                string prn = fm.objPrint.genratePrn().ToString();
+                Assert.Contains("Trial Balance As On 31/03/2027", prn);
+                Assert.Contains("TOTAL".PadRight(54) + "1680.00".PadLeft(15) + "1680.00".PadLeft(15), prn);
+            }
+        }
+
+        [Fact]
+        public void SundryDebtorsListShowsWhatEachDebtorOwesOnTheDate()
+        {
+            using (var fm = new Reports.fmSundryDebitorList())
+            {
+                fm.Show();
+                Find<CustomControl.MaskedDate>(fm, "dtDate").Value = new DateTime(2027, 3, 31);
+                Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnShow.PerformClick();
+
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(new[] { "ALPHA STORES, MAIN ROAD, AGRA" }, Column(grid, "particular"));
+                Assert.Equal(new[] { "1180.00" }, Column(grid, "db"));
+
+                // Before the sale there is nothing to list.
+                Find<CustomControl.MaskedDate>(fm, "dtDate").Value = new DateTime(2026, 5, 9);
+                fm.fillGrid();
+                Assert.Equal(0, grid.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void ProductWiseGpGivesEachProductsSaleProfitAndPercent()
+        {
+            using (var fm = new Reports.fmProductWiseSaleWithGp())
+            {
+                fm.Show();
+                Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2026, 4, 1);
+                Find<CustomControl.MaskedDate>(fm, "dtEndDt").Value = new DateTime(2027, 3, 31);
+                Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnShow.PerformClick();
+
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(new[] { "CALPOL", "ZINCOVIT" }, Column(grid, "pname"));
+                Assert.Equal(new[] { "80.00", "1000.00" }, Column(grid, "value"));
+                Assert.Equal(new[] { "10.00", "150.00" }, Column(grid, "profit"));
+                Assert.Equal(new[] { "12.50", "15.00" }, Column(grid, "percent"));
+                Assert.Equal("1080.00", Find<Label>(fm, "lblTotalValue").Text);
+                Assert.Equal("160.00", Find<Label>(fm, "lblTotalProfit").Text);
+                Assert.Equal("14.81", Find<Label>(fm, "lblTotalPercent").Text);
+
+                fm.setDataToPrintClass(12);
+                Assert.Contains("ZINCOVIT", fm.objPrint.genratePrn().ToString());
+            }
+        }
+
+        [Fact]
+        public void ProductListingTakesTheRatesOfTheLastBatchElseTheMasters()
+        {
+            using (var fm = new Listing.fmProductListing())
+            {
+                fm.Show();
+                Find<CustomControl.CustomComboBox>(fm, "cmbType").SelectedIndex = 1;
+                Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnShow.PerformClick();
+
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(new[] { "CALPOL", "DOLO", "ZINCOVIT" }, Column(grid, "pname"));
+                // DOLO was never bought, so its rates are the master's, its trade rate standing
+                // for the D.Trade.
+                Assert.Equal(new[] { "24.00", "45.00", "98.00" }, Column(grid, "dtrade").Select(v => Convert.ToDecimal(v).ToString("0.00")));
+                Assert.Equal(new[] { "32.00", "50.00", "125.00" }, Column(grid, "mrp").Select(v => Convert.ToDecimal(v).ToString("0.00")));
+                Assert.Equal("3", Find<Label>(fm, "lblCount").Text);
+            }
         }
     }
 }
