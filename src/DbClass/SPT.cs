@@ -56,6 +56,10 @@ namespace GstBilling.DbClass
         public int? AMS_ID;
         public string BILL_NO;
         public bool IS_BILMK;
+        public decimal F_TOTCESS;
+        public decimal F_CESSPERCAMT;
+        public decimal F_CESSAMTAMT;
+        public decimal DIS_AMT;
         public int NEW_RECSTO;
         public int BNAME_ID_SBT;
         public DateTime ENDDT;
@@ -136,6 +140,10 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@AMS_ID", (object)AMS_ID ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@BILL_NO", (object)BILL_NO ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@IS_BILMK", IS_BILMK);
+            cmd.Parameters.AddWithValue("@F_TOTCESS", F_TOTCESS);
+            cmd.Parameters.AddWithValue("@F_CESSPERCAMT", F_CESSPERCAMT);
+            cmd.Parameters.AddWithValue("@F_CESSAMTAMT", F_CESSAMTAMT);
+            cmd.Parameters.AddWithValue("@DIS_AMT", DIS_AMT);
         }
 
         private void fill(DataRow r)
@@ -182,6 +190,10 @@ namespace GstBilling.DbClass
             v = r["AMS_ID"]; AMS_ID = v == DBNull.Value ? null : (int?)Convert.ToInt32(v);
             v = r["BILL_NO"]; BILL_NO = v == DBNull.Value ? "" : v.ToString();
             v = r["IS_BILMK"]; IS_BILMK = v == DBNull.Value ? false : Convert.ToBoolean(v);
+            v = r["F_TOTCESS"]; F_TOTCESS = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CESSPERCAMT"]; F_CESSPERCAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["F_CESSAMTAMT"]; F_CESSAMTAMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            v = r["DIS_AMT"]; DIS_AMT = v == DBNull.Value ? 0 : Convert.ToDecimal(v);
         }
 
         /// <summary>
@@ -192,7 +204,7 @@ namespace GstBilling.DbClass
             int id = 0;
             try
             {
-                SqlCommand cmd = new SqlCommand("INSERT INTO SPT(F_DATE,SBT_ID,PMS_ID,BAT_NO,S_QNT,F_QNT,AMOUNT,F_DISC,F_DISC2,F_DISC3,F_RATE,F_MRP,F_SERIAL,F_STTYPE,CASH_CRDT,F_EXPDT,F_RECSTO,F_WHATTODO,F_NETP,F_BILLTYPE,F_BOX,F_PTR,F_ACD,F_RCD,S_QNT1,F_HSN,F_CGSTRATE,F_CGSTAMT,F_CGST,F_SGSTRATE,F_SGSTAMT,F_SGST,F_IGSTRATE,F_IGSTAMT,F_IGST,F_CESSAMT,F_CESSRATE,AMS_ID,BILL_NO,IS_BILMK) OUTPUT INSERTED.ID VALUES(@F_DATE,@SBT_ID,@PMS_ID,@BAT_NO,@S_QNT,@F_QNT,@AMOUNT,@F_DISC,@F_DISC2,@F_DISC3,@F_RATE,@F_MRP,@F_SERIAL,@F_STTYPE,@CASH_CRDT,@F_EXPDT,@F_RECSTO,@F_WHATTODO,@F_NETP,@F_BILLTYPE,@F_BOX,@F_PTR,@F_ACD,@F_RCD,@S_QNT1,@F_HSN,@F_CGSTRATE,@F_CGSTAMT,@F_CGST,@F_SGSTRATE,@F_SGSTAMT,@F_SGST,@F_IGSTRATE,@F_IGSTAMT,@F_IGST,@F_CESSAMT,@F_CESSRATE,@AMS_ID,@BILL_NO,@IS_BILMK)", con);
+                SqlCommand cmd = new SqlCommand("INSERT INTO SPT(F_DATE,SBT_ID,PMS_ID,BAT_NO,S_QNT,F_QNT,AMOUNT,F_DISC,F_DISC2,F_DISC3,F_RATE,F_MRP,F_SERIAL,F_STTYPE,CASH_CRDT,F_EXPDT,F_RECSTO,F_WHATTODO,F_NETP,F_BILLTYPE,F_BOX,F_PTR,F_ACD,F_RCD,S_QNT1,F_HSN,F_CGSTRATE,F_CGSTAMT,F_CGST,F_SGSTRATE,F_SGSTAMT,F_SGST,F_IGSTRATE,F_IGSTAMT,F_IGST,F_CESSAMT,F_CESSRATE,AMS_ID,BILL_NO,IS_BILMK,F_TOTCESS,F_CESSPERCAMT,F_CESSAMTAMT,DIS_AMT) OUTPUT INSERTED.ID VALUES(@F_DATE,@SBT_ID,@PMS_ID,@BAT_NO,@S_QNT,@F_QNT,@AMOUNT,@F_DISC,@F_DISC2,@F_DISC3,@F_RATE,@F_MRP,@F_SERIAL,@F_STTYPE,@CASH_CRDT,@F_EXPDT,@F_RECSTO,@F_WHATTODO,@F_NETP,@F_BILLTYPE,@F_BOX,@F_PTR,@F_ACD,@F_RCD,@S_QNT1,@F_HSN,@F_CGSTRATE,@F_CGSTAMT,@F_CGST,@F_SGSTRATE,@F_SGSTAMT,@F_SGST,@F_IGSTRATE,@F_IGSTAMT,@F_IGST,@F_CESSAMT,@F_CESSRATE,@AMS_ID,@BILL_NO,@IS_BILMK,@F_TOTCESS,@F_CESSPERCAMT,@F_CESSAMTAMT,@DIS_AMT)", con);
                 addParameters(cmd);
                 con.Open();
                 id = Convert.ToInt32(cmd.ExecuteScalar());
@@ -209,7 +221,7 @@ namespace GstBilling.DbClass
 
         internal int ModifySPT()
         {
-            SqlCommand cmd = new SqlCommand("UPDATE SPT SET F_DATE=@F_DATE,SBT_ID=@SBT_ID,PMS_ID=@PMS_ID,BAT_NO=@BAT_NO,S_QNT=@S_QNT,F_QNT=@F_QNT,AMOUNT=@AMOUNT,F_DISC=@F_DISC,F_DISC2=@F_DISC2,F_DISC3=@F_DISC3,F_RATE=@F_RATE,F_MRP=@F_MRP,F_SERIAL=@F_SERIAL,F_STTYPE=@F_STTYPE,CASH_CRDT=@CASH_CRDT,F_EXPDT=@F_EXPDT,F_RECSTO=@F_RECSTO,F_WHATTODO=@F_WHATTODO,F_NETP=@F_NETP,F_BILLTYPE=@F_BILLTYPE,F_BOX=@F_BOX,F_PTR=@F_PTR,F_ACD=@F_ACD,F_RCD=@F_RCD,S_QNT1=@S_QNT1,F_HSN=@F_HSN,F_CGSTRATE=@F_CGSTRATE,F_CGSTAMT=@F_CGSTAMT,F_CGST=@F_CGST,F_SGSTRATE=@F_SGSTRATE,F_SGSTAMT=@F_SGSTAMT,F_SGST=@F_SGST,F_IGSTRATE=@F_IGSTRATE,F_IGSTAMT=@F_IGSTAMT,F_IGST=@F_IGST,F_CESSAMT=@F_CESSAMT,F_CESSRATE=@F_CESSRATE,AMS_ID=@AMS_ID,BILL_NO=@BILL_NO,IS_BILMK=@IS_BILMK WHERE ID=@ID", con);
+            SqlCommand cmd = new SqlCommand("UPDATE SPT SET F_DATE=@F_DATE,SBT_ID=@SBT_ID,PMS_ID=@PMS_ID,BAT_NO=@BAT_NO,S_QNT=@S_QNT,F_QNT=@F_QNT,AMOUNT=@AMOUNT,F_DISC=@F_DISC,F_DISC2=@F_DISC2,F_DISC3=@F_DISC3,F_RATE=@F_RATE,F_MRP=@F_MRP,F_SERIAL=@F_SERIAL,F_STTYPE=@F_STTYPE,CASH_CRDT=@CASH_CRDT,F_EXPDT=@F_EXPDT,F_RECSTO=@F_RECSTO,F_WHATTODO=@F_WHATTODO,F_NETP=@F_NETP,F_BILLTYPE=@F_BILLTYPE,F_BOX=@F_BOX,F_PTR=@F_PTR,F_ACD=@F_ACD,F_RCD=@F_RCD,S_QNT1=@S_QNT1,F_HSN=@F_HSN,F_CGSTRATE=@F_CGSTRATE,F_CGSTAMT=@F_CGSTAMT,F_CGST=@F_CGST,F_SGSTRATE=@F_SGSTRATE,F_SGSTAMT=@F_SGSTAMT,F_SGST=@F_SGST,F_IGSTRATE=@F_IGSTRATE,F_IGSTAMT=@F_IGSTAMT,F_IGST=@F_IGST,F_CESSAMT=@F_CESSAMT,F_CESSRATE=@F_CESSRATE,AMS_ID=@AMS_ID,BILL_NO=@BILL_NO,IS_BILMK=@IS_BILMK,F_TOTCESS=@F_TOTCESS,F_CESSPERCAMT=@F_CESSPERCAMT,F_CESSAMTAMT=@F_CESSAMTAMT,DIS_AMT=@DIS_AMT WHERE ID=@ID", con);
             addParameters(cmd);
             cmd.Parameters.AddWithValue("@ID", ID);
             return execute(cmd);
@@ -375,6 +387,50 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
+        }
+
+        internal int DeleteSPT()
+        {
+            SqlCommand cmd = new SqlCommand("DELETE FROM SPT WHERE ID=@ID", con);
+            cmd.Parameters.AddWithValue("@ID", ID);
+            return execute(cmd);
+        }
+
+        /// <summary>
+        /// Fills the fields from the first line of the bill SBT_ID.
+        /// </summary>
+        internal void GetSPTDetailBySBT_ID()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT * FROM SPT WHERE SBT_ID=@SBT_ID ORDER BY ID", con);
+            cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
+            DataTable dt = getTable(cmd);
+            if (dt.Rows.Count > 0)
+                fill(dt.Rows[0]);
+        }
+
+        /// <summary>
+        /// True when the lines saved together under F_SERIAL went into more than one bill (one
+        /// bill per firm series).
+        /// </summary>
+        internal bool IsMultiSeries()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT COUNT(DISTINCT SBT_ID) FROM SPT WHERE F_SERIAL=@F_SERIAL", con);
+            cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
+            DataTable dt = getTable(cmd);
+            return dt.Rows.Count > 0 && Convert.ToInt32(dt.Rows[0][0]) > 1;
+        }
+
+        /// <summary>
+        /// The latest line of product PMS_ID sold to party AMS_ID in M_ID, so its rate and
+        /// discounts can be offered again; no rows when there is none.
+        /// </summary>
+        internal DataTable getLastProductDetail_OfParty()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT TOP (1) CONVERT(VARCHAR(10),F_DATE,103) AS F_DATE,F_MRP,F_RATE,F_QNT,F_DISC,F_DISC2,F_SGSTRATE,F_CGSTRATE,BILL_NO FROM SPT WHERE PMS_ID=@PMS_ID AND AMS_ID=@AMS_ID AND M_ID=@M_ID ORDER BY F_DATE DESC,ID DESC", con);
+            cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+            cmd.Parameters.AddWithValue("@AMS_ID", (object)AMS_ID ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@M_ID", M_ID);
+            return getTable(cmd);
         }
     }
 }

@@ -10,7 +10,6 @@ using GstBilling.Entry;
 using GstBilling.Calculations;
 using GstBilling.UserCustomControl;
 using GstBilling.GridClass;
-using GstBilling.Common;
 
 
 namespace GstBilling.Entry

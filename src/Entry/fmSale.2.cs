@@ -230,7 +230,7 @@ namespace GstBilling.Entry
             pnlBatchWiseStock.Hide();
             pnlBatchWiseStock.KeyDown += new KeyEventHandler(pnlBatchWiseStock_KeyDown);
 
-            pnlLastItemDetail = new GstBilling.UcDisplay.ucLastItemDetailOfParty();
+            pnlLastItemDetail = new GstBilling.UserCustomControl.ucLastItemDetailOfParty();
             this.Controls.Add(pnlLastItemDetail);
             pnlLastItemDetail.Hide();
             // The width is copied from gridMain at construction time, so the panel lines up with

@@ -1,5 +1,4 @@
 using GstBilling.DbClass;
-using GstBillingSales;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
