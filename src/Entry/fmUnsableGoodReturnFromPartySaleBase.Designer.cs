@@ -494,7 +494,7 @@ namespace GstBilling.Entry
 			if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
 				pnlWantPrint_CN.Hide();
 				GstBilling.Printing.clsCreditNotePrint printBill = new GstBilling.Printing.clsCreditNotePrint();
-				string convertedStr = printBill.genratePrn(objRbtPrint, 12);
+				System.Text.StringBuilder convertedStr = printBill.genratePrn(objRbtPrint, 12);
 				GstBilling.AppClass.clsSaveFiles.savePdf(convertedStr, dialog.FileName);
 				clearTxt();
 			}
