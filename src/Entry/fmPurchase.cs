@@ -117,6 +117,32 @@ namespace GstBilling.Entry
             showTotal();
         }
 
+        protected virtual char getF_CACR()
+        {
+            return cmbInvType.Text == "Cash" ? clsPitEntryMember.F_CACR_CASH : clsPitEntryMember.F_CACR_CREDIT;
+        }
+
+        /// <summary>
+        /// Adds a filled item line and works out its amounts.
+        /// </summary>
+        protected void addLine(int PMS_ID, string batch, string exp, decimal qnt, decimal free, decimal rate, decimal mrp, decimal saleRate, decimal disc, decimal gst)
+        {
+            int r = gridMain.Rows.Add();
+            DataGridViewRow row = gridMain.Rows[r];
+            row.Cells["pmsid"].Value = PMS_ID;
+            row.Cells["batch"].Value = batch;
+            row.Cells["exp"].Value = exp;
+            row.Cells["qnt"].Value = qnt.ToString("0.##");
+            row.Cells["free"].Value = free.ToString("0.##");
+            row.Cells["rate"].Value = rate.ToString("0.00");
+            row.Cells["mrp"].Value = mrp.ToString("0.00");
+            row.Cells["srate"].Value = saleRate.ToString("0.00");
+            row.Cells["disc"].Value = disc.ToString("0.##");
+            row.Cells["gst"].Value = gst.ToString("0.##");
+            rowCalculation(row, IsIgst);
+            showTotal();
+        }
+
         private void showTotal()
         {
             decimal taxable = 0, tax = 0;
@@ -161,7 +187,7 @@ namespace GstBilling.Entry
             int BNAME_ID = Convert.ToInt32(cmbFirm.SelectedValue);
             int AMS_ID = Convert.ToInt32(cmbParty.SelectedValue);
             char F_STTYPE = clsStaticMember.getFirmSttype(BNAME_ID);
-            char F_CACR = cmbInvType.Text == "Cash" ? clsPitEntryMember.F_CACR_CASH : clsPitEntryMember.F_CACR_CREDIT;
+            char F_CACR = getF_CACR();
             string invNo = txtInvNo.Text.Trim();
 
             // Taxable value and tax of each GST rate (index 0 to 3 for 5, 12, 18 and 28%).
@@ -344,6 +370,69 @@ namespace GstBilling.Entry
         private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
+        }
+    }
+
+    /// <summary>
+    /// Receipt from branch: the goods of a transfer to branch bill (TBT and its lines TPT) taken
+    /// in as a purchase from the branch, cash/credit kind F_CACR_RECIPT_FRM_BRNCH.
+    /// </summary>
+    public class fmReceiptFromBranch : fmPurchase
+    {
+        private TextBox txtTransferNo;
+        private Button btnLoad;
+
+        public fmReceiptFromBranch()
+            : base(clsPitEntryMember.F_BILLTYPE_NORMAL, clsPitEntryMember.F_EXUP_LOCAL)
+        {
+            this.Text = "Receipt From Branch";
+            Label lblTransferNo = new Label();
+            lblTransferNo.AutoSize = true;
+            lblTransferNo.Text = "Transfer No. :";
+            lblTransferNo.Location = new System.Drawing.Point(12, 430);
+            txtTransferNo = new TextBox();
+            txtTransferNo.Name = "txtTransferNo";
+            txtTransferNo.Location = new System.Drawing.Point(120, 427);
+            txtTransferNo.Size = new System.Drawing.Size(120, 24);
+            btnLoad = new Button();
+            btnLoad.Name = "btnLoad";
+            btnLoad.Text = "&Load";
+            btnLoad.Location = new System.Drawing.Point(250, 424);
+            btnLoad.Size = new System.Drawing.Size(80, 28);
+            btnLoad.Click += new EventHandler(btnLoad_Click);
+            this.Height += 40;
+            this.Controls.Add(lblTransferNo);
+            this.Controls.Add(txtTransferNo);
+            this.Controls.Add(btnLoad);
+        }
+
+        protected override char getF_CACR()
+        {
+            return clsPitEntryMember.F_CACR_RECIPT_FRM_BRNCH;
+        }
+
+        private void btnLoad_Click(object sender, EventArgs e)
+        {
+            TBT objTbt = new TBT();
+            objTbt.M_ID = clsStaticMember.M_ID;
+            objTbt.BILL_NO = txtTransferNo.Text.Trim();
+            objTbt.getTbtIdByBillNo();
+            if (objTbt.ID == 0)
+            {
+                MessageBox.Show("Transfer Bill Not Found.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            TPT objTpt = new TPT();
+            objTpt.TBT_ID = objTbt.ID;
+            foreach (DataRow dr in objTpt.SelectAllTPT_by_TbtId().Rows)
+            {
+                decimal free;
+                decimal.TryParse(Convert.ToString(dr["F_QNT"]), out free);
+                addLine(Convert.ToInt32(dr["PMS_ID"]), Convert.ToString(dr["BAT_NO"]), Convert.ToString(dr["F_EXPDT"]),
+                    Convert.ToDecimal(dr["S_QNT"]), free, Convert.ToDecimal(dr["F_RATE"]), Convert.ToDecimal(dr["F_MRP"]),
+                    Convert.ToDecimal(dr["F_RATE"]), Convert.ToDecimal(dr["F_DISC"]),
+                    Convert.ToDecimal(dr["F_CGSTRATE"]) + Convert.ToDecimal(dr["F_SGSTRATE"]));
+            }
         }
     }
 }
