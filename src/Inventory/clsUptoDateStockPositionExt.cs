@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
+using GstBilling.EntryStaticMember;
 using GstBilling.GridClass;
 
 namespace GstBilling.Inventory
@@ -42,6 +45,52 @@ namespace GstBilling.Inventory
         internal new decimal getOpeingQnt()
         {
             return sumBySttype(dtPpt, "P_QNT") + sumBySttype(dtSptSqntReplacemnt, "S_QNT") + sumBySttype(dtSptFqntReplacemnt, "F_QNT");
+        }
+
+        /// <summary>
+        /// Loads the movement tables up to the date (the stock statements read two of these, the
+        /// day before the period and its last day).
+        /// </summary>
+        internal void loadTables(DateTime date)
+        {
+            PPT objPpt = new PPT();
+            objPpt.F_RECDT = date.Date;
+            objPpt.F_STTYPE = F_STTYPE.GetValueOrDefault();
+            dtPpt = objPpt.getAllPQNT_ByRecDt();
+            dtPptWithoutTax = objPpt.getWithoutTax_ByDate();
+            dtPptLanding = objPpt.getLanding_ByDate();
+            SPT objSpt = new SPT();
+            objSpt.M_ID = clsStaticMember.M_ID;
+            objSpt.F_WHATTODO = clsSptEntryMember.F_WHATTODO_REPLACEMENT;
+            objSpt.F_DATE = date.Date;
+            dtSptSqntReplacemnt = objSpt.getAllSQNT_Repacement_ByDate();
+            dtSptFqntReplacemnt = objSpt.getAllFQNT_Repacement_ByDate();
+            dtSptSqntNormal = objSpt.getAllSQNT_NormalFree_ByDate();
+            dtSptFqntNormal = objSpt.getAllFQNT_NormalFree_ByDate();
+            RPT objRpt = new RPT();
+            objRpt.M_ID = clsStaticMember.M_ID;
+            objRpt.F_DATE = date.Date;
+            objRpt.F_ENTRY = clsRptEntryMember.F_ENTRY_SELF_BREAKAGE;
+            dtRpt = objRpt.getAllSQNT_ByDate();
+            DPT objDpt = new DPT();
+            objDpt.M_ID = clsStaticMember.M_ID;
+            objDpt.F_DATE = date.Date;
+            dtDpt = objDpt.getAllPQNT_ByDate();
+        }
+
+        internal decimal getPurchaseQnt()
+        {
+            return sumBySttype(dtPpt, "P_QNT");
+        }
+
+        internal decimal getReplacementQnt()
+        {
+            return sumBySttype(dtSptSqntReplacemnt, "S_QNT") + sumBySttype(dtSptFqntReplacemnt, "F_QNT");
+        }
+
+        internal decimal getFreeSaleQnt()
+        {
+            return sumBySttype(dtSptFqntNormal, "F_QNT");
         }
 
         internal decimal getSaleQnt()

@@ -26,6 +26,7 @@ namespace GstBilling.Tests
         private readonly List<Form> forms = new List<Form>();
         private int pmsId;
         private int partyId;
+        private SBT sbt;
 
         public DayBookInventoryTests()
         {
@@ -81,9 +82,10 @@ namespace GstBilling.Tests
             };
             Assert.True(ppt.SavePPT() > 0);
 
-            SBT sbt = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = "1", F_DATE = Day, CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = 'N', DBTCDT_ADDLESS = ' ', F_CANCEL = false, BIL_TOT_AM = 84, F_PDAMT = 20 };
+            sbt = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = "1", F_DATE = Day, CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = 'N', DBTCDT_ADDLESS = ' ', F_CANCEL = false, BIL_TOT_AM = 84, F_PDAMT = 20 };
             int sbtId = sbt.SaveSBT();
             Assert.True(sbtId > 0);
+            sbt.ID = sbtId;
             SPT spt = new SPT
             {
                 M_ID = 1, SBT_ID = sbtId, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 3, F_QNT = "1", F_RATE = 25, F_MRP = 30, F_DATE = Day, F_RECSTO = 1,
@@ -179,6 +181,30 @@ namespace GstBilling.Tests
             SetDates(purchase, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
             PressShow(purchase);
             Assert.Equal("224.00", Rows(purchase, "billNo", "P-7").Single().Cells["credit"].Value);
+
+            // 30 received in cash against the bill on 15 May, as Cash Realisation saves it.
+            Entry.fmCashRealisation.saveRealisation(sbt, new DateTime(2025, 5, 15), 30, 0);
+            DayBook.fmCashRealisationRegister cash = Show<DayBook.fmCashRealisationRegister>();
+            SetDates(cash, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(cash);
+            Assert.Equal("date", Rows(cash, "billNo", "15/05/2025").Single().Cells["ctrl"].Value);
+            Assert.Equal("30.00", Rows(cash, "billNo", "1").Single().Cells["amt"].Value);
+            Assert.Equal("30.00", Rows(cash, "pname", "Day Total").Single().Cells["amt"].Value);
+
+            // 2 returned by the party on 20 May.
+            RPT rpt = new RPT
+            {
+                M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 20), F_RPTNO = "R1", PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, AMOUNT = 50, AMS_ID = partyId, F_RECSTO = 1,
+                F_STAT = 'N', F_STHCHAR = 'U', F_REMARK = "", F_PINVNO = "", F_HSN = "", F_ENTRY = clsRptEntryMember.F_ENTRY_GOODS_RETURN_FROM_PARTY_SALE_BASE
+            };
+            rpt.SaveRPT();
+            DayBook.fmGoodsReturnRegister goods = Show<DayBook.fmGoodsReturnRegister>();
+            SetDates(goods, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(goods);
+            DataGridViewRow line = Rows(goods, "billNo", "R1").Single();
+            Assert.Equal("CROCIN", line.Cells["prod"].Value);
+            Assert.Equal("2.0", line.Cells["qnt"].Value);
+            Assert.Equal("50.00", Rows(goods, "pname", "Total").Single().Cells["amt"].Value);
         }
 
         [Fact]
@@ -193,10 +219,72 @@ namespace GstBilling.Tests
             Assert.Equal(20, bill.Cells["dueDt"].Value);
             Assert.Equal("64.00", Rows(fm, "billNo", "Total").Single().Cells["balance"].Value);
 
+            // On 30 May the bill is 20 days old: its balance stands under 16-30 days; on 15 May
+            // under 0-7.
+            DayBook.fmDetailAgeingAnalysisOfDebtors ageing = Show<DayBook.fmDetailAgeingAnalysisOfDebtors>();
+            Find<CustomControl.MaskedDate>(ageing, "dtStdt").Value = new DateTime(2025, 5, 30);
+            PressShow(ageing);
+            Assert.Equal("64.00", Rows(ageing, "billNo", "1").Single().Cells["day3"].Value);
+            Assert.Equal("0.00", Rows(ageing, "billNo", "Total").Single().Cells["day1"].Value);
+            Find<CustomControl.MaskedDate>(ageing, "dtStdt").Value = new DateTime(2025, 5, 15);
+            PressShow(ageing);
+            Assert.Equal("64.00", Rows(ageing, "billNo", "1").Single().Cells["day1"].Value);
+
+            // The supplier's credit invoice is not paid yet.
+            DayBook.fmUnclearedBillsOfCreditor creditor = Show<DayBook.fmUnclearedBillsOfCreditor>();
+            SetDates(creditor, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(creditor);
+            Assert.Equal("224.00", Rows(creditor, "billNo", "P-7").Single().Cells["balance"].Value);
+
             // Paid in full, the bill drops out.
             clsQueryClass.ExcuteQuery("UPDATE SBT SET F_PDAMT=84");
             PressShow(fm);
             Assert.Empty(Rows(fm, "billNo", "1"));
+        }
+
+        [Fact]
+        public void StockStatementSplitsThePeriodIntoOpeningReceiptIssueAndClosing()
+        {
+            fmStockStatement fm = Show<fmStockStatement>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("0.0", row.Cells["op"].Value);
+            Assert.Equal("10.0", row.Cells["receipt"].Value);
+            Assert.Equal("3.0", row.Cells["issue"].Value);
+            Assert.Equal("1.0", row.Cells["freeIssue"].Value);
+            Assert.Equal("6.0", row.Cells["close"].Value);
+            Assert.Equal("120.00", row.Cells["amt"].Value);
+
+            // After the sale the 6 left are the opening, and nothing moves.
+            SetDates(fm, new DateTime(2025, 5, 11), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("6.0", row.Cells["op"].Value);
+            Assert.Equal("0.0", row.Cells["issue"].Value);
+            Assert.Equal("6.0", row.Cells["close"].Value);
+
+            // The special statement values it at landing rate (22.40).
+            fmStockStatementSpecial special = Show<fmStockStatementSpecial>();
+            SetDates(special, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(special);
+            Assert.Equal("134.40", Rows(special, "pname", "CROCIN").Single().Cells["amt"].Value);
+        }
+
+        [Fact]
+        public void ExpiryListShowsTheBatchesExpiredByTheDate()
+        {
+            fmExpiryItems fm = Show<fmExpiryItems>();
+            Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2027, 1, 1);
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "batch", "B1").Single();
+            Assert.Equal("12/26", row.Cells["exp"].Value);
+            Assert.Equal("10.0", row.Cells["stock"].Value);
+            Assert.Equal("200.00", row.Cells["value"].Value);
+
+            Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2026, 6, 1);
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "batch", "B1"));
         }
 
         [Fact]
