@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 
-namespace OblaVio.Printing.Inventory
+namespace GstBilling.Printing.Inventory
 {
     /// <summary>
     /// Builds the sold-discount detail report as one text stream with printer control codes,
@@ -37,20 +37,20 @@ namespace OblaVio.Printing.Inventory
                 StringBuilder strPrint = genratePrn();
                 if (BNAME_ID != 0)
                 {
-                    OblaVio.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(BNAME_ID);
+                    GstBilling.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(BNAME_ID);
                 }
                 else
                 {
-                    OblaVio.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(OblaVio.AppClass.clsStaticMember.getFirmIdOfFirstPakaa());
+                    GstBilling.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(GstBilling.AppClass.clsStaticMember.getFirmIdOfFirstPakaa());
 
                 }
 
                 // 'D' selects raw output to the default printer with Unicode characters stripped
                 // first; any other value goes through the laser renderer.
-                if (OblaVio.MemoryTable.clsPrinterStaticMember.F_PRINTER == 'D')
+                if (GstBilling.MemoryTable.clsPrinterStaticMember.F_PRINTER == 'D')
                 {
                     System.Drawing.Printing.PrinterSettings myPrinterSettings = new System.Drawing.Printing.PrinterSettings();
-                    RawPrinterHelper.Print(myPrinterSettings.PrinterName, OblaVio.AppClass.clsStringFormating.removeUnicodeChar( strPrint));
+                    RawPrinterHelper.Print(myPrinterSettings.PrinterName, GstBilling.AppClass.clsStringFormating.removeUnicodeChar( strPrint));
                 }
                 else
                 {
@@ -93,7 +93,7 @@ namespace OblaVio.Printing.Inventory
         private StringBuilder getHeader()
         {
 
-            IS_LASER = OblaVio.MemoryTable.clsPrinterStaticMember.F_PRINTER == 'D' ? false : true;
+            IS_LASER = GstBilling.MemoryTable.clsPrinterStaticMember.F_PRINTER == 'D' ? false : true;
             StringBuilder print = new StringBuilder();
 
             if (PAPER_SIZE == 6)
@@ -113,23 +113,23 @@ namespace OblaVio.Printing.Inventory
             // Company", and that value stays for later readers of clsBnameMemory.
             if (BNAME_ID != 0)
             {
-                OblaVio.MemoryTable.clsBnameMemory.getDetailByBnameId(BNAME_ID);
+                GstBilling.MemoryTable.clsBnameMemory.getDetailByBnameId(BNAME_ID);
             }
             else
             {
-                OblaVio.MemoryTable.clsBnameMemory.N_NAME = "Multiple Company";
+                GstBilling.MemoryTable.clsBnameMemory.N_NAME = "Multiple Company";
             }
-            print.AppendLine(normal + cpi12_on + bold_on + OblaVio.AppClass.clsStringFormating.PadBoth(OblaVio.MemoryTable.clsBnameMemory.N_NAME, 96));
+            print.AppendLine(normal + cpi12_on + bold_on + GstBilling.AppClass.clsStringFormating.PadBoth(GstBilling.MemoryTable.clsBnameMemory.N_NAME, 96));
             // The address line is printed only for a single firm, so a multi-firm header is one
             // line shorter.
             if (BNAME_ID != 0)
             {
-                string str = OblaVio.MemoryTable.clsBnameMemory.N_ADD + ", " + OblaVio.MemoryTable.clsBnameMemory.N_CITY;
-                print.AppendLine(normal + cpi12_on + OblaVio.AppClass.clsStringFormating.PadBoth(str, 96));
+                string str = GstBilling.MemoryTable.clsBnameMemory.N_ADD + ", " + GstBilling.MemoryTable.clsBnameMemory.N_CITY;
+                print.AppendLine(normal + cpi12_on + GstBilling.AppClass.clsStringFormating.PadBoth(str, 96));
             }
 
             string str3 = "SOLD DISCOUNT DETAIL";
-            print.AppendLine(normal + cpi12_on + bold_on + OblaVio.AppClass.clsStringFormating.PadBoth(str3, 96) + bold_off);
+            print.AppendLine(normal + cpi12_on + bold_on + GstBilling.AppClass.clsStringFormating.PadBoth(str3, 96) + bold_off);
             string str4 = "Period From : " + STDT.ToString("dd/MM/yyyy") + " To " + ENDDT.ToString("dd/MM/yyyy");
             print.AppendLine(str4);
             if (!string.IsNullOrEmpty(COMPANY))
@@ -150,13 +150,13 @@ namespace OblaVio.Printing.Inventory
         {
             if (BNAME_ID != 0)
             {
-                OblaVio.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(BNAME_ID);
+                GstBilling.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(BNAME_ID);
             }
             else
             {
-                OblaVio.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(OblaVio.AppClass.clsStaticMember.getFirmIdOfFirstPakaa());
+                GstBilling.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(GstBilling.AppClass.clsStaticMember.getFirmIdOfFirstPakaa());
             }
-            IS_LASER = OblaVio.MemoryTable.clsPrinterStaticMember.F_PRINTER == 'D' ? false : true;
+            IS_LASER = GstBilling.MemoryTable.clsPrinterStaticMember.F_PRINTER == 'D' ? false : true;
             StringBuilder SBheader = getHeader();
             StringBuilder SBcolumn = AddColumns();
             StringBuilder SBfooter = getFooter();
