@@ -19,7 +19,7 @@ namespace GstBilling.AppClass
         /// </summary>
         /// <param name="con"></param>
         /// <param name="enable"></param>
-        public static void Enable(this Control con, Boolean enable)
+        public static void Enable(this Control con, Boolean enable = true)
         {
             if (con != null)
             {

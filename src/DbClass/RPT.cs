@@ -78,7 +78,7 @@ namespace GstBilling.DbClass
 
         public DateTime ENDDT;
 
-        private static string AddInParameters(SqlCommand cmd, string prefix, string list)
+        internal static string AddInParameters(SqlCommand cmd, string prefix, string list)
         {
             List<string> names = new List<string>();
             string[] items = (list ?? "").Split(',');

@@ -8,10 +8,10 @@ using GstBilling.DbClass;
 using Excel = Microsoft.Office.Interop.Excel;
 using GstBilling.MemoryTable;
 using GstBilling.GstReports.InputRegister;
+using GstBilling.Printing;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Drawing.Printing;
-using DbClsOrderApp;
 namespace GstBilling.GstReports
 {
     public partial class fmInputRegister : Form
@@ -24,6 +24,14 @@ namespace GstBilling.GstReports
         clsInputRegisterPurchaseReturn objPurchaseReturn = new clsInputRegisterPurchaseReturn();
         clsInputRegisterSaleReturn objSaleReturn = new clsInputRegisterSaleReturn();
         clsInputRegisterIOSupplies objIoSupplies = new clsInputRegisterIOSupplies();
+        UserCustomControl.ucFormHeaderPanel pnlTitle;
+        UserCustomControl.ucFirmSelectSingle pnlFirmList;
+        UcCommon.ucPaperSize pnlPaperSize;
+        UcCommon.ucExport pnlExport;
+        int BNAME_ID;
+        char? F_STTYPE;
+        int PAPER_SIZE;
+        decimal OP_CGST, OP_SGST, OP_IGST, OP_CESS;
         public fmInputRegister()
         {
             InitializeComponent();

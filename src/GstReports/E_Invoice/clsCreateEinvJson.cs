@@ -1,5 +1,4 @@
 using GstBilling.MemoryTable;
-using GstBilling.PrintReport;
 using System;
 using System.Data;
 using System.Linq;

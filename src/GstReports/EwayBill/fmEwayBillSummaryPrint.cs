@@ -4,7 +4,6 @@ using GstBilling.DbClass;
 using GstBilling.EntryStaticMember;
 using GstBilling.MemoryTable;
 using GstBilling.Printing.GstReports;
-using GstBilling.ReportClass.GstReports;
 using GstBilling.UcCommon;
 using System;
 using System.ComponentModel;
@@ -694,7 +693,7 @@ namespace GstBilling.GstReports.EwayBill
       this.gridQuestion = new DataGridView();
       this.pnlHead.SuspendLayout();
       this.pnlModifyPartyDateWise.SuspendLayout();
-      this.gridQuestion.BeginInit();
+      ((ISupportInitialize) this.gridQuestion).BeginInit();
       this.SuspendLayout();
       this.pnlHead.BackColor = Color.Cornsilk;
       this.pnlHead.BorderStyle = BorderStyle.FixedSingle;
@@ -853,7 +852,7 @@ namespace GstBilling.GstReports.EwayBill
       this.pnlHead.ResumeLayout(false);
       this.pnlHead.PerformLayout();
       this.pnlModifyPartyDateWise.ResumeLayout(false);
-      this.gridQuestion.EndInit();
+      ((ISupportInitialize) this.gridQuestion).EndInit();
       this.ResumeLayout(false);
     }
   }

@@ -158,10 +158,10 @@ namespace GstBilling.GstReports.Gstr2
         }
         private void Purchase()
         {
-            objPit.BNAME_ID = GstReports.Gstr2.clsGstReportStaticMember.BNAME_ID_GSTR2;
+            objPit.BNAME_ID = GstReports.clsGstReportStaticMember.BNAME_ID_GSTR2;
             objPit.M_ID = clsStaticMember.M_ID;
-            objPit.F_RECDT = GstReports.Gstr2.clsGstReportStaticMember.stDt_Gstr2;
-            objPit.F_ENDDT = GstReports.Gstr2.clsGstReportStaticMember.endDt_Gstr2;
+            objPit.F_RECDT = GstReports.clsGstReportStaticMember.stDt_Gstr2;
+            objPit.F_ENDDT = GstReports.clsGstReportStaticMember.endDt_Gstr2;
             // The date range and business come from static members that must be set before the
             // report is built.
             objPit.F_BILLTYPE = clsPitEntryMember.F_BILLTYPE_PURCHASE_RETRUN;
@@ -179,7 +179,7 @@ namespace GstBilling.GstReports.Gstr2
                 {
 
                     /*Gst 0 Start here*/
-                    if (dtTemp.Rows[i]["F_TGST0"] != DBNull.Value && Convert.ToDecimal(dtTemp.Rows[i]["F_TGST0"]) > 0 && GstReports.Gstr2.clsGstReportStaticMember.IsZeroGst_Gstr2)
+                    if (dtTemp.Rows[i]["F_TGST0"] != DBNull.Value && Convert.ToDecimal(dtTemp.Rows[i]["F_TGST0"]) > 0 && GstReports.clsGstReportStaticMember.IsZeroGst_Gstr2)
                     {
                         DataRow row = dt.NewRow();
                         // Supplier GSTIN, invoice number, date and value are read by position (0,
@@ -284,7 +284,7 @@ namespace GstBilling.GstReports.Gstr2
                 }
                 else
                 {
-                    if (dtTemp.Rows[i]["F_TGST0"] != DBNull.Value && Convert.ToDecimal(dtTemp.Rows[i]["F_TGST0"]) > 0 && GstReports.Gstr2.clsGstReportStaticMember.IsZeroGst_Gstr2)
+                    if (dtTemp.Rows[i]["F_TGST0"] != DBNull.Value && Convert.ToDecimal(dtTemp.Rows[i]["F_TGST0"]) > 0 && GstReports.clsGstReportStaticMember.IsZeroGst_Gstr2)
                     {
                         DataRow row = dt.NewRow();
                         row["GSTIN of Supplier"] = dtTemp.Rows[i].ItemArray[0];

@@ -3,11 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using GstBilling.DataWork;
 using Newtonsoft.Json;
-using GstBilling.ReportView.GstReport;
 using Excel = Microsoft.Office.Interop.Excel;
 using GstBilling.BeltaNor;
 using GstBilling.DbClass;
-using GstBilling.Pharma;
 using GstBilling.EntryExupStaticMember;
 namespace GstBilling.GstReports.Gstr2
 {
