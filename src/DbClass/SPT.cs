@@ -407,13 +407,6 @@ namespace GstBilling.DbClass
             return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
         }
 
-        internal int DeleteSPT()
-        {
-            SqlCommand cmd = new SqlCommand("DELETE FROM SPT WHERE ID=@ID", con);
-            cmd.Parameters.AddWithValue("@ID", ID);
-            return execute(cmd);
-        }
-
         /// <summary>
         /// Fills the fields from the first line of the bill SBT_ID.
         /// </summary>
