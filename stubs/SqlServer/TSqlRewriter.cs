@@ -1247,12 +1247,11 @@ namespace System.Data.SqlClient
             {
                 // DROP INDEX name ON table / DROP INDEX table.name
                 int ni = Next(s, Next(s, 0));
-                int on = Next(s, ni);
                 if (ni + 2 < s.Count && s[ni + 1].Kind == K.Dot)
                 {
-                    return "DROP INDEX IF EXISTS " + s[ni + 2];
+                    return "DROP INDEX " + s[ni + 2];
                 }
-                return "DROP INDEX IF EXISTS " + s[ni];
+                return "DROP INDEX " + s[ni];
             }
             return Text(s);
         }
@@ -1394,7 +1393,7 @@ namespace System.Data.SqlClient
                 {
                     r0 = Trim(r0.GetRange(1, r0.Count - 1));
                 }
-                return prefix + string.Join(", ", SplitCommas(r0).Select(c => "ADD COLUMN IF NOT EXISTS" + Text(Column(c))));
+                return prefix + string.Join(", ", SplitCommas(r0).Select(c => "ADD COLUMN" + Text(Column(c))));
             }
             if (s[a].Is("ALTER") && At(s, Next(s, a), "COLUMN"))
             {
@@ -1417,10 +1416,12 @@ namespace System.Data.SqlClient
                 if (r0.Count > 0 && r0[0].Is("COLUMN"))
                 {
                     r0 = Trim(r0.GetRange(1, r0.Count - 1));
-                    return prefix + string.Join(", ", SplitCommas(r0).Select(c => "DROP COLUMN IF EXISTS " + Text(Trim(c))));
+                    return prefix + string.Join(", ", SplitCommas(r0).Select(c => "DROP COLUMN " + Text(Trim(c))));
                 }
                 if (r0.Count > 0 && r0[0].Is("CONSTRAINT"))
                 {
+                    // A DEFAULT constraint is the column's default here (see ADD CONSTRAINT .. DEFAULT),
+                    // so there may be no constraint of that name to drop.
                     r0 = Trim(r0.GetRange(1, r0.Count - 1));
                     return prefix + string.Join(", ", SplitCommas(r0).Select(c => "DROP CONSTRAINT IF EXISTS " + Text(Trim(c))));
                 }
