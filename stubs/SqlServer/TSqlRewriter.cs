@@ -1,7 +1,8 @@
 // SQL Server replacement on PostgreSQL: rewrites the T-SQL that the program sends into
 // PostgreSQL's, by general rules over tokens (not by whole statements): [names], N'..', dbo.,
 // TOP n, OUTPUT INSERTED.x, CONVERT/CAST types and styles, ISNULL, DATEDIFF/DATEADD/DATEPART,
-// IIF, LIKE (case-insensitive, with [..] classes), FOR XML PATH(''), IDENTITY and the other
+// IIF, LIKE (case-insensitive, with [..] classes), FOR XML PATH(''), numbers in CASE branches,
+// UPDATE .. FROM with the target joined, IDENTITY and the other
 // CREATE/ALTER TABLE and INDEX forms, GO, IF .. BEGIN .. END, SET options, TRUNCATE, USE,
 // CREATE/ALTER/DROP/RESTORE DATABASE. What PostgreSQL can define itself (GETDATE, LEN, string +,
 // the sys views, ...) is in TSqlDefinitions.
@@ -406,6 +407,48 @@ namespace System.Data.SqlClient
             }
             Top(t);
             ForXml(t);
+            CaseNumbers(t);
+        }
+
+        // A number in a CASE branch takes the type of the other branches, as SQL Server converts the
+        // branches to one type (CASE WHEN .. THEN CONVERT(VARCHAR, x) ELSE 0 END).
+        private static void CaseNumbers(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("CASE"))
+                {
+                    continue;
+                }
+                var numbers = new List<int>();
+                bool other = false;
+                int depth = 0;
+                for (int k = i; k < t.Count; k++)
+                {
+                    if (t[k].Is("CASE")) depth++;
+                    if (t[k].Is("END") && --depth == 0) break;
+                    if (depth == 1 && (t[k].Is("THEN") || t[k].Is("ELSE")))
+                    {
+                        int v = Next(t, k);
+                        int after = Next(t, v);
+                        if (v < t.Count && t[v].Kind == K.Num && (At(t, after, "WHEN") || At(t, after, "ELSE") || At(t, after, "END")))
+                        {
+                            numbers.Add(v);
+                        }
+                        else if (v < t.Count && t[v].Kind != K.Str && t[v].Kind != K.Param && !t[v].Is("NULL"))
+                        {
+                            other = true;
+                        }
+                    }
+                }
+                if (other)
+                {
+                    foreach (int v in numbers)
+                    {
+                        t[v] = new Tok(K.Str, "'" + t[v].Text + "'");
+                    }
+                }
+            }
         }
 
         private static void Function(List<Tok> t, int i, int g)

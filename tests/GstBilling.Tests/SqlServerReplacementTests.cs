@@ -195,6 +195,8 @@ GO";
             Assert.Equal("R2: Cash, Sale", clsQueryClass.ExecuteScalerString("SELECT TOP (1) [REF_NO] + ': ' + ISNULL(PARTICULAR,'') FROM [dbo].[FTA] WHERE IS_ACT = 0"));
             Assert.Equal(301m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FTA WHERE PARTICULAR LIKE 'cash%' AND LEN(REF_NO) = 2"));
             Assert.Equal(27, clsQueryClass.ExecuteScalerInt("SELECT MAX(DATEDIFF(DAY,F_DATE,CONVERT(DATETIME,'2024-04-01'))) FROM FTA"));
+            Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT MAX(CONVERT(INT,CASE WHEN ISNUMERIC(SUBSTRING(REF_NO,2,5)) = 1 THEN SUBSTRING(REF_NO,2,5) ELSE 0 END)) FROM FTA"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT SUM(CASE WHEN IS_ACT = 1 THEN 1 ELSE 0 END) FROM FTA"));
             Assert.Equal(" Sale", clsQueryClass.ExecuteScalerString("SELECT SUBSTRING(PARTICULAR, CHARINDEX(',', PARTICULAR) + 1, LEN(PARTICULAR)) FROM FTA WHERE ID=" + id));
 
             DataTable dt = clsQueryClass.getDataTable("SELECT CONVERT(VARCHAR(10),F_DATE,103) AS [F_DATE],AMOUNT,REF_NO AS RefNo,[PARTICULAR] AS [Party Name] FROM FTA WHERE F_DATE < GETDATE() ORDER BY CONVERT(DATETIME,F_DATE) DESC");
