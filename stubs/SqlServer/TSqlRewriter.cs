@@ -984,7 +984,7 @@ namespace System.Data.SqlClient
             var names = new Dictionary<string, string>();
             for (int i = 1; i < s.Count && !s[i].Is("FROM"); i++)
             {
-                if (s[i].Is("AS") && Next(s, i) < s.Count && s[Next(s, i)].Kind == K.Ident && !s[Next(s, i)].Quoted)
+                if (s[i].Is("AS") && Next(s, i) < s.Count && s[Next(s, i)].Kind == K.Ident)
                 {
                     string n = s[Next(s, i)].Name;
                     names[n.ToLowerInvariant()] = n;

@@ -199,10 +199,10 @@ GO";
             Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT SUM(CASE WHEN IS_ACT = 1 THEN 1 ELSE 0 END) FROM FTA"));
             Assert.Equal(" Sale", clsQueryClass.ExecuteScalerString("SELECT SUBSTRING(PARTICULAR, CHARINDEX(',', PARTICULAR) + 1, LEN(PARTICULAR)) FROM FTA WHERE ID=" + id));
 
-            DataTable dt = clsQueryClass.getDataTable("SELECT CONVERT(VARCHAR(10),F_DATE,103) AS [F_DATE],AMOUNT,REF_NO AS RefNo,[PARTICULAR] AS [Party Name] FROM FTA WHERE F_DATE < GETDATE() ORDER BY CONVERT(DATETIME,F_DATE) DESC");
+            DataTable dt = clsQueryClass.getDataTable("SELECT CONVERT(VARCHAR(10),F_DATE,103) AS [F_DATE],AMOUNT AS [Amount],REF_NO AS RefNo,[PARTICULAR] AS [Party Name] FROM FTA WHERE F_DATE < GETDATE() ORDER BY CONVERT(DATETIME,F_DATE) DESC");
             Assert.Equal(new[] { "01/04/2024", "05/03/2024" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["F_DATE"]));
-            Assert.Equal(new[] { "F_DATE", "AMOUNT", "RefNo", "Party Name" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(150.5m, dt.Rows[0]["AMOUNT"]);
+            Assert.Equal(new[] { "F_DATE", "Amount", "RefNo", "Party Name" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(150.5m, dt.Rows[0]["Amount"]);
         }
 
         [Fact]
