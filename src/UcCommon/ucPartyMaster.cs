@@ -44,12 +44,18 @@ namespace GstBilling.UcCommon
             AMS objAms = new AMS();
             objAms.M_ID = clsStaticMember.M_ID;
             objAms.BAL_ID = clsStaticMember.getBalIdByGlCode(F_SHEDULE);
-            objAms.A_NAME = txtName.Text.Trim();
-            objAms.A_ADR = txtAdr.Text;
-            objAms.A_CITY = txtCity.Text;
+            objAms.A_NAME = txtName.Text.Trim().ToUpper();
+            objAms.A_ADR = txtAdr.Text.Trim().ToUpper();
+            objAms.A_CITY = txtCity.Text.Trim().ToUpper();
             objAms.A_GSTIN = txtGstin.Text;
             objAms.A_MOBILE = txtMobile.Text;
+            // The other fields as the party master fills them for a new party.
+            objAms.A_DIST = objAms.A_PIN = objAms.A_DL_NO = objAms.A_DL_NO2 = objAms.A_PH_OFF = objAms.A_EMAIL = "";
+            objAms.A_AREA = objAms.A_OTHRID = objAms.A_RET_DL_NO = objAms.A_RET_DL_NO2 = objAms.A_FOODLIC = "";
+            objAms.PARTY_TYP = "W";
             objAms.IS_ACT = true;
+            objAms.A_DL_VAL = DateTime.Now.Date;
+            objAms.A_RET_DL_VAL = DateTime.Now.Date;
             // A GSTIN gives the state (its first two characters); without one, a local party is
             // of the firm's state.
             if (txtGstin.Text != "")

@@ -77,6 +77,8 @@ namespace GstBilling.UserCustomControl
                     }
                     else
                     {
+                        objSbtExt.IRN = "";
+                        objSbtExt.EWAY_NO = "";
                         objSbtExt.EWB_TRNS_DATE = DateTime.Now.Date;
                     }
                     objSbtExt.ACK_NO = txtAckNO.Text;
