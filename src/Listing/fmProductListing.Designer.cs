@@ -177,5 +177,6 @@ namespace GstBilling.Listing
         private GstBilling.UserCustomControl.ucReportButton pnlReportBtn;
         private GstBilling.UserCustomControl.ucFormHeaderPanel pnlTitle;
         private GstBilling.UcCommon.ucPaperSize pnlPaperSize;
+        private GstBilling.UcCommon.ucExport pnlExport;
     }
 }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GstBilling.AppClass;
+using GstBilling.CSV.Listing;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
 using GstBilling.Printing.Listing;
@@ -37,10 +38,52 @@ namespace GstBilling.Listing
             pnlPaperSize.Btn8Inch.Click += Btn8Inch_Click;
             pnlPaperSize.Btn12Inch.Click += Btn12Inch_Click;
 
+            pnlExport = new UcCommon.ucExport();
+            pnlExport.Location = new System.Drawing.Point((Width - pnlExport.Width) / 2, (Height - pnlExport.Height) / 2);
+            Controls.Add(pnlExport);
+            pnlExport.Hide();
+            pnlExport.BtnExcel.Click += BtnExcel_Click;
+            pnlExport.BtnPdf.Click += BtnPdf_Click;
+
             pnlReportBtn.BtnShow.Click += BtnShow_Click;
             pnlReportBtn.BtnClose.Click += BtnClose_Click;
             pnlReportBtn.BtnPrint.Click += BtnPrint_Click;
-            pnlReportBtn.BtnExport.Hide();
+            pnlReportBtn.BtnExport.Click += BtnExport_Click;
+        }
+
+        private void BtnExport_Click(object sender, EventArgs e)
+        {
+            pnlExport.Show();
+            pnlExport.BringToFront();
+            pnlExport.BtnExcel.Focus();
+        }
+
+        private void BtnPdf_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog fd = new SaveFileDialog();
+            fd.Filter = clsFileFilter.PdfFile;
+            if (fd.ShowDialog() == DialogResult.OK)
+            {
+                setDataToPrintClass(12);
+                clsSaveFiles.savePdf(objPrint.genratePrn(), fd.FileName);
+                pnlExport.Hide();
+                cmbType.Focus();
+            }
+        }
+
+        private void BtnExcel_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog fd = new SaveFileDialog();
+            fd.Filter = "Excel File (.xlsx)|*.xlsx";
+            if (fd.ShowDialog() == DialogResult.OK)
+            {
+                clsProductListingCsv objCsv = new clsProductListingCsv();
+                objCsv.IsOtherDetail = cmbType.SelectedIndex == 1;
+                objCsv.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
+                clsSaveFiles.saveExcel(objCsv.genrateCsv(), fd.FileName);
+                pnlExport.Hide();
+                txtCompany.Focus();
+            }
         }
 
         private void BtnPrint_Click(object sender, EventArgs e)
@@ -194,6 +237,11 @@ namespace GstBilling.Listing
         {
             if (e.KeyCode == Keys.Escape)
             {
+                if (pnlExport.Visible)
+                {
+                    pnlExport.Hide();
+                    return;
+                }
                 if (pnlPaperSize.Visible)
                 {
                     pnlPaperSize.Hide();

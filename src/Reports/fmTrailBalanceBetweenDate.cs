@@ -51,10 +51,37 @@ namespace GstBilling.Reports
             pnlPaperSize.Btn8Inch.Click += new EventHandler(Btn8Inch_Click);
             pnlPaperSize.Btn12Inch.Click += new EventHandler(Btn12Inch_Click);
 
+            pnlExport = new UcCommon.ucExport();
+            pnlExport.IsNotExcel = true;
+            pnlExport.Location = new System.Drawing.Point((this.Width - pnlExport.Width) / 2, (this.Height - pnlExport.Height) / 2);
+            this.Controls.Add(pnlExport);
+            pnlExport.Hide();
+            pnlExport.BtnPdf.Click += new EventHandler(BtnPdf_Click);
+
             pnlReportBtn.BtnShow.Click += new EventHandler(BtnShow_Click);
             pnlReportBtn.BtnClose.Click += new EventHandler(BtnClose_Click);
             pnlReportBtn.BtnPrint.Click += new EventHandler(BtnPrint_Click);
-            pnlReportBtn.BtnExport.Hide();
+            pnlReportBtn.BtnExport.Click += new EventHandler(BtnExport_Click);
+        }
+
+        private void BtnExport_Click(object sender, EventArgs e)
+        {
+            pnlExport.Show();
+            pnlExport.BringToFront();
+            pnlExport.BtnPdf.Focus();
+        }
+
+        private void BtnPdf_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog objSave = new SaveFileDialog();
+            objSave.Filter = clsFileFilter.PdfFile;
+            if (objSave.ShowDialog() == DialogResult.OK)
+            {
+                setDataToPrintClass(12);
+                clsSaveFiles.savePdf(objPrint.genratePrn(), objSave.FileName);
+                pnlExport.Hide();
+                dtStdt.Focus();
+            }
         }
 
         private void BtnPrint_Click(object sender, EventArgs e)
@@ -202,6 +229,11 @@ namespace GstBilling.Reports
         {
             if (e.KeyCode == Keys.Escape)
             {
+                if (pnlExport.Visible)
+                {
+                    pnlExport.Hide();
+                    return;
+                }
                 if (pnlPaperSize.Visible)
                 {
                     pnlPaperSize.Hide();
