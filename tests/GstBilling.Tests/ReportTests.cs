@@ -140,7 +140,7 @@ namespace GstBilling.Tests
         [Fact]
         public void TrialBalanceListsTheLedgersWithTheDebtorsAndCreditorsAsOneLineEach()
         {
-            using (var fm = new Reports.fmTrailBalanceAsOnDate())
+            using (var fm = new Reports.fmTrialBalanceAsOnDate())
             {
                 fm.Show();
                 Find<CustomControl.MaskedDate>(fm, "dtDate").Value = new DateTime(2027, 3, 31);
@@ -183,7 +183,7 @@ namespace GstBilling.Tests
         [Fact]
         public void ProductWiseGpGivesEachProductsSaleProfitAndPercent()
         {
-            using (var fm = new Reports.fmProductWiseSaleWithGp())
+            using (var fm = new Reports.fmProductWiseSaleWithGP())
             {
                 fm.Show();
                 Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2026, 4, 1);

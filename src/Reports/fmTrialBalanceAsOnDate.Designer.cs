@@ -1,6 +1,6 @@
 namespace GstBilling.Reports
 {
-    partial class fmTrailBalanceAsOnDate
+    partial class fmTrialBalanceAsOnDate
     {
         /// <summary>
         /// Required designer variable.
@@ -137,7 +137,7 @@ namespace GstBilling.Reports
             this.pnlReportBtn.Size = new System.Drawing.Size(413, 41);
             this.pnlReportBtn.TabIndex = 1;
             // 
-            // fmTrailBalanceAsOnDate
+            // fmTrialBalanceAsOnDate
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -152,14 +152,14 @@ namespace GstBilling.Reports
             this.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.KeyPreview = true;
-            this.Name = "fmTrailBalanceAsOnDate";
+            this.Name = "fmTrialBalanceAsOnDate";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Trial Balance As On Date";
-            this.Load += new System.EventHandler(this.fmTrailBalanceAsOnDate_Load);
-            this.Shown += new System.EventHandler(this.fmTrailBalanceAsOnDate_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.fmTrailBalanceAsOnDate_KeyDown);
+            this.Load += new System.EventHandler(this.fmTrialBalanceAsOnDate_Load);
+            this.Shown += new System.EventHandler(this.fmTrialBalanceAsOnDate_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.fmTrialBalanceAsOnDate_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.gridMain)).EndInit();
             this.pnlHead2.ResumeLayout(false);
             this.pnlHead2.PerformLayout();

@@ -11,12 +11,12 @@ namespace GstBilling.Reports
     /// <summary>
     /// Sale and gross profit of the bills of each day between two dates.
     /// </summary>
-    public partial class fmDateWiseGPSummry : Form
+    public partial class fmSummaryOfDateWiseGP : Form
     {
         clsSaleGpExt objExt = new clsSaleGpExt();
         int BNAME_ID = 0;
 
-        public fmDateWiseGPSummry()
+        public fmSummaryOfDateWiseGP()
         {
             InitializeComponent();
 
@@ -100,7 +100,7 @@ namespace GstBilling.Reports
             gridMain.AllowUserToDeleteRows = false;
         }
 
-        private void fmDateWiseGPSummry_Load(object sender, EventArgs e)
+        private void fmSummaryOfDateWiseGP_Load(object sender, EventArgs e)
         {
             dtStdt.Value = clsStaticMember.STDT;
             gridColumn();
@@ -141,7 +141,7 @@ namespace GstBilling.Reports
             lblTotalPercent.Text = clsSaleGpExt.getPercent(totValue, totProfit);
         }
 
-        private void fmDateWiseGPSummry_KeyDown(object sender, KeyEventArgs e)
+        private void fmSummaryOfDateWiseGP_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
@@ -149,7 +149,7 @@ namespace GstBilling.Reports
             }
         }
 
-        private void fmDateWiseGPSummry_Shown(object sender, EventArgs e)
+        private void fmSummaryOfDateWiseGP_Shown(object sender, EventArgs e)
         {
             dtStdt.Focus();
         }
