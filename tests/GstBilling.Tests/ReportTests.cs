@@ -222,5 +222,26 @@ namespace GstBilling.Tests
                 Assert.Equal("3", Find<Label>(fm, "lblCount").Text);
             }
         }
+
+        [Fact]
+        public void WriteToLedgerSavesAPaymentAsADebitOfTheParty()
+        {
+            using (var fm = new List.fmWriteToLedger())
+            {
+                fm.Show();
+                fm.DtDate.Value = new DateTime(2026, 6, 1);
+                fm.BtnShow.PerformClick();
+                Find<ComboBox>(fm, "cmbParty").SelectedValue = 70001;
+                Find<ComboBox>(fm, "cmbType").SelectedItem = List.fmWriteToLedger.TYPE_PAYMENT;
+                Find<TextBox>(fm, "txtAmount").Text = "250";
+                Find<Button>(fm, "btnSave").PerformClick();
+
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(-250m, Convert.ToDecimal(grid.Rows[0].Cells["AMOUNT"].Value));
+                Assert.Equal("To Cash", grid.Rows[0].Cells["PARTICULAR"].Value);
+                Assert.Equal("-250.00", Find<Label>(fm, "lblTotal").Text);
+            }
+        }
     }
 }
