@@ -104,6 +104,17 @@ GO";
                 clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("[GSTBILL]", "[" + company + "]"));
             }
             clsConMember.db = company;
+            // The update scripts run at every start, so a second run finds everything in place.
+            for (int run = 0; run < 2; run++)
+            {
+                foreach (string script in new[] { "UPDATE_SCR.sql", "UPDATE_SCR_IDENTITY.sql", "UPDATE_SCR_PURIMPORT_IDENTITY.sql", "INDEX_QRY.sql" })
+                {
+                    string sql = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "src", "Properties", "Scripts", script));
+                    clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("GSTBILL", company));
+                }
+            }
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SPS"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM sys.indexes WHERE name = N'IX_SBT_AMS_ID'"));
 
             var ams = new AMS
             {
@@ -207,7 +218,7 @@ GO";
     
 
         [Fact]
-        public void ServerScriptBackupAndRestoreGoThroughSmo()
+        public void ServerScriptBackupAndRestoreOfTheProgram()
         {
             const string year = "MAIN_2096_97";
             var server = clsConMgrSmo.GetServer();
@@ -216,27 +227,15 @@ GO";
             var con = clsConMgr.GetConnecionDynmicPredict(year);
             Assert.Equal(2, clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows.Count);
 
+            // The program's backup (SMO Backup) and its restore (RESTORE DATABASE .. FROM DISK).
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), year + ".BAK");
-            var backup = new Microsoft.SqlServer.Management.Smo.Backup();
-            backup.Action = Microsoft.SqlServer.Management.Smo.BackupActionType.Database;
-            backup.Database = year;
-            backup.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-            int percent = 0;
-            backup.PercentComplete += (s, e) => percent = e.Percent;
-            backup.SqlBackup(clsConMgrSmo.GetServer());
-            Assert.Equal(100, percent);
+            clsConMember.db = year;
+            Assert.True(GstBilling.AppClass.clsDatabaseBackupRestore.backup(file));
 
             clsQueryClassDynmicConn.ExcuteQuery("DELETE FROM DOCT WHERE F_NAME = 'DR. SEN'", con);
             Assert.Single(clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows);
 
-            var restore = new Microsoft.SqlServer.Management.Smo.Restore();
-            restore.Database = year;
-            restore.Action = Microsoft.SqlServer.Management.Smo.RestoreActionType.Database;
-            restore.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-            restore.ReplaceDatabase = true;
-            server.KillAllProcesses(year);
-            restore.SqlRestore(server);
-
+            Assert.True(GstBilling.AppClass.clsDatabaseBackupRestore.RestoreSplit(file, year, clsConMgr.GetConnecionDynmicPredict("master"), "GSTBILL"));
             DataTable dt = clsQueryClassDynmicConn.getDataTable("SELECT F_NAME FROM DOCT ORDER BY ID", clsConMgr.GetConnecionDynmicPredict(year));
             Assert.Equal(new[] { "DR. RAO", "DR. SEN" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             // The identity goes on from the restored rows.
