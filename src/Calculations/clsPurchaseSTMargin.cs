@@ -1,20 +1,21 @@
 namespace GstBilling.Calculations
 {
     /// <summary>
-    /// Margins shown on a purchase line, as a percentage of the selling price: the sale margin
-    /// of the sale rate over the trade rate (both without GST), and the total margin of the MRP
-    /// (which includes GST) over the trade rate with its GST added.
+    /// The margins shown on a purchase line: the stockist's margin between the rate bought at
+    /// (St.Rate) and the trade rate sold at, and the trade margin between the trade rate with GST
+    /// and the MRP, each as a percent of the higher rate.
     /// </summary>
     class clsPurchaseSTMargin
     {
-        internal static decimal getSMarg(decimal trade, decimal saleRate, decimal igst)
+        internal static decimal getSMarg(decimal trade, decimal stRate, decimal gst)
         {
-            return (saleRate - trade) / saleRate * 100;
+            return (trade - stRate) * 100 / trade;
         }
 
-        internal static decimal getTMarg(decimal mrp, decimal trade, decimal igst)
+        internal static decimal getTMarg(decimal mrp, decimal trade, decimal gst)
         {
-            return (mrp - trade * (1 + igst / 100)) / mrp * 100;
+            decimal tradeWithGst = trade + trade * gst * 0.01M;
+            return (mrp - tradeWithGst) * 100 / mrp;
         }
     }
 }

@@ -201,6 +201,9 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int SaveSPT()
         {
+            // In a year transfer each call takes the database clsConMember names at that moment.
+            if (AppClass.clsStaticMember.IS_YT_INPROCESS)
+                con = clsConMgr.GetConnecion();
             int id = 0;
             try
             {
@@ -234,8 +237,23 @@ namespace GstBilling.DbClass
             return execute(cmd);
         }
 
+        internal DataTable selectAll()
+        {
+            return getTable(new SqlCommand("SELECT * FROM SPT ORDER BY ID", con));
+        }
+
+        internal int DeleteSPT()
+        {
+            SqlCommand cmd = new SqlCommand("DELETE FROM SPT WHERE ID=@ID", con);
+            cmd.Parameters.AddWithValue("@ID", ID);
+            return execute(cmd);
+        }
+
         internal void GetSPTDetailByID()
         {
+            // In a year transfer each call takes the database clsConMember names at that moment.
+            if (AppClass.clsStaticMember.IS_YT_INPROCESS)
+                con = clsConMgr.GetConnecion();
             SqlCommand cmd = new SqlCommand("SELECT * FROM SPT WHERE ID=@ID", con);
             cmd.Parameters.AddWithValue("@ID", ID);
             DataTable dt = getTable(cmd);
@@ -387,13 +405,6 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
-        }
-
-        internal int DeleteSPT()
-        {
-            SqlCommand cmd = new SqlCommand("DELETE FROM SPT WHERE ID=@ID", con);
-            cmd.Parameters.AddWithValue("@ID", ID);
-            return execute(cmd);
         }
 
         /// <summary>

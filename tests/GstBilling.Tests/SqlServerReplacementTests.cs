@@ -88,6 +88,63 @@ GO";
         }
 
         [Fact]
+        public void PartyMasterRowsInTheCompanyDatabaseFromTheProgramsScripts()
+        {
+            const string company = "GSTTEST_COMPANY";
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + company + "') DROP DATABASE [" + company + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            // The schema and data scripts go to the server through SMO as clsCreateDb sends them.
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "GstBilling.csproj")))
+            {
+                dir = System.IO.Path.GetDirectoryName(dir.TrimEnd('/', '\\'));
+            }
+            foreach (string script in new[] { "GSTBILL_SCRIPT_ONLY.sql", "GSTBILL_DATA_ONLY.sql" })
+            {
+                string sql = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "src", "Properties", "Scripts", script));
+                clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("[GSTBILL]", "[" + company + "]"));
+            }
+            clsConMember.db = company;
+            // The update scripts run at every start, so a second run finds everything in place.
+            for (int run = 0; run < 2; run++)
+            {
+                foreach (string script in new[] { "UPDATE_SCR.sql", "UPDATE_SCR_IDENTITY.sql", "UPDATE_SCR_PURIMPORT_IDENTITY.sql", "INDEX_QRY.sql" })
+                {
+                    string sql = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "src", "Properties", "Scripts", script));
+                    clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("GSTBILL", company));
+                }
+            }
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SPS"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM sys.indexes WHERE name = N'IX_SBT_AMS_ID'"));
+
+            var ams = new AMS
+            {
+                M_ID = 1, BAL_ID = 2, A_NAME = "SHREE MEDICALS", A_ADR = "MAIN ROAD", A_CITY = "PUNE", A_DIST = "PUNE", A_AREA = "CAMP",
+                A_DUEDT = 30, A_DL_NO = "DL1", A_DL_NO2 = "DL2", A_DL_VAL = new DateTime(2027, 3, 31), A_GSTIN = "27AAPFU0939F1ZV", A_OTHRID = "",
+                A_PH_OFF = "", A_MOBILE = "9800000000", A_EMAIL = "", A_PIN = "411001", A_RET_DL_NO = "", A_RET_DL_NO2 = "",
+                A_RET_DL_VAL = new DateTime(2027, 3, 31), A_OPBAL = 1500.25m, A_LIMIT = 0, A_FOODLIC = "", STATE_CD = 27, IS_TCS = true, IS_ACT = true
+            };
+            int id = ams.SaveAMS_GetId();
+            Assert.True(id > 0);
+
+            var read = new AMS { ID = id };
+            read.GetAMSDetailByID();
+            Assert.Equal("SHREE MEDICALS", read.A_NAME);
+            Assert.Equal(30, read.A_DUEDT);
+            Assert.Equal(new DateTime(2027, 3, 31), read.A_DL_VAL);
+            Assert.Equal(1500.25m, read.A_OPBAL);
+            Assert.True(read.IS_TCS);
+            Assert.False(read.IS_DISTRB);
+            Assert.Equal("W", read.PARTY_TYP);
+
+            read.A_NAME = "SHREE MEDICAL STORES";
+            read.IS_TCS = false;
+            Assert.Equal(1, read.ModifyAMS());
+            Assert.Equal("SHREE MEDICAL STORES", clsQueryClass.ExecuteScalerString("SELECT A_NAME FROM AMS WHERE IS_TCS = 0 AND ID = " + id));
+            Assert.Equal(1, read.DeleteAMS(false));
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM AMS WHERE ID = " + id));
+        }
+
+        [Fact]
         public void DataAdapterFillsAndCommandBuilderSavesTable()
         {
             clsQueryClass.ExcuteQuery("INSERT INTO BAL(F_HEADS,F_SHEDULE) VALUES('SUNDRY DEBTORS',2)");
@@ -161,7 +218,7 @@ GO";
     
 
         [Fact]
-        public void ServerScriptBackupAndRestoreGoThroughSmo()
+        public void ServerScriptBackupAndRestoreOfTheProgram()
         {
             const string year = "MAIN_2096_97";
             var server = clsConMgrSmo.GetServer();
@@ -170,27 +227,15 @@ GO";
             var con = clsConMgr.GetConnecionDynmicPredict(year);
             Assert.Equal(2, clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows.Count);
 
+            // The program's backup (SMO Backup) and its restore (RESTORE DATABASE .. FROM DISK).
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), year + ".BAK");
-            var backup = new Microsoft.SqlServer.Management.Smo.Backup();
-            backup.Action = Microsoft.SqlServer.Management.Smo.BackupActionType.Database;
-            backup.Database = year;
-            backup.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-            int percent = 0;
-            backup.PercentComplete += (s, e) => percent = e.Percent;
-            backup.SqlBackup(clsConMgrSmo.GetServer());
-            Assert.Equal(100, percent);
+            clsConMember.db = year;
+            Assert.True(GstBilling.AppClass.clsDatabaseBackupRestore.backup(file));
 
             clsQueryClassDynmicConn.ExcuteQuery("DELETE FROM DOCT WHERE F_NAME = 'DR. SEN'", con);
             Assert.Single(clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows);
 
-            var restore = new Microsoft.SqlServer.Management.Smo.Restore();
-            restore.Database = year;
-            restore.Action = Microsoft.SqlServer.Management.Smo.RestoreActionType.Database;
-            restore.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-            restore.ReplaceDatabase = true;
-            server.KillAllProcesses(year);
-            restore.SqlRestore(server);
-
+            Assert.True(GstBilling.AppClass.clsDatabaseBackupRestore.RestoreSplit(file, year, clsConMgr.GetConnecionDynmicPredict("master"), "GSTBILL"));
             DataTable dt = clsQueryClassDynmicConn.getDataTable("SELECT F_NAME FROM DOCT ORDER BY ID", clsConMgr.GetConnecionDynmicPredict(year));
             Assert.Equal(new[] { "DR. RAO", "DR. SEN" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             // The identity goes on from the restored rows.
