@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
 using GstBilling.AppClass;
@@ -119,6 +120,36 @@ namespace GstBilling.DbClass
             cmd.Connection = con;
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT.Date);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The rate (F_QNT) and deal of each product's last purchase on or before F_RECDT.
+        /// </summary>
+        internal DataTable getLastOne_FQNT_And_Deal_of_All_Product()
+        {
+            SqlCommand cmd = new SqlCommand("SELECT PPT.PMS_ID, PPT.F_QNT, PPT.F_PDEAL FROM PPT INNER JOIN (SELECT PMS_ID, MAX(ID) AS ID FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT AND P_QNT>0 GROUP BY PMS_ID) L ON PPT.ID=L.ID", con);
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT.Date);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// The products of the companies in F_MFD (a list joined by ',' as the order screen makes
+        /// it) bought from the party AMS_ID.
+        /// </summary>
+        internal DataTable getProductListAll_By_CompnayMultiple()
+        {
+            SqlCommand cmd = new SqlCommand("", con);
+            string[] values = (F_MFD ?? "").Split(new string[] { "','" }, StringSplitOptions.None);
+            string[] names = new string[values.Length];
+            for (int i = 0; i < values.Length; i++)
+            {
+                names[i] = "@F_MFD" + i;
+                cmd.Parameters.AddWithValue(names[i], values[i]);
+            }
+            cmd.CommandText = "SELECT DISTINCT PMS.P_NAME, PMS.P_PACKING, PMS.ID FROM PMS INNER JOIN PPT ON PMS.ID=PPT.PMS_ID WHERE PPT.AMS_ID=@AMS_ID AND PMS.F_MFD IN (" + string.Join(",", names) + ") ORDER BY PMS.P_NAME";
+            cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
             return getTable(cmd);
         }
     }

@@ -44,5 +44,13 @@ namespace GstBilling.DbClass
         {
             return getQnt("SUM(CAST(SPT.F_QNT AS INT)) AS F_QNT", "SPT.F_DATE<=@F_DATE AND SPT.F_WHATTODO<>@F_WHATTODO AND " + FREE_QNT);
         }
+
+        /// <summary>
+        /// Normal and free sales from F_DATE on.
+        /// </summary>
+        internal DataTable getAllSQNT_NormalFree_FromDate()
+        {
+            return getQnt("SUM(SPT.S_QNT) AS S_QNT", "SPT.F_DATE>=@F_DATE AND SPT.F_WHATTODO<>@F_WHATTODO");
+        }
     }
 }
