@@ -272,6 +272,38 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ShortListOrdersWhatSoldBeyondTheStockAndSavesTheOrder()
+        {
+            fmShortListF10 fm = Show<fmShortListF10>();
+            Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2025, 5, 30);
+            PressShow(fm);
+            // 6 in stock and 3 sold in the last 30 days: not short.
+            Assert.Empty(Rows(fm, "pname", "CROCIN"));
+
+            // 5 more sold on 20 May: 1 left against 8 sold, so 7 to order at 20.
+            SPT spt = new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 5, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = new DateTime(2025, 5, 20), F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            };
+            spt.SaveSPT();
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("1.0", row.Cells["clstock"].Value);
+            Assert.Equal("8.0", row.Cells["sale"].Value);
+            Assert.Equal("7", row.Cells["ordqnt"].Value);
+            Assert.Equal("140.00", row.Cells["amt"].Value);
+
+            // Printing saves the list as an F10 order, once, and prints that order.
+            int ordNo = fm.saveOrder();
+            Assert.Equal(ordNo, fm.saveOrder());
+            DataTable order = new ORDFTEN { F_ORDNO = ordNo }.SelectAllORDFTEN_ByNo();
+            Assert.Equal(7m, Convert.ToDecimal(order.Rows.Cast<DataRow>().Single()["ORD_QNT"]));
+            string text = new Printing.Inventory.clsF10OrderPrint { BNAME_ID = 1, PAPER_SIZE = 12, ORD_NO = ordNo }.genratePrn().ToString();
+            Assert.Contains("CROCIN", text);
+        }
+
+        [Fact]
         public void ExpiryListShowsTheBatchesExpiredByTheDate()
         {
             fmExpiryItems fm = Show<fmExpiryItems>();
