@@ -205,6 +205,25 @@ namespace GstBilling.Tests
             Assert.Equal("CROCIN", line.Cells["prod"].Value);
             Assert.Equal("2.0", line.Cells["qnt"].Value);
             Assert.Equal("50.00", Rows(goods, "pname", "Total").Single().Cells["amt"].Value);
+
+            // A local debit note for 2 returned to the supplier: 40 taxable at 12%.
+            DBT dbt = new DBT
+            {
+                M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 25), AMS_ID = partyId, BILL_NO = "D1", INV_TOT_AM = 44.80m, F_EXUP = 'U', F_BILLWHAT = 'F',
+                F_REMARK = "", F_TRANSP = "", F_TCSG12 = 40, F_CGST12 = 2.40m, F_SGST12 = 2.40m
+            };
+            dbt.SaveDBT();
+            DayBook.fmPurchaseReturnRegister ret = Show<DayBook.fmPurchaseReturnRegister>();
+            SetDates(ret, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(ret);
+            DataGridViewRow note = Rows(ret, "billNo", "D1").Single();
+            Assert.Equal(40m, note.Cells["sale12"].Value);
+            Assert.Equal(2.40m, note.Cells["cgst6"].Value);
+            Assert.Equal(44.80m, Rows(ret, "pname", "Total").Single().Cells["billAmt"].Value);
+            // The inter-state register leaves it out.
+            Find<ComboBox>(ret, "cmbType").SelectedIndex = 1;
+            PressShow(ret);
+            Assert.Empty(Rows(ret, "billNo", "D1"));
         }
 
         [Fact]
@@ -317,6 +336,15 @@ namespace GstBilling.Tests
             Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2026, 6, 1);
             PressShow(fm);
             Assert.Empty(Rows(fm, "batch", "B1"));
+
+            // The batch's position: 10 bought, 3 sold from it, 10 still on its stock count.
+            fmBatchWiseStockPosition batches = Show<fmBatchWiseStockPosition>();
+            Find<CustomControl.MaskedDate>(batches, "dtStdt").Value = new DateTime(2025, 5, 31);
+            PressShow(batches);
+            DataGridViewRow batch = Rows(batches, "Batch No.", "B1").Single();
+            Assert.Equal("10.0", batch.Cells["Purchase Qnt"].Value);
+            Assert.Equal("3.0", batch.Cells["Sale Qnt"].Value);
+            Assert.Equal("10.0", batch.Cells["Stock"].Value);
         }
 
         [Fact]
