@@ -53,7 +53,8 @@ namespace GstBilling.DbClass
         }
 
         /// <summary>
-        /// Lines summed by HSN code and rate, for tax invoices, sale invoices or both.
+        /// Lines summed by HSN code and rate, for tax invoices, sale invoices or both, of the party
+        /// AMS_ID (all parties when it is null or 0).
         /// </summary>
         internal DataTable getHSNGstr1(string billType, clsSbtEntryMember.InvType enumInvType)
         {
@@ -62,10 +63,15 @@ namespace GstBilling.DbClass
             {
                 tail = " AND SBT.BIL_TAXABL=@BIL_TAXABL" + tail;
             }
+            if (AMS_ID != null && AMS_ID != 0)
+            {
+                tail = " AND SBT.AMS_ID=@AMS_ID" + tail;
+            }
             SqlCommand cmd = gstCommand("SELECT SPT.F_HSN AS [HSN], SUM(SPT.S_QNT) AS [Total Quantity], SUM(SPT.AMOUNT) AS [Total Value], SPT.F_IGSTRATE AS [Rate], " +
                 "SUM(SPT.F_CGSTAMT+SPT.F_IGSTAMT) AS [Taxable Value], SUM(SPT.F_IGST) AS [Integrated Tax Amount], SUM(SPT.F_CGST) AS [Central Tax Amount], " +
                 "SUM(SPT.F_SGST) AS [State/UT Tax Amount], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]", billType, tail);
             cmd.Parameters.AddWithValue("@BIL_TAXABL", enumInvType == clsSbtEntryMember.InvType.TAX_INV ? clsSbtEntryMember.BIL_TAXABL_TAX_INV : clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+            cmd.Parameters.AddWithValue("@AMS_ID", (object)AMS_ID ?? System.DBNull.Value);
             return getTable(cmd);
         }
 

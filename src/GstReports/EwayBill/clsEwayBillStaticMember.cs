@@ -7,13 +7,12 @@ using System.Windows.Forms;
 namespace GstBilling.GstReports.EwayBill
 {
     /// <summary>
-    /// Three shared builders, all null until some other code assigns them; callers must check for
-    /// null before appending.
+    /// The three e-way bill templates, from the EWB_HEAD, EWB and EWB_ITEMS resources.
     /// </summary>
     class clsEwayBillStaticMember
     {
-         internal static StringBuilder sbEWB_HEAD = null;
-         internal static StringBuilder sbEWB = null;
-         internal static StringBuilder sbEWB_ITEMS = null;
+         internal static StringBuilder sbEWB_HEAD = new StringBuilder(Properties.Resources.EWB_HEAD);
+         internal static StringBuilder sbEWB = new StringBuilder(Properties.Resources.EWB);
+         internal static StringBuilder sbEWB_ITEMS = new StringBuilder(Properties.Resources.EWB_ITEMS);
     }
 }
