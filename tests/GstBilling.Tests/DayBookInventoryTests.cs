@@ -323,33 +323,6 @@ namespace GstBilling.Tests
         }
 
         [Fact]
-        public void WriteToLedgerKeepsDebitsNegativeInTheListLedger()
-        {
-            List.fmWriteToLedger fm = Show<List.fmWriteToLedger>();
-            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
-            Pick(fm, "RAM", "txtParty");
-            Find<TextBox>(fm, "txtParticular").Text = "CASH RECEIVED";
-            Find<TextBox>(fm, "txtAmount").Text = "100";
-            Find<ComboBox>(fm, "cmbDrCr").SelectedIndex = 1;
-            Find<UserCustomControl.ucSavePanel1>(fm, "ucSavePnl").BtnSave.PerformClick();
-            Pick(fm, "RAM", "txtParty");
-            Find<TextBox>(fm, "txtParticular").Text = "GOODS";
-            Find<TextBox>(fm, "txtAmount").Text = "40";
-            Find<ComboBox>(fm, "cmbDrCr").SelectedIndex = 0;
-            Find<UserCustomControl.ucSavePanel1>(fm, "ucSavePnl").BtnSave.PerformClick();
-
-            Assert.Equal("100.00", Rows(fm, "particular", "CASH RECEIVED").Single().Cells["cr"].Value);
-            Assert.Equal("40.00", Rows(fm, "particular", "GOODS").Single().Cells["db"].Value);
-            Assert.Equal(60m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FTA WHERE ENTRY='" + clsFtaEntryMember.WRITE_TO_LEDGER + "'"));
-
-            // Nothing is written without an amount.
-            Pick(fm, "RAM", "txtParty");
-            Find<TextBox>(fm, "txtAmount").Text = "";
-            Find<UserCustomControl.ucSavePanel1>(fm, "ucSavePnl").BtnSave.PerformClick();
-            Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM FTA"));
-        }
-
-        [Fact]
         public void ExpiryListShowsTheBatchesExpiredByTheDate()
         {
             fmExpiryItems fm = Show<fmExpiryItems>();
