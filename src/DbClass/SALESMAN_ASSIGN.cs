@@ -40,5 +40,45 @@ namespace GstBilling.DbClass
             }
             return dt;
         }
+
+        internal int SaveSALESMAN_ASSIGN()
+        {
+            int i = 0;
+            try
+            {
+                SqlCommand cmd = new SqlCommand("INSERT INTO SALESMAN_ASSIGN(AMS_ID,SALESMEN_ID,PROVIDER) VALUES(@AMS_ID,@SALESMEN_ID,@PROVIDER)", con);
+                cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
+                cmd.Parameters.AddWithValue("@SALESMEN_ID", SALESMEN_ID);
+                cmd.Parameters.AddWithValue("@PROVIDER", PROVIDER);
+                con.Open();
+                i = cmd.ExecuteNonQuery();
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            return i;
+        }
+
+        internal int DeleteSALESMAN_ASSIGN()
+        {
+            int i = 0;
+            try
+            {
+                SqlCommand cmd = new SqlCommand("DELETE FROM SALESMAN_ASSIGN WHERE ID=@ID", con);
+                cmd.Parameters.AddWithValue("@ID", ID);
+                con.Open();
+                i = cmd.ExecuteNonQuery();
+                con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+            }
+            return i;
+        }
     }
 }

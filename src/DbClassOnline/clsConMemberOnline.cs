@@ -5,7 +5,7 @@ namespace GstBilling.DbClassOnline
     /// </summary>
     class clsConMemberOnline
     {
-        public static string server = "203.0.113.10";
+        public static string server = Properties.Settings.Default.serverOnline;
         public static string id = "YOUR_DB_USER";
         public static string password = "YOUR_DB_PASSWORD";
         public static string db = "YOUR_DB_NAME";

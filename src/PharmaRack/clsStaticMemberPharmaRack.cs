@@ -1,5 +1,4 @@
 using GstBilling.DbClass;
-using GstBillingSales;
 using System.Windows.Forms;
 
 namespace GstBilling.PharmaRack

@@ -384,5 +384,41 @@ namespace GstBilling.Properties {
                 this["shotList2PurchaseDetailsShow"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string serverOnline {
+            get {
+                return ((string)(this["serverOnline"]));
+            }
+            set {
+                this["serverOnline"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("6")]
+        public double WpaInterval {
+            get {
+                return ((double)(this["WpaInterval"]));
+            }
+            set {
+                this["WpaInterval"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string WpaAttachedImage {
+            get {
+                return ((string)(this["WpaAttachedImage"]));
+            }
+            set {
+                this["WpaAttachedImage"] = value;
+            }
+        }
     }
 }

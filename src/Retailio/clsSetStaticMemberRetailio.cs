@@ -1,4 +1,3 @@
-using GstBilling.STATIC;
 
 
 namespace GstBilling.Retailio

@@ -1,4 +1,3 @@
-using GstBilling.DataAccess;
 using GstBilling.DbClass;
 using GstBilling.EntryStaticMember;
 using GstBilling.GridClass;

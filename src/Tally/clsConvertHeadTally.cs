@@ -1,5 +1,4 @@
 using GstBilling.AppClass;
-using GstBilling.DbClass.Tally.Member;
 
 namespace GstBilling.Tally
 {

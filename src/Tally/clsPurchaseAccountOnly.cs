@@ -1,4 +1,3 @@
-using GstBilling.DbClass.Tally.Member;
 using GstBilling.Tally;
 using System;
 using System.Data;
@@ -16,8 +15,8 @@ namespace GstBilling.Tally
        
        
         /// <summary>
-        /// Returns null when the query yields no rows. The returned builder holds the envelope
-        /// header and the vouchers but not the closing tags, so the caller must close it.
+        /// Returns null when the query yields no rows. Otherwise the builder holds the envelope
+        /// header, the vouchers and the closing tags (purchaseFooterAdd).
         /// </summary>
         internal static StringBuilder PurchaseVouchor()
         {
@@ -438,6 +437,7 @@ namespace GstBilling.Tally
                     // instance that accumulates all failures.
                     clsTallyExportStaticMember.dtPurchaseWrong = dtfail;
                 }
+                data = purchaseFooterAdd(data);
             }
             return data;
         }

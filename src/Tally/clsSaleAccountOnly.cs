@@ -13,9 +13,8 @@ namespace GstBilling.Tally
     class clsSaleAccountOnly
     {
         /// <summary>
-        /// Returns null when the query yields no rows; the returned text has the envelope header
-        /// but saleFooterAdd is never applied here, so the caller must close the envelope before
-        /// import.
+        /// Returns null when the query yields no rows; otherwise the whole envelope, closed by
+        /// saleFooterAdd after the vouchers.
         /// </summary>
         internal static StringBuilder SaleVouchor() 
         {
@@ -337,6 +336,7 @@ namespace GstBilling.Tally
                     }
                     clsTallyExportStaticMember.dtSaleWrong = dtWrong;
                 }
+                finalStgstring = saleFooterAdd(finalStgstring);
             }
             return finalStgstring;
         }

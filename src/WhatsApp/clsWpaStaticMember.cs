@@ -14,9 +14,9 @@ namespace GstBilling.WhatsApp
         /// <summary>
         /// MSZ_INTERVAL is taken as is; its unit is not set here.
         /// </summary>
-        public static double MSZ_INTERVAL = 6;
+        public static double MSZ_INTERVAL = Properties.Settings.Default.WpaInterval;
 
-        public static string ATTCHED_IMG_1 = "";
+        public static string ATTCHED_IMG_1 = Properties.Settings.Default.WpaAttachedImage;
 
 
         /// <summary>

@@ -3,11 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using OblaVio.DataImport;
+
 using System.IO;
 using System.Reflection;
 
-namespace OblaVio.DbClassOnline
+namespace GstBilling.DbClassOnline
 {
    /// <summary>
    /// Registers this installation's firm with the online service, then uploads invoices from the
@@ -33,14 +33,14 @@ namespace OblaVio.DbClassOnline
                 BNAME_GODADDY objGodBname = new BNAME_GODADDY();
 
 
-                OblaVio.MemoryTable.clsBnameMemory.getDetailByBnameId(AppClass.clsStaticMember.getFirmIdOfFirstPakaa()); ;
-                objGodBname.N_NAME = OblaVio.MemoryTable.clsBnameMemory.N_NAME;
-                objGodBname.N_ADR = OblaVio.MemoryTable.clsBnameMemory.N_ADD;
-                objGodBname.N_CITY = OblaVio.MemoryTable.clsBnameMemory.N_CITY;
-                objGodBname.N_DIST = OblaVio.MemoryTable.clsBnameMemory.N_DIST;
-                objGodBname.N_GSTIN = OblaVio.MemoryTable.clsBnameMemory.N_GSTIN;
-                objGodBname.N_MOBILE = OblaVio.MemoryTable.clsBnameMemory.N_MOBILE;
-                objGodBname.N_PHOFF = OblaVio.MemoryTable.clsBnameMemory.N_PHOFF;
+                MemoryTable.clsBnameMemory.getDetailByBnameId(AppClass.clsStaticMember.getFirmIdOfFirstPakaa()); ;
+                objGodBname.N_NAME = MemoryTable.clsBnameMemory.N_NAME;
+                objGodBname.N_ADR = MemoryTable.clsBnameMemory.N_ADD;
+                objGodBname.N_CITY = MemoryTable.clsBnameMemory.N_CITY;
+                objGodBname.N_DIST = MemoryTable.clsBnameMemory.N_DIST;
+                objGodBname.N_GSTIN = MemoryTable.clsBnameMemory.N_GSTIN;
+                objGodBname.N_MOBILE = MemoryTable.clsBnameMemory.N_MOBILE;
+                objGodBname.N_PHOFF = MemoryTable.clsBnameMemory.N_PHOFF;
                 if (AppClass.clsStaticMember.IS_RENDAREN)
                 {
                     if (AppClass.clsStaticMember.IS_RENDAREN_MOBILE)
@@ -57,15 +57,15 @@ namespace OblaVio.DbClassOnline
                     objGodBname.TYP = clsDbClassOnlineStaticMember.BNAME_TYP_WIN_CPP;
                 }
                 objGodBname.N_CRDT = DateTime.Now;
-                objGodBname.PROCESSOR_ID = OblaVio.AppClass.clsHardwareInfo.GetProcessorId();
-                objGodBname.HDD_SERIAL = OblaVio.AppClass.clsHardwareInfo.GetHDDSerialNo();
-                objGodBname.OS_NAME = OblaVio.AppClass.clsHardwareInfo.GetOSInformation();
-                objGodBname.MAC = OblaVio.AppClass.clsHardwareInfo.GetMACAddress();
-                objGodBname.COMP_NAME = OblaVio.AppClass.clsHardwareInfo.GetComputerName();
+                objGodBname.PROCESSOR_ID = AppClass.clsHardwareInfo.GetProcessorId();
+                objGodBname.HDD_SERIAL = AppClass.clsHardwareInfo.GetHDDSerialNo();
+                objGodBname.OS_NAME = AppClass.clsHardwareInfo.GetOSInformation();
+                objGodBname.MAC = AppClass.clsHardwareInfo.GetMACAddress();
+                objGodBname.COMP_NAME = AppClass.clsHardwareInfo.GetComputerName();
                 objGodBname.IS_ACT = true;
                 FileInfo f = new FileInfo(Assembly.GetExecutingAssembly().Location);
                 objGodBname.EXE_DT = f.LastWriteTime;
-                objGodBname.LCK_DT = OblaVio.AppClass.clsDate.getDateFormStr_British(AppClass.clsStaticMember.SoftExpDt);
+                objGodBname.LCK_DT = AppClass.clsDate.getDateFormStr_British(AppClass.clsStaticMember.SoftExpDt);
                 // objBname is newly constructed and never filled, so the branch taken depends only
                 // on what the BNAME constructor leaves in N_GSTIN.
                 if (objBname.N_GSTIN == null || objBname.N_GSTIN.Trim() == "")
@@ -116,11 +116,11 @@ namespace OblaVio.DbClassOnline
         {
             DbClass.SBT objSbtLocal = new DbClass.SBT();
             SBT_GODADDY objSbtGod = new SBT_GODADDY();
-            objSbtLocal.M_ID = OblaVio.AppClass.clsStaticMember.M_ID;
+            objSbtLocal.M_ID = AppClass.clsStaticMember.M_ID;
             // Fetches tax-invoice bills for this firm from two days before today onwards.
             objSbtLocal.F_DATE = DateTime.Now.AddDays(-2).Date;
-            objSbtLocal.BNAME_ID = OblaVio.AppClass.clsStaticMember.getFirmIdOfFirstPakaa();
-            objSbtLocal.BIL_TAXABL = OblaVio.AppClass.clsSbtEntryMember.BIL_TAXABL_TAX_INV;
+            objSbtLocal.BNAME_ID = AppClass.clsStaticMember.getFirmIdOfFirstPakaa();
+            objSbtLocal.BIL_TAXABL = AppClass.clsSbtEntryMember.BIL_TAXABL_TAX_INV;
             DataTable dtSbtLocal = objSbtLocal.getSbtPurchaseImport();
             if (dtSbtLocal.Rows.Count > 0)
             {
@@ -144,7 +144,7 @@ namespace OblaVio.DbClassOnline
                         objSbtGod.F_DATE = Convert.ToDateTime(dr["F_DATE"]);
                         objSbtGod.BILL_NO = dr["BILL_NO"].ToString();
                         objSbtGod.BIL_TOT_AMT = Convert.ToDecimal(dr["BIL_TOT_AM"]);
-                        OblaVio.MemoryTable.clsAmsMemory.getDetailById(Convert.ToInt32(dr["AMS_ID"]));
+                        MemoryTable.clsAmsMemory.getDetailById(Convert.ToInt32(dr["AMS_ID"]));
                         objSbtGod.N_GSTIN = MemoryTable.clsAmsMemory.A_GSTIN;
                         objSbtGod.SPT = "";
                         objSbtGod.CRDT = DateTime.Now;
@@ -164,7 +164,7 @@ namespace OblaVio.DbClassOnline
                         objSbtGod.F_DATE = Convert.ToDateTime(dr["F_DATE"]);
                         objSbtGod.BILL_NO = dr["BILL_NO"].ToString();
                         objSbtGod.BIL_TOT_AMT = Convert.ToDecimal(dr["BIL_TOT_AM"]);
-                        OblaVio.MemoryTable.clsAmsMemory.getDetailById(Convert.ToInt32(dr["AMS_ID"]));
+                        MemoryTable.clsAmsMemory.getDetailById(Convert.ToInt32(dr["AMS_ID"]));
                         objSbtGod.N_GSTIN = MemoryTable.clsAmsMemory.A_GSTIN;
 
                         int omSbtId = getSbtId(dtSbtOnNet, objSbtGod);

@@ -8,8 +8,6 @@ using GstBilling.DbClass;
 using GstBilling.DbClassExt;
 using GstBilling.EntryStaticMember;
 using GstBilling.AppClass;
-using GstBilling.DbClass.PharmaRack;
-using GstBilling.SaveDataPharmaRack;
 
 namespace GstBilling.PharmaRack.DataWork
 {

@@ -1,5 +1,4 @@
 using GstBilling.AppClass;
-using GstBilling.CentralisedSearch;
 using GstBilling.DbClass;
 using GstBilling.EntryStaticMember;
 using GstBilling.MemoryTable;

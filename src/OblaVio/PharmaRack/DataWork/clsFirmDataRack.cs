@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 
-namespace OblaVio.PharmaRack.DataWork
+namespace GstBilling.PharmaRack.DataWork
 {
     /// <summary>
     /// Lists firms of store type 'F' as FirmId "1" and, when present, type 'G' as FirmId "2".
