@@ -362,7 +362,7 @@ namespace GstBilling.AiocdMtd
 				}
 				if (Directory.Exists(text7))
 				{
-					clsZip.zipFolder(text7, saveFolder + text5 + ".zip");
+					clsZip.zipFolder(saveFolder + text5, saveFolder + text5 + ".zip");
 					Directory.Delete(text7, true);
 				}
 			}
@@ -486,7 +486,7 @@ namespace GstBilling.AiocdMtd
 			}
 			if (Directory.Exists(text7))
 			{
-				clsZip.zipFolder(text7, saveFolder + text5 + ".zip");
+				clsZip.zipFolder(saveFolder + text5, saveFolder + text5 + ".zip");
 				Directory.Delete(text7, true);
 			}
 		}

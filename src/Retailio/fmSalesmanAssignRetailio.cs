@@ -40,10 +40,10 @@ namespace GstBilling.Retailio
             objAssign.PROVIDER = PROVIDER;
             DataTable dt = objAssign.getAssignListByProviderMoreDetails();
             dt.Columns.Add("PARTY", typeof(string)).SetOrdinal(1);
+            DataTable dtParty = (DataTable)cmbParty.DataSource;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                MemoryTable.clsAmsMemory.getDetailById(Convert.ToInt32(dt.Rows[i]["AMS_ID"]));
-                dt.Rows[i]["PARTY"] = MemoryTable.clsAmsMemory.A_NAME;
+                dt.Rows[i]["PARTY"] = dtParty.Select("ID=" + dt.Rows[i]["AMS_ID"])[0]["A_NAME"];
             }
             gridMain.DataSource = dt;
             clsGridDesign.GridDesign_Colord_Lowf(gridMain, true);
