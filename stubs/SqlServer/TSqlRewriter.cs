@@ -1,7 +1,8 @@
 // SQL Server replacement on PostgreSQL: rewrites the T-SQL that the program sends into
 // PostgreSQL's, by general rules over tokens (not by whole statements): [names], N'..', dbo.,
 // TOP n, OUTPUT INSERTED.x, CONVERT/CAST types and styles, ISNULL, DATEDIFF/DATEADD/DATEPART,
-// IIF, LIKE (case-insensitive, with [..] classes), FOR XML PATH(''), IDENTITY and the other
+// IIF, LIKE (case-insensitive, with [..] classes), FOR XML PATH(''), numbers in CASE branches,
+// UPDATE .. FROM with the target joined, IDENTITY and the other
 // CREATE/ALTER TABLE and INDEX forms, GO, IF .. BEGIN .. END, SET options, TRUNCATE, USE,
 // CREATE/ALTER/DROP/RESTORE DATABASE. What PostgreSQL can define itself (GETDATE, LEN, string +,
 // the sys views, ...) is in TSqlDefinitions.
@@ -406,6 +407,48 @@ namespace System.Data.SqlClient
             }
             Top(t);
             ForXml(t);
+            CaseNumbers(t);
+        }
+
+        // A number in a CASE branch takes the type of the other branches, as SQL Server converts the
+        // branches to one type (CASE WHEN .. THEN CONVERT(VARCHAR, x) ELSE 0 END).
+        private static void CaseNumbers(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("CASE"))
+                {
+                    continue;
+                }
+                var numbers = new List<int>();
+                bool other = false;
+                int depth = 0;
+                for (int k = i; k < t.Count; k++)
+                {
+                    if (t[k].Is("CASE")) depth++;
+                    if (t[k].Is("END") && --depth == 0) break;
+                    if (depth == 1 && (t[k].Is("THEN") || t[k].Is("ELSE")))
+                    {
+                        int v = Next(t, k);
+                        int after = Next(t, v);
+                        if (v < t.Count && t[v].Kind == K.Num && (At(t, after, "WHEN") || At(t, after, "ELSE") || At(t, after, "END")))
+                        {
+                            numbers.Add(v);
+                        }
+                        else if (v < t.Count && t[v].Kind != K.Str && t[v].Kind != K.Param && !t[v].Is("NULL"))
+                        {
+                            other = true;
+                        }
+                    }
+                }
+                if (other)
+                {
+                    foreach (int v in numbers)
+                    {
+                        t[v] = new Tok(K.Str, "'" + t[v].Text + "'");
+                    }
+                }
+            }
         }
 
         private static void Function(List<Tok> t, int i, int g)
@@ -941,7 +984,7 @@ namespace System.Data.SqlClient
             var names = new Dictionary<string, string>();
             for (int i = 1; i < s.Count && !s[i].Is("FROM"); i++)
             {
-                if (s[i].Is("AS") && Next(s, i) < s.Count && s[Next(s, i)].Kind == K.Ident && !s[Next(s, i)].Quoted)
+                if (s[i].Is("AS") && Next(s, i) < s.Count && s[Next(s, i)].Kind == K.Ident)
                 {
                     string n = s[Next(s, i)].Name;
                     names[n.ToLowerInvariant()] = n;
@@ -1247,12 +1290,11 @@ namespace System.Data.SqlClient
             {
                 // DROP INDEX name ON table / DROP INDEX table.name
                 int ni = Next(s, Next(s, 0));
-                int on = Next(s, ni);
                 if (ni + 2 < s.Count && s[ni + 1].Kind == K.Dot)
                 {
-                    return "DROP INDEX IF EXISTS " + s[ni + 2];
+                    return "DROP INDEX " + s[ni + 2];
                 }
-                return "DROP INDEX IF EXISTS " + s[ni];
+                return "DROP INDEX " + s[ni];
             }
             return Text(s);
         }
@@ -1394,7 +1436,7 @@ namespace System.Data.SqlClient
                 {
                     r0 = Trim(r0.GetRange(1, r0.Count - 1));
                 }
-                return prefix + string.Join(", ", SplitCommas(r0).Select(c => "ADD COLUMN IF NOT EXISTS" + Text(Column(c))));
+                return prefix + string.Join(", ", SplitCommas(r0).Select(c => "ADD COLUMN" + Text(Column(c))));
             }
             if (s[a].Is("ALTER") && At(s, Next(s, a), "COLUMN"))
             {
@@ -1417,10 +1459,12 @@ namespace System.Data.SqlClient
                 if (r0.Count > 0 && r0[0].Is("COLUMN"))
                 {
                     r0 = Trim(r0.GetRange(1, r0.Count - 1));
-                    return prefix + string.Join(", ", SplitCommas(r0).Select(c => "DROP COLUMN IF EXISTS " + Text(Trim(c))));
+                    return prefix + string.Join(", ", SplitCommas(r0).Select(c => "DROP COLUMN " + Text(Trim(c))));
                 }
                 if (r0.Count > 0 && r0[0].Is("CONSTRAINT"))
                 {
+                    // A DEFAULT constraint is the column's default here (see ADD CONSTRAINT .. DEFAULT),
+                    // so there may be no constraint of that name to drop.
                     r0 = Trim(r0.GetRange(1, r0.Count - 1));
                     return prefix + string.Join(", ", SplitCommas(r0).Select(c => "DROP CONSTRAINT IF EXISTS " + Text(Trim(c))));
                 }
