@@ -13,7 +13,8 @@ namespace GstBilling.Printing
         // Page length in inches: ESC C NUL n.
         internal const string page6 = escCNull + "\x06";
         internal const string page8 = escCNull + "\x08";
-        // ESC C NUL 12 would carry the form feed byte (12), so the 12 inch page is set without it.
+        // The 12 inch page codes as Converter.clsPrnToPdf reads them back; ESC C NUL 12 would carry
+        // the form feed byte (12), which ends a page in laserPrint.
         internal const string page12 = "\x1B" + "C" + " " + "\x06";
         internal const string page12Feed = "\x1B" + "C" + " " + "\x0C";
         internal const string page12WithoutFeed = page12;
