@@ -57,6 +57,19 @@ namespace GstBilling.DbClass
             return getTable(cmd);
         }
 
+        /// <summary>
+        /// The GST rate of each product's batches received on or before F_RECDT, each rate once.
+        /// </summary>
+        internal DataTable getAllGstRateDistinctByDate()
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandText = "SELECT DISTINCT PMS_ID, (F_CGSTRATE+F_SGSTRATE+F_IGSTRATE) AS GSTRATE FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT" + sttypeFilter(cmd);
+            cmd.Connection = con;
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT.Date);
+            return getTable(cmd);
+        }
+
         string productFilter(SqlCommand cmd)
         {
             string where = sttypeFilter(cmd);
