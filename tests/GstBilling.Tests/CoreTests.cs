@@ -138,6 +138,35 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ApplicationSettingScreenSavesTheSettingsTheScreensRead()
+        {
+            createCompanyDb();
+            using (Setting.fmApplicationSetting fm = new Setting.fmApplicationSetting())
+            {
+                fm.Show();
+                ComboBox cmbAppType = (ComboBox)fm.Controls.Find("cmbAppType", true)[0];
+                CheckBox chkSaleDeal = (CheckBox)fm.Controls.Find("chkSaleDeal", true)[0];
+                Assert.Equal(EntryStaticMember.clsAppSetEntryMember.APP_TYPE_PHARAM_DISTRIBUTION, cmbAppType.SelectedValue);
+                Assert.True(chkSaleDeal.Checked);
+
+                cmbAppType.SelectedValue = EntryStaticMember.clsAppSetEntryMember.APP_TYPE_PAINT;
+                chkSaleDeal.Checked = false;
+                ((Button)fm.Controls.Find("btnSave", true)[0]).PerformClick();
+            }
+            Assert.Equal(EntryStaticMember.clsAppSetEntryMember.APP_TYPE_PAINT, clsStaticMember.APP_TYPE);
+            Assert.False(clsStaticMember.IS_SALE_DEAL);
+
+            DbClass.APPSET objAppSet = new DbClass.APPSET();
+            objAppSet.ID = Convert.ToInt32(objAppSet.SelectAllAPPSET().Rows[0]["ID"]);
+            objAppSet.GetAPPSETDetailByID();
+            Assert.Equal(EntryStaticMember.clsAppSetEntryMember.APP_TYPE_PAINT, objAppSet.APP_TYPE);
+            Assert.False(objAppSet.IS_SALE_DEAL);
+            Assert.True(objAppSet.IS_PUR_PDEAL);
+            clsStaticMember.APP_TYPE = "";
+            clsStaticMember.IS_SALE_DEAL = true;
+        }
+
+        [Fact]
         public void SaleTakesStockFromTheBatchAndCancelGivesItBack()
         {
             createCompanyDb();
