@@ -167,6 +167,34 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void FunctionKeyScreenDefinesTheRemarkOfAKey()
+        {
+            createCompanyDb();
+            using (Setting.fmFunctionKey fm = new Setting.fmFunctionKey())
+            {
+                fm.Show();
+                ComboBox cmbKey = (ComboBox)fm.Controls.Find("cmbKey", true)[0];
+                TextBox txtRemark = (TextBox)fm.Controls.Find("txtRemark", true)[0];
+                DataGridView gridKeys = (DataGridView)fm.Controls.Find("gridKeys", true)[0];
+                cmbKey.SelectedItem = "F2";
+                txtRemark.Text = "CASH SALE";
+                ((Button)fm.Controls.Find("btnSave", true)[0]).PerformClick();
+                Assert.Equal(1, gridKeys.Rows.Count);
+                Assert.Equal("CASH SALE", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
+
+                // Saving the key again changes its remark, it adds no second row.
+                txtRemark.Text = "CASH RECEIVED";
+                ((Button)fm.Controls.Find("btnSave", true)[0]).PerformClick();
+                Assert.Equal(1, gridKeys.Rows.Count);
+                Assert.Equal("CASH RECEIVED", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
+
+                ((Button)fm.Controls.Find("btnDelete", true)[0]).PerformClick();
+                Assert.Equal(0, gridKeys.Rows.Count);
+                Assert.Equal("", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
+            }
+        }
+
+        [Fact]
         public void SaleTakesStockFromTheBatchAndCancelGivesItBack()
         {
             createCompanyDb();
