@@ -66,6 +66,15 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PurchaseLineMarginsAreShareOfTheHigherRate()
+        {
+            // Bought at 80, sold to the trade at 100: the stockist keeps 20 % of the trade rate.
+            Assert.Equal(20m, Calculations.clsPurchaseSTMargin.getSMarg(100m, 80m, 12m));
+            // Trade 100 with 12 % GST is 112; on an MRP of 160 the retailer keeps 30 %.
+            Assert.Equal(30m, Calculations.clsPurchaseSTMargin.getTMarg(160m, 100m, 12m));
+        }
+
+        [Fact]
         public void ExpiryListKeepsOnlyTheExpiredBatches()
         {
             DataTable dt = new DataTable();
