@@ -209,7 +209,7 @@ namespace GstBilling.Retail
             new CustomBindControl.clsBillTypeCombo().fillCombo(cmbInvType);
             objSaleExt = new clsRetailSaleExtension();
             objSaleExt.mainGridColumn(gridMain, IsIgst);
-            cmbInvType.SelectedValue = (clsBsetStaticMember.S_DV == null) ? "C" : clsBsetStaticMember.S_DV;
+            cmbInvType.SelectedValue = (clsBsetStaticMember.S_DV == null) ? 'C' : clsBsetStaticMember.S_DV[0];
             RETWHO = clsStaticMember.getF_RETWHO_FIRST_COMP();
 
             // With one firm, or for a user who is not a manager, the bill-or-challan choice is
