@@ -6,21 +6,6 @@ namespace GstBilling.BOM
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblProduct;
-        private System.Windows.Forms.ComboBox cmbProduct;
-        private System.Windows.Forms.DataGridView gridMain;
-        private System.Windows.Forms.Label lblItem;
-        private System.Windows.Forms.ComboBox cmbItem;
-        private System.Windows.Forms.Label lblQnt;
-        private System.Windows.Forms.TextBox txtQnt;
-        private System.Windows.Forms.Label lblCost;
-        private System.Windows.Forms.TextBox txtCost;
-        private System.Windows.Forms.Button btnAdd;
-        private System.Windows.Forms.Label lblTotalNarr;
-        private System.Windows.Forms.Label lblTotal;
-        private System.Windows.Forms.Button btnRemove;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnClose;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -213,5 +198,21 @@ namespace GstBilling.BOM
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblProduct;
+        private System.Windows.Forms.ComboBox cmbProduct;
+        private System.Windows.Forms.DataGridView gridMain;
+        private System.Windows.Forms.Label lblItem;
+        private System.Windows.Forms.ComboBox cmbItem;
+        private System.Windows.Forms.Label lblQnt;
+        private System.Windows.Forms.TextBox txtQnt;
+        private System.Windows.Forms.Label lblCost;
+        private System.Windows.Forms.TextBox txtCost;
+        private System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.Label lblTotalNarr;
+        private System.Windows.Forms.Label lblTotal;
+        private System.Windows.Forms.Button btnRemove;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
     }
 }

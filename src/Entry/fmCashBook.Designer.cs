@@ -6,27 +6,6 @@ namespace GstBilling.Entry
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblFirm;
-        private System.Windows.Forms.ComboBox cmbFirm;
-        private System.Windows.Forms.Label lblDate;
-        internal System.Windows.Forms.DateTimePicker DtDate;
-        internal System.Windows.Forms.Button BtnShow;
-        private System.Windows.Forms.Label lblOpeningNarr;
-        private System.Windows.Forms.Label lblOpening;
-        private System.Windows.Forms.DataGridView gridMain;
-        private System.Windows.Forms.Label lblParty;
-        private System.Windows.Forms.ComboBox cmbParty;
-        private System.Windows.Forms.Label lblType;
-        private System.Windows.Forms.ComboBox cmbType;
-        private System.Windows.Forms.Label lblParticular;
-        private System.Windows.Forms.TextBox txtParticular;
-        private System.Windows.Forms.Label lblAmount;
-        private System.Windows.Forms.TextBox txtAmount;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnDelete;
-        private System.Windows.Forms.Button btnClose;
-        private System.Windows.Forms.Label lblClosingNarr;
-        private System.Windows.Forms.Label lblClosing;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -275,5 +254,27 @@ namespace GstBilling.Entry
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblFirm;
+        private System.Windows.Forms.ComboBox cmbFirm;
+        private System.Windows.Forms.Label lblDate;
+        internal System.Windows.Forms.DateTimePicker DtDate;
+        internal System.Windows.Forms.Button BtnShow;
+        private System.Windows.Forms.Label lblOpeningNarr;
+        private System.Windows.Forms.Label lblOpening;
+        private System.Windows.Forms.DataGridView gridMain;
+        private System.Windows.Forms.Label lblParty;
+        private System.Windows.Forms.ComboBox cmbParty;
+        private System.Windows.Forms.Label lblType;
+        private System.Windows.Forms.ComboBox cmbType;
+        private System.Windows.Forms.Label lblParticular;
+        private System.Windows.Forms.TextBox txtParticular;
+        private System.Windows.Forms.Label lblAmount;
+        private System.Windows.Forms.TextBox txtAmount;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Label lblClosingNarr;
+        private System.Windows.Forms.Label lblClosing;
     }
 }

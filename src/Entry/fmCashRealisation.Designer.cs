@@ -6,23 +6,6 @@ namespace GstBilling.Entry
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblFirm;
-        private System.Windows.Forms.ComboBox cmbFirm;
-        private System.Windows.Forms.Label lblBillNo;
-        private System.Windows.Forms.TextBox txtBillNo;
-        private System.Windows.Forms.Button btnFind;
-        private System.Windows.Forms.Label lblPartyNarr;
-        private System.Windows.Forms.Label lblParty;
-        private System.Windows.Forms.Label lblBalanceNarr;
-        private System.Windows.Forms.Label lblBalance;
-        private System.Windows.Forms.Label lblDate;
-        private System.Windows.Forms.DateTimePicker dtDate;
-        private System.Windows.Forms.Label lblAmount;
-        private System.Windows.Forms.TextBox txtAmount;
-        private System.Windows.Forms.Label lblDisc;
-        private System.Windows.Forms.TextBox txtDisc;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnClose;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -225,5 +208,23 @@ namespace GstBilling.Entry
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblFirm;
+        private System.Windows.Forms.ComboBox cmbFirm;
+        private System.Windows.Forms.Label lblBillNo;
+        private System.Windows.Forms.TextBox txtBillNo;
+        private System.Windows.Forms.Button btnFind;
+        private System.Windows.Forms.Label lblPartyNarr;
+        private System.Windows.Forms.Label lblParty;
+        private System.Windows.Forms.Label lblBalanceNarr;
+        private System.Windows.Forms.Label lblBalance;
+        private System.Windows.Forms.Label lblDate;
+        private System.Windows.Forms.DateTimePicker dtDate;
+        private System.Windows.Forms.Label lblAmount;
+        private System.Windows.Forms.TextBox txtAmount;
+        private System.Windows.Forms.Label lblDisc;
+        private System.Windows.Forms.TextBox txtDisc;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
     }
 }

@@ -6,9 +6,6 @@ namespace GstBilling.Entry
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblMessage;
-        private System.Windows.Forms.Button btnNo;
-        private System.Windows.Forms.Button btnYes;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -81,5 +78,9 @@ namespace GstBilling.Entry
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblMessage;
+        private System.Windows.Forms.Button btnNo;
+        private System.Windows.Forms.Button btnYes;
     }
 }

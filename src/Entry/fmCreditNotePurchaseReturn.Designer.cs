@@ -6,29 +6,6 @@ namespace GstBilling.Entry
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblFirm;
-        private System.Windows.Forms.ComboBox cmbFirm;
-        private System.Windows.Forms.CheckBox chkIgst;
-        private System.Windows.Forms.Label lblParty;
-        private System.Windows.Forms.ComboBox cmbParty;
-        private System.Windows.Forms.Label lblCrNote;
-        private System.Windows.Forms.TextBox txtCrNote;
-        private System.Windows.Forms.Label lblDate;
-        private System.Windows.Forms.DateTimePicker dtDate;
-        private System.Windows.Forms.Label lblTax0;
-        private System.Windows.Forms.TextBox txtTax0;
-        private System.Windows.Forms.Label lblTax5;
-        private System.Windows.Forms.TextBox txtTax5;
-        private System.Windows.Forms.Label lblTax12;
-        private System.Windows.Forms.TextBox txtTax12;
-        private System.Windows.Forms.Label lblTax18;
-        private System.Windows.Forms.TextBox txtTax18;
-        private System.Windows.Forms.Label lblTax28;
-        private System.Windows.Forms.TextBox txtTax28;
-        private System.Windows.Forms.Label lblTotalNarr;
-        private System.Windows.Forms.Label lblTotal;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnClose;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -291,5 +268,29 @@ namespace GstBilling.Entry
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblFirm;
+        private System.Windows.Forms.ComboBox cmbFirm;
+        private System.Windows.Forms.CheckBox chkIgst;
+        private System.Windows.Forms.Label lblParty;
+        private System.Windows.Forms.ComboBox cmbParty;
+        private System.Windows.Forms.Label lblCrNote;
+        private System.Windows.Forms.TextBox txtCrNote;
+        private System.Windows.Forms.Label lblDate;
+        private System.Windows.Forms.DateTimePicker dtDate;
+        private System.Windows.Forms.Label lblTax0;
+        private System.Windows.Forms.TextBox txtTax0;
+        private System.Windows.Forms.Label lblTax5;
+        private System.Windows.Forms.TextBox txtTax5;
+        private System.Windows.Forms.Label lblTax12;
+        private System.Windows.Forms.TextBox txtTax12;
+        private System.Windows.Forms.Label lblTax18;
+        private System.Windows.Forms.TextBox txtTax18;
+        private System.Windows.Forms.Label lblTax28;
+        private System.Windows.Forms.TextBox txtTax28;
+        private System.Windows.Forms.Label lblTotalNarr;
+        private System.Windows.Forms.Label lblTotal;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
     }
 }

@@ -6,23 +6,6 @@ namespace GstBilling.Entry
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblFirm;
-        private System.Windows.Forms.ComboBox cmbFirm;
-        private System.Windows.Forms.Label lblDate;
-        private System.Windows.Forms.DateTimePicker dtDate;
-        private System.Windows.Forms.Button btnShow;
-        private System.Windows.Forms.DataGridView gridMain;
-        private System.Windows.Forms.Label lblDebit;
-        private System.Windows.Forms.ComboBox cmbDebit;
-        private System.Windows.Forms.Label lblCredit;
-        private System.Windows.Forms.ComboBox cmbCredit;
-        private System.Windows.Forms.Label lblParticular;
-        private System.Windows.Forms.TextBox txtParticular;
-        private System.Windows.Forms.Label lblAmount;
-        private System.Windows.Forms.TextBox txtAmount;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnDelete;
-        private System.Windows.Forms.Button btnClose;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -235,5 +218,23 @@ namespace GstBilling.Entry
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblFirm;
+        private System.Windows.Forms.ComboBox cmbFirm;
+        private System.Windows.Forms.Label lblDate;
+        private System.Windows.Forms.DateTimePicker dtDate;
+        private System.Windows.Forms.Button btnShow;
+        private System.Windows.Forms.DataGridView gridMain;
+        private System.Windows.Forms.Label lblDebit;
+        private System.Windows.Forms.ComboBox cmbDebit;
+        private System.Windows.Forms.Label lblCredit;
+        private System.Windows.Forms.ComboBox cmbCredit;
+        private System.Windows.Forms.Label lblParticular;
+        private System.Windows.Forms.TextBox txtParticular;
+        private System.Windows.Forms.Label lblAmount;
+        private System.Windows.Forms.TextBox txtAmount;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnClose;
     }
 }

@@ -6,24 +6,6 @@ namespace GstBilling.Entry
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblFirm;
-        private System.Windows.Forms.ComboBox cmbFirm;
-        private System.Windows.Forms.Label lblDate;
-        private System.Windows.Forms.DateTimePicker dtDate;
-        private System.Windows.Forms.Label lblCrNote;
-        private System.Windows.Forms.TextBox txtCrNote;
-        private System.Windows.Forms.Label lblParty;
-        private System.Windows.Forms.ComboBox cmbParty;
-        private System.Windows.Forms.Label lblBill;
-        private System.Windows.Forms.ComboBox cmbBill;
-        private System.Windows.Forms.Label lblAccount;
-        private System.Windows.Forms.ComboBox cmbAccount;
-        private System.Windows.Forms.Label lblAmount;
-        private System.Windows.Forms.TextBox txtAmt;
-        private System.Windows.Forms.Label lblNarration;
-        private System.Windows.Forms.TextBox txtNarration;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnClose;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -238,5 +220,24 @@ namespace GstBilling.Entry
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblFirm;
+        private System.Windows.Forms.ComboBox cmbFirm;
+        private System.Windows.Forms.Label lblDate;
+        private System.Windows.Forms.DateTimePicker dtDate;
+        private System.Windows.Forms.Label lblCrNote;
+        private System.Windows.Forms.TextBox txtCrNote;
+        private System.Windows.Forms.Label lblParty;
+        private System.Windows.Forms.ComboBox cmbParty;
+        private System.Windows.Forms.Label lblBill;
+        private System.Windows.Forms.ComboBox cmbBill;
+        private System.Windows.Forms.Label lblAccount;
+        private System.Windows.Forms.ComboBox cmbAccount;
+        private System.Windows.Forms.Label lblAmount;
+        private System.Windows.Forms.TextBox txtAmt;
+        private System.Windows.Forms.Label lblNarration;
+        private System.Windows.Forms.TextBox txtNarration;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
     }
 }

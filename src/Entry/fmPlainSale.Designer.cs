@@ -6,20 +6,6 @@ namespace GstBilling.Entry
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblFirm;
-        private System.Windows.Forms.ComboBox cmbFirm;
-        private System.Windows.Forms.Label lblDate;
-        private System.Windows.Forms.DateTimePicker dtDate;
-        private System.Windows.Forms.CheckBox chkIgst;
-        private System.Windows.Forms.Label lblParty;
-        private System.Windows.Forms.ComboBox cmbParty;
-        private System.Windows.Forms.Label lblBillNo;
-        private System.Windows.Forms.TextBox txtBillNo;
-        private GstBilling.UserCustomControl.ucSaleOutwardIntraState pnlLocal;
-        private GstBilling.UserCustomControl.ucSaleOutwardInterState pnlIgst;
-        private System.Windows.Forms.DataGridView gridMain;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnClose;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -204,5 +190,20 @@ namespace GstBilling.Entry
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblFirm;
+        private System.Windows.Forms.ComboBox cmbFirm;
+        private System.Windows.Forms.Label lblDate;
+        private System.Windows.Forms.DateTimePicker dtDate;
+        private System.Windows.Forms.CheckBox chkIgst;
+        private System.Windows.Forms.Label lblParty;
+        private System.Windows.Forms.ComboBox cmbParty;
+        private System.Windows.Forms.Label lblBillNo;
+        private System.Windows.Forms.TextBox txtBillNo;
+        private GstBilling.UserCustomControl.ucSaleOutwardIntraState pnlLocal;
+        private GstBilling.UserCustomControl.ucSaleOutwardInterState pnlIgst;
+        private System.Windows.Forms.DataGridView gridMain;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
     }
 }

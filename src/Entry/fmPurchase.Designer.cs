@@ -6,27 +6,6 @@ namespace GstBilling.Entry
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblFirm;
-        private System.Windows.Forms.ComboBox cmbFirm;
-        private System.Windows.Forms.Label lblInvType;
-        private System.Windows.Forms.ComboBox cmbInvType;
-        private System.Windows.Forms.Label lblParty;
-        private System.Windows.Forms.ComboBox cmbParty;
-        private System.Windows.Forms.Label lblInvNo;
-        private System.Windows.Forms.TextBox txtInvNo;
-        private System.Windows.Forms.Label lblInvDate;
-        private System.Windows.Forms.DateTimePicker dtInvDate;
-        private System.Windows.Forms.Label lblRecDate;
-        private System.Windows.Forms.DateTimePicker dtRecDate;
-        private System.Windows.Forms.DataGridView gridMain;
-        private System.Windows.Forms.Label lblTaxableNarr;
-        private System.Windows.Forms.Label lblTaxable;
-        private System.Windows.Forms.Label lblGstNarr;
-        private System.Windows.Forms.Label lblGst;
-        private System.Windows.Forms.Label lblTotalNarr;
-        private System.Windows.Forms.Label lblTotal;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnClose;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -274,5 +253,27 @@ namespace GstBilling.Entry
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblFirm;
+        private System.Windows.Forms.ComboBox cmbFirm;
+        private System.Windows.Forms.Label lblInvType;
+        private System.Windows.Forms.ComboBox cmbInvType;
+        private System.Windows.Forms.Label lblParty;
+        private System.Windows.Forms.ComboBox cmbParty;
+        private System.Windows.Forms.Label lblInvNo;
+        private System.Windows.Forms.TextBox txtInvNo;
+        private System.Windows.Forms.Label lblInvDate;
+        private System.Windows.Forms.DateTimePicker dtInvDate;
+        private System.Windows.Forms.Label lblRecDate;
+        private System.Windows.Forms.DateTimePicker dtRecDate;
+        private System.Windows.Forms.DataGridView gridMain;
+        private System.Windows.Forms.Label lblTaxableNarr;
+        private System.Windows.Forms.Label lblTaxable;
+        private System.Windows.Forms.Label lblGstNarr;
+        private System.Windows.Forms.Label lblGst;
+        private System.Windows.Forms.Label lblTotalNarr;
+        private System.Windows.Forms.Label lblTotal;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
     }
 }
