@@ -152,5 +152,21 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
             return getTable(cmd);
         }
+
+        /// <summary>
+        /// Each receipt of the firm type from F_RECDT to ENDDT with its deal, less the kind
+        /// F_NORMAL (the replacements, which the statement counts from the sale side).
+        /// </summary>
+        internal DataTable getAllPQNT_DEAL_BetweenRecDt()
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandText = "SELECT PPT.P_QNT, PPT.F_PDEAL, PPT.PMS_ID FROM PPT WHERE PPT.M_ID=@M_ID AND PPT.F_RECDT BETWEEN @STDT AND @ENDDT AND PPT.F_NORMAL<>@F_NORMAL" + sttypeFilter(cmd);
+            cmd.Connection = con;
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@STDT", F_RECDT.Date);
+            cmd.Parameters.AddWithValue("@ENDDT", ENDDT.Date);
+            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL);
+            return getTable(cmd);
+        }
     }
 }

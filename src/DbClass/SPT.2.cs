@@ -52,5 +52,36 @@ namespace GstBilling.DbClass
         {
             return getQnt("SUM(SPT.S_QNT) AS S_QNT", "SPT.F_DATE>=@F_DATE AND SPT.F_WHATTODO<>@F_WHATTODO");
         }
+
+        /// <summary>
+        /// Each sale line from F_DATE to ENDDT (of the firm BNAME_ID_SBT when set) that is or is
+        /// not of the kind F_WHATTODO, with its deal or free quantity (F_QNT).
+        /// </summary>
+        DataTable getLines(string whatToDo)
+        {
+            SqlCommand cmd = new SqlCommand("SELECT SPT.S_QNT, SPT.F_QNT, SPT.F_WHATTODO, SPT.PMS_ID FROM SPT INNER JOIN SBT ON SPT.SBT_ID=SBT.ID WHERE SBT.M_ID=@M_ID AND SBT.F_CANCEL='0' " +
+                "AND SPT.F_DATE BETWEEN @STDT AND @ENDDT AND SPT.F_WHATTODO" + whatToDo + "@F_WHATTODO" + (BNAME_ID_SBT != 0 ? " AND SBT.BNAME_ID=@BNAME_ID" : ""), con);
+            cmd.Parameters.AddWithValue("@M_ID", M_ID);
+            cmd.Parameters.AddWithValue("@STDT", F_DATE.Date);
+            cmd.Parameters.AddWithValue("@ENDDT", ENDDT.Date);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? System.DBNull.Value);
+            cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID_SBT);
+            return getTable(cmd);
+        }
+
+        internal DataTable getAllFQNT_DEAL_BetweenDateReplacemnt()
+        {
+            return getLines("=");
+        }
+
+        internal DataTable getAllFQNT_DEAL_BetweenDateNormalFree()
+        {
+            return getLines("<>");
+        }
+
+        internal DataTable getAll_DEAL_BetweenDateNormalFree()
+        {
+            return getLines("<>");
+        }
     }
 }

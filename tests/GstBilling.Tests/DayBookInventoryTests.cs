@@ -288,6 +288,17 @@ namespace GstBilling.Tests
             SetDates(special, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
             PressShow(special);
             Assert.Equal("134.40", Rows(special, "pname", "CROCIN").Single().Cells["amt"].Value);
+
+            // The month of May in the year 2025-2026: received 10, issued 3 and 1 free.
+            clsStaticMember.ASSESMENT_YEAR = "2025-2026";
+            fmUptoDateStockPositionMonthly monthly = Show<fmUptoDateStockPositionMonthly>();
+            Find<ComboBox>(monthly, "cmbMonthly").SelectedIndex = 4;
+            PressShow(monthly);
+            row = Rows(monthly, "pname", "CROCIN").Single();
+            Assert.Equal("0.0", row.Cells["op"].Value);
+            Assert.Equal("10.0", row.Cells["rec"].Value);
+            Assert.Equal("4.0", row.Cells["issue"].Value);
+            Assert.Equal("6.0", row.Cells["close"].Value);
         }
 
         [Fact]
