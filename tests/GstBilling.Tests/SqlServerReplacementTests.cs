@@ -104,6 +104,17 @@ GO";
                 clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("[GSTBILL]", "[" + company + "]"));
             }
             clsConMember.db = company;
+            // The update scripts run at every start, so a second run finds everything in place.
+            for (int run = 0; run < 2; run++)
+            {
+                foreach (string script in new[] { "UPDATE_SCR.sql", "UPDATE_SCR_IDENTITY.sql", "UPDATE_SCR_PURIMPORT_IDENTITY.sql", "INDEX_QRY.sql" })
+                {
+                    string sql = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "src", "Properties", "Scripts", script));
+                    clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(sql.Replace("GSTBILL", company));
+                }
+            }
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SPS"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM sys.indexes WHERE name = N'IX_SBT_AMS_ID'"));
 
             var ams = new AMS
             {
@@ -184,12 +195,14 @@ GO";
             Assert.Equal("R2: Cash, Sale", clsQueryClass.ExecuteScalerString("SELECT TOP (1) [REF_NO] + ': ' + ISNULL(PARTICULAR,'') FROM [dbo].[FTA] WHERE IS_ACT = 0"));
             Assert.Equal(301m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FTA WHERE PARTICULAR LIKE 'cash%' AND LEN(REF_NO) = 2"));
             Assert.Equal(27, clsQueryClass.ExecuteScalerInt("SELECT MAX(DATEDIFF(DAY,F_DATE,CONVERT(DATETIME,'2024-04-01'))) FROM FTA"));
+            Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT MAX(CONVERT(INT,CASE WHEN ISNUMERIC(SUBSTRING(REF_NO,2,5)) = 1 THEN SUBSTRING(REF_NO,2,5) ELSE 0 END)) FROM FTA"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT SUM(CASE WHEN IS_ACT = 1 THEN 1 ELSE 0 END) FROM FTA"));
             Assert.Equal(" Sale", clsQueryClass.ExecuteScalerString("SELECT SUBSTRING(PARTICULAR, CHARINDEX(',', PARTICULAR) + 1, LEN(PARTICULAR)) FROM FTA WHERE ID=" + id));
 
-            DataTable dt = clsQueryClass.getDataTable("SELECT CONVERT(VARCHAR(10),F_DATE,103) AS [F_DATE],AMOUNT,REF_NO AS RefNo,[PARTICULAR] AS [Party Name] FROM FTA WHERE F_DATE < GETDATE() ORDER BY CONVERT(DATETIME,F_DATE) DESC");
+            DataTable dt = clsQueryClass.getDataTable("SELECT CONVERT(VARCHAR(10),F_DATE,103) AS [F_DATE],AMOUNT AS [Amount],REF_NO AS RefNo,[PARTICULAR] AS [Party Name] FROM FTA WHERE F_DATE < GETDATE() ORDER BY CONVERT(DATETIME,F_DATE) DESC");
             Assert.Equal(new[] { "01/04/2024", "05/03/2024" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["F_DATE"]));
-            Assert.Equal(new[] { "F_DATE", "AMOUNT", "RefNo", "Party Name" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(150.5m, dt.Rows[0]["AMOUNT"]);
+            Assert.Equal(new[] { "F_DATE", "Amount", "RefNo", "Party Name" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(150.5m, dt.Rows[0]["Amount"]);
         }
 
         [Fact]
@@ -207,7 +220,7 @@ GO";
     
 
         [Fact]
-        public void ServerScriptBackupAndRestoreGoThroughSmo()
+        public void ServerScriptBackupAndRestoreOfTheProgram()
         {
             const string year = "MAIN_2096_97";
             var server = clsConMgrSmo.GetServer();
@@ -216,27 +229,15 @@ GO";
             var con = clsConMgr.GetConnecionDynmicPredict(year);
             Assert.Equal(2, clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows.Count);
 
+            // The program's backup (SMO Backup) and its restore (RESTORE DATABASE .. FROM DISK).
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), year + ".BAK");
-            var backup = new Microsoft.SqlServer.Management.Smo.Backup();
-            backup.Action = Microsoft.SqlServer.Management.Smo.BackupActionType.Database;
-            backup.Database = year;
-            backup.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-            int percent = 0;
-            backup.PercentComplete += (s, e) => percent = e.Percent;
-            backup.SqlBackup(clsConMgrSmo.GetServer());
-            Assert.Equal(100, percent);
+            clsConMember.db = year;
+            Assert.True(GstBilling.AppClass.clsDatabaseBackupRestore.backup(file));
 
             clsQueryClassDynmicConn.ExcuteQuery("DELETE FROM DOCT WHERE F_NAME = 'DR. SEN'", con);
             Assert.Single(clsQueryClassDynmicConn.getDataTable("SELECT * FROM DOCT", con).Rows);
 
-            var restore = new Microsoft.SqlServer.Management.Smo.Restore();
-            restore.Database = year;
-            restore.Action = Microsoft.SqlServer.Management.Smo.RestoreActionType.Database;
-            restore.Devices.AddDevice(file, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-            restore.ReplaceDatabase = true;
-            server.KillAllProcesses(year);
-            restore.SqlRestore(server);
-
+            Assert.True(GstBilling.AppClass.clsDatabaseBackupRestore.RestoreSplit(file, year, clsConMgr.GetConnecionDynmicPredict("master"), "GSTBILL"));
             DataTable dt = clsQueryClassDynmicConn.getDataTable("SELECT F_NAME FROM DOCT ORDER BY ID", clsConMgr.GetConnecionDynmicPredict(year));
             Assert.Equal(new[] { "DR. RAO", "DR. SEN" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             // The identity goes on from the restored rows.
