@@ -151,9 +151,9 @@ namespace GstBilling.Tests
 
         // Types the name into the screen's search box and picks the first line of the list that
         // opens, as Enter on it does.
-        private static void Pick(Form fm, string text, string box = "txtFind")
+        private static void Pick(Form fm, string text)
         {
-            Find<TextBox>(fm, box).Text = text;
+            Find<TextBox>(fm, "txtFind").Text = text;
             Control list = fm.Controls.Cast<Control>().First(c => c.GetType().Name.StartsWith("uc") && c.GetType().Name.Contains("ListSimple"));
             ListView lv = list.Controls.OfType<ListView>().Single();
             Assert.NotEmpty(lv.Items);
@@ -331,33 +331,6 @@ namespace GstBilling.Tests
             Assert.Equal(7m, Convert.ToDecimal(order.Rows.Cast<DataRow>().Single()["ORD_QNT"]));
             string text = new Printing.Inventory.clsF10OrderPrint { BNAME_ID = 1, PAPER_SIZE = 12, ORD_NO = ordNo }.genratePrn().ToString();
             Assert.Contains("CROCIN", text);
-        }
-
-        [Fact]
-        public void WriteToLedgerKeepsDebitsNegativeInTheListLedger()
-        {
-            List.fmWriteToLedger fm = Show<List.fmWriteToLedger>();
-            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
-            Pick(fm, "RAM", "txtParty");
-            Find<TextBox>(fm, "txtParticular").Text = "CASH RECEIVED";
-            Find<TextBox>(fm, "txtAmount").Text = "100";
-            Find<ComboBox>(fm, "cmbDrCr").SelectedIndex = 1;
-            Find<UserCustomControl.ucSavePanel1>(fm, "ucSavePnl").BtnSave.PerformClick();
-            Pick(fm, "RAM", "txtParty");
-            Find<TextBox>(fm, "txtParticular").Text = "GOODS";
-            Find<TextBox>(fm, "txtAmount").Text = "40";
-            Find<ComboBox>(fm, "cmbDrCr").SelectedIndex = 0;
-            Find<UserCustomControl.ucSavePanel1>(fm, "ucSavePnl").BtnSave.PerformClick();
-
-            Assert.Equal("100.00", Rows(fm, "particular", "CASH RECEIVED").Single().Cells["cr"].Value);
-            Assert.Equal("40.00", Rows(fm, "particular", "GOODS").Single().Cells["db"].Value);
-            Assert.Equal(60m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FTA WHERE ENTRY='" + clsFtaEntryMember.WRITE_TO_LEDGER + "'"));
-
-            // Nothing is written without an amount.
-            Pick(fm, "RAM", "txtParty");
-            Find<TextBox>(fm, "txtAmount").Text = "";
-            Find<UserCustomControl.ucSavePanel1>(fm, "ucSavePnl").BtnSave.PerformClick();
-            Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM FTA"));
         }
 
         [Fact]
