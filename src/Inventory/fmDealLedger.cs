@@ -142,6 +142,7 @@ namespace GstBilling.Inventory
                 dtEndDt.Focus();
                 return;
             }
+            fillGrid();
         }
 
         private void pnlFirmList_onItemSelect(object sender, EventArgs e)
@@ -186,9 +187,30 @@ namespace GstBilling.Inventory
             gridMain.Columns["close"].Width = 100;
         }
 
+        /// <summary>
+        /// The chosen product's ledger between the dates, built by clsDealLedgerExt in its order:
+        /// opening, the receipts and issues of each kind, the running closing and the total.
+        /// </summary>
         void fillGrid()
         {
-
+            clsDealLedgerExt objExt = new clsDealLedgerExt();
+            objExt.PMS_ID = objPms.ID;
+            objExt.BNAME_ID = BNAME_ID;
+            objExt.F_STTYPE = F_STTYPE;
+            objExt.STDT = dtStdt.Value.Date;
+            objExt.ENDDT = dtEndDt.Value.Date;
+            gridMain.Rows.Clear();
+            gridMain.Columns.Clear();
+            objExt.gridColumn(gridMain);
+            objExt.fillOpeingQnt(gridMain);
+            objExt.fillPurchase(gridMain);
+            objExt.fillSaleReturn_GoodsReturn(gridMain);
+            objExt.fillSale(gridMain);
+            objExt.fillSaleFree(gridMain);
+            objExt.fillSaleReplacement(gridMain);
+            objExt.fillPurchaseReturn(gridMain);
+            objExt.fillClosing(gridMain);
+            objExt.fillTotal(gridMain);
         }
         #region FORM LOAD
         private void fmDealLedger_Load(object sender, EventArgs e)

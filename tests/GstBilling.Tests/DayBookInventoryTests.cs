@@ -151,9 +151,9 @@ namespace GstBilling.Tests
 
         // Types the name into the screen's search box and picks the first line of the list that
         // opens, as Enter on it does.
-        private static void Pick(Form fm, string text)
+        private static void Pick(Form fm, string text, string box = "txtFind")
         {
-            Find<TextBox>(fm, "txtFind").Text = text;
+            Find<TextBox>(fm, box).Text = text;
             Control list = fm.Controls.Cast<Control>().First(c => c.GetType().Name.StartsWith("uc") && c.GetType().Name.Contains("ListSimple"));
             ListView lv = list.Controls.OfType<ListView>().Single();
             Assert.NotEmpty(lv.Items);
@@ -373,6 +373,14 @@ namespace GstBilling.Tests
             SetDates(fm, new DateTime(2025, 5, 11), new DateTime(2025, 5, 31));
             PressShow(fm);
             Assert.Equal("6.0", Rows(fm, "typ", "OP").Single().Cells["closeQnt"].Value);
+
+            // The deal ledger runs the same way.
+            fmDealLedger deal = Show<fmDealLedger>();
+            SetDates(deal, new DateTime(2025, 4, 1), new DateTime(2025, 5, 31));
+            Pick(deal, "CROCIN", "txtProduct");
+            PressShow(deal);
+            Assert.Equal("3+1", Rows(deal, "typ", "SA").Single().Cells["issueQnt"].Value);
+            Assert.Equal(6m, Convert.ToDecimal(Rows(deal, "typ", "TO").Single().Cells["closeQnt"].Value));
 
             string file = Path.Combine(Path.GetTempPath(), "ledger-" + Guid.NewGuid() + ".xlsx");
             fm.saveCsv(file);
