@@ -12,7 +12,7 @@ namespace GstBilling.DbClass
     {
         internal DataTable getHsnGstr2()
         {
-            SqlCommand cmd = new SqlCommand("SELECT F_HSN AS [HSN], SUM(PUR_QNT) AS [Total Quantity], SUM(AMOUNT) AS [Total Value], SUM(F_CGSTAMT+F_IGSTAMT) AS [Taxable Value], " +
+            SqlCommand cmd = new SqlCommand("SELECT F_HSN AS HSN, SUM(PUR_QNT) AS [Total Quantity], SUM(AMOUNT) AS [Total Value], SUM(F_CGSTAMT+F_IGSTAMT) AS [Taxable Value], " +
                 "SUM(F_IGST) AS [Integrated Tax Amount], SUM(F_CGST) AS [Central Tax Amount], SUM(F_SGST) AS [State/UT Tax Amount], ISNULL(SUM(F_TOTCESS),0) AS [Cess Amount] " +
                 "FROM PPT WHERE F_STTYPE=@F_STTYPE AND F_NORMAL=@F_NORMAL AND (F_RECDT BETWEEN @STDT AND @ENDDT) GROUP BY F_HSN ORDER BY HSN", con);
             cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);

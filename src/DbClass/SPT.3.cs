@@ -33,7 +33,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable getB2CSGstr1(string billType)
         {
-            SqlCommand cmd = gstCommand("SELECT SPT.F_IGSTRATE AS [Rate], SUM(SPT.F_CGSTAMT) AS [Taxable Value], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]",
+            SqlCommand cmd = gstCommand("SELECT SPT.F_IGSTRATE AS Rate, SUM(SPT.F_CGSTAMT) AS [Taxable Value], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]",
                 billType, " AND SBT.BIL_TAXABL=@BIL_TAXABL GROUP BY SPT.F_IGSTRATE");
             cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
             return getTable(cmd);
@@ -45,7 +45,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable getB2CSGstr1_Igst(string billType)
         {
-            SqlCommand cmd = gstCommand("SELECT CAST(AMS.STATE_CD AS NVARCHAR(32)) AS [Place Of Supply], SPT.F_IGSTRATE AS [Rate], SUM(SPT.F_IGSTAMT) AS [Taxable Value], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]",
+            SqlCommand cmd = gstCommand("SELECT CAST(AMS.STATE_CD AS NVARCHAR(32)) AS [Place Of Supply], SPT.F_IGSTRATE AS Rate, SUM(SPT.F_IGSTAMT) AS [Taxable Value], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]",
                 billType, " AND SBT.BIL_TAXABL=@BIL_TAXABL GROUP BY AMS.STATE_CD, SPT.F_IGSTRATE");
             cmd.CommandText = cmd.CommandText.Replace(" WHERE ", " INNER JOIN AMS ON SBT.AMS_ID=AMS.ID WHERE ");
             cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
@@ -67,7 +67,7 @@ namespace GstBilling.DbClass
             {
                 tail = " AND SBT.AMS_ID=@AMS_ID" + tail;
             }
-            SqlCommand cmd = gstCommand("SELECT SPT.F_HSN AS [HSN], SUM(SPT.S_QNT) AS [Total Quantity], SUM(SPT.AMOUNT) AS [Total Value], SPT.F_IGSTRATE AS [Rate], " +
+            SqlCommand cmd = gstCommand("SELECT SPT.F_HSN AS HSN, SUM(SPT.S_QNT) AS [Total Quantity], SUM(SPT.AMOUNT) AS [Total Value], SPT.F_IGSTRATE AS Rate, " +
                 "SUM(SPT.F_CGSTAMT+SPT.F_IGSTAMT) AS [Taxable Value], SUM(SPT.F_IGST) AS [Integrated Tax Amount], SUM(SPT.F_CGST) AS [Central Tax Amount], " +
                 "SUM(SPT.F_SGST) AS [State/UT Tax Amount], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]", billType, tail);
             cmd.Parameters.AddWithValue("@BIL_TAXABL", enumInvType == clsSbtEntryMember.InvType.TAX_INV ? clsSbtEntryMember.BIL_TAXABL_TAX_INV : clsSbtEntryMember.BIL_TAXABL_SALE_INV);
@@ -80,7 +80,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable getHsnWithValue()
         {
-            SqlCommand cmd = new SqlCommand("SELECT F_HSN AS [HSN], SUM(F_CGSTAMT+F_IGSTAMT) AS [Total Value] FROM SPT WHERE SBT_ID=@SBT_ID GROUP BY F_HSN", con);
+            SqlCommand cmd = new SqlCommand("SELECT F_HSN AS HSN, SUM(F_CGSTAMT+F_IGSTAMT) AS [Total Value] FROM SPT WHERE SBT_ID=@SBT_ID GROUP BY F_HSN", con);
             cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? System.DBNull.Value);
             return getTable(cmd);
         }

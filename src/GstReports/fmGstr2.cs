@@ -175,6 +175,9 @@ namespace GstBilling.GstReports
             grid.Dock = DockStyle.Fill;
             grid.AllowUserToAddRows = false;
             grid.ReadOnly = true;
+            // The grids of the pages not shown take the form's binding context, so that they
+            // make their columns when the report fills them.
+            grid.BindingContext = this.BindingContext;
             page.Controls.Add(grid);
             this.tabMain.TabPages.Add(page);
             return grid;
@@ -289,9 +292,17 @@ namespace GstBilling.GstReports
             return section.Substring(1, section.Length - 2);
         }
 
+        /// <summary>
+        /// A copy of the grid's table with the values written into its cells after binding.
+        /// </summary>
         private static DataTable table(DataGridView grid)
         {
-            return ((DataTable)grid.DataSource).Copy();
+            DataTable dt = (DataTable)grid.DataSource;
+            foreach (DataRow dr in dt.Rows)
+            {
+                dr.EndEdit();
+            }
+            return dt.Copy();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
