@@ -1,29 +1,28 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.GridClass;
-using GstBilling.Printing.Reports;
 
 namespace GstBilling.Reports
 {
     /// <summary>
-    /// Sale and gross profit of each product (name and packing) between two dates.
+    /// Sale and gross profit of the bills of each day between two dates.
     /// </summary>
-    public partial class fmProductWiseSaleWithGp : Form
+    public partial class fmSummaryOfDateWiseGP : Form
     {
-        internal clsProductWiseSaleWithGpPrint objPrint = new clsProductWiseSaleWithGpPrint();
         clsSaleGpExt objExt = new clsSaleGpExt();
         int BNAME_ID = 0;
 
-        public fmProductWiseSaleWithGp()
+        public fmSummaryOfDateWiseGP()
         {
             InitializeComponent();
 
             pnlTitle = new UserCustomControl.ucFormHeaderPanel();
             this.Controls.Add(pnlTitle);
-            pnlTitle.LblTitle.Text = "Product Wise Sale With GP";
+            pnlTitle.LblTitle.Text = "Summary Of Date Wise GP";
 
             if (clsStaticMember.dtFirmMain.Rows.Count > 1)
             {
@@ -40,13 +39,6 @@ namespace GstBilling.Reports
                 BNAME_ID = clsStaticMember.getFirmIdSingleCompany();
             }
 
-            pnlPaperSize = new UcCommon.ucPaperSize();
-            pnlPaperSize.Location = new Point((this.Width - pnlPaperSize.Width) / 2, (this.Height - pnlPaperSize.Height) / 2);
-            this.Controls.Add(pnlPaperSize);
-            pnlPaperSize.Hide();
-            pnlPaperSize.Btn6Inch.Click += new EventHandler(Btn6Inch_Click);
-            pnlPaperSize.Btn8Inch.Click += new EventHandler(Btn8Inch_Click);
-            pnlPaperSize.Btn12Inch.Click += new EventHandler(Btn12Inch_Click);
 
             pnlReportBtn.BtnShow.Click += new EventHandler(BtnShow_Click);
             pnlReportBtn.BtnClose.Click += new EventHandler(BtnClose_Click);
@@ -54,50 +46,21 @@ namespace GstBilling.Reports
             pnlReportBtn.BtnExport.Hide();
         }
 
+        /// <summary>
+        /// No dot matrix layout exists for this report, so the grid is printed as it stands, as the
+        /// balance sheet does.
+        /// </summary>
         private void BtnPrint_Click(object sender, EventArgs e)
         {
-            pnlPaperSize.Show();
-            pnlPaperSize.BringToFront();
-            pnlPaperSize.Btn6Inch.Focus();
-        }
-
-        private void Btn12Inch_Click(object sender, EventArgs e)
-        {
-            pnlPaperSize.Hide();
-            printBill(12);
-            dtStdt.Focus();
-        }
-
-        private void Btn8Inch_Click(object sender, EventArgs e)
-        {
-            pnlPaperSize.Hide();
-            printBill(8);
-            dtStdt.Focus();
-        }
-
-        private void Btn6Inch_Click(object sender, EventArgs e)
-        {
-            pnlPaperSize.Hide();
-            printBill(6);
-            dtStdt.Focus();
-        }
-
-        private void printBill(int paperSize)
-        {
-            setDataToPrintClass(paperSize);
-            objPrint.printToPrinter();
-        }
-
-        internal void setDataToPrintClass(int paperSize)
-        {
-            objPrint.BNAME_ID = BNAME_ID;
-            objPrint.PAPER_SIZE = paperSize;
-            objPrint.STDT = dtStdt.Value.Date;
-            objPrint.ENDDT = dtEndDt.Value.Date;
-            objPrint.lblTotalValue = lblTotalValue.Text;
-            objPrint.lblTotalProfit = lblTotalProfit.Text;
-            objPrint.lblTotalProfit_Percent = lblTotalPercent.Text;
-            objPrint.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
+            MemoryTable.clsBnameMemory.getDetailByBnameId(BNAME_ID != 0 ? BNAME_ID : clsStaticMember.getFirmIdOfFirstPakaa());
+            DGVPrinterHelper.DGVPrinter printer = new DGVPrinterHelper.DGVPrinter();
+            printer.Title = MemoryTable.clsBnameMemory.N_NAME;
+            printer.SubTitle = "Summary Of Date Wise GP From " + dtStdt.Value.ToString("dd/MM/yyyy") + " To " + dtEndDt.Value.ToString("dd/MM/yyyy");
+            printer.PrintMargins = new Margins(10, 5, 10, 10);
+            printer.PageNumbers = true;
+            printer.PorportionalColumns = true;
+            printer.ColumnWidth = DGVPrinterHelper.DGVPrinter.ColumnWidthSetting.CellWidth;
+            printer.PrintDataGridView(gridMain);
         }
 
         private void BtnClose_Click(object sender, EventArgs e)
@@ -120,19 +83,15 @@ namespace GstBilling.Reports
 
         void gridColumn()
         {
-            gridMain.Columns.Add("pname", "Product Name");
-            gridMain.Columns.Add("packing", "Packing");
-            gridMain.Columns.Add("qnt", "Quantity");
-            gridMain.Columns.Add("value", "Value");
+            gridMain.Columns.Add("date", "Date");
+            gridMain.Columns.Add("value", "Bill Amount");
             gridMain.Columns.Add("profit", "Profit");
             gridMain.Columns.Add("percent", "%");
             clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, true);
-            gridMain.Columns["pname"].Width = 380;
-            gridMain.Columns["packing"].Width = 120;
-            gridMain.Columns["qnt"].Width = 120;
-            gridMain.Columns["value"].Width = 140;
-            gridMain.Columns["profit"].Width = 130;
-            gridMain.Columns["percent"].Width = 90;
+            gridMain.Columns["date"].Width = 300;
+            gridMain.Columns["value"].Width = 220;
+            gridMain.Columns["profit"].Width = 220;
+            gridMain.Columns["percent"].Width = 150;
             gridMain.Columns["value"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             gridMain.Columns["profit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             gridMain.Columns["percent"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -141,7 +100,7 @@ namespace GstBilling.Reports
             gridMain.AllowUserToDeleteRows = false;
         }
 
-        private void fmProductWiseSaleWithGp_Load(object sender, EventArgs e)
+        private void fmSummaryOfDateWiseGP_Load(object sender, EventArgs e)
         {
             dtStdt.Value = clsStaticMember.STDT;
             gridColumn();
@@ -159,16 +118,14 @@ namespace GstBilling.Reports
             objExt.BNAME_ID = BNAME_ID;
             objExt.STDT = dtStdt.Value.Date;
             objExt.ENDDT = dtEndDt.Value.Date;
-            DataTable dt = objExt.getProductWiseGp();
+            DataTable dt = objExt.getDateWiseGp();
             foreach (DataRow dr in dt.Rows)
             {
                 decimal value = dr["AMOUNT"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["AMOUNT"]);
                 decimal profit = dr["PROFIT"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["PROFIT"]);
                 gridMain.Rows.Add();
                 DataGridViewRow row = gridMain.Rows[gridMain.Rows.Count - 1];
-                row.Cells["pname"].Value = dr["P_NAME"];
-                row.Cells["packing"].Value = dr["P_PACKING"];
-                row.Cells["qnt"].Value = dr["QNT"];
+                row.Cells["date"].Value = Convert.ToDateTime(dr["F_DATE"]).ToString("dd/MM/yyyy");
                 row.Cells["value"].Value = value.ToString("0.00");
                 row.Cells["profit"].Value = profit.ToString("0.00");
                 row.Cells["percent"].Value = clsSaleGpExt.getPercent(value, profit);
@@ -184,20 +141,15 @@ namespace GstBilling.Reports
             lblTotalPercent.Text = clsSaleGpExt.getPercent(totValue, totProfit);
         }
 
-        private void fmProductWiseSaleWithGp_KeyDown(object sender, KeyEventArgs e)
+        private void fmSummaryOfDateWiseGP_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
-                if (pnlPaperSize.Visible)
-                {
-                    pnlPaperSize.Hide();
-                    return;
-                }
                 Close();
             }
         }
 
-        private void fmProductWiseSaleWithGp_Shown(object sender, EventArgs e)
+        private void fmSummaryOfDateWiseGP_Shown(object sender, EventArgs e)
         {
             dtStdt.Focus();
         }
