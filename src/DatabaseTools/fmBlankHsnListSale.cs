@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using GstBilling.GridClass;
-using GstBilling.AutoCompleteMethod;
 using GstBilling.UserCustomControl;
 using System.Data.SqlClient;
 using GstBilling.DbClass;
-using GstBilling.CommonAppClasses;
 using GstBilling.AppClass;
 namespace GstBilling.DatabaseTools
 {

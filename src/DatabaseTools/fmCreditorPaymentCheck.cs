@@ -1,5 +1,3 @@
-using GstBilling.AccountsTools;
-using GstBilling.AddOn;
 using GstBilling.AppClass;
 using GstBilling.CustomControl;
 using GstBilling.DbClass;

@@ -8,7 +8,6 @@ using GstBilling.DbClass;
 using System.Data.SqlClient;
 using GstBilling.GridClass;
 using GstBilling.UserCustomControl;
-using GstBilling.EditFormPanel;
 using GstBilling.AppClass;
 using GstBilling.MemoryTable;
 using GstBilling.YearTransfer;

@@ -5,7 +5,6 @@ using GstBilling.DbClass;
 using GstBilling.AppClass;
 using System.Data;
 using System.Data.SqlClient;
-using GstBilling.DateLib;
 using System.Data.OleDb;
 using System.IO;
 using GstBilling.OldDbaseImport;

@@ -7,7 +7,6 @@ using GstBilling.DbClass;
 using GstBilling.EntryExupStaticMember;
 using System.IO;
 using GstBilling.YearTransfer;
-using GstBilling.UserCustomForm;
 
 namespace GstBilling.DatabaseTools
 {

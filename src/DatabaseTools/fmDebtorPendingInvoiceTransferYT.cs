@@ -2,7 +2,6 @@ using GstBilling.AppClass;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
 using GstBilling.MemoryTable;
-using GstBilling.PrintClass;
 using GstBilling.UserCustomControl;
 using GstBilling.YearTransfer;
 using System;

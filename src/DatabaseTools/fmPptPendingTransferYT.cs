@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GstBilling.UserCustomControl;
-using GstBilling.CommonClass;
 using GstBilling.GridClass;
 using GstBilling.UcDisplay;
 using GstBilling.YearTransfer;

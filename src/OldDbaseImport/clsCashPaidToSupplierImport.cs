@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using GstBilling.DbaseClass;
-using DataAccessTier;
 using System.Data;
 using GstBilling.DbClass;
-using GstBilling.EntryClass;
 using GstBilling.EntryStaticMember;
 using GstBilling.AppClass;
 

@@ -10,22 +10,14 @@ using Microsoft.SqlServer.Management.Common;
 
 using System.Numerics;
 using GstBilling.DbClass;
-using GstBilling.Screen;
 using GstBilling.AppClass;
-using GstBilling.UiClass;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using System.Windows;
-using GstBilling.Model;
-using GstBilling.Class;
-using GstBilling.Model.tally;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using GstBilling.Cls;
-using GstBilling.LocalAppClass;
-using GstBilling.Pref;
 
 namespace GstBilling.SpecialManagement
 {

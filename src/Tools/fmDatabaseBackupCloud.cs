@@ -1,5 +1,4 @@
 using GstBilling.AppClass;
-using GstBilling.AppCode;
 using GstBilling.DbClass;
 using GstBilling.DbClassExt;
 using GstBilling.EntryStaticMember;

@@ -7,7 +7,6 @@ using GstBilling.AppClass;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
 using GstBilling.UserCustomControl;
-using GstBilling.Validation;
 
 namespace GstBilling.Tools
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
 using GstBilling.AppClass;
-using GstBilling.Report;
 namespace GstBilling.YearTransfer {
     public partial class fmBreakageExpiryTransfer : Form {
         GstBilling.UserCustomControl.ucFormHeaderPanel pnlTitle;
