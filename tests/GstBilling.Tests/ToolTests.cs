@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
+using Xunit;
+
+namespace GstBilling.Tests
+{
+    // The Special Management menu's tools on a company database made from the program's own
+    // scripts, on the SQL Server replacement: each screen is shown, driven through its controls,
+    // and the rows it wrote are read back.
+    [Collection("Database")]
+    public class ToolTests : IDisposable
+    {
+        private const string Db = "GSTTEST_TOOLS";
+
+        // Answers every message box with Yes (OK for the plain ones) and keeps the text of each.
+        private readonly Timer answer = new Timer { Interval = 50 };
+        private readonly List<string> messages = new List<string>();
+
+        public ToolTests()
+        {
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                            .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                }
+            };
+            answer.Start();
+
+            clsConMember.server = "127.0.0.1";
+            clsConMember.security = false;
+            clsConMember.id = "sa";
+            clsConMember.password = "";
+            clsConMember.db = Db;
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_SCRIPT_ONLY.sql"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_DATA_ONLY.sql"));
+
+            clsStaticMember.M_ID = 1;
+            clsStaticMember.STDT = new DateTime(2026, 4, 1);
+            clsStaticMember.ENDDT = new DateTime(2027, 3, 31);
+            clsStaticMember.STATE_CODE = 9;
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillStateList();
+            load.fillGstMain();
+            load.fillBal();
+            load.fillFirmMain();
+            load.fillFirmMainNameIdOnlyAllFirm();
+            load.fillAmsFixIDList();
+        }
+
+        private static string Script(string file)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "src", "Properties", "Scripts", file)))
+            {
+                dir = dir.Parent;
+            }
+            return File.ReadAllText(Path.Combine(dir.FullName, "src", "Properties", "Scripts", file)).Replace("[GSTBILL]", "[" + Db + "]");
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+        }
+
+        private static T Find<T>(Control fm, string name) where T : Control
+        {
+            return (T)fm.Controls.Find(name, true)[0];
+        }
+
+        private static void Invoke(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        [Fact]
+        public void UserIsAddedGivenAPasswordAndChangesIt()
+        {
+            using (Login.fmEmployee fm = new Login.fmEmployee())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtName").Text = "RAMESH";
+                Find<Button>(fm, "btnSave").PerformClick();
+                Assert.Contains(Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[1].Value) == "RAMESH");
+            }
+            int id = clsQueryClass.ExecuteScalerInt("SELECT ID FROM EMP WHERE E_NAME='RAMESH'");
+
+            using (SpecialManagement.fmPasswordManagment fm = new SpecialManagement.fmPasswordManagment())
+            {
+                fm.Show();
+                ListBox list = Find<ListBox>(fm, "lstItem");
+                list.SelectedValue = id;
+                Invoke(list.Parent, "lstItem_KeyDown", list, new KeyEventArgs(Keys.Return));
+                Find<TextBox>(fm, "txtPass").Text = "first";
+                Find<TextBox>(fm, "txtConfirmPass").Text = "first";
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            Assert.True(new EMP { ID = id, E_PASS = "first" }.IsLogin());
+
+            clsStaticMember.EMP_ID = id;
+            using (Login.fmChangePassword fm = new Login.fmChangePassword())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtOldPass").Text = "wrong";
+                Find<TextBox>(fm, "txtNewPass").Text = "second";
+                Find<TextBox>(fm, "txtConfirmPass").Text = "second";
+                Find<Button>(fm, "btnChange").PerformClick();
+                Assert.Equal("Wrong Old Password.", Find<Label>(fm, "lblStatus").Text);
+                Find<TextBox>(fm, "txtOldPass").Text = "first";
+                Find<Button>(fm, "btnChange").PerformClick();
+            }
+            Assert.True(new EMP { ID = id, E_PASS = "second" }.IsLogin());
+            Assert.False(new EMP { ID = id, E_PASS = "first" }.IsLogin());
+        }
+    }
+}
