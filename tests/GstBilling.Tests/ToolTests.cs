@@ -125,5 +125,78 @@ namespace GstBilling.Tests
             Assert.True(new EMP { ID = id, E_PASS = "second" }.IsLogin());
             Assert.False(new EMP { ID = id, E_PASS = "first" }.IsLogin());
         }
+        [Fact]
+        public void CorrectionToolsMendPurchaseAndSaleLines()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO PMS(M_ID,P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE) VALUES(1,'DOLO 650','15 TAB','MICRO','M01',20)");
+            int pms = clsQueryClass.ExecuteScalerInt("SELECT MAX(ID) FROM PMS");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,INVOICE_NO,P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE,F_HSN) VALUES(1," + pms + ",'P1','DOLO 650','10 TAB','','M01',18,'3004')");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,INVOICE_NO,P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE,F_HSN) VALUES(1," + pms + ",'P2','DOLO 650','15 TAB','MICRO','M01',20,'3003')");
+            clsQueryClass.ExcuteQuery("INSERT INTO SPT(M_ID,PMS_ID,BILL_NO,F_HSN) VALUES(1," + pms + ",'S1','3004')");
+
+            // The mismatch screens list only the lines that differ, and Update mends them.
+            using (DatabaseTools.fmPptPackingUpdate fm = new DatabaseTools.fmPptPackingUpdate())
+            {
+                fm.Show();
+                Assert.Equal(1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Find<Button>(fm, "btnUpdate").PerformClick();
+                Assert.Equal(0, Find<DataGridView>(fm, "gridMain").Rows.Count);
+            }
+            using (DatabaseTools.fmPurchaseVsProudctMasterMfdDiff fm = new DatabaseTools.fmPurchaseVsProudctMasterMfdDiff())
+            {
+                fm.Show();
+                Assert.Equal(1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Find<Button>(fm, "btnUpdate").PerformClick();
+            }
+            using (DatabaseTools.fmPptDistbutionRateUpdate fm = new DatabaseTools.fmPptDistbutionRateUpdate())
+            {
+                fm.Show();
+                Find<Button>(fm, "btnUpdate").PerformClick();
+            }
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PPT WHERE P_PACKING<>'15 TAB' OR F_MFD<>'MICRO' OR F_STRATE<>20"));
+
+            // The company by the old code, in the product master and the purchase lines.
+            using (DatabaseTools.fmMfdUpdateByOldCode fm = new DatabaseTools.fmMfdUpdateByOldCode())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtOld").Text = "M01";
+                Find<TextBox>(fm, "txtNew").Text = "MICRO LABS";
+                Find<Button>(fm, "btnReplace").PerformClick();
+                Assert.Equal("3 Record(s) Updated.", Find<Label>(fm, "lblStatus").Text);
+            }
+
+            // An HSN code replaced on purchase and sale lines; a single sale line's code edited.
+            using (DatabaseTools.fmHsnReplace fm = new DatabaseTools.fmHsnReplace())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtOld").Text = "3004";
+                Find<TextBox>(fm, "txtNew").Text = "30049099";
+                Find<Button>(fm, "btnReplace").PerformClick();
+                Assert.Equal("2 Record(s) Updated.", Find<Label>(fm, "lblStatus").Text);
+            }
+            using (DatabaseTools.fmSptHsnUpdate fm = new DatabaseTools.fmSptHsnUpdate())
+            {
+                fm.Show();
+                Find<Button>(fm, "btnGo").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("30049099", grid.Rows[0].Cells["hsn"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["hsn"];
+                grid.Rows[0].Cells["hsn"].Value = "3003";
+                Invoke(fm, "gridMain_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["hsn"].Index, 0));
+            }
+            Assert.Equal("3003", clsQueryClass.ExecuteScalerString("SELECT F_HSN FROM SPT"));
+        }
+
+        [Fact]
+        public void CalculatorLeavesItsResultForTheMainWindow()
+        {
+            Calculator.fmCalculator fm = new Calculator.fmCalculator();
+            fm.Show();
+            Find<TextBox>(fm, "txtExpr").Text = "12.5*4+10";
+            Invoke(fm, "txtExpr_KeyDown", fm, new KeyEventArgs(Keys.Enter));
+            Assert.True(fm.IsDisposed);
+            Assert.Equal("60", clsStaticMember.CAL_RESULT);
+        }
     }
 }
