@@ -198,5 +198,68 @@ namespace GstBilling.Tests
             Assert.True(fm.IsDisposed);
             Assert.Equal("60", clsStaticMember.CAL_RESULT);
         }
+        [Fact]
+        public void SettingsAreSavedAndReadBack()
+        {
+            using (SpecialManagement.fmSaleProductListScrollSett fm = new SpecialManagement.fmSaleProductListScrollSett())
+            {
+                fm.Show();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                DataGridViewRow trade = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["cname"].Value == "Trade");
+                trade.Cells["indx"].Value = 2;
+                trade.Cells["hide"].Value = true;
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            DataTable scrl = clsStaticMember.getScrlByType(EntryStaticMember.clsScrlStaticMember.SALE_PRODUCT_LIST);
+            DataRow saved = scrl.Select("CNAME='Trade'")[0];
+            Assert.Equal(2, Convert.ToInt32(saved["INDX"]));
+            Assert.True(Convert.ToBoolean(saved["VSBLE"]));
+            using (SpecialManagement.fmSaleProductListScrollSett fm = new SpecialManagement.fmSaleProductListScrollSett())
+            {
+                fm.Show();
+                DataGridViewRow trade = Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["cname"].Value == "Trade");
+                Assert.Equal(2, Convert.ToInt32(trade.Cells["indx"].Value));
+                Assert.True(Convert.ToBoolean(trade.Cells["hide"].Value));
+            }
+
+            using (Setting.fmFunctionKey fm = new Setting.fmFunctionKey())
+            {
+                fm.Show();
+                Find<DataGridView>(fm, "gridMain").Rows[1].Cells["remark"].Value = "BY CASH SALE";
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            using (Setting.fmFunctionKey fm = new Setting.fmFunctionKey())
+            {
+                fm.Show();
+                Find<DataGridView>(fm, "gridMain").Rows[1].Cells["remark"].Value = "TO CASH PURCHASE";
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            Assert.Equal("TO CASH PURCHASE", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FUNKEY"));
+        }
+
+        [Fact]
+        public void DatabaseIsBackedUpAndRestored()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "gstbilling_tools_backup");
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            clsStaticMember.ASSESMENT_YEAR = "2026-2027";
+            clsQueryClass.ExcuteQuery("INSERT INTO PMS(M_ID,P_NAME) VALUES(1,'BEFORE BACKUP')");
+            using (Tools.fmDatabaseBackup fm = new Tools.fmDatabaseBackup())
+            {
+                fm.Show();
+                Invoke(fm, "BackUpDb", false, folder, false);
+            }
+            string file = Directory.GetFiles(folder).Single();
+            clsQueryClass.ExcuteQuery("INSERT INTO PMS(M_ID,P_NAME) VALUES(1,'AFTER BACKUP')");
+
+            // As the Database Restore of the Help menu: over a connection to MASTER.
+            var master = clsConMgr.GetConnecionDynmic(clsConMember.server, "MASTER", clsConMember.security, clsConMember.id, clsConMember.password);
+            Assert.True(clsDatabaseBackupRestore.RestoreSplit(file, Db, master, "GSTBILL"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PMS WHERE P_NAME='BEFORE BACKUP'"));
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PMS WHERE P_NAME='AFTER BACKUP'"));
+        }
     }
 }
