@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
+using Xunit;
+
+namespace GstBilling.Tests
+{
+    // The Special Management menu's tools on a company database made from the program's own
+    // scripts, on the SQL Server replacement: each screen is shown, driven through its controls,
+    // and the rows it wrote are read back.
+    [Collection("Database")]
+    public class ToolTests : IDisposable
+    {
+        private const string Db = "GSTTEST_TOOLS";
+
+        // Answers every message box with Yes (OK for the plain ones) and keeps the text of each.
+        private readonly Timer answer = new Timer { Interval = 50 };
+        private readonly List<string> messages = new List<string>();
+
+        public ToolTests()
+        {
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                            .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                }
+            };
+            answer.Start();
+
+            clsConMember.server = "127.0.0.1";
+            clsConMember.security = false;
+            clsConMember.id = "sa";
+            clsConMember.password = "";
+            clsConMember.db = Db;
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_SCRIPT_ONLY.sql"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_DATA_ONLY.sql"));
+
+            clsStaticMember.M_ID = 1;
+            clsStaticMember.STDT = new DateTime(2026, 4, 1);
+            clsStaticMember.ENDDT = new DateTime(2027, 3, 31);
+            clsStaticMember.STATE_CODE = 9;
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillStateList();
+            load.fillGstMain();
+            load.fillBal();
+            load.fillFirmMain();
+            load.fillFirmMainNameIdOnlyAllFirm();
+            load.fillAmsFixIDList();
+        }
+
+        private static string Script(string file)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "src", "Properties", "Scripts", file)))
+            {
+                dir = dir.Parent;
+            }
+            return File.ReadAllText(Path.Combine(dir.FullName, "src", "Properties", "Scripts", file)).Replace("[GSTBILL]", "[" + Db + "]");
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+        }
+
+        private static T Find<T>(Control fm, string name) where T : Control
+        {
+            return (T)fm.Controls.Find(name, true)[0];
+        }
+
+        private static void Invoke(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        [Fact]
+        public void UserIsAddedGivenAPasswordAndChangesIt()
+        {
+            using (Login.fmEmployee fm = new Login.fmEmployee())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtName").Text = "RAMESH";
+                Find<Button>(fm, "btnSave").PerformClick();
+                Assert.Contains(Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[1].Value) == "RAMESH");
+            }
+            int id = clsQueryClass.ExecuteScalerInt("SELECT ID FROM EMP WHERE E_NAME='RAMESH'");
+
+            using (SpecialManagement.fmPasswordManagment fm = new SpecialManagement.fmPasswordManagment())
+            {
+                fm.Show();
+                ListBox list = Find<ListBox>(fm, "lstItem");
+                list.SelectedValue = id;
+                Invoke(list.Parent, "lstItem_KeyDown", list, new KeyEventArgs(Keys.Return));
+                Find<TextBox>(fm, "txtPass").Text = "first";
+                Find<TextBox>(fm, "txtConfirmPass").Text = "first";
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            Assert.True(new EMP { ID = id, E_PASS = "first" }.IsLogin());
+
+            clsStaticMember.EMP_ID = id;
+            using (Login.fmChangePassword fm = new Login.fmChangePassword())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtOldPass").Text = "wrong";
+                Find<TextBox>(fm, "txtNewPass").Text = "second";
+                Find<TextBox>(fm, "txtConfirmPass").Text = "second";
+                Find<Button>(fm, "btnChange").PerformClick();
+                Assert.Equal("Wrong Old Password.", Find<Label>(fm, "lblStatus").Text);
+                Find<TextBox>(fm, "txtOldPass").Text = "first";
+                Find<Button>(fm, "btnChange").PerformClick();
+            }
+            Assert.True(new EMP { ID = id, E_PASS = "second" }.IsLogin());
+            Assert.False(new EMP { ID = id, E_PASS = "first" }.IsLogin());
+        }
+        [Fact]
+        public void CorrectionToolsMendPurchaseAndSaleLines()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO PMS(M_ID,P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE) VALUES(1,'DOLO 650','15 TAB','MICRO','M01',20)");
+            int pms = clsQueryClass.ExecuteScalerInt("SELECT MAX(ID) FROM PMS");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,INVOICE_NO,P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE,F_HSN) VALUES(1," + pms + ",'P1','DOLO 650','10 TAB','','M01',18,'3004')");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,INVOICE_NO,P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE,F_HSN) VALUES(1," + pms + ",'P2','DOLO 650','15 TAB','MICRO','M01',20,'3003')");
+            clsQueryClass.ExcuteQuery("INSERT INTO SPT(M_ID,PMS_ID,BILL_NO,F_HSN) VALUES(1," + pms + ",'S1','3004')");
+
+            // The mismatch screens list only the lines that differ, and Update mends them.
+            using (DatabaseTools.fmPptPackingUpdate fm = new DatabaseTools.fmPptPackingUpdate())
+            {
+                fm.Show();
+                Assert.Equal(1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Find<Button>(fm, "btnUpdate").PerformClick();
+                Assert.Equal(0, Find<DataGridView>(fm, "gridMain").Rows.Count);
+            }
+            using (DatabaseTools.fmPurchaseVsProudctMasterMfdDiff fm = new DatabaseTools.fmPurchaseVsProudctMasterMfdDiff())
+            {
+                fm.Show();
+                Assert.Equal(1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Find<Button>(fm, "btnUpdate").PerformClick();
+            }
+            using (DatabaseTools.fmPptDistbutionRateUpdate fm = new DatabaseTools.fmPptDistbutionRateUpdate())
+            {
+                fm.Show();
+                Find<Button>(fm, "btnUpdate").PerformClick();
+            }
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PPT WHERE P_PACKING<>'15 TAB' OR F_MFD<>'MICRO' OR F_STRATE<>20"));
+
+            // The company by the old code, in the product master and the purchase lines.
+            using (DatabaseTools.fmMfdUpdateByOldCode fm = new DatabaseTools.fmMfdUpdateByOldCode())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtOld").Text = "M01";
+                Find<TextBox>(fm, "txtNew").Text = "MICRO LABS";
+                Find<Button>(fm, "btnReplace").PerformClick();
+                Assert.Equal("3 Record(s) Updated.", Find<Label>(fm, "lblStatus").Text);
+            }
+
+            // An HSN code replaced on purchase and sale lines; a single sale line's code edited.
+            using (DatabaseTools.fmHsnReplace fm = new DatabaseTools.fmHsnReplace())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtOld").Text = "3004";
+                Find<TextBox>(fm, "txtNew").Text = "30049099";
+                Find<Button>(fm, "btnReplace").PerformClick();
+                Assert.Equal("2 Record(s) Updated.", Find<Label>(fm, "lblStatus").Text);
+            }
+            using (DatabaseTools.fmSptHsnUpdate fm = new DatabaseTools.fmSptHsnUpdate())
+            {
+                fm.Show();
+                Find<Button>(fm, "btnGo").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("30049099", grid.Rows[0].Cells["hsn"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["hsn"];
+                grid.Rows[0].Cells["hsn"].Value = "3003";
+                Invoke(fm, "gridMain_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["hsn"].Index, 0));
+            }
+            Assert.Equal("3003", clsQueryClass.ExecuteScalerString("SELECT F_HSN FROM SPT"));
+        }
+
+        [Fact]
+        public void CalculatorLeavesItsResultForTheMainWindow()
+        {
+            Calculator.fmCalculator fm = new Calculator.fmCalculator();
+            fm.Show();
+            Find<TextBox>(fm, "txtExpr").Text = "12.5*4+10";
+            Invoke(fm, "txtExpr_KeyDown", fm, new KeyEventArgs(Keys.Enter));
+            Assert.True(fm.IsDisposed);
+            Assert.Equal("60", clsStaticMember.CAL_RESULT);
+        }
+        [Fact]
+        public void SettingsAreSavedAndReadBack()
+        {
+            using (SpecialManagement.fmSaleProductListScrollSett fm = new SpecialManagement.fmSaleProductListScrollSett())
+            {
+                fm.Show();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                DataGridViewRow trade = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["cname"].Value == "Trade");
+                trade.Cells["indx"].Value = 2;
+                trade.Cells["hide"].Value = true;
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            DataTable scrl = clsStaticMember.getScrlByType(EntryStaticMember.clsScrlStaticMember.SALE_PRODUCT_LIST);
+            DataRow saved = scrl.Select("CNAME='Trade'")[0];
+            Assert.Equal(2, Convert.ToInt32(saved["INDX"]));
+            Assert.True(Convert.ToBoolean(saved["VSBLE"]));
+            using (SpecialManagement.fmSaleProductListScrollSett fm = new SpecialManagement.fmSaleProductListScrollSett())
+            {
+                fm.Show();
+                DataGridViewRow trade = Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["cname"].Value == "Trade");
+                Assert.Equal(2, Convert.ToInt32(trade.Cells["indx"].Value));
+                Assert.True(Convert.ToBoolean(trade.Cells["hide"].Value));
+            }
+
+            using (Setting.fmFunctionKey fm = new Setting.fmFunctionKey())
+            {
+                fm.Show();
+                Find<DataGridView>(fm, "gridMain").Rows[1].Cells["remark"].Value = "BY CASH SALE";
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            using (Setting.fmFunctionKey fm = new Setting.fmFunctionKey())
+            {
+                fm.Show();
+                Find<DataGridView>(fm, "gridMain").Rows[1].Cells["remark"].Value = "TO CASH PURCHASE";
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            Assert.Equal("TO CASH PURCHASE", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FUNKEY"));
+        }
+
+        [Fact]
+        public void DatabaseIsBackedUpAndRestored()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "gstbilling_tools_backup");
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            clsStaticMember.ASSESMENT_YEAR = "2026-2027";
+            clsQueryClass.ExcuteQuery("INSERT INTO PMS(M_ID,P_NAME) VALUES(1,'BEFORE BACKUP')");
+            using (Tools.fmDatabaseBackup fm = new Tools.fmDatabaseBackup())
+            {
+                fm.Show();
+                Invoke(fm, "BackUpDb", false, folder, false);
+            }
+            string file = Directory.GetFiles(folder).Single();
+            clsQueryClass.ExcuteQuery("INSERT INTO PMS(M_ID,P_NAME) VALUES(1,'AFTER BACKUP')");
+
+            // As the Database Restore of the Help menu: over a connection to MASTER.
+            var master = clsConMgr.GetConnecionDynmic(clsConMember.server, "MASTER", clsConMember.security, clsConMember.id, clsConMember.password);
+            Assert.True(clsDatabaseBackupRestore.RestoreSplit(file, Db, master, "GSTBILL"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PMS WHERE P_NAME='BEFORE BACKUP'"));
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PMS WHERE P_NAME='AFTER BACKUP'"));
+        }
+    }
+}
