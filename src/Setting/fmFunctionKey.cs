@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
 using GstBilling.EntryStaticMember;
-using GstBilling.UserCustomControl;
 
 namespace GstBilling.Setting
 {
@@ -15,19 +14,10 @@ namespace GstBilling.Setting
     public partial class fmFunctionKey : Form
     {
         private FUNKEY objFunkey = new FUNKEY();
-    /// Define Function Key: the remark that each of F1 to F12 stands for in the cash book entry
-    /// (FUNKEY rows of that entry), read back through clsStaticMember.getRemarkByKeyAndEntry.
-    /// </summary>
-    public partial class fmFunctionKey : Form
-    {
-        private ucFormHeaderPanel pnlTitle;
 
         public fmFunctionKey()
         {
             InitializeComponent();
-            pnlTitle = new ucFormHeaderPanel();
-            this.Controls.Add(pnlTitle);
-            pnlTitle.LblTitle.Text = "Define Function Key";
         }
 
         private void fmFunctionKey_Load(object sender, EventArgs e)
@@ -60,15 +50,6 @@ namespace GstBilling.Setting
         private void cmbKey_SelectedIndexChanged(object sender, EventArgs e)
         {
             txtRemark.Text = clsStaticMember.getRemarkByKeyAndEntry(clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, cmbKey.Text);
-            FUNKEY objFunkey = new FUNKEY();
-            objFunkey.F_ENTRY = clsFUNKEYEntryMember.F_ENTRY_CASHBOOK;
-            DataTable dt = objFunkey.SelectAllFUNKEYbyEntry();
-            for (int i = 1; i <= 12; i++)
-            {
-                string key = "F" + i;
-                DataRow[] saved = dt.Select("F_KEY='" + key + "'");
-                gridMain.Rows.Add(key, saved.Length > 0 ? saved[0]["REMARK"] : "", saved.Length > 0 ? saved[0]["ID"] : 0);
-            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -96,22 +77,6 @@ namespace GstBilling.Setting
                 txtRemark.Text = "";
                 lblStatus.Text = "Deleted.";
             }
-            gridMain.EndEdit();
-            FUNKEY objFunkey = new FUNKEY();
-            foreach (DataGridViewRow row in gridMain.Rows)
-            {
-                objFunkey.ID = Convert.ToInt32(row.Cells["id"].Value);
-                objFunkey.F_ENTRY = clsFUNKEYEntryMember.F_ENTRY_CASHBOOK;
-                objFunkey.F_KEY = row.Cells["fkey"].Value.ToString();
-                objFunkey.REMARK = Convert.ToString(row.Cells["remark"].Value);
-                if (objFunkey.ID != 0)
-                    objFunkey.ModifyFUNKEY();
-                else if (objFunkey.REMARK != "")
-                    objFunkey.SaveFUNKEY();
-            }
-            clsStaticMember.dtFunkey = objFunkey.SelectAllFUNKEY();
-            MessageBox.Show("Function Keys Saved.", "Define Function Key", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            this.Close();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

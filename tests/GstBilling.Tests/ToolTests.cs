@@ -221,21 +221,6 @@ namespace GstBilling.Tests
                 Assert.Equal(2, Convert.ToInt32(trade.Cells["indx"].Value));
                 Assert.True(Convert.ToBoolean(trade.Cells["hide"].Value));
             }
-
-            using (Setting.fmFunctionKey fm = new Setting.fmFunctionKey())
-            {
-                fm.Show();
-                Find<DataGridView>(fm, "gridMain").Rows[1].Cells["remark"].Value = "BY CASH SALE";
-                Find<Button>(fm, "btnSave").PerformClick();
-            }
-            using (Setting.fmFunctionKey fm = new Setting.fmFunctionKey())
-            {
-                fm.Show();
-                Find<DataGridView>(fm, "gridMain").Rows[1].Cells["remark"].Value = "TO CASH PURCHASE";
-                Find<Button>(fm, "btnSave").PerformClick();
-            }
-            Assert.Equal("TO CASH PURCHASE", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
-            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FUNKEY"));
         }
 
         [Fact]
