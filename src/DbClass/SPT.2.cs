@@ -29,7 +29,7 @@ namespace GstBilling.DbClass
 
         internal DataTable getAllFQNT_Repacement_ByDate()
         {
-            return getQnt("SUM(CAST(SPT.F_QNT AS INT)) AS F_QNT", "SPT.F_DATE<=@F_DATE AND SPT.F_WHATTODO=@F_WHATTODO AND " + FREE_QNT);
+            return getQnt("CAST(SUM(CAST(SPT.F_QNT AS INT)) AS INT) AS F_QNT", "SPT.F_DATE<=@F_DATE AND SPT.F_WHATTODO=@F_WHATTODO AND " + FREE_QNT);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace GstBilling.DbClass
 
         internal DataTable getAllFQNT_NormalFree_ByDate()
         {
-            return getQnt("SUM(CAST(SPT.F_QNT AS INT)) AS F_QNT", "SPT.F_DATE<=@F_DATE AND SPT.F_WHATTODO<>@F_WHATTODO AND " + FREE_QNT);
+            return getQnt("CAST(SUM(CAST(SPT.F_QNT AS INT)) AS INT) AS F_QNT", "SPT.F_DATE<=@F_DATE AND SPT.F_WHATTODO<>@F_WHATTODO AND " + FREE_QNT);
         }
 
         /// <summary>
