@@ -66,6 +66,15 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PurchaseLineMarginsAreShareOfTheHigherRate()
+        {
+            // Bought at 80, sold to the trade at 100: the stockist keeps 20 % of the trade rate.
+            Assert.Equal(20m, Calculations.clsPurchaseSTMargin.getSMarg(100m, 80m, 12m));
+            // Trade 100 with 12 % GST is 112; on an MRP of 160 the retailer keeps 30 %.
+            Assert.Equal(30m, Calculations.clsPurchaseSTMargin.getTMarg(160m, 100m, 12m));
+        }
+
+        [Fact]
         public void ExpiryListKeepsOnlyTheExpiredBatches()
         {
             DataTable dt = new DataTable();
@@ -134,6 +143,63 @@ namespace GstBilling.Tests
                 string newest = DbClass.clsDbExtension.getAssmentYearByDbName().Rows[0]["NAME"].ToString();
                 Assert.Equal(newest, DbClass.clsConMember.db);
                 Assert.Contains(newest, lblStatus.Text);
+            }
+        }
+
+        [Fact]
+        public void ApplicationSettingScreenSavesTheSettingsTheScreensRead()
+        {
+            createCompanyDb();
+            using (Setting.fmApplicationSetting fm = new Setting.fmApplicationSetting())
+            {
+                fm.Show();
+                ComboBox cmbAppType = (ComboBox)fm.Controls.Find("cmbAppType", true)[0];
+                CheckBox chkSaleDeal = (CheckBox)fm.Controls.Find("chkSaleDeal", true)[0];
+                Assert.Equal(EntryStaticMember.clsAppSetEntryMember.APP_TYPE_PHARAM_DISTRIBUTION, cmbAppType.SelectedValue);
+                Assert.True(chkSaleDeal.Checked);
+
+                cmbAppType.SelectedValue = EntryStaticMember.clsAppSetEntryMember.APP_TYPE_PAINT;
+                chkSaleDeal.Checked = false;
+                ((Button)fm.Controls.Find("btnSave", true)[0]).PerformClick();
+            }
+            Assert.Equal(EntryStaticMember.clsAppSetEntryMember.APP_TYPE_PAINT, clsStaticMember.APP_TYPE);
+            Assert.False(clsStaticMember.IS_SALE_DEAL);
+
+            DbClass.APPSET objAppSet = new DbClass.APPSET();
+            objAppSet.ID = Convert.ToInt32(objAppSet.SelectAllAPPSET().Rows[0]["ID"]);
+            objAppSet.GetAPPSETDetailByID();
+            Assert.Equal(EntryStaticMember.clsAppSetEntryMember.APP_TYPE_PAINT, objAppSet.APP_TYPE);
+            Assert.False(objAppSet.IS_SALE_DEAL);
+            Assert.True(objAppSet.IS_PUR_PDEAL);
+            clsStaticMember.APP_TYPE = "";
+            clsStaticMember.IS_SALE_DEAL = true;
+        }
+
+        [Fact]
+        public void FunctionKeyScreenDefinesTheRemarkOfAKey()
+        {
+            createCompanyDb();
+            using (Setting.fmFunctionKey fm = new Setting.fmFunctionKey())
+            {
+                fm.Show();
+                ComboBox cmbKey = (ComboBox)fm.Controls.Find("cmbKey", true)[0];
+                TextBox txtRemark = (TextBox)fm.Controls.Find("txtRemark", true)[0];
+                DataGridView gridKeys = (DataGridView)fm.Controls.Find("gridKeys", true)[0];
+                cmbKey.SelectedItem = "F2";
+                txtRemark.Text = "CASH SALE";
+                ((Button)fm.Controls.Find("btnSave", true)[0]).PerformClick();
+                Assert.Equal(1, gridKeys.Rows.Count);
+                Assert.Equal("CASH SALE", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
+
+                // Saving the key again changes its remark, it adds no second row.
+                txtRemark.Text = "CASH RECEIVED";
+                ((Button)fm.Controls.Find("btnSave", true)[0]).PerformClick();
+                Assert.Equal(1, gridKeys.Rows.Count);
+                Assert.Equal("CASH RECEIVED", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
+
+                ((Button)fm.Controls.Find("btnDelete", true)[0]).PerformClick();
+                Assert.Equal(0, gridKeys.Rows.Count);
+                Assert.Equal("", clsStaticMember.getRemarkByKeyAndEntry(EntryStaticMember.clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, "F2"));
             }
         }
 
