@@ -1,7 +1,8 @@
 namespace GstBilling.DbClassOnline
 {
     /// <summary>
-    /// Connection settings for the online database, read by name from elsewhere.
+    /// Connection settings for the online database, read by name from elsewhere. The server comes
+    /// from the serverOnline setting (this machine, 127.0.0.1).
     /// </summary>
     class clsConMemberOnline
     {

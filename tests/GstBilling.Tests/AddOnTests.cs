@@ -207,6 +207,11 @@ namespace GstBilling.Tests
 
             Assert.Single(clsTallyExportStaticMember.dtSaleWrong.Rows.Cast<DataRow>());
             Assert.Equal("T2", clsTallyExportStaticMember.dtSaleWrong.Rows[0]["Bill No."]);
+            using (fmSaleWrong fm = new fmSaleWrong())
+            {
+                fm.Show();
+                Assert.Equal("T2", Find<DataGridView>(fm, "gridMain").Rows[0].Cells[0].Value);
+            }
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Data;
 
-namespace OblaVio.CustomBindControl
+namespace GstBilling.CustomBindControl
 {
     /// <summary>
     /// Binds a combo box to a fixed list of entry types, showing the long name and returning the

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Data.SqlClient;
 
-namespace OblaVio.DataImport
+namespace GstBilling.DataImport
 {
    /// <summary>
    /// Shared state and lookups for importing from dBase files; the flags are single-letter voucher
