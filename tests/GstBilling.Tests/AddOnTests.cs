@@ -215,7 +215,7 @@ namespace GstBilling.Tests
         }
 
         [Fact]
-        public void SaleUploadRegistersTheFirmOnlineAndSendsEachNewBillOnce()
+        public void SaleUploadAndErrorReportsGoToTheOnlineDatabaseOnThisMachine()
         {
             // The online database on this machine, made from its script.
             string online = clsConMemberOnline.db;
@@ -227,6 +227,12 @@ namespace GstBilling.Tests
             int ams = AddParty("GUPTA MEDICALS", "09AAAPA0001A1Z4");
             int pms = AddProductWithStock("CETRIZ 10", DateTime.Today.AddDays(-10), 10);
             AddSale("U1", DateTime.Today, ams, pms, 3, 112);
+
+            // This machine's details first, as the main window does on closing; the errors
+            // reported after it carry its online id.
+            clsStaticMember.SYSINFO_ID = Exec("INSERT INTO SYSINFO(LAST_EXE_DT,IS_ONNET,F_DATE,PROCESSOR_ID,HDD_SERIAL,OS_NAME,MAC,COMP_NAME,BNAME,ADR,CITY,DIST,MOBILE,F_GSTIN) VALUES('20261201',0,'20261201','P1','H1','LINUX','M1','PC1','MY FIRM','','','','','')");
+            ErrorReporting.clsErrorReportOnnet.uploadSysinfo();
+            Assert.True(clsStaticMember.SYSINFO_IS_ONNET);
 
             DbClassOnline.clsSaleUploadOnNet.uploadSale(false);
             DbClassOnline.clsSaleUploadOnNet.uploadSale(false);
@@ -241,6 +247,13 @@ namespace GstBilling.Tests
             string csv = File.ReadAllText(EntryStaticMember.clsPurchaseImportStaticMember.LocalCsvFolder + bill["SPT"]);
             Assert.StartsWith("H,RENDAREN,U1," + DateTime.Today.ToString("ddMMyyyy"), csv);
             Assert.Contains("T,CIPLA," + pms + ",CETRIZ 10,10 TAB,3", csv);
+
+            // The failed FTP sends were reported locally; the error upload sends them on once.
+            ErrorReporting.clsErrorReportOnnet.uploadError();
+            ErrorReporting.clsErrorReportOnnet.uploadError();
+            DataTable errors = clsQueryClassDynmicConn.getDataTable("SELECT SYSINF_ID,ERR FROM GSTBILL_ERROR", clsOnlineConMgr.GetConnecion());
+            Assert.Equal(clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM ERROR"), errors.Rows.Count);
+            Assert.Contains(errors.Rows.Cast<DataRow>(), r => r["ERR"].ToString().Contains("FtpWebRequest") && Convert.ToInt32(r["SYSINF_ID"]) == clsStaticMember.SYSINFO_ONNET_ID);
         }
 
         [Fact]
