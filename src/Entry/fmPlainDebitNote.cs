@@ -607,6 +607,8 @@ namespace GstBilling.Entry
                     {
                         objDbn.ModifyDBN();
                     }
+                    memberValFat();
+                    updateSbtPaidAmt();
                     this.Enable(false);
                     pnlPrint.Show();
                     pnlPrint.Enable(true);

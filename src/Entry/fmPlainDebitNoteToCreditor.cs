@@ -594,6 +594,8 @@ namespace GstBilling.Entry
                     objDbn.SaveDBN();
                 else
                     objDbn.ModifyDBN();
+                memberValFat();
+                updatePitPaidAmt();
                 // The form stays disabled until a print choice or Escape leads to clearTxt. By
                 // then the note is already saved.
                 this.Enable(false);
