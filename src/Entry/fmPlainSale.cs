@@ -46,7 +46,7 @@ namespace GstBilling.Entry
             cmbParty.DisplayMember = "A_NAME";
             cmbParty.ValueMember = "ID";
             cmbParty.DataSource = new AMS().getSearchPartyWhitoutSearch(PARTY_TYPE.ALL_DEBTOR);
-            objExt.mainGridColumn(gridMain);
+            gridColumn(gridMain);
             dtDate.Value = DateTime.Now.Date;
             chkIgst_CheckedChanged(sender, e);
             showBills();
@@ -97,13 +97,26 @@ namespace GstBilling.Entry
             objSbt.ID = Convert.ToInt32(gridMain.Rows[e.RowIndex].Cells["sbtid"].Value);
             objSbt.GetSBTDetailByID();
             chkIgst.Checked = objSbt.F_BILLTYPE == F_BILLTYPE_IGST;
-            if (chkIgst.Checked)
+            showBill(objSbt.ID, chkIgst.Checked, pnlLocal, pnlIgst);
+        }
+
+        protected virtual void gridColumn(DataGridView grid)
+        {
+            objExt.mainGridColumn(grid);
+        }
+
+        /// <summary>
+        /// Puts the saved figures of the bill SBT_ID in the outward panel.
+        /// </summary>
+        protected virtual void showBill(int SBT_ID, bool IsIgst, UserCustomControl.ucSaleOutwardIntraState pnlLocal, UserCustomControl.ucSaleOutwardInterState pnlIgst)
+        {
+            if (IsIgst)
             {
-                objExt.setSbtIgstMember(pnlIgst, objSbt.ID);
+                objExt.setSbtIgstMember(pnlIgst, SBT_ID);
             }
             else
             {
-                objExt.setSbtLocalMember(pnlLocal, objSbt.ID);
+                objExt.setSbtLocalMember(pnlLocal, SBT_ID);
             }
         }
 
@@ -238,9 +251,28 @@ namespace GstBilling.Entry
     /// </summary>
     public class fmOutwardServices : fmPlainSale
     {
+        private clsOutwardExtension objOutwardExt = new clsOutwardExtension();
+
         public fmOutwardServices()
             : base("Outward Services/Others", clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_LOCAL, clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_IGST, clsSbtEntryMember.CASH_CRDT_CREDIT, clsFatStaticMember.REF_NO_OUTWARD_SRV)
         {
+        }
+
+        protected override void gridColumn(DataGridView grid)
+        {
+            objOutwardExt.mainGridColumn(grid);
+        }
+
+        protected override void showBill(int SBT_ID, bool IsIgst, UserCustomControl.ucSaleOutwardIntraState pnlLocal, UserCustomControl.ucSaleOutwardInterState pnlIgst)
+        {
+            if (IsIgst)
+            {
+                objOutwardExt.setSbtIgstMember(pnlIgst, SBT_ID);
+            }
+            else
+            {
+                objOutwardExt.setSbtLocalMember(pnlLocal, SBT_ID);
+            }
         }
     }
 
