@@ -58,6 +58,19 @@ namespace GstBilling.DbClass
             return getTable(cmd);
         }
 
+        /// <summary>
+        /// The GST rate of each product's batches received on or before F_RECDT, each rate once.
+        /// </summary>
+        internal DataTable getAllGstRateDistinctByDate()
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandText = "SELECT DISTINCT PMS_ID, (F_CGSTRATE+F_SGSTRATE+F_IGSTRATE) AS GSTRATE FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT" + sttypeFilter(cmd);
+            cmd.Connection = con;
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT.Date);
+            return getTable(cmd);
+        }
+
         string productFilter(SqlCommand cmd)
         {
             string where = sttypeFilter(cmd);
@@ -150,6 +163,22 @@ namespace GstBilling.DbClass
             }
             cmd.CommandText = "SELECT DISTINCT PMS.P_NAME, PMS.P_PACKING, PMS.ID FROM PMS INNER JOIN PPT ON PMS.ID=PPT.PMS_ID WHERE PPT.AMS_ID=@AMS_ID AND PMS.F_MFD IN (" + string.Join(",", names) + ") ORDER BY PMS.P_NAME";
             cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
+            return getTable(cmd);
+        }
+
+        /// <summary>
+        /// Each receipt of the firm type from F_RECDT to ENDDT with its deal, less the kind
+        /// F_NORMAL (the replacements, which the statement counts from the sale side).
+        /// </summary>
+        internal DataTable getAllPQNT_DEAL_BetweenRecDt()
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandText = "SELECT PPT.P_QNT, PPT.F_PDEAL, PPT.PMS_ID FROM PPT WHERE PPT.M_ID=@M_ID AND PPT.F_RECDT BETWEEN @STDT AND @ENDDT AND PPT.F_NORMAL<>@F_NORMAL" + sttypeFilter(cmd);
+            cmd.Connection = con;
+            cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
+            cmd.Parameters.AddWithValue("@STDT", F_RECDT.Date);
+            cmd.Parameters.AddWithValue("@ENDDT", ENDDT.Date);
+            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL);
             return getTable(cmd);
         }
     }
