@@ -190,9 +190,6 @@ namespace GstBilling.GstReports
             grid.Dock = DockStyle.Fill;
             grid.AllowUserToAddRows = false;
             grid.ReadOnly = true;
-            // The grids of the pages not shown take the form's binding context, so that they
-            // make their columns when the report fills them.
-            grid.BindingContext = this.BindingContext;
             page.Controls.Add(grid);
             this.tabMain.TabPages.Add(page);
             return grid;
