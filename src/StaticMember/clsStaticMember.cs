@@ -74,8 +74,8 @@ namespace GstBilling.AppClass
         public static string SALE_PASSWORD = "";
         public static System.Drawing.Color WATER_MARK_COLOR = System.Drawing.Color.FromArgb(215, 254, 255);
         public static int INTERVAL_PIMP_ONNET = 5;
-        //Parties with a FIX_ID: 60041 to 60049
-        public static int AMS_FIX_ID_COUNT = 9;
+        //The fixed ledger accounts (clsAmsStaticMember): 60000 to 60049
+        public static int AMS_FIX_ID_COUNT = 50;
 
         //Created DataTable
         public static DataTable dtAms, dtAmsNameAdrCityGstinCombo, dtAmsFixId, dtGstMain, dtFirmMain, dtFirmNameIdOnlyAllFirm, dtFirmNameIdOnlyPakkaOnly, dtPrinter, dtMic, dtStateList, dtUnitList, dtSps, dtBalCategory, dtBal, dtDis, dtFunkey, dtSbt, dtAmsOld, dtScrl, dtHsnLst, dtDol2, dtFatCashBook,

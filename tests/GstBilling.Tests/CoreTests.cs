@@ -204,6 +204,34 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void StartLoadsTheSharedTablesTheScreensRead()
+        {
+            createCompanyDb();
+            clsMdiLoad objLoad = new clsMdiLoad();
+            objLoad.fillMic();
+            objLoad.fillFirmMain();
+            objLoad.fillFirmMainNameIdOnlyAllFirm();
+            objLoad.fillStateList();
+            objLoad.fillUnitList();
+            objLoad.fillGstMain();
+            objLoad.fillAmsList();
+            objLoad.fillAmsFixIDList();
+            objLoad.fill_Emp();
+            objLoad.loadMdiCustom();
+
+            Assert.Equal("2026-2027", clsStaticMember.getAssesmentYear(1));
+            Assert.Equal(new DateTime(2026, 4, 1), clsStaticMember.getAssesmentStDt(1));
+            int firm = clsStaticMember.getFirmIdOfFirstPakaa();
+            Assert.NotEqual(0, firm);
+            Assert.Equal(firm, clsStaticMember.getFirmId(clsStaticMember.getFirmSttype(firm).ToString()));
+            Assert.Equal(2, clsStaticMember.getStateIdByCode(2));
+            Assert.True(clsStaticMember.IsGstValid(6m, 0));
+            Assert.Equal(clsStaticMember.AMS_FIX_ID_COUNT, clsStaticMember.dtAmsFixId.Rows.Cast<DataRow>().Count(r => r["FIX_ID"] != DBNull.Value));
+            Assert.NotNull(clsStaticMember.getPrinterDataRow(firm));
+            Assert.Single(clsStaticMember.dtEmpNameAndIdOnly.Rows);
+        }
+
+        [Fact]
         public void SaleTakesStockFromTheBatchAndCancelGivesItBack()
         {
             createCompanyDb();
