@@ -1831,7 +1831,7 @@ namespace GstBilling
         private void fmMdi_Load(object sender, EventArgs e)
         {
             // fmUserMenuConfiguration reads the main menu through this member.
-            StaticMember.clsMenuStaticMember.mainMenuStip = mainMenuStrip;
+            EntryStaticMember.clsMenuStaticMember.mainMenuStip = mainMenuStrip;
             // Enter and Up are turned into Tab and Shift+Tab for every screen by PreFilterMessage.
             Application.AddMessageFilter(this);
 
