@@ -261,5 +261,31 @@ namespace GstBilling.Tests
             Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PMS WHERE P_NAME='BEFORE BACKUP'"));
             Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PMS WHERE P_NAME='AFTER BACKUP'"));
         }
+        [Fact]
+        public void BalancesAreTransferredToTheNextYear()
+        {
+            // One company database for all years: the next year is there, and a debtor owes 500.
+            clsStaticMember.IsSingleFileDatabase = true;
+            try
+            {
+                clsAcadmic year = new clsAcadmic { M_MIC = "2027-2028", M_STDT = new DateTime(2027, 4, 1), M_ENDDT = new DateTime(2028, 3, 31) };
+                int next = year.AddAcadmic();
+                int debtors = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC);
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,BAL_ID) VALUES(1,'SHARMA MEDICOS'," + debtors + ")");
+                int party = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='SHARMA MEDICOS'");
+                clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT,DBT_CDT,F_COMP,F_DATE) VALUES(1," + party + ",500,'D','F','20260510')");
+
+                using (YearTransfer.fmBalanceTransfer fm = new YearTransfer.fmBalanceTransfer())
+                {
+                    fm.Show();
+                    Find<Button>(fm, "btnYes").PerformClick();
+                }
+                Assert.Equal(500m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FAT WHERE M_ID=" + next + " AND A_CODE=" + party));
+            }
+            finally
+            {
+                clsStaticMember.IsSingleFileDatabase = false;
+            }
+        }
     }
 }
