@@ -11,6 +11,8 @@ using System.Linq;
 using System.Windows.Forms;
 using GstBilling.DbfReader;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport
 {
     /// <summary>

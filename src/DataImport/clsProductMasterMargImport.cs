@@ -8,6 +8,8 @@ using GstBilling.AppClass;
 using GstBilling.OldDbaseImport;
 using GstBilling.DbClass;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport
 {
     class clsProductMasterMargImport

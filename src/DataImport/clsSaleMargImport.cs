@@ -11,6 +11,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport
 {
     /// <summary>

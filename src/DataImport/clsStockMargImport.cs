@@ -10,6 +10,8 @@ using GstBilling.DbClass;
 using GstBilling.OldDbaseImport;
 using GstBilling.DbfReader;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport
 {
     /// <summary>

@@ -12,6 +12,8 @@ using GstBilling.DataImport.Marg;
 using GstBilling.UcDisplay;
 using GstBilling.DataImport.Vayapar;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport
 {
     public partial class fmMargDataImport : Form

@@ -41,7 +41,7 @@ namespace GstBilling.DatabaseTools
 
         private void gridColumn()
         {
-			gridMain.GridDesign_Purchase();
+			clsGridDesign.GridDesign_Purchase(gridMain, true);
 			gridMain.AllowUserToDeleteRows = false;
 			gridMain.AllowUserToAddRows = false;
             this.gridMain.Columns["Code"].ReadOnly = true;

@@ -133,7 +133,7 @@ namespace GstBilling.DatabaseTools
 			gridMain.Columns.Add("cn", "CN");
 			gridMain.Columns.Add("totPay", "Tot.Payment");
 			gridMain.Columns["pitid"].Visible = false;
-			clsGridDesign.GridDesign_Purchase_FillColumn(gridMain, Novelty: false);
+			clsGridDesign.GridDesign_Purchase_FillColumn(gridMain, isBorder: false);
 			gridMain.AllowUserToAddRows = false;
 			gridMain.Columns["sl"].ReadOnly = true;
 			gridMain.Columns["billno"].ReadOnly = true;

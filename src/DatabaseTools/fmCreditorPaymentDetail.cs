@@ -146,7 +146,7 @@ namespace GstBilling.DatabaseTools
 			{
 				F_STTYPE = null;
 			}
-			this.Enable(value: true);
+			this.Enable(enable: true);
 			dtStdt.Focus();
 		}
 
@@ -159,7 +159,7 @@ namespace GstBilling.DatabaseTools
 			gridMain.Columns.Add("pendingAmt", "Pending Amt");
 			// This hidden column holds PIT.ID so a clicked row can open its payment entries.
 			gridMain.Columns.Add("ID", "ID");
-			clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, alterCoulmn: false);
+			clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, IsCellBorder: false);
 			gridMain.ReadOnly = true;
 			gridMain.Columns["ID"].Visible = false;
 			gridMain.Columns["billNo"].Width = 120;
@@ -191,8 +191,8 @@ namespace GstBilling.DatabaseTools
 			// handler enables it again.
 			if (pnlFirmList != null && pnlFirmList.Visible)
 			{
-				this.Enable(value: false);
-				pnlFirmList.Enable(value: true);
+				this.Enable(enable: false);
+				pnlFirmList.Enable(enable: true);
 			}
 			else
 			{

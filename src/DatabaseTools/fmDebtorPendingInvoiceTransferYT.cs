@@ -336,7 +336,7 @@ namespace GstBilling.DatabaseTools
             int count = 0;
 
             // Nothing is written unless at least one row is ticked.
-            if (gridMain.getCheckedRowCount("Select") > 0)
+            if (clsGridCalculation.getCheckedRowCount(gridMain, "Select") > 0)
             {
 
                 foreach (DataGridViewRow r in gridMain.Rows)

@@ -46,7 +46,7 @@ namespace GstBilling.DatabaseTools
 			this.gridDeleteBill.Columns.Add("amt", "Amount");
 			clsGridAddColumn.ButtonColumnInsert(this.gridDeleteBill, 6, "Delete");
 			this.gridDeleteBill.Columns.Add("id", "");
-			clsGridDesign.GridDesignReportWithoudBorder_LowFont(this.gridDeleteBill);
+			clsGridDesign.GridDesignReportWithoudBorder_LowFont(this.gridDeleteBill, false);
 			this.gridDeleteBill.ReadOnly = true;
 			this.gridDeleteBill.Columns["sl"].Width = 40;
 			this.gridDeleteBill.Columns["invNo"].Width = 100;

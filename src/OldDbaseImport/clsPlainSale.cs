@@ -47,7 +47,7 @@ namespace GstBilling.OldDbaseImport
                     NewRow["M_ID"] = clsStaticMember.M_ID;
                     NewRow["F_COMP"] = clsDbaseImportStaticMember.getSttypeOfSql(row["F_COMP"] as string);
                     // Uses the converted F_COMP value, so it must stay after that line.
-                    NewRow["BNAME_ID"] = GstBilling.StaticMember.clsStaticMember.getFirmId(NewRow["F_COMP"].ToString());
+                    NewRow["BNAME_ID"] = GstBilling.AppClass.clsStaticMember.getFirmId(NewRow["F_COMP"].ToString());
                     NewRow["F_DATE"] = row["F_DATE"] == DBNull.Value ? DateTime.Now : Convert.ToDateTime(row["F_DATE"]);
                     NewRow["BILL_NO"] = row["BILL_NO"] == DBNull.Value ? "" : clsSaleBillNo.getRetailBillNoFormated(row["BILL_NO"].ToString());
                     

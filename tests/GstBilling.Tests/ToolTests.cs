@@ -287,5 +287,79 @@ namespace GstBilling.Tests
                 clsStaticMember.IsSingleFileDatabase = false;
             }
         }
+        // A dBase III table: the header, one descriptor a field (name, type C or N, length,
+        // decimals), the records (a blank deletion flag, then each value padded to its length).
+        private static void WriteDbf(string file, string[][] fields, params object[][] rows)
+        {
+            using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+            {
+                int recordLength = 1 + fields.Sum(f => int.Parse(f[2]));
+                w.Write((byte)3);
+                w.Write(new byte[] { 126, 4, 1 });
+                w.Write(rows.Length);
+                w.Write((short)(32 + 32 * fields.Length + 1));
+                w.Write((short)recordLength);
+                w.Write(new byte[20]);
+                foreach (string[] f in fields)
+                {
+                    byte[] name = new byte[11];
+                    System.Text.Encoding.ASCII.GetBytes(f[0]).CopyTo(name, 0);
+                    w.Write(name);
+                    w.Write((byte)f[1][0]);
+                    w.Write(new byte[4]);
+                    w.Write((byte)int.Parse(f[2]));
+                    w.Write((byte)(f.Length > 3 ? int.Parse(f[3]) : 0));
+                    w.Write(new byte[14]);
+                }
+                w.Write((byte)0x0D);
+                foreach (object[] row in rows)
+                {
+                    w.Write((byte)' ');
+                    for (int i = 0; i < fields.Length; i++)
+                    {
+                        int len = int.Parse(fields[i][2]);
+                        string v = Convert.ToString(row[i], System.Globalization.CultureInfo.InvariantCulture);
+                        v = fields[i][1] == "N" ? v.PadLeft(len) : v.PadRight(len);
+                        w.Write(System.Text.Encoding.ASCII.GetBytes(v));
+                    }
+                }
+                w.Write((byte)0x1A);
+            }
+        }
+
+        [Fact]
+        public void MargProductMasterIsImportedFromItsDbfFile()
+        {
+            new clsMdiLoad().fillUnitList();
+            string folder = Path.Combine(Path.GetTempPath(), "gstbilling_tools_marg");
+            Directory.CreateDirectory(folder);
+            WriteDbf(Path.Combine(folder, "PRO.DBF"),
+                new[] { new[] { "CODE", "C", "8" }, new[] { "PRODUCT", "C", "30" }, new[] { "PACKING", "C", "10" }, new[] { "GCODE", "C", "10" },
+                    new[] { "CGST", "N", "6", "2" }, new[] { "IGST", "N", "6", "2" }, new[] { "RATEA", "N", "10", "2" }, new[] { "PRATE", "N", "10", "2" },
+                    new[] { "MRP", "N", "10", "2" }, new[] { "UNIT", "C", "5" } },
+                new object[] { "P0101", "CROCIN 500", "15 TAB", "GSK", 6, 12, 20.5, 18, 30, "PCS" },
+                new object[] { "P0102", "AZEE 250", "6 TAB", "CIPLA", 6, 12, 70, 65, 95.25, "PCS" });
+
+            using (DataImport.fmMargDataImport fm = new DataImport.fmMargDataImport())
+            {
+                // The folder as Browse leaves it: the screen takes it up when it loads.
+                Find<TextBox>(fm, "txtDbfPath").Text = folder;
+                fm.Show();
+                Find<CheckBox>(fm, "chkProductMaster").Checked = true;
+                Find<Button>(fm, "btnImport").PerformClick();
+                System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)fm.GetType().GetField("bgWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                DateTime until = DateTime.Now.AddMinutes(1);
+                while ((worker.IsBusy || !fm.Enabled) && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+            }
+            PMS pms = new PMS { ID = clsQueryClass.ExecuteScalerInt("SELECT PMS_ID FROM PMS_OLD WHERE PMS_CODE='P0102'") };
+            Assert.Equal(95.25m, clsQueryClass.ExecuteScalerDecimal("SELECT F_MRP FROM PMS WHERE ID=" + pms.ID));
+            Assert.Equal("AZEE 250", clsQueryClass.ExecuteScalerString("SELECT P_NAME FROM PMS WHERE ID=" + pms.ID));
+            Assert.Equal("CIPLA", clsQueryClass.ExecuteScalerString("SELECT F_MFD FROM PMS WHERE ID=" + pms.ID));
+            Assert.Equal("01", clsQueryClass.ExecuteScalerString("SELECT P_DIVISION FROM PMS WHERE ID=" + pms.ID));
+            Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PMS_OLD"));
+        }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport.Marg
 {
     class clsLedgerMargImport
@@ -10,7 +12,7 @@ namespace GstBilling.DataImport.Marg
         {
             try
             {
-                DataTable dtGledger = GstBilling.DbfReader.ParseDBF.ReadDBF(GstBilling.DataImport.Marg.clsMargDataImportStaticMember.dbfPath + "GLEDGER.DBF");
+                DataTable dtGledger = GstBilling.DbfReader.ParseDBF.ReadDBF(clsMargDataImportStaticMember.dbfPath + "GLEDGER.DBF");
                 // Rows with BOOK "S" are dropped. CopyToDataTable throws when no rows remain, and
                 // the catch then shows that error.
                 dtGledger = dtGledger.AsEnumerable().Where(r => r.Field<string>("BOOK") != "S").CopyToDataTable();

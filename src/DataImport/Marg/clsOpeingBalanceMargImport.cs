@@ -8,6 +8,8 @@ using GstBilling.DbClass;
 using GstBilling.AppClass;
 using GstBilling.OldDbaseImport;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport.Marg
 {
     class clsOpeingBalanceMargImport

@@ -10,6 +10,8 @@ using GstBilling.AppClass;
 using GstBilling.OldDbaseImport;
 using GstBilling.MemoryTable;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport.Marg 
 {
 	class clsPendingsMargImport

@@ -6,6 +6,8 @@ using System.Linq;
 using GstBilling.DbClass;
 using GstBilling.AppClass;
 
+using OblaVio.DataImport;
+
 namespace GstBilling.DataImport.Vayapar
 {
     /// <summary>
