@@ -316,9 +316,17 @@ namespace GstBilling.GstReports
             return section.Substring(1, section.Length - 2);
         }
 
+        /// <summary>
+        /// A copy of the grid's table with the values written into its cells after binding.
+        /// </summary>
         private static DataTable table(DataGridView grid)
         {
-            return ((DataTable)grid.DataSource).Copy();
+            DataTable dt = (DataTable)grid.DataSource;
+            foreach (DataRow dr in dt.Rows)
+            {
+                dr.EndEdit();
+            }
+            return dt.Copy();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -4,57 +4,79 @@ using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
 using GstBilling.EntryStaticMember;
-using GstBilling.UserCustomControl;
 
 namespace GstBilling.Setting
 {
     /// <summary>
-    /// Define Function Key: the remark that each of F1 to F12 stands for in the cash book entry
-    /// (FUNKEY rows of that entry), read back through clsStaticMember.getRemarkByKeyAndEntry.
+    /// Define Function Key: the remark each function key puts in the cash book entry (FUNKEY rows
+    /// of the entry F_ENTRY_CASHBOOK).
     /// </summary>
     public partial class fmFunctionKey : Form
     {
-        private ucFormHeaderPanel pnlTitle;
+        private FUNKEY objFunkey = new FUNKEY();
 
         public fmFunctionKey()
         {
             InitializeComponent();
-            pnlTitle = new ucFormHeaderPanel();
-            this.Controls.Add(pnlTitle);
-            pnlTitle.LblTitle.Text = "Define Function Key";
         }
 
         private void fmFunctionKey_Load(object sender, EventArgs e)
         {
-            FUNKEY objFunkey = new FUNKEY();
-            objFunkey.F_ENTRY = clsFUNKEYEntryMember.F_ENTRY_CASHBOOK;
-            DataTable dt = objFunkey.SelectAllFUNKEYbyEntry();
             for (int i = 1; i <= 12; i++)
             {
-                string key = "F" + i;
-                DataRow[] saved = dt.Select("F_KEY='" + key + "'");
-                gridMain.Rows.Add(key, saved.Length > 0 ? saved[0]["REMARK"] : "", saved.Length > 0 ? saved[0]["ID"] : 0);
+                cmbKey.Items.Add("F" + i);
             }
+            cmbKey.SelectedIndex = 0;
+            fillGrid();
+        }
+
+        private void fillGrid()
+        {
+            objFunkey.F_ENTRY = clsFUNKEYEntryMember.F_ENTRY_CASHBOOK;
+            gridKeys.DataSource = objFunkey.SelectAllFUNKEYbyEntry();
+            gridKeys.Columns["ID"].Visible = false;
+        }
+
+        private int getKeyId(string key)
+        {
+            foreach (DataGridViewRow row in gridKeys.Rows)
+            {
+                if (row.Cells["F_KEY"].Value.ToString() == key)
+                    return Convert.ToInt32(row.Cells["ID"].Value);
+            }
+            return 0;
+        }
+
+        private void cmbKey_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            txtRemark.Text = clsStaticMember.getRemarkByKeyAndEntry(clsFUNKEYEntryMember.F_ENTRY_CASHBOOK, cmbKey.Text);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            gridMain.EndEdit();
-            FUNKEY objFunkey = new FUNKEY();
-            foreach (DataGridViewRow row in gridMain.Rows)
+            objFunkey.ID = getKeyId(cmbKey.Text);
+            objFunkey.F_ENTRY = clsFUNKEYEntryMember.F_ENTRY_CASHBOOK;
+            objFunkey.F_KEY = cmbKey.Text;
+            objFunkey.REMARK = txtRemark.Text.Trim();
+            int result = objFunkey.ID == 0 ? objFunkey.SaveFUNKEY() : objFunkey.ModifyFUNKEY();
+            if (result > 0)
             {
-                objFunkey.ID = Convert.ToInt32(row.Cells["id"].Value);
-                objFunkey.F_ENTRY = clsFUNKEYEntryMember.F_ENTRY_CASHBOOK;
-                objFunkey.F_KEY = row.Cells["fkey"].Value.ToString();
-                objFunkey.REMARK = Convert.ToString(row.Cells["remark"].Value);
-                if (objFunkey.ID != 0)
-                    objFunkey.ModifyFUNKEY();
-                else if (objFunkey.REMARK != "")
-                    objFunkey.SaveFUNKEY();
+                new clsMdiLoad().fillFunkey();
+                fillGrid();
+                lblStatus.Text = "Saved.";
             }
-            clsStaticMember.dtFunkey = objFunkey.SelectAllFUNKEY();
-            MessageBox.Show("Function Keys Saved.", "Define Function Key", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            this.Close();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            objFunkey.ID = getKeyId(cmbKey.Text);
+            if (objFunkey.ID != 0 && objFunkey.DeleteFUNKEY() > 0)
+            {
+                new clsMdiLoad().fillFunkey();
+                fillGrid();
+                txtRemark.Text = "";
+                lblStatus.Text = "Deleted.";
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

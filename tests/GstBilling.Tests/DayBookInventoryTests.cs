@@ -151,10 +151,10 @@ namespace GstBilling.Tests
 
         // Types the name into the screen's search box and picks the first line of the list that
         // opens, as Enter on it does.
-        private static void Pick(Form fm, string text)
+        private static void Pick(Form fm, string text, string box = "txtFind")
         {
-            Find<TextBox>(fm, "txtFind").Text = text;
-            Control list = Find<Control>(fm, "txtFind").FindForm().Controls.Cast<Control>().First(c => c.GetType().Name.StartsWith("uc") && c.GetType().Name.Contains("ListSimple"));
+            Find<TextBox>(fm, box).Text = text;
+            Control list = fm.Controls.Cast<Control>().First(c => c.GetType().Name.StartsWith("uc") && c.GetType().Name.Contains("ListSimple"));
             ListView lv = list.Controls.OfType<ListView>().Single();
             Assert.NotEmpty(lv.Items);
             lv.FocusedItem = lv.Items[0];
@@ -205,6 +205,25 @@ namespace GstBilling.Tests
             Assert.Equal("CROCIN", line.Cells["prod"].Value);
             Assert.Equal("2.0", line.Cells["qnt"].Value);
             Assert.Equal("50.00", Rows(goods, "pname", "Total").Single().Cells["amt"].Value);
+
+            // A local debit note for 2 returned to the supplier: 40 taxable at 12%.
+            DBT dbt = new DBT
+            {
+                M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 25), AMS_ID = partyId, BILL_NO = "D1", INV_TOT_AM = 44.80m, F_EXUP = 'U', F_BILLWHAT = 'F',
+                F_REMARK = "", F_TRANSP = "", F_TCSG12 = 40, F_CGST12 = 2.40m, F_SGST12 = 2.40m
+            };
+            dbt.SaveDBT();
+            DayBook.fmPurchaseReturnRegister ret = Show<DayBook.fmPurchaseReturnRegister>();
+            SetDates(ret, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(ret);
+            DataGridViewRow note = Rows(ret, "billNo", "D1").Single();
+            Assert.Equal(40m, note.Cells["sale12"].Value);
+            Assert.Equal(2.40m, note.Cells["cgst6"].Value);
+            Assert.Equal(44.80m, Rows(ret, "pname", "Total").Single().Cells["billAmt"].Value);
+            // The inter-state register leaves it out.
+            Find<ComboBox>(ret, "cmbType").SelectedIndex = 1;
+            PressShow(ret);
+            Assert.Empty(Rows(ret, "billNo", "D1"));
         }
 
         [Fact]
@@ -269,6 +288,49 @@ namespace GstBilling.Tests
             SetDates(special, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
             PressShow(special);
             Assert.Equal("134.40", Rows(special, "pname", "CROCIN").Single().Cells["amt"].Value);
+
+            // The month of May in the year 2025-2026: received 10, issued 3 and 1 free.
+            clsStaticMember.ASSESMENT_YEAR = "2025-2026";
+            fmUptoDateStockPositionMonthly monthly = Show<fmUptoDateStockPositionMonthly>();
+            Find<ComboBox>(monthly, "cmbMonthly").SelectedIndex = 4;
+            PressShow(monthly);
+            row = Rows(monthly, "pname", "CROCIN").Single();
+            Assert.Equal("0.0", row.Cells["op"].Value);
+            Assert.Equal("10.0", row.Cells["rec"].Value);
+            Assert.Equal("4.0", row.Cells["issue"].Value);
+            Assert.Equal("6.0", row.Cells["close"].Value);
+        }
+
+        [Fact]
+        public void ShortListOrdersWhatSoldBeyondTheStockAndSavesTheOrder()
+        {
+            fmShortListF10 fm = Show<fmShortListF10>();
+            Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2025, 5, 30);
+            PressShow(fm);
+            // 6 in stock and 3 sold in the last 30 days: not short.
+            Assert.Empty(Rows(fm, "pname", "CROCIN"));
+
+            // 5 more sold on 20 May: 1 left against 8 sold, so 7 to order at 20.
+            SPT spt = new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 5, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = new DateTime(2025, 5, 20), F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            };
+            spt.SaveSPT();
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("1.0", row.Cells["clstock"].Value);
+            Assert.Equal("8.0", row.Cells["sale"].Value);
+            Assert.Equal("7", row.Cells["ordqnt"].Value);
+            Assert.Equal("140.00", row.Cells["amt"].Value);
+
+            // Printing saves the list as an F10 order, once, and prints that order.
+            int ordNo = fm.saveOrder();
+            Assert.Equal(ordNo, fm.saveOrder());
+            DataTable order = new ORDFTEN { F_ORDNO = ordNo }.SelectAllORDFTEN_ByNo();
+            Assert.Equal(7m, Convert.ToDecimal(order.Rows.Cast<DataRow>().Single()["ORD_QNT"]));
+            string text = new Printing.Inventory.clsF10OrderPrint { BNAME_ID = 1, PAPER_SIZE = 12, ORD_NO = ordNo }.genratePrn().ToString();
+            Assert.Contains("CROCIN", text);
         }
 
         [Fact]
@@ -285,6 +347,15 @@ namespace GstBilling.Tests
             Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2026, 6, 1);
             PressShow(fm);
             Assert.Empty(Rows(fm, "batch", "B1"));
+
+            // The batch's position: 10 bought, 3 sold from it, 10 still on its stock count.
+            fmBatchWiseStockPosition batches = Show<fmBatchWiseStockPosition>();
+            Find<CustomControl.MaskedDate>(batches, "dtStdt").Value = new DateTime(2025, 5, 31);
+            PressShow(batches);
+            DataGridViewRow batch = Rows(batches, "Batch No.", "B1").Single();
+            Assert.Equal("10.0", batch.Cells["Purchase Qnt"].Value);
+            Assert.Equal("3.0", batch.Cells["Sale Qnt"].Value);
+            Assert.Equal("10.0", batch.Cells["Stock"].Value);
         }
 
         [Fact]
@@ -302,6 +373,14 @@ namespace GstBilling.Tests
             SetDates(fm, new DateTime(2025, 5, 11), new DateTime(2025, 5, 31));
             PressShow(fm);
             Assert.Equal("6.0", Rows(fm, "typ", "OP").Single().Cells["closeQnt"].Value);
+
+            // The deal ledger runs the same way.
+            fmDealLedger deal = Show<fmDealLedger>();
+            SetDates(deal, new DateTime(2025, 4, 1), new DateTime(2025, 5, 31));
+            Pick(deal, "CROCIN", "txtProduct");
+            PressShow(deal);
+            Assert.Equal("3+1", Rows(deal, "typ", "SA").Single().Cells["issueQnt"].Value);
+            Assert.Equal(6m, Convert.ToDecimal(Rows(deal, "typ", "TO").Single().Cells["closeQnt"].Value));
 
             string file = Path.Combine(Path.GetTempPath(), "ledger-" + Guid.NewGuid() + ".xlsx");
             fm.saveCsv(file);

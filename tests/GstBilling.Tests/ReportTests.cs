@@ -140,7 +140,7 @@ namespace GstBilling.Tests
         [Fact]
         public void TrialBalanceListsTheLedgersWithTheDebtorsAndCreditorsAsOneLineEach()
         {
-            using (var fm = new Reports.fmTrailBalanceAsOnDate())
+            using (var fm = new Reports.fmTrialBalanceAsOnDate())
             {
                 fm.Show();
                 Find<CustomControl.MaskedDate>(fm, "dtDate").Value = new DateTime(2027, 3, 31);
@@ -183,7 +183,7 @@ namespace GstBilling.Tests
         [Fact]
         public void ProductWiseGpGivesEachProductsSaleProfitAndPercent()
         {
-            using (var fm = new Reports.fmProductWiseSaleWithGp())
+            using (var fm = new Reports.fmProductWiseSaleWithGP())
             {
                 fm.Show();
                 Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2026, 4, 1);
@@ -220,6 +220,27 @@ namespace GstBilling.Tests
                 Assert.Equal(new[] { "24.00", "45.00", "98.00" }, Column(grid, "dtrade").Select(v => Convert.ToDecimal(v).ToString("0.00")));
                 Assert.Equal(new[] { "32.00", "50.00", "125.00" }, Column(grid, "mrp").Select(v => Convert.ToDecimal(v).ToString("0.00")));
                 Assert.Equal("3", Find<Label>(fm, "lblCount").Text);
+            }
+        }
+
+        [Fact]
+        public void WriteToLedgerSavesAPaymentAsADebitOfTheParty()
+        {
+            using (var fm = new List.fmWriteToLedger())
+            {
+                fm.Show();
+                fm.DtDate.Value = new DateTime(2026, 6, 1);
+                fm.BtnShow.PerformClick();
+                Find<ComboBox>(fm, "cmbParty").SelectedValue = 70001;
+                Find<ComboBox>(fm, "cmbType").SelectedItem = List.fmWriteToLedger.TYPE_PAYMENT;
+                Find<TextBox>(fm, "txtAmount").Text = "250";
+                Find<Button>(fm, "btnSave").PerformClick();
+
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(-250m, Convert.ToDecimal(grid.Rows[0].Cells["AMOUNT"].Value));
+                Assert.Equal("To Cash", grid.Rows[0].Cells["PARTICULAR"].Value);
+                Assert.Equal("-250.00", Find<Label>(fm, "lblTotal").Text);
             }
         }
     }
