@@ -662,7 +662,7 @@ namespace GstBilling.SpecialManagement
         {
             objPpt.ID = ppt_id;
             objPpt.GetPPTDetailByID();
-            char stType = objPpt.F_STTYPE.Value;
+            char stType = objPpt.F_STTYPE;
 
             int spt_id = clsQueryClass.ExecuteScalerInt("SELECT ID FROM SPT WHERE F_RECSTO='" + objPpt.F_RECSTO + "' AND S_QNT='" + diffQnt + "' AND F_STTYPE='" + stType + "'");
 

@@ -313,7 +313,7 @@ namespace GstBilling.Tests
         }
 
         [Fact]
-        public void MargProductMasterIsImportedFromItsDbfFile()
+        public void ProductMasterAndPinCodesAreImportedFromFiles()
         {
             new clsMdiLoad().fillUnitList();
             string folder = Path.Combine(Path.GetTempPath(), "gstbilling_tools_marg");
@@ -345,6 +345,12 @@ namespace GstBilling.Tests
             Assert.Equal("CIPLA", clsQueryClass.ExecuteScalerString("SELECT F_MFD FROM PMS WHERE ID=" + pms.ID));
             Assert.Equal("01", clsQueryClass.ExecuteScalerString("SELECT P_DIVISION FROM PMS WHERE ID=" + pms.ID));
             Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PMS_OLD"));
+
+            // The PIN code list from its CSV file, as the database update brings it.
+            string pin = Path.Combine(folder, "PIN.csv");
+            File.WriteAllText(pin, "CODE,DIST,STAT\n226001,LUCKNOW,UTTAR PRADESH\n400001,MUMBAI,MAHARASHTRA\n");
+            SpecialManagement.clsPinCodeListImport.PinCodeListRemote(pin);
+            Assert.Equal("MUMBAI", clsQueryClass.ExecuteScalerString("SELECT DIST FROM PIN WHERE CODE='400001'"));
         }
     }
 }
