@@ -352,5 +352,38 @@ namespace GstBilling.Tests
             SpecialManagement.clsPinCodeListImport.PinCodeListRemote(pin);
             Assert.Equal("MUMBAI", clsQueryClass.ExecuteScalerString("SELECT DIST FROM PIN WHERE CODE='400001'"));
         }
+        [Fact]
+        public void PartyIsReplacedAndAReturnGivenAnotherParty()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME) VALUES(1,'ZZ OLD PARTY')");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME) VALUES(1,'ZZ NEW PARTY')");
+            int oldId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ OLD PARTY'");
+            int newId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ NEW PARTY'");
+            clsQueryClass.ExcuteQuery("INSERT INTO SBT(M_ID,AMS_ID,BILL_NO) VALUES(1," + oldId + ",'S1')");
+            clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT) VALUES(1," + oldId + ",100)");
+            clsQueryClass.ExcuteQuery("INSERT INTO RPT(M_ID,F_RPTNO,AMS_ID) VALUES(1,'7'," + oldId + ")");
+
+            using (SpecialManagement.UserDatabaseTool.fmPartyMasterReplace fm = new SpecialManagement.UserDatabaseTool.fmPartyMasterReplace())
+            {
+                fm.Show();
+                Find<ComboBox>(fm, "cmbOld").SelectedValue = oldId;
+                Find<ComboBox>(fm, "cmbNew").SelectedValue = newId;
+                Find<Button>(fm, "btnReplace").PerformClick();
+                Assert.Equal("3 Record(s) Moved.", Find<Label>(fm, "lblStatus").Text);
+            }
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM AMS WHERE ID=" + oldId));
+            Assert.Equal(newId, clsQueryClass.ExecuteScalerInt("SELECT AMS_ID FROM SBT WHERE BILL_NO='S1'"));
+
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME) VALUES(1,'ZZ THIRD PARTY')");
+            int thirdId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ THIRD PARTY'");
+            using (SpecialManagement.UserDatabaseTool.fmUnsalebleGoodsReturnPartyUpdate fm = new SpecialManagement.UserDatabaseTool.fmUnsalebleGoodsReturnPartyUpdate())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtOld").Text = "7";
+                Find<ComboBox>(fm, "cmbNew").SelectedValue = thirdId;
+                Find<Button>(fm, "btnReplace").PerformClick();
+            }
+            Assert.Equal(thirdId, clsQueryClass.ExecuteScalerInt("SELECT AMS_ID FROM RPT WHERE F_RPTNO='7'"));
+        }
     }
 }
