@@ -221,8 +221,6 @@ namespace GstBilling.Tests
             string online = clsConMemberOnline.db;
             clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + online + "') DROP DATABASE [" + online + "]", clsConMgr.GetConnecionDynmicPredict("master"));
             clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery("USE [master];\nGO\nCREATE DATABASE [" + online + "];\nGO\nUSE [" + online + "];\nGO\n" + Script("src/DbClassOnline/ONLINE_SCRIPT.sql"));
-            // The CSV goes by FTP to the server this points at: nothing listens here.
-            EntryStaticMember.clsPurchaseImportStaticMember.ipAdr = "127.0.0.1";
 
             int ams = AddParty("GUPTA MEDICALS", "09AAAPA0001A1Z4");
             int pms = AddProductWithStock("CETRIZ 10", DateTime.Today.AddDays(-10), 10);
@@ -253,7 +251,7 @@ namespace GstBilling.Tests
             ErrorReporting.clsErrorReportOnnet.uploadError();
             DataTable errors = clsQueryClassDynmicConn.getDataTable("SELECT SYSINF_ID,ERR FROM GSTBILL_ERROR", clsOnlineConMgr.GetConnecion());
             Assert.Equal(clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM ERROR"), errors.Rows.Count);
-            Assert.Contains(errors.Rows.Cast<DataRow>(), r => r["ERR"].ToString().Contains("FtpWebRequest") && Convert.ToInt32(r["SYSINF_ID"]) == clsStaticMember.SYSINFO_ONNET_ID);
+            Assert.Contains(errors.Rows.Cast<DataRow>(), r => r["ERR"].ToString().Contains("clsFtp.UploadFile") && Convert.ToInt32(r["SYSINF_ID"]) == clsStaticMember.SYSINFO_ONNET_ID);
         }
 
         [Fact]
