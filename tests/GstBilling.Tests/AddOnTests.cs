@@ -175,6 +175,35 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ImsIdeaScreenWritesThePeriodsCustomerProductSaleAndPriceFiles()
+        {
+            int ams = AddParty("MEHTA CHEMISTS", "09AAAPA0001A1Z4");
+            int pms = AddProductWithStock("PANTO 40", new DateTime(2026, 5, 1), 10);
+            AddSale("I1", new DateTime(2026, 5, 6), ams, pms, 2, 112);
+            string folder = Path.Combine(Path.GetTempPath(), "ims" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            using (BeltaNor.fmBeltaNor fm = new BeltaNor.fmBeltaNor())
+            {
+                fm.Show();
+                Find<DateTimePicker>(fm, "dtStdt").Value = new DateTime(2026, 5, 1);
+                Find<DateTimePicker>(fm, "dtEndDt").Value = new DateTime(2026, 5, 31);
+                Find<TextBox>(fm, "txtStockistCode").Text = "IMS7";
+                Find<TextBox>(fm, "txtFolder").Text = folder;
+                Find<Button>(fm, "btnMakeFiles").PerformClick();
+            }
+
+            string[] customers = File.ReadAllLines(Path.Combine(folder, "CIMS7310526.txt"));
+            Assert.Equal(BeltaNor.clsAppStaticMember.custmerMasterHeader, customers[0]);
+            Assert.Contains(customers, l => l.StartsWith("IMS7") && l.Contains("MEHTA CHEMISTS") && l.Contains("09AAAPA0001A1Z4"));
+            string[] sales = File.ReadAllLines(Path.Combine(folder, "SIMS7310526.txt"));
+            Assert.Equal(BeltaNor.clsAppStaticMember.saleHeader, sales[0]);
+            Assert.Contains(sales, l => l.Contains("I1") && l.Contains("SO"));
+            Assert.True(File.Exists(Path.Combine(folder, "PIMS7310526.txt")));
+            Assert.True(File.Exists(Path.Combine(folder, "MIMS7310526.txt")));
+        }
+
+        [Fact]
         public void TallyXmlHoldsThePartyLedgersAndTheSaleVouchersAndListsTheBillsThatDoNotAddUp()
         {
             int ams = AddParty("SHYAM STORES", "09AAAPA0001A1Z4");
