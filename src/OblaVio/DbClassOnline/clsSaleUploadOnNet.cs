@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-
 using System.IO;
 using System.Reflection;
 
