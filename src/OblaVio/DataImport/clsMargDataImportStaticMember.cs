@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Data.SqlClient;
 
-namespace GstBilling.DataImport
+namespace OblaVio.DataImport
 {
    /// <summary>
    /// Shared state and lookups for importing from dBase files; the flags are single-letter voucher

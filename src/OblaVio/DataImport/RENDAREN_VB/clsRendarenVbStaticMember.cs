@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace GstBilling.DataImport.RENDAREN_VB
+namespace OblaVio.DataImport.RENDAREN_VB
 {
     /// <summary>
     /// Fixed settings used when importing from another pharmacy program's database.
