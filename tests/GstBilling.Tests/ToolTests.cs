@@ -221,6 +221,40 @@ namespace GstBilling.Tests
                 Assert.Equal(2, Convert.ToInt32(trade.Cells["indx"].Value));
                 Assert.True(Convert.ToBoolean(trade.Cells["hide"].Value));
             }
+
+            // The table-row settings: each shown as Setting | Value rows, saved and read back.
+            using (SpecialManagement.fmSaleBillEntrySetting fm = new SpecialManagement.fmSaleBillEntrySetting())
+            {
+                fm.Show();
+                SetValue(fm, "S_NOD", "5");
+                SetValue(fm, "S_PTV", "Y");
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            Assert.Equal(5, MemoryTable.clsBsetStaticMember.S_NOD);
+            Assert.True(MemoryTable.clsBsetStaticMember.S_PTV);
+
+            using (SpecialManagement.fmOtherEnvironmentSetting_2 fm = new SpecialManagement.fmOtherEnvironmentSetting_2())
+            {
+                fm.Show();
+                SetValue(fm, "QNT_POINT", "3");
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            Assert.Equal(3, Convert.ToInt32(clsStaticMember.dtPrinter.Rows[0]["QNT_POINT"]));
+
+            using (SpecialManagement.fmEinvSetup fm = new SpecialManagement.fmEinvSetup())
+            {
+                fm.Show();
+                SetValue(fm, "GSP_NAME", "TAXPRO");
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            EINV einv = new EINV { BNAME_ID = 1 };
+            einv.GetEINVDetailBy_BNAME_ID();
+            Assert.Equal("TAXPRO", einv.GSP_NAME);
+        }
+
+        private static void SetValue(Form fm, string setting, string value)
+        {
+            Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["setting"].Value == setting).Cells["value"].Value = value;
         }
 
         [Fact]

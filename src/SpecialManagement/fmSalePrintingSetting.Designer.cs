@@ -1,0 +1,126 @@
+namespace GstBilling.SpecialManagement
+{
+    partial class fmSalePrintingSetting
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbFirm = new System.Windows.Forms.ComboBox();
+            this.gridMain = new System.Windows.Forms.DataGridView();
+            this.setting = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.value = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.lblStatus = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.gridMain)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 48);
+            this.label1.Name = "label1";
+            this.label1.Text = "Firm";
+            // 
+            // cmbFirm
+            // 
+            this.cmbFirm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbFirm.Location = new System.Drawing.Point(60, 45);
+            this.cmbFirm.Name = "cmbFirm";
+            this.cmbFirm.Size = new System.Drawing.Size(300, 21);
+            this.cmbFirm.TabIndex = 0;
+            this.cmbFirm.SelectionChangeCommitted += new System.EventHandler(this.cmbFirm_SelectionChangeCommitted);
+            // 
+            // gridMain
+            // 
+            this.gridMain.AllowUserToAddRows = false;
+            this.gridMain.AllowUserToDeleteRows = false;
+            this.gridMain.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.setting,
+            this.value});
+            this.gridMain.Location = new System.Drawing.Point(12, 75);
+            this.gridMain.Name = "gridMain";
+            this.gridMain.Size = new System.Drawing.Size(460, 380);
+            this.gridMain.TabIndex = 1;
+            // 
+            // setting
+            // 
+            this.setting.HeaderText = "Setting";
+            this.setting.Name = "setting";
+            this.setting.ReadOnly = true;
+            this.setting.Width = 180;
+            // 
+            // value
+            // 
+            this.value.HeaderText = "Value";
+            this.value.Name = "value";
+            this.value.Width = 230;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(292, 465);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(85, 25);
+            this.btnSave.TabIndex = 2;
+            this.btnSave.Text = "&Save";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(387, 465);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(85, 25);
+            this.btnClose.TabIndex = 3;
+            this.btnClose.Text = "&Close";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // lblStatus
+            // 
+            this.lblStatus.ForeColor = System.Drawing.Color.Blue;
+            this.lblStatus.Location = new System.Drawing.Point(12, 470);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Size = new System.Drawing.Size(270, 20);
+            // 
+            // fmSalePrintingSetting
+            // 
+            this.ClientSize = new System.Drawing.Size(484, 500);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cmbFirm);
+            this.Controls.Add(this.gridMain);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.lblStatus);
+            this.Name = "fmSalePrintingSetting";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Sale Printing Setting";
+            this.Load += new System.EventHandler(this.fmSalePrintingSetting_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.gridMain)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cmbFirm;
+        private System.Windows.Forms.DataGridView gridMain;
+        private System.Windows.Forms.DataGridViewTextBoxColumn setting;
+        private System.Windows.Forms.DataGridViewTextBoxColumn value;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Label lblStatus;
+    }
+}
