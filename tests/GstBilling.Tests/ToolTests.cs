@@ -385,6 +385,27 @@ namespace GstBilling.Tests
             File.WriteAllText(pin, "CODE,DIST,STAT\n226001,LUCKNOW,UTTAR PRADESH\n400001,MUMBAI,MAHARASHTRA\n");
             SpecialManagement.clsPinCodeListImport.PinCodeListRemote(pin);
             Assert.Equal("MUMBAI", clsQueryClass.ExecuteScalerString("SELECT DIST FROM PIN WHERE CODE='400001'"));
+
+            // An e-commerce order workbook, opened in the Excel view.
+            string orders = Path.Combine(folder, "orders.xlsx");
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Orders");
+                sheet.Cell(1, 1).Value = "Order Id";
+                sheet.Cell(1, 2).Value = "SKU";
+                sheet.Cell(2, 1).Value = "OD1001";
+                sheet.Cell(2, 2).Value = "CROCIN 500";
+                book.SaveAs(orders);
+            }
+            using (TEMP.fmExcelView fm = new TEMP.fmExcelView())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtFile").Text = orders;
+                fm.showFile();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("CROCIN 500", grid.Rows[0].Cells["SKU"].Value);
+            }
         }
         [Fact]
         public void PartyIsReplacedAndAReturnGivenAnotherParty()
