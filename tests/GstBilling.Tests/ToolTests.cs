@@ -440,5 +440,34 @@ namespace GstBilling.Tests
             }
             Assert.Equal(thirdId, clsQueryClass.ExecuteScalerInt("SELECT AMS_ID FROM RPT WHERE F_RPTNO='7'"));
         }
+        [Fact]
+        public void StockAndOpeningStockAreCorrectedByHand()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,AMS_ID,P_NAME,BAT_NO,P_QNT,F_QNT13,F_BQNT13) VALUES(1,100,'ZSTOCK','B1',10,4,0)");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,AMS_ID,P_NAME,BAT_NO,P_QNT,F_QNT13,F_BQNT13) VALUES(1," + EntryStaticMember.clsAmsStaticMember.Opening_Stock_Ac + ",'ZOPEN','B2',3,0,0)");
+
+            using (SpecialManagement.fmStockCorrectionManual fm = new SpecialManagement.fmStockCorrectionManual())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtName").Text = "ZSTOCK";
+                Find<Button>(fm, "btnShow").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(6m, Convert.ToDecimal(grid.Rows[0].Cells["Stock"].Value));
+                grid.Rows[0].Cells["Stock"].Value = 5m;
+                Invoke(fm, "gridMain_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Stock"].Index, 0));
+            }
+            Assert.Equal(5m, clsQueryClass.ExecuteScalerDecimal("SELECT F_QNT13 FROM PPT WHERE P_NAME='ZSTOCK'"));
+
+            using (SpecialManagement.fmOpeingStockCorrection fm = new SpecialManagement.fmOpeingStockCorrection())
+            {
+                fm.Show();
+                Find<Button>(fm, "btnShow").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                grid.Rows[0].Cells["Opening"].Value = 7m;
+                Invoke(fm, "gridMain_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Opening"].Index, 0));
+            }
+            Assert.Equal(7m, clsQueryClass.ExecuteScalerDecimal("SELECT P_QNT FROM PPT WHERE P_NAME='ZOPEN'"));
+        }
     }
 }
