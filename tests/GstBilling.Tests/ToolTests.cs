@@ -469,5 +469,28 @@ namespace GstBilling.Tests
             }
             Assert.Equal(7m, clsQueryClass.ExecuteScalerDecimal("SELECT P_QNT FROM PPT WHERE P_NAME='ZOPEN'"));
         }
+        [Fact]
+        public void DebtorsWhoseBillsDifferFromTheirLedgerAreListed()
+        {
+            int debtors = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC);
+            foreach (string name in new[] { "ZZ EVEN", "ZZ UNEVEN" })
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,BAL_ID) VALUES(1,'" + name + "'," + debtors + ")");
+            int even = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ EVEN'");
+            int uneven = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ UNEVEN'");
+            foreach (int party in new[] { even, uneven })
+                clsQueryClass.ExcuteQuery("INSERT INTO SBT(M_ID,AMS_ID,BILL_NO,CASH_CRDT,F_CANCEL,F_COMP,BIL_TOT_AM,F_PDAMT,F_LASPDAMT) VALUES(1," + party + ",'B" + party + "','R',0,'F',500,0,0)");
+            clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT,DBT_CDT,F_COMP) VALUES(1," + even + ",-500,'D','F')");
+            clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT,DBT_CDT,F_COMP) VALUES(1," + uneven + ",-300,'D','F')");
+
+            using (SpecialManagement.fmPartyBillVsBookBalanceDiff fm = new SpecialManagement.fmPartyBillVsBookBalanceDiff())
+            {
+                fm.Show();
+                Find<Button>(fm, "btnShow").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("ZZ UNEVEN", grid.Rows[0].Cells["Party"].Value);
+                Assert.Equal(200m, grid.Rows[0].Cells["Difference"].Value);
+            }
+        }
     }
 }
