@@ -138,6 +138,8 @@ namespace System.Data.SqlClient
             b.Timeout = Math.Max(1, Math.Min(timeout, 1024));
             b.CommandTimeout = 0;
             b.Enlist = false;
+            // public's operators (string equality as SQL Server compares, see TSqlDefinitions) come first.
+            b.SearchPath = "public, pg_catalog";
             return b.ConnectionString;
         }
 

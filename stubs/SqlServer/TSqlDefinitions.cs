@@ -10,7 +10,7 @@ namespace System.Data.SqlClient
 {
     internal static class TSqlDefinitions
     {
-        private const int Version = 4;
+        private const int Version = 6;
         private static readonly HashSet<string> done = new HashSet<string>();
 
         internal static void Ensure(NpgsqlConnection con)
@@ -75,11 +75,22 @@ DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FU
 DO $$ BEGIN CREATE OPERATOR public.= (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = sys.int_eq_bool); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = sys.int_ne_bool); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 
+-- Strings are equal as under SQL Server's default collation: case and trailing spaces aside.
+-- Connections put public before pg_catalog in the search path, so = and <> of two strings are these.
+CREATE OR REPLACE FUNCTION sys.ci_eq(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$SELECT lower(rtrim($1, ' ')) OPERATOR(pg_catalog.=) lower(rtrim($2, ' '))$f$;
+CREATE OR REPLACE FUNCTION sys.ci_ne(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$SELECT lower(rtrim($1, ' ')) OPERATOR(pg_catalog.<>) lower(rtrim($2, ' '))$f$;
+CREATE OR REPLACE FUNCTION sys.ci_eq(character, character) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.ci_eq($1::text, $2::text)';
+CREATE OR REPLACE FUNCTION sys.ci_ne(character, character) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.ci_ne($1::text, $2::text)';
+DO $$ BEGIN CREATE OPERATOR public.= (LEFTARG = text, RIGHTARG = text, FUNCTION = sys.ci_eq, RESTRICT = eqsel, JOIN = eqjoinsel); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = text, RIGHTARG = text, FUNCTION = sys.ci_ne, RESTRICT = neqsel, JOIN = neqjoinsel); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.= (LEFTARG = character, RIGHTARG = character, FUNCTION = sys.ci_eq, RESTRICT = eqsel, JOIN = eqjoinsel); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = character, RIGHTARG = character, FUNCTION = sys.ci_ne, RESTRICT = neqsel, JOIN = neqjoinsel); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+
 -- String + string.
 DO $$ BEGIN CREATE OPERATOR public.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 
--- A string compared with a number is read as a number, as SQL Server converts it.
-CREATE OR REPLACE FUNCTION sys.text_num_cmp(text, numeric) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 IS NULL OR $2 IS NULL THEN NULL ELSE sign(trim($1)::numeric - $2)::integer END';
+-- A string compared with a number is read as a number (an empty one as 0), as SQL Server converts it.
+CREATE OR REPLACE FUNCTION sys.text_num_cmp(text, numeric) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $1 IS NULL OR $2 IS NULL THEN NULL ELSE sign(coalesce(nullif(trim($1), ''''), ''0'')::numeric - $2)::integer END';
 CREATE OR REPLACE FUNCTION sys.text_eq_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) = 0';
 CREATE OR REPLACE FUNCTION sys.text_ne_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) <> 0';
 CREATE OR REPLACE FUNCTION sys.text_lt_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) < 0';

@@ -391,6 +391,13 @@ namespace System.Data.SqlClient
                     i = s - 1;
                     continue;
                 }
+                // col <> '': the empty string is text, so that a number column compared with it
+                // reads it as 0 (sys.text_num_cmp), as SQL Server converts it.
+                if (x.Kind == K.Str && x.Text == "''" && Prev(t, i) >= 0 && (t[Prev(t, i)].Text == "<>" || t[Prev(t, i)].Text == "!="))
+                {
+                    t[i] = Raw("''::text");
+                    continue;
+                }
                 if (x.Kind == K.Ident && !x.Quoted)
                 {
                     int n = Next(t, i);
@@ -860,6 +867,10 @@ namespace System.Data.SqlClient
                 }
                 int p = Prev(t, k);
                 Tok prev = p >= 0 ? t[p] : null;
+                if (x.Is("IF") && prev != null && prev.Kind == K.Ident && !prev.Quoted && (prev.Is("DATABASE") || prev.Is("TABLE") || prev.Is("VIEW") || prev.Is("INDEX")))
+                {
+                    continue;
+                }
                 if (prev != null && (prev.Is("ON") || prev.Is("FOR") || prev.Is("THEN") || prev.Is("NOT") || prev.Is("UNION")
                     || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS") || prev.Kind == K.Dot))
                 {
@@ -1227,6 +1238,11 @@ namespace System.Data.SqlClient
         private static Statement Database(List<Tok> s, string head, int n1)
         {
             int ni = Next(s, n1);
+            bool ifExists = At(s, ni, "IF") && At(s, Next(s, ni), "EXISTS");
+            if (ifExists)
+            {
+                ni = Next(s, Next(s, ni));
+            }
             string db = s[ni].Name ?? s[ni].Text;
             if (head == "CREATE")
             {
@@ -1234,7 +1250,7 @@ namespace System.Data.SqlClient
             }
             if (head == "DROP")
             {
-                return new Statement { Sql = "DROP DATABASE " + QuoteDb(db) + " WITH (FORCE)", Alone = true, DropDatabase = db };
+                return new Statement { Sql = "DROP DATABASE " + (ifExists ? "IF EXISTS " : "") + QuoteDb(db) + " WITH (FORCE)", Alone = true, DropDatabase = db };
             }
             int k = Next(s, ni);
             if (At(s, k, "MODIFY") && At(s, Next(s, k), "NAME"))

@@ -206,6 +206,25 @@ GO";
         }
 
         [Fact]
+        public void LookupsCompareStringsAsSqlServerDoes()
+        {
+            Assert.Equal(1, new BAL { F_HEADS = "Sundry Debtors", F_SHEDULE = 2, F_FLLON = 'A' }.SaveBAL());
+            // Case and trailing spaces aside, as SQL Server's default collation compares; LIKE as well.
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM BAL WHERE F_HEADS = 'SUNDRY DEBTORS ' AND F_FLLON = 'a'"));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM BAL WHERE F_HEADS IN ('sundry debtors') AND F_HEADS LIKE 'sundry%'"));
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM BAL WHERE F_HEADS <> 'sundry debtors'"));
+            // A number column compared with an empty string reads it as 0.
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM BAL WHERE F_SHEDULE != ''"));
+            // DROP DATABASE IF EXISTS drops a database that is there and passes over one that is not.
+            clsQueryClassDynmicConn.ExcuteQuery("IF NOT EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = 'GSTTEST_DROPME') CREATE DATABASE [GSTTEST_DROPME]", clsConMgr.GetConnecionDynmicPredict("master"));
+            for (int i = 0; i < 2; i++)
+            {
+                clsQueryClassDynmicConn.ExcuteQuery("DROP DATABASE IF EXISTS [GSTTEST_DROPME]", clsConMgr.GetConnecionDynmicPredict("master"));
+            }
+            Assert.Equal(0, clsQueryClassDynmicConn.getDataTable("SELECT NAME FROM SYS.DATABASES WHERE NAME = 'gsttest_dropme'", clsConMgr.GetConnecionDynmicPredict("master")).Rows.Count);
+        }
+
+        [Fact]
         public void YearDatabasesAreListedByName()
         {
             foreach (string db in new[] { "MAIN_2097_98", "MAIN_2098_99" })
