@@ -10,7 +10,7 @@ namespace System.Data.SqlClient
 {
     internal static class TSqlDefinitions
     {
-        private const int Version = 6;
+        private const int Version = 7;
         private static readonly HashSet<string> done = new HashSet<string>();
 
         internal static void Ensure(NpgsqlConnection con)
@@ -99,6 +99,10 @@ CREATE OR REPLACE FUNCTION sys.text_le_num(text, numeric) RETURNS boolean LANGUA
 CREATE OR REPLACE FUNCTION sys.text_ge_num(text, numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($1, $2) >= 0';
 CREATE OR REPLACE FUNCTION sys.num_eq_text(numeric, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($2, $1) = 0';
 CREATE OR REPLACE FUNCTION sys.num_ne_text(numeric, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($2, $1) <> 0';
+CREATE OR REPLACE FUNCTION sys.num_lt_text(numeric, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($2, $1) > 0';
+CREATE OR REPLACE FUNCTION sys.num_gt_text(numeric, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($2, $1) < 0';
+CREATE OR REPLACE FUNCTION sys.num_le_text(numeric, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($2, $1) >= 0';
+CREATE OR REPLACE FUNCTION sys.num_ge_text(numeric, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT sys.text_num_cmp($2, $1) <= 0';
 DO $$ BEGIN CREATE OPERATOR public.= (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_eq_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_ne_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 DO $$ BEGIN CREATE OPERATOR public.< (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_lt_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
@@ -107,6 +111,10 @@ DO $$ BEGIN CREATE OPERATOR public.<= (LEFTARG = text, RIGHTARG = numeric, FUNCT
 DO $$ BEGIN CREATE OPERATOR public.>= (LEFTARG = text, RIGHTARG = numeric, FUNCTION = sys.text_ge_num); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 DO $$ BEGIN CREATE OPERATOR public.= (LEFTARG = numeric, RIGHTARG = text, FUNCTION = sys.num_eq_text); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 DO $$ BEGIN CREATE OPERATOR public.<> (LEFTARG = numeric, RIGHTARG = text, FUNCTION = sys.num_ne_text); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.< (LEFTARG = numeric, RIGHTARG = text, FUNCTION = sys.num_lt_text); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.> (LEFTARG = numeric, RIGHTARG = text, FUNCTION = sys.num_gt_text); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.<= (LEFTARG = numeric, RIGHTARG = text, FUNCTION = sys.num_le_text); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR public.>= (LEFTARG = numeric, RIGHTARG = text, FUNCTION = sys.num_ge_text); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 
 -- Dates.
 CREATE OR REPLACE FUNCTION public.getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT localtimestamp(3)';
