@@ -4,5 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# The settings the tests save (Mono keeps them under XDG_DATA_HOME) start afresh each run.
+export XDG_DATA_HOME="$(mktemp -d)"
 scripts/postgres.sh start
 xvfb-run -a dotnet test tests/GstBilling.Tests "$@"
