@@ -11,14 +11,14 @@ namespace GstBilling.Properties
         }
 
         /// <summary>
-        /// Mono's settings provider writes a setting that was never read as an empty value, so
-        /// each one is read once before the file is written and keeps its own value.
+        /// Mono's settings provider writes a setting that still holds its default as an empty
+        /// value, so each one is given its own value again before the file is written.
         /// </summary>
         private void SettingsSavingEventHandler(object sender, CancelEventArgs e)
         {
             foreach (SettingsProperty property in this.Properties)
             {
-                object value = this[property.Name];
+                this[property.Name] = this[property.Name];
             }
         }
     }
