@@ -12,7 +12,22 @@ namespace GstBilling.DatabaseTools
 {
     public partial class fmDbTool : System.Windows.Forms.Form
     {
+        private SBT objSbt = new SBT();
+        private FAT objFat = new FAT();
+        private PMS objPms = new PMS();
+        private int callingVal;
+        private fmBetweenDate fmBetweenDate;
+        private UcDisplay.ucWaitPanel pnlWait;
+        // The folder of the .dbf files that DataSetIntoDBF writes.
+        private string path = "C:\\INV\\";
 
+        public fmDbTool()
+        {
+            InitializeComponent();
+            pnlWait = new UcDisplay.ucWaitPanel();
+            this.Controls.Add(pnlWait);
+            pnlWait.Hide();
+        }
 
         private void button50_Click(object sender, EventArgs e)
         {

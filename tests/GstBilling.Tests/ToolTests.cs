@@ -492,5 +492,33 @@ namespace GstBilling.Tests
                 Assert.Equal(200m, grid.Rows[0].Cells["Difference"].Value);
             }
         }
+        [Fact]
+        public void DbToolsMendReturnProductsAndSaleTax()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,P_NAME,F_RECSTO) VALUES(1,5,'ZBATCH',900)");
+            clsQueryClass.ExcuteQuery("INSERT INTO RPT(M_ID,PMS_ID,F_RPTNO,F_RECSTO) VALUES(1,6,'R1',900)");
+            clsQueryClass.ExcuteQuery("INSERT INTO SPT(M_ID,BILL_NO,F_CGSTAMT,F_CGSTRATE,F_CGST,F_SGSTAMT,F_SGSTRATE,F_SGST) VALUES(1,'T1',100,6,5,100,6,6)");
+
+            using (DatabaseTools.fmDbTool tool = new DatabaseTools.fmDbTool())
+            {
+                tool.Show();
+            }
+            using (DatabaseTools.fmRptPptPmsIdNotSameButRecstoSame fm = new DatabaseTools.fmRptPptPmsIdNotSameButRecstoSame())
+            {
+                fm.Show();
+                Assert.Equal(1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Find<Button>(fm, "btnUpdate").PerformClick();
+                Assert.Equal(0, Find<DataGridView>(fm, "gridMain").Rows.Count);
+            }
+            Assert.Equal(5, clsQueryClass.ExecuteScalerInt("SELECT PMS_ID FROM RPT WHERE F_RPTNO='R1'"));
+
+            using (DatabaseTools.fmSptWrongCalculation fm = new DatabaseTools.fmSptWrongCalculation())
+            {
+                fm.Show();
+                Assert.Equal(1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Find<Button>(fm, "btnUpdate").PerformClick();
+            }
+            Assert.Equal(6m, clsQueryClass.ExecuteScalerDecimal("SELECT F_CGST FROM SPT WHERE BILL_NO='T1'"));
+        }
     }
 }
