@@ -75,7 +75,6 @@ namespace GstBilling.OldDbaseImport
 
                             objpit.M_ID =clsStaticMember.M_ID;
                             
-                            // F_COMP.Value throws if getSttypeOfSql returned null.
                             objpit.F_STTYPE = objFat.F_COMP.Value;
                             objpit.INVOICE_NO = objFat.F_BILLNO;
                             objpit.AMS_ID =partyid;
