@@ -333,8 +333,8 @@ namespace GstBilling.Entry
             pnlPaymentToList = new UserCustomControl.ucCashBillPaymentToList();
             pnlPaymentToList.Location = new Point((Width - pnlPaymentToList.Width) / 2, (Height - pnlPaymentToList.Height) / 2);
             this.Controls.Add(pnlPaymentToList);
-            pnlPaymentToList.VisibleChanged += new EventHandler(pnlPendingToList_VisibleChanged);
             pnlPaymentToList.Hide();
+            pnlPaymentToList.VisibleChanged += new EventHandler(pnlPendingToList_VisibleChanged);
 
             pnlCreditNote = new UserCustomControl.ucCreditNoteAdjustOnSale();
             pnlCreditNote.Location = new Point((Width - pnlCreditNote.Width) / 2, (Height - pnlCreditNote.Height) / 2);

@@ -240,7 +240,7 @@ namespace GstBilling.Entry
 
             objSaleExt = new clsSaleExtension();
             objSaleExt.mainGridColumn(gridMain, IsIgst);
-            cmbInvType.SelectedValue = (MemoryTable.clsBsetStaticMember.S_DV == null) ? "C" : MemoryTable.clsBsetStaticMember.S_DV;
+            cmbInvType.SelectedValue = (MemoryTable.clsBsetStaticMember.S_DV == null) ? 'C' : MemoryTable.clsBsetStaticMember.S_DV[0];
 
             // When there is only one firm, or the user is not a manager, the bill-or-challan
             // choice is skipped and bill-only format is fixed.

@@ -474,7 +474,7 @@ namespace GstBilling.Entry
             pnlPassEdit1.Hide();
             pnlDiscountRepl.Hide();
             pnlFivePurchase.Hide();
-            cmbInvType.SelectedValue = clsBsetStaticMember.S_DV;
+            cmbInvType.SelectedValue = clsBsetStaticMember.S_DV?[0];
             // These handlers are added on each reset, so each further reset attaches them once
             // more unless they are removed elsewhere.
             gridMain.CellValidating += gridMain_CellValidating;

@@ -519,7 +519,7 @@ namespace GstBilling.Retail
             dtInvDate.Focus();            
             gridMain.Enable(true);
             pnlPartyMaster.Hide();
-            cmbInvType.SelectedValue = clsBsetStaticMember.S_DV;
+            cmbInvType.SelectedValue = clsBsetStaticMember.S_DV?[0];
             // This attaches the validating handler again on every clear. Each clear adds one more
             // subscription, so the handler runs once per clear done so far.
             gridMain.CellValidating += gridMain_CellValidating;
