@@ -1,10 +1,11 @@
 #!/usr/bin/env bash
 # Builds the program and starts it under Mono (and Xvfb when there is no display), with the
-# database stand-in running.
+# database stand-in running and the virtual PDF printer set up (scripts/printer.sh).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 scripts/postgres.sh start
+scripts/printer.sh
 dotnet build GstBilling.csproj -v q -nologo
 exe=bin/Debug/net48/GstBilling.exe
 if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi

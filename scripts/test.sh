@@ -1,10 +1,11 @@
 #!/usr/bin/env bash
 # Builds everything and runs the tests: the database stand-in is started first, the tests run
-# under Mono and Xvfb.
+# under Mono and Xvfb, with the virtual PDF printer set up (scripts/printer.sh).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 # The settings the tests save (Mono keeps them under XDG_DATA_HOME) start afresh each run.
 export XDG_DATA_HOME="$(mktemp -d)"
 scripts/postgres.sh start
+scripts/printer.sh
 xvfb-run -a dotnet test tests/GstBilling.Tests "$@"

@@ -60,6 +60,38 @@ namespace GstBilling.Tests
             }
             Assert.Equal(2, pages);
         }
+
+        [Fact]
+        public void LaserPrintPrintsToTheVirtualPdfPrinter()
+        {
+            // scripts/printer.sh sets up CUPS with the cups-pdf printer as the default; a page
+            // printed there lands as a PDF file in ~/PDF.
+            string dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine(clsDotMatrixCommand.bold_on + "PRINTED FIRM" + clsDotMatrixCommand.bold_off);
+            sb.AppendLine("Trial Balance 4321.00");
+            PrintDocument pd = new laserPrint().PrintToLaser(sb, false);
+            pd.Print();
+            string text = "";
+            for (int i = 0; i < 150 && !text.Contains("Trial Balance 4321.00"); i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                foreach (string f in System.IO.Directory.Exists(dir) ? System.IO.Directory.GetFiles(dir, "*.pdf") : new string[0])
+                {
+                    if (System.IO.File.GetLastWriteTime(f) < start)
+                        continue;
+                    var psi = new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+                    using (var p = System.Diagnostics.Process.Start(psi))
+                    {
+                        text += p.StandardOutput.ReadToEnd();
+                        p.WaitForExit();
+                    }
+                }
+            }
+            Assert.Contains("PRINTED FIRM", text);
+            Assert.Contains("Trial Balance 4321.00", text);
+        }
     }
 
     // The report jobs against the SQL Server replacement: a company database made from the
