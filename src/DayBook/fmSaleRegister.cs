@@ -14,16 +14,16 @@ namespace GstBilling.DayBook
     /// <summary>
     /// Day Book > Sale Register: the sale bills of the firm between two dates, one row a bill with
     /// its amount under Cash or Credit and a total row; cancelled bills are left out. Printed
-    /// through clsSaleRegisterAmountOnlyPrint.
+    /// through clsSaleRegisterAmountOnlyPrint. fmPurchaseRegister is this screen on the purchase invoices.
     /// </summary>
     public class fmSaleRegister : Form
     {
-        ucFormHeaderPanel pnlTitle;
+        protected ucFormHeaderPanel pnlTitle;
         ucFirmSelectSingle pnlFirmList;
         ucPaperSize pnlPaperSize;
         ucExport pnlExport;
         clsSaleRegisterAmountOnlyPrint objPrint = new clsSaleRegisterAmountOnlyPrint();
-        int BNAME_ID;
+        protected int BNAME_ID;
         char? F_STTYPE;
         clsSaleRegisterExt objExt = new clsSaleRegisterExt();
 
@@ -126,8 +126,7 @@ namespace GstBilling.DayBook
             dlg.Filter = clsFileFilter.PdfFile;
             if (gridMain.Rows.Count > 0 && dlg.ShowDialog() == DialogResult.OK)
             {
-                setValueToPrintClass(12);
-                clsSaveFiles.savePdf(objPrint.genratePrn(), dlg.FileName);
+                clsSaveFiles.savePdf(genratePrn(12), dlg.FileName);
             }
             pnlExport.Hide();
             dtStdt.Focus();
@@ -136,9 +135,20 @@ namespace GstBilling.DayBook
         void print(int paperSize)
         {
             pnlPaperSize.Hide();
+            printToPrinter(paperSize);
+            dtStdt.Focus();
+        }
+
+        protected virtual System.Text.StringBuilder genratePrn(int paperSize)
+        {
+            setValueToPrintClass(paperSize);
+            return objPrint.genratePrn();
+        }
+
+        protected virtual void printToPrinter(int paperSize)
+        {
             setValueToPrintClass(paperSize);
             objPrint.printToPrinter();
-            dtStdt.Focus();
         }
 
         void setValueToPrintClass(int paperSize)
@@ -156,8 +166,7 @@ namespace GstBilling.DayBook
         void fillGrid()
         {
             gridColumn();
-            SqlCommand cmd = new SqlCommand("SELECT SBT.BILL_NO, (AMS.A_NAME+', '+AMS.A_ADR) AS ADR, SBT.BIL_TOT_AM AS AMT, SBT.CASH_CRDT FROM SBT LEFT OUTER JOIN AMS ON SBT.AMS_ID=AMS.ID " +
-                "WHERE SBT.M_ID=@M_ID AND SBT.F_CANCEL='0' AND SBT.F_DATE BETWEEN @STDT AND @ENDDT" + (BNAME_ID != 0 ? " AND SBT.BNAME_ID=@BNAME_ID" : "") + " ORDER BY SBT.F_DATE, SBT.ID", clsConMgr.GetConnecion());
+            SqlCommand cmd = new SqlCommand(registerQuery(), clsConMgr.GetConnecion());
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@STDT", dtStdt.Value.Date);
             cmd.Parameters.AddWithValue("@ENDDT", dtEndDt.Value.Date);
@@ -200,7 +209,16 @@ namespace GstBilling.DayBook
             }
         }
 
-        void gridColumn()
+        /// <summary>
+        /// The bills of the period: BILL_NO, ADR, AMT and CASH_CRDT ('C' for cash).
+        /// </summary>
+        protected virtual string registerQuery()
+        {
+            return "SELECT SBT.BILL_NO, (AMS.A_NAME+', '+AMS.A_ADR) AS ADR, SBT.BIL_TOT_AM AS AMT, SBT.CASH_CRDT FROM SBT LEFT OUTER JOIN AMS ON SBT.AMS_ID=AMS.ID " +
+                "WHERE SBT.M_ID=@M_ID AND SBT.F_CANCEL='0' AND SBT.F_DATE BETWEEN @STDT AND @ENDDT" + (BNAME_ID != 0 ? " AND SBT.BNAME_ID=@BNAME_ID" : "") + " ORDER BY SBT.F_DATE, SBT.ID";
+        }
+
+        protected virtual void gridColumn()
         {
             objExt.gridCol_AmountOnly(gridMain);
         }
@@ -236,12 +254,12 @@ namespace GstBilling.DayBook
 
         #region Designer generated code
         private System.ComponentModel.IContainer components = null;
-        private DataGridView gridMain;
+        protected DataGridView gridMain;
         private Panel pnlHead2;
         private System.Windows.Forms.Label label1;
-        private GstBilling.CustomControl.MaskedDate dtStdt;
+        protected GstBilling.CustomControl.MaskedDate dtStdt;
         private System.Windows.Forms.Label label2;
-        private GstBilling.CustomControl.MaskedDate dtEndDt;
+        protected GstBilling.CustomControl.MaskedDate dtEndDt;
         private ucReportButton pnlReportBtn;
 
         protected override void Dispose(bool disposing)
