@@ -15,17 +15,18 @@ namespace GstBilling.Inventory
     /// Inventory > Stock Statement > Stock Statement Normal: the sales and stock statement of a
     /// period, product by product (opening, receipts, issues, closing and its value at the net
     /// purchase rate); printed through clsStockStatementPrint and exported through
-    /// clsStockStatementCsv.
+    /// clsStockStatementCsv. fmStockStatementSpecial is this screen valued at the landing rate.
     /// </summary>
     public class fmStockStatement : Form
     {
-        ucFormHeaderPanel pnlTitle;
+        protected ucFormHeaderPanel pnlTitle;
         ucFirmSelectSingle pnlFirmList;
         ucPaperSize pnlPaperSize;
         ucExport pnlExport;
         clsStockStatementPrint objPrint = new clsStockStatementPrint();
         int BNAME_ID;
         char? F_STTYPE;
+        protected string Special = "";
 
         public fmStockStatement()
         {
@@ -155,7 +156,7 @@ namespace GstBilling.Inventory
             objCsv.STDT = dtStdt.Value;
             objCsv.ENDDT = dtEndDt.Value;
             objCsv.COMPANY = txtCompany.Text;
-            objCsv.Special = "";
+            objCsv.Special = Special;
             objCsv.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
             clsSaveFiles.saveExcel(objCsv.genrateCsv(), fileName);
         }
@@ -172,7 +173,7 @@ namespace GstBilling.Inventory
         {
             objPrint.BNAME_ID = BNAME_ID;
             objPrint.PAPER_SIZE = paperSize;
-            objPrint.Special = "";
+            objPrint.Special = Special;
             objPrint.STDT = dtStdt.Value;
             objPrint.ENDDT = dtEndDt.Value;
             objPrint.COMPANY = txtCompany.Text;
@@ -249,7 +250,7 @@ namespace GstBilling.Inventory
                 {
                     continue;
                 }
-                decimal rate = objClosing.getWithoutTaxRate();
+                decimal rate = closingRate(objClosing);
                 gridMain.Rows.Add();
                 DataGridViewRow row = gridMain.Rows[gridMain.Rows.Count - 1];
                 row.Cells["sl"].Value = gridMain.Rows.Count;
@@ -270,6 +271,11 @@ namespace GstBilling.Inventory
             {
                 this.ShowMessage("No Record Found.");
             }
+        }
+
+        internal virtual decimal closingRate(clsUptoDateStockPositionExt objClosing)
+        {
+            return objClosing.getWithoutTaxRate();
         }
 
         void fmStockStatement_Load(object sender, EventArgs e)
