@@ -13,22 +13,23 @@ namespace GstBilling.GstReports.E_Invoice
     /// e-Invoice: the tax invoices, credit notes or debit notes of registered parties of the
     /// chosen firm and period; the ticked ones ("sel.") go into one e-invoice JSON file
     /// (clsCreateEinvJson, clsCreateEinvJsonCN, clsCreateEinvJsonDBN) for the portal's bulk upload.
+    /// EwayBill.fmEwayBill is this screen on the e-way bill's bills and JSON.
     /// </summary>
     public class fmEinvoice : Form
     {
         private Panel panel1;
-        private DateTimePicker picker1;
-        private DateTimePicker picker2;
-        private ComboBox cmbType;
+        protected DateTimePicker picker1;
+        protected DateTimePicker picker2;
+        protected ComboBox cmbType;
         private CheckBox chkAll;
         private Button btnShow;
-        private DataGridView gridMain;
+        protected DataGridView gridMain;
         private Panel pnlFoot;
         private Button btnJson;
         private Button btnClose;
-        private UserCustomControl.ucFormHeaderPanel pnlTitle;
+        protected UserCustomControl.ucFormHeaderPanel pnlTitle;
         private UserCustomControl.ucFirmSelectSingle pnlFirmList;
-        private int BNAME_ID;
+        protected int BNAME_ID;
 
         private void InitializeComponent()
         {
@@ -200,6 +201,28 @@ namespace GstBilling.GstReports.E_Invoice
 
         private void btnShow_Click(object sender, EventArgs e)
         {
+            DataTable dt = billTable();
+            // The JSON builders read the tick from "sel." and the bill from "id".
+            dt.Columns.Add("sel.", typeof(bool)).SetOrdinal(0);
+            dt.Columns["ID"].ColumnName = "id";
+            foreach (DataRow dr in dt.Rows)
+            {
+                dr["sel."] = chkAll.Checked;
+            }
+            gridMain.DataSource = dt;
+            gridMain.Columns["id"].Visible = false;
+            gridMain.Columns["AMS_ID"].Visible = false;
+            if (dt.Rows.Count == 0)
+            {
+                this.ShowMessage("No Record Found...");
+            }
+        }
+
+        /// <summary>
+        /// The bills of the period of the listed kind.
+        /// </summary>
+        protected virtual DataTable billTable()
+        {
             DataTable dt;
             if (cmbType.SelectedIndex == 0)
             {
@@ -232,20 +255,7 @@ namespace GstBilling.GstReports.E_Invoice
                 objDbt.ENDDT = picker2.Value.Date;
                 dt = objDbt.getAllTaxDbnBetweenDate_EINV();
             }
-            // The JSON builders read the tick from "sel." and the bill from "id".
-            dt.Columns.Add("sel.", typeof(bool)).SetOrdinal(0);
-            dt.Columns["ID"].ColumnName = "id";
-            foreach (DataRow dr in dt.Rows)
-            {
-                dr["sel."] = chkAll.Checked;
-            }
-            gridMain.DataSource = dt;
-            gridMain.Columns["id"].Visible = false;
-            gridMain.Columns["AMS_ID"].Visible = false;
-            if (dt.Rows.Count == 0)
-            {
-                this.ShowMessage("No Record Found...");
-            }
+            return dt;
         }
 
         private void chkAll_CheckedChanged(object sender, EventArgs e)
@@ -259,6 +269,11 @@ namespace GstBilling.GstReports.E_Invoice
         private void btnJson_Click(object sender, EventArgs e)
         {
             gridMain.EndEdit();
+            createJson();
+        }
+
+        protected virtual void createJson()
+        {
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = "Json File|*.json";
             if (gridMain.Rows.Count > 0 && sfd.ShowDialog() == DialogResult.OK)

@@ -1,6 +1,4 @@
-using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
@@ -9,193 +7,21 @@ namespace GstBilling.GstReports.EwayBill
 {
     /// <summary>
     /// e-Way Bill: the tax or sale invoices of the chosen firm and period; the ticked ones ("sel.")
-    /// go into one e-way bill JSON file (clsCreateEwayBillJson) for the portal's bulk upload.
+    /// go into one e-way bill JSON file (clsCreateEwayBillJson) for the portal's bulk upload. The
+    /// screen is the e-Invoice one.
     /// </summary>
-    public class fmEwayBill : Form
+    public class fmEwayBill : E_Invoice.fmEinvoice
     {
-        private Panel panel1;
-        private DateTimePicker picker1;
-        private DateTimePicker picker2;
-        private ComboBox cmbType;
-        private CheckBox chkAll;
-        private Button btnShow;
-        private DataGridView gridMain;
-        private Panel pnlFoot;
-        private Button btnJson;
-        private Button btnClose;
-        private UserCustomControl.ucFormHeaderPanel pnlTitle;
-        private UserCustomControl.ucFirmSelectSingle pnlFirmList;
-        private int BNAME_ID;
-
-        private void InitializeComponent()
-        {
-            this.panel1 = new Panel();
-            this.picker1 = new DateTimePicker();
-            this.picker2 = new DateTimePicker();
-            this.cmbType = new ComboBox();
-            this.chkAll = new CheckBox();
-            this.btnShow = new Button();
-            this.gridMain = new DataGridView();
-            this.pnlFoot = new Panel();
-            this.btnJson = new Button();
-            this.btnClose = new Button();
-            this.panel1.SuspendLayout();
-            this.pnlFoot.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // panel1
-            // 
-            this.panel1.BackColor = Color.FromArgb(192, 255, 255);
-            this.panel1.BorderStyle = BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.picker1);
-            this.panel1.Controls.Add(this.picker2);
-            this.panel1.Controls.Add(this.cmbType);
-            this.panel1.Controls.Add(this.chkAll);
-            this.panel1.Controls.Add(this.btnShow);
-            this.panel1.Location = new Point(10, 32);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(997, 44);
-            this.panel1.TabIndex = 0;
-            this.picker1.CustomFormat = "dd/MM/yyyy";
-            this.picker1.Format = DateTimePickerFormat.Custom;
-            this.picker1.Location = new Point(10, 8);
-            this.picker1.Name = "picker1";
-            this.picker1.Size = new Size(130, 26);
-            this.picker1.TabIndex = 0;
-            this.picker2.CustomFormat = "dd/MM/yyyy";
-            this.picker2.Format = DateTimePickerFormat.Custom;
-            this.picker2.Location = new Point(150, 8);
-            this.picker2.Name = "picker2";
-            this.picker2.Size = new Size(130, 26);
-            this.picker2.TabIndex = 1;
-            this.cmbType.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cmbType.Items.AddRange(new object[] { "Tax Invoice", "Sale Invoice" });
-            this.cmbType.Location = new Point(290, 8);
-            this.cmbType.Name = "cmbType";
-            this.cmbType.Size = new Size(180, 26);
-            this.cmbType.TabIndex = 2;
-            this.chkAll.AutoSize = true;
-            this.chkAll.Location = new Point(490, 10);
-            this.chkAll.Name = "chkAll";
-            this.chkAll.TabIndex = 3;
-            this.chkAll.Text = "Select All";
-            this.chkAll.CheckedChanged += new EventHandler(this.chkAll_CheckedChanged);
-            this.btnShow.BackColor = Color.Gold;
-            this.btnShow.FlatStyle = FlatStyle.Flat;
-            this.btnShow.Location = new Point(891, 5);
-            this.btnShow.Name = "btnShow";
-            this.btnShow.Size = new Size(83, 33);
-            this.btnShow.TabIndex = 4;
-            this.btnShow.Text = "Show";
-            this.btnShow.UseVisualStyleBackColor = false;
-            this.btnShow.Click += new EventHandler(this.btnShow_Click);
-            // 
-            // gridMain
-            // 
-            this.gridMain.AllowUserToAddRows = false;
-            this.gridMain.AllowUserToDeleteRows = false;
-            this.gridMain.Location = new Point(10, 80);
-            this.gridMain.Name = "gridMain";
-            this.gridMain.Size = new Size(997, 506);
-            this.gridMain.TabIndex = 1;
-            // 
-            // pnlFoot
-            // 
-            this.pnlFoot.BackColor = Color.FromArgb(192, 255, 255);
-            this.pnlFoot.BorderStyle = BorderStyle.FixedSingle;
-            this.pnlFoot.Controls.Add(this.btnJson);
-            this.pnlFoot.Controls.Add(this.btnClose);
-            this.pnlFoot.Location = new Point(367, 592);
-            this.pnlFoot.Name = "pnlFoot";
-            this.pnlFoot.Size = new Size(282, 42);
-            this.pnlFoot.TabIndex = 2;
-            this.btnJson.BackColor = Color.Gold;
-            this.btnJson.FlatStyle = FlatStyle.Flat;
-            this.btnJson.Location = new Point(27, 4);
-            this.btnJson.Name = "btnJson";
-            this.btnJson.Size = new Size(117, 32);
-            this.btnJson.TabIndex = 0;
-            this.btnJson.Text = "Make Json";
-            this.btnJson.UseVisualStyleBackColor = false;
-            this.btnJson.Click += new EventHandler(this.btnJson_Click);
-            this.btnClose.BackColor = Color.Gold;
-            this.btnClose.FlatStyle = FlatStyle.Flat;
-            this.btnClose.Location = new Point(166, 4);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(87, 32);
-            this.btnClose.TabIndex = 1;
-            this.btnClose.Text = "Close";
-            this.btnClose.UseVisualStyleBackColor = false;
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            // 
-            // fmEwayBill
-            // 
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.BackColor = Color.WhiteSmoke;
-            this.ClientSize = new Size(1016, 640);
-            this.ControlBox = false;
-            this.Controls.Add(this.gridMain);
-            this.Controls.Add(this.pnlFoot);
-            this.Controls.Add(this.panel1);
-            this.Font = new Font("Verdana", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.KeyPreview = true;
-            this.Name = "fmEwayBill";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "e-Way Bill";
-            this.Load += new EventHandler(this.fmEwayBill_Load);
-            this.KeyDown += new KeyEventHandler(this.fmEwayBill_KeyDown);
-            this.panel1.ResumeLayout(false);
-            this.pnlFoot.ResumeLayout(false);
-            this.ResumeLayout(false);
-        }
-
         public fmEwayBill()
         {
-            InitializeComponent();
-            pnlTitle = new UserCustomControl.ucFormHeaderPanel();
-            Controls.Add(pnlTitle);
+            this.cmbType.Items.Clear();
+            this.cmbType.Items.AddRange(new object[] { "Tax Invoice", "Sale Invoice" });
             this.pnlTitle.LblTitle.Text = "e-Way Bill";
-
-            if (clsStaticMember.dtFirmMain.Rows.Count > 1)
-            {
-                pnlFirmList = new UserCustomControl.ucFirmSelectSingle();
-                pnlFirmList.IsMultiFirm = false;
-                pnlFirmList.Location = new Point((Width - pnlFirmList.Width) / 2, (Height - pnlFirmList.Height) / 2);
-                this.Controls.Add(pnlFirmList);
-                pnlFirmList.Show();
-                pnlFirmList.BringToFront();
-                pnlFirmList.onItemSelect += pnlFirmList_onItemSelect;
-            }
-            else
-            {
-                BNAME_ID = clsStaticMember.getFirmIdSingleCompany();
-            }
+            this.Name = "fmEwayBill";
+            this.Text = "e-Way Bill";
         }
 
-        private void pnlFirmList_onItemSelect(object sender, EventArgs e)
-        {
-            pnlTitle.LblTitle.Text = pnlTitle.LblTitle.Text + " (" + pnlFirmList.FIRM_NAME + ")";
-            BNAME_ID = pnlFirmList.BNAME_ID;
-            this.Enable();
-            picker1.Focus();
-        }
-
-        private void fmEwayBill_Load(object sender, EventArgs e)
-        {
-            picker1.Value = DateTime.Today;
-            picker2.Value = DateTime.Today;
-            cmbType.SelectedIndex = 0;
-            if (pnlFirmList != null && pnlFirmList.Visible)
-            {
-                this.Enable(false);
-                pnlFirmList.Enable();
-            }
-        }
-
-        private void btnShow_Click(object sender, EventArgs e)
+        protected override DataTable billTable()
         {
             SBT objSbt = new SBT();
             objSbt.M_ID = clsStaticMember.M_ID;
@@ -204,34 +30,11 @@ namespace GstBilling.GstReports.EwayBill
             objSbt.F_CANCEL = false;
             objSbt.F_DATE = picker1.Value.Date;
             objSbt.ENDDT = picker2.Value.Date;
-            DataTable dt = objSbt.getAllTaxInvBetweenDate();
-            // The JSON builder reads the tick from "sel." and the bill from "id".
-            dt.Columns.Add("sel.", typeof(bool)).SetOrdinal(0);
-            dt.Columns["ID"].ColumnName = "id";
-            foreach (DataRow dr in dt.Rows)
-            {
-                dr["sel."] = chkAll.Checked;
-            }
-            gridMain.DataSource = dt;
-            gridMain.Columns["id"].Visible = false;
-            gridMain.Columns["AMS_ID"].Visible = false;
-            if (dt.Rows.Count == 0)
-            {
-                this.ShowMessage("No Record Found...");
-            }
+            return objSbt.getAllTaxInvBetweenDate();
         }
 
-        private void chkAll_CheckedChanged(object sender, EventArgs e)
+        protected override void createJson()
         {
-            foreach (DataGridViewRow row in gridMain.Rows)
-            {
-                row.Cells["sel."].Value = chkAll.Checked;
-            }
-        }
-
-        private void btnJson_Click(object sender, EventArgs e)
-        {
-            gridMain.EndEdit();
             FolderBrowserDialog fbd = new FolderBrowserDialog();
             if (gridMain.Rows.Count > 0 && fbd.ShowDialog() == DialogResult.OK)
             {
@@ -246,19 +49,6 @@ namespace GstBilling.GstReports.EwayBill
         internal void saveJson(string folderPath)
         {
             clsCreateEwayBillJson.SaveJson(gridMain, folderPath, BNAME_ID);
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void fmEwayBill_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Escape)
-            {
-                this.Close();
-            }
         }
     }
 }
