@@ -15,7 +15,8 @@ namespace GstBilling.Inventory
     /// Inventory > Stock Statement > Stock Statement Normal: the sales and stock statement of a
     /// period, product by product (opening, receipts, issues, closing and its value at the net
     /// purchase rate); printed through clsStockStatementPrint and exported through
-    /// clsStockStatementCsv. fmStockStatementSpecial is this screen valued at the landing rate.
+    /// clsStockStatementCsv. fmStockStatementSpecial is this screen valued at the landing rate, and
+    /// fmStockStatementForBank this screen printed and exported in the bank's layout.
     /// </summary>
     public class fmStockStatement : Form
     {
@@ -24,7 +25,7 @@ namespace GstBilling.Inventory
         ucPaperSize pnlPaperSize;
         ucExport pnlExport;
         clsStockStatementPrint objPrint = new clsStockStatementPrint();
-        int BNAME_ID;
+        protected int BNAME_ID;
         char? F_STTYPE;
         protected string Special = "";
 
@@ -127,8 +128,7 @@ namespace GstBilling.Inventory
             dlg.Filter = clsFileFilter.PdfFile;
             if (gridMain.Rows.Count > 0 && dlg.ShowDialog() == DialogResult.OK)
             {
-                setValueToPrintClass(12);
-                clsSaveFiles.savePdf(objPrint.genratePrn(), dlg.FileName);
+                clsSaveFiles.savePdf(genratePrn(12), dlg.FileName);
             }
             pnlExport.Hide();
             dtStdt.Focus();
@@ -149,7 +149,7 @@ namespace GstBilling.Inventory
         /// <summary>
         /// The grid as the CSV class lays it out, turned into an Excel file.
         /// </summary>
-        internal void saveCsv(string fileName)
+        internal virtual void saveCsv(string fileName)
         {
             CSV.Inventory.clsStockStatementCsv objCsv = new CSV.Inventory.clsStockStatementCsv();
             objCsv.BNAME_ID = BNAME_ID;
@@ -164,9 +164,20 @@ namespace GstBilling.Inventory
         void print(int paperSize)
         {
             pnlPaperSize.Hide();
+            printToPrinter(paperSize);
+            dtStdt.Focus();
+        }
+
+        protected virtual System.Text.StringBuilder genratePrn(int paperSize)
+        {
+            setValueToPrintClass(paperSize);
+            return objPrint.genratePrn();
+        }
+
+        protected virtual void printToPrinter(int paperSize)
+        {
             setValueToPrintClass(paperSize);
             objPrint.printToPrinter();
-            dtStdt.Focus();
         }
 
         void setValueToPrintClass(int paperSize)
@@ -309,14 +320,14 @@ namespace GstBilling.Inventory
 
         #region Designer generated code
         private System.ComponentModel.IContainer components = null;
-        private DataGridView gridMain;
+        protected DataGridView gridMain;
         private Panel pnlHead2;
         private System.Windows.Forms.Label label1;
-        private GstBilling.CustomControl.MaskedDate dtStdt;
+        protected GstBilling.CustomControl.MaskedDate dtStdt;
         private System.Windows.Forms.Label label2;
-        private GstBilling.CustomControl.MaskedDate dtEndDt;
+        protected GstBilling.CustomControl.MaskedDate dtEndDt;
         private System.Windows.Forms.Label label3;
-        private GstBilling.CustomControl.AlfaCharTxtBox txtCompany;
+        protected GstBilling.CustomControl.AlfaCharTxtBox txtCompany;
         private ucReportButton pnlReportBtn;
 
         protected override void Dispose(bool disposing)
