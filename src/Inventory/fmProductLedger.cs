@@ -14,19 +14,20 @@ namespace GstBilling.Inventory
     /// <summary>
     /// Inventory > Product Ledger: the receipts and issues of one product between two dates with
     /// the running closing stock, built by clsProductLedgerExt; printed through
-    /// clsProductLedgerPrint and exported through clsProductLedgerCsv.
+    /// clsProductLedgerPrint and exported through clsProductLedgerCsv. fmProductLedgerBatchWise is this
+    /// screen on one batch.
     /// </summary>
     public class fmProductLedger : Form
     {
-        ucFormHeaderPanel pnlTitle;
+        protected ucFormHeaderPanel pnlTitle;
         ucFirmSelectSingle pnlFirmList;
         ucPaperSize pnlPaperSize;
         ucExport pnlExport;
         clsProductLedgerPrint objPrint = new clsProductLedgerPrint();
-        int BNAME_ID;
-        char? F_STTYPE;
+        protected int BNAME_ID;
+        protected char? F_STTYPE;
         ucProductListSimple pnlFindList;
-        PMS objPms = new PMS();
+        protected PMS objPms = new PMS();
         clsProductLedgerExt objExt = new clsProductLedgerExt();
 
         public fmProductLedger()
@@ -196,7 +197,7 @@ namespace GstBilling.Inventory
             objCsv.BNAME_ID = BNAME_ID;
             objCsv.STDT = dtStdt.Value;
             objCsv.ENDDT = dtEndDt.Value;
-            objCsv.PRODUCT_NAME = txtFind.Text;
+            objCsv.PRODUCT_NAME = productName();
             objCsv.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
             clsSaveFiles.saveExcel(objCsv.genrateCsv(), fileName);
         }
@@ -215,15 +216,15 @@ namespace GstBilling.Inventory
             objPrint.PAPER_SIZE = paperSize;
             objPrint.STDT = dtStdt.Value;
             objPrint.ENDDT = dtEndDt.Value;
-            objPrint.PRODUCT_NAME = txtFind.Text;
+            objPrint.PRODUCT_NAME = productName();
             objPrint.lblOpeing = Convert.ToString(gridMain.Rows[0].Cells["closeQnt"].Value);
-            objPrint.lblTotalPurchase = objExt.getTotalWhere(gridMain, "recQnt", "PR").ToString("0.0");
-            objPrint.lblTotalSaleReturn = objExt.getTotalWhere(gridMain, "recQnt", "SL").ToString("0.0");
-            objPrint.lblTotalSale = (objExt.getTotalWhere(gridMain, "issueQnt", "SA") + objExt.getTotalWhere(gridMain, "issueQnt", "SF")).ToString("0.0");
-            objPrint.lblTotalSelfBreakage = objExt.getTotalWhere(gridMain, "issueQnt", "SH").ToString("0.0");
+            objPrint.lblTotalPurchase = getTotalWhere("recQnt", "PR").ToString("0.0");
+            objPrint.lblTotalSaleReturn = getTotalWhere("recQnt", "SL").ToString("0.0");
+            objPrint.lblTotalSale = (getTotalWhere("issueQnt", "SA") + getTotalWhere("issueQnt", "SF")).ToString("0.0");
+            objPrint.lblTotalSelfBreakage = getTotalWhere("issueQnt", "SH").ToString("0.0");
             objPrint.lblTotalBranchTransfer = "0.0";
             objPrint.lblTotalBranchReturn = "0.0";
-            objPrint.lblTotalDirectDebitNote = objExt.getTotalWhere(gridMain, "issueQnt", "PD").ToString("0.0");
+            objPrint.lblTotalDirectDebitNote = getTotalWhere("issueQnt", "PD").ToString("0.0");
             objPrint.lblClosing = Convert.ToString(gridMain.Rows[gridMain.Rows.Count - 1].Cells["closeQnt"].Value);
             objPrint.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
         }
@@ -233,7 +234,7 @@ namespace GstBilling.Inventory
         /// returns, sales, free issues, replacements, breakage, purchase returns and branch
         /// transfers, then the running closing and the total row.
         /// </summary>
-        void fillGrid()
+        protected virtual void fillGrid()
         {
             gridMain.Rows.Clear();
             objExt.PMS_ID = objPms.ID;
@@ -255,9 +256,19 @@ namespace GstBilling.Inventory
             objExt.fillTotal(gridMain);
         }
 
-        void gridColumn()
+        protected virtual void gridColumn()
         {
             objExt.gridColumn(gridMain);
+        }
+
+        protected virtual string productName()
+        {
+            return txtFind.Text;
+        }
+
+        protected virtual decimal getTotalWhere(string columnSum, string searchValue)
+        {
+            return objExt.getTotalWhere(gridMain, columnSum, searchValue);
         }
 
         void fmProductLedger_Load(object sender, EventArgs e)
@@ -291,15 +302,15 @@ namespace GstBilling.Inventory
 
         #region Designer generated code
         private System.ComponentModel.IContainer components = null;
-        private DataGridView gridMain;
-        private Panel pnlHead2;
+        protected DataGridView gridMain;
+        protected Panel pnlHead2;
         private System.Windows.Forms.Label label1;
-        private GstBilling.CustomControl.MaskedDate dtStdt;
+        protected GstBilling.CustomControl.MaskedDate dtStdt;
         private System.Windows.Forms.Label label2;
-        private GstBilling.CustomControl.MaskedDate dtEndDt;
+        protected GstBilling.CustomControl.MaskedDate dtEndDt;
         private System.Windows.Forms.Label label3;
-        private GstBilling.CustomControl.AlfaCharTxtBox txtFind;
-        private ucReportButton pnlReportBtn;
+        protected GstBilling.CustomControl.AlfaCharTxtBox txtFind;
+        protected ucReportButton pnlReportBtn;
 
         protected override void Dispose(bool disposing)
         {
