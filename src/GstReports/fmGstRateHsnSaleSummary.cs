@@ -14,15 +14,15 @@ namespace GstBilling.GstReports
     /// </summary>
     public class fmGstRateHsnSaleSummary : Form
     {
-        private Panel panel1;
+        protected Panel panel1;
         private DateTimePicker picker1;
         private DateTimePicker picker2;
         private Button btnShow;
-        private DataGridView gridHsn;
+        protected DataGridView gridHsn;
         private Panel pnlFoot;
         private Button btnExcel;
         private Button btnClose;
-        private UserCustomControl.ucFormHeaderPanel pnlTitle;
+        protected UserCustomControl.ucFormHeaderPanel pnlTitle;
         private UserCustomControl.ucFirmSelectSingle pnlFirmList;
         private char? F_STTYPE;
         private int BNAME_ID;
@@ -191,6 +191,11 @@ namespace GstBilling.GstReports
             clsGstReportStaticMember.F_STTYPE_HSN_SUMMARY_SALE = F_STTYPE.Value;
             clsGstReportStaticMember.stDt_HSN_SUMMARY_SALE = picker1.Value.Date;
             clsGstReportStaticMember.endDt_HSN_SUMMARY_SALE = picker2.Value.Date;
+            fillHSN();
+        }
+
+        protected virtual void fillHSN()
+        {
             new clsHsnSaleSummary().fillHSN(gridHsn, 0, clsSbtEntryMember.InvType.BOTH);
         }
 
