@@ -157,30 +157,11 @@ namespace GstBilling.Reports
             cmbType.Focus();
         }
 
-        void gridColumn()
-        {
-            gridMain.Columns.Add("sl", "SL.");
-            gridMain.Columns.Add("particular", "Particular");
-            gridMain.Columns.Add("db", "Debit");
-            gridMain.Columns.Add("cr", "Credit");
-            clsGridDesign.GridDesignReportWithoudBorder_LowFont(gridMain, true);
-            gridMain.Columns["sl"].Width = 50;
-            gridMain.Columns["particular"].Width = 650;
-            gridMain.Columns["db"].Width = 140;
-            gridMain.Columns["cr"].Width = 140;
-            gridMain.Columns["sl"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            gridMain.Columns["db"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            gridMain.Columns["cr"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            gridMain.ReadOnly = true;
-            gridMain.AllowUserToAddRows = false;
-            gridMain.AllowUserToDeleteRows = false;
-        }
-
         private void fmSundryCreditorList_Load(object sender, EventArgs e)
         {
             cmbType.SelectedIndex = 0;
             cmbType.SelectedIndexChanged += new EventHandler(cmbType_SelectedIndexChanged);
-            gridColumn();
+            clsSundryList.gridColumn(gridMain);
             if (pnlFirmList != null && pnlFirmList.Visible)
             {
                 this.Enable(false);
@@ -190,51 +171,12 @@ namespace GstBilling.Reports
 
         internal void fillGrid()
         {
-            gridMain.Rows.Clear();
-            objFat.M_ID = clsStaticMember.M_ID;
-            objFat.F_COMP = F_STTYPE;
-            objFat.BAL_ID = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS);
-            objFat.ENTRY = "'" + clsFatStaticMember.CASH_SALE + "','" + clsFatStaticMember.CASH_PURCHASE + "'";
-            DataTable dt;
-            if (cmbType.SelectedIndex == 0)
-            {
-                objFat.F_DATE = dtDate.Value.Date;
-                dt = objFat.getSundryDebtorsList_AsOnDate();
-            }
-            else
-            {
-                objFat.F_DATE = clsStaticMember.STDT;
-                dt = objFat.getSundryDebtorsList_Opeing();
-            }
-            foreach (DataRow dr in dt.Rows)
-            {
-                addRow(dr["ADR"].ToString(), Convert.ToDecimal(dr["AMOUNT"]));
-            }
+            clsSundryList.fillGrid(gridMain, objFat, clsBalStaticMember.SUNDRY_CREADITORS, F_STTYPE, cmbType.SelectedIndex == 0, dtDate.Value.Date);
             if (gridMain.Rows.Count == 0)
             {
                 this.ShowMessage("No Record Found...");
             }
             showTotal();
-        }
-
-        void addRow(string particular, decimal amount)
-        {
-            if (amount == 0)
-            {
-                return;
-            }
-            gridMain.Rows.Add();
-            DataGridViewRow row = gridMain.Rows[gridMain.Rows.Count - 1];
-            row.Cells["sl"].Value = gridMain.Rows.Count;
-            row.Cells["particular"].Value = particular;
-            if (amount < 0)
-            {
-                row.Cells["db"].Value = (-amount).ToString("0.00");
-            }
-            else
-            {
-                row.Cells["cr"].Value = amount.ToString("0.00");
-            }
         }
 
         void showTotal()
