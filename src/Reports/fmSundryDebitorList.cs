@@ -161,7 +161,7 @@ namespace GstBilling.Reports
         {
             cmbType.SelectedIndex = 0;
             cmbType.SelectedIndexChanged += new EventHandler(cmbType_SelectedIndexChanged);
-            clsSundryList.gridColumn(gridMain);
+            clsDebitCreditList.gridColumn(gridMain);
             if (pnlFirmList != null && pnlFirmList.Visible)
             {
                 this.Enable(false);
@@ -171,7 +171,7 @@ namespace GstBilling.Reports
 
         internal void fillGrid()
         {
-            clsSundryList.fillGrid(gridMain, objFat, clsBalStaticMember.SUNDRY_DEBTOR_AC, F_STTYPE, cmbType.SelectedIndex == 0, dtDate.Value.Date);
+            clsDebitCreditList.fillGrid(gridMain, objFat, clsBalStaticMember.SUNDRY_DEBTOR_AC, F_STTYPE, cmbType.SelectedIndex == 0, dtDate.Value.Date);
             if (gridMain.Rows.Count == 0)
             {
                 this.ShowMessage("No Record Found...");

@@ -6,11 +6,10 @@ using GstBilling.GridClass;
 namespace GstBilling.Reports
 {
     /// <summary>
-    /// The grid of fmSundryDebitorList and fmSundryCreditorList: the balances of the parties under
-    /// one group as on a date, or at the opening of the year, a negative balance on the debit side
-    /// and a positive one on the credit side.
+    /// The Particular, Debit and Credit grid of the sundry debtors' and creditors' lists and of the
+    /// trial balances: a negative balance on the debit side and a positive one on the credit side.
     /// </summary>
-    static class clsSundryList
+    static class clsDebitCreditList
     {
         internal static void gridColumn(DataGridView gridMain)
         {
@@ -32,7 +31,8 @@ namespace GstBilling.Reports
         }
 
         /// <summary>
-        /// The parties of the group with the GL code, as on the date (asOnDate) or at the opening.
+        /// The parties of the group with the GL code (fmSundryDebitorList, fmSundryCreditorList), as on
+        /// the date (asOnDate) or at the opening of the year.
         /// </summary>
         internal static void fillGrid(DataGridView gridMain, DbClass.FAT objFat, int glCode, char? F_STTYPE, bool asOnDate, System.DateTime date)
         {
@@ -58,7 +58,7 @@ namespace GstBilling.Reports
             }
         }
 
-        static void addRow(DataGridView gridMain, string particular, decimal amount)
+        internal static void addRow(DataGridView gridMain, string particular, decimal amount)
         {
             if (amount == 0)
             {
