@@ -15,17 +15,19 @@ namespace GstBilling.Inventory
     /// Inventory > Stock Statement > Stock Statement Normal: the sales and stock statement of a
     /// period, product by product (opening, receipts, issues, closing and its value at the net
     /// purchase rate); printed through clsStockStatementPrint and exported through
-    /// clsStockStatementCsv.
+    /// clsStockStatementCsv. fmStockStatementSpecial is this screen valued at the landing rate, and
+    /// fmStockStatementForBank this screen printed and exported in the bank's layout.
     /// </summary>
     public class fmStockStatement : Form
     {
-        ucFormHeaderPanel pnlTitle;
+        protected ucFormHeaderPanel pnlTitle;
         ucFirmSelectSingle pnlFirmList;
         ucPaperSize pnlPaperSize;
         ucExport pnlExport;
         clsStockStatementPrint objPrint = new clsStockStatementPrint();
-        int BNAME_ID;
+        protected int BNAME_ID;
         char? F_STTYPE;
+        protected string Special = "";
 
         public fmStockStatement()
         {
@@ -126,8 +128,7 @@ namespace GstBilling.Inventory
             dlg.Filter = clsFileFilter.PdfFile;
             if (gridMain.Rows.Count > 0 && dlg.ShowDialog() == DialogResult.OK)
             {
-                setValueToPrintClass(12);
-                clsSaveFiles.savePdf(objPrint.genratePrn(), dlg.FileName);
+                clsSaveFiles.savePdf(genratePrn(12), dlg.FileName);
             }
             pnlExport.Hide();
             dtStdt.Focus();
@@ -148,14 +149,14 @@ namespace GstBilling.Inventory
         /// <summary>
         /// The grid as the CSV class lays it out, turned into an Excel file.
         /// </summary>
-        internal void saveCsv(string fileName)
+        internal virtual void saveCsv(string fileName)
         {
             CSV.Inventory.clsStockStatementCsv objCsv = new CSV.Inventory.clsStockStatementCsv();
             objCsv.BNAME_ID = BNAME_ID;
             objCsv.STDT = dtStdt.Value;
             objCsv.ENDDT = dtEndDt.Value;
             objCsv.COMPANY = txtCompany.Text;
-            objCsv.Special = "";
+            objCsv.Special = Special;
             objCsv.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
             clsSaveFiles.saveExcel(objCsv.genrateCsv(), fileName);
         }
@@ -163,16 +164,27 @@ namespace GstBilling.Inventory
         void print(int paperSize)
         {
             pnlPaperSize.Hide();
+            printToPrinter(paperSize);
+            dtStdt.Focus();
+        }
+
+        protected virtual System.Text.StringBuilder genratePrn(int paperSize)
+        {
+            setValueToPrintClass(paperSize);
+            return objPrint.genratePrn();
+        }
+
+        protected virtual void printToPrinter(int paperSize)
+        {
             setValueToPrintClass(paperSize);
             objPrint.printToPrinter();
-            dtStdt.Focus();
         }
 
         void setValueToPrintClass(int paperSize)
         {
             objPrint.BNAME_ID = BNAME_ID;
             objPrint.PAPER_SIZE = paperSize;
-            objPrint.Special = "";
+            objPrint.Special = Special;
             objPrint.STDT = dtStdt.Value;
             objPrint.ENDDT = dtEndDt.Value;
             objPrint.COMPANY = txtCompany.Text;
@@ -249,7 +261,7 @@ namespace GstBilling.Inventory
                 {
                     continue;
                 }
-                decimal rate = objClosing.getWithoutTaxRate();
+                decimal rate = closingRate(objClosing);
                 gridMain.Rows.Add();
                 DataGridViewRow row = gridMain.Rows[gridMain.Rows.Count - 1];
                 row.Cells["sl"].Value = gridMain.Rows.Count;
@@ -270,6 +282,11 @@ namespace GstBilling.Inventory
             {
                 this.ShowMessage("No Record Found.");
             }
+        }
+
+        internal virtual decimal closingRate(clsUptoDateStockPositionExt objClosing)
+        {
+            return objClosing.getWithoutTaxRate();
         }
 
         void fmStockStatement_Load(object sender, EventArgs e)
@@ -303,14 +320,14 @@ namespace GstBilling.Inventory
 
         #region Designer generated code
         private System.ComponentModel.IContainer components = null;
-        private DataGridView gridMain;
+        protected DataGridView gridMain;
         private Panel pnlHead2;
         private System.Windows.Forms.Label label1;
-        private GstBilling.CustomControl.MaskedDate dtStdt;
+        protected GstBilling.CustomControl.MaskedDate dtStdt;
         private System.Windows.Forms.Label label2;
-        private GstBilling.CustomControl.MaskedDate dtEndDt;
+        protected GstBilling.CustomControl.MaskedDate dtEndDt;
         private System.Windows.Forms.Label label3;
-        private GstBilling.CustomControl.AlfaCharTxtBox txtCompany;
+        protected GstBilling.CustomControl.AlfaCharTxtBox txtCompany;
         private ucReportButton pnlReportBtn;
 
         protected override void Dispose(bool disposing)
