@@ -342,23 +342,23 @@ namespace GstBilling.DbClass
         }
 
         /// <summary>
-        /// Adds F_QNT13 (negative to take away) to the stock of the batch F_RECSTO.
+        /// Takes F_QNT13 (negative to give back) from the stock of the batch F_RECSTO.
         /// </summary>
         internal int updateStockNF()
         {
-            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_QNT13=F_QNT13+@F_QNT13 WHERE F_RECSTO=@F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_QNT13=F_QNT13-@F_QNT13 WHERE F_RECSTO=@F_RECSTO", con);
             cmd.Parameters.AddWithValue("@F_QNT13", F_QNT13);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             return execute(cmd);
         }
 
         /// <summary>
-        /// Adds F_BQNT13 (negative to take away) to the free and returned stock of the batch
+        /// Takes F_BQNT13 (negative to give back) from the free and returned stock of the batch
         /// F_RECSTO.
         /// </summary>
         internal int updateStockR()
         {
-            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_BQNT13=F_BQNT13+@F_BQNT13 WHERE F_RECSTO=@F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_BQNT13=F_BQNT13-@F_BQNT13 WHERE F_RECSTO=@F_RECSTO", con);
             cmd.Parameters.AddWithValue("@F_BQNT13", F_BQNT13);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             return execute(cmd);

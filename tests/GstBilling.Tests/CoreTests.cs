@@ -269,7 +269,7 @@ namespace GstBilling.Tests
             dtSale.Columns.Add("qnt");
             dtSale.Columns.Add("deal");
             dtSale.Rows.Add(objPpt.F_RECSTO, 3, "1");
-            clsUpdateStockBulk.SpsStockUpdateAdd(dtSale);
+            clsUpdateStockBulk.SpsStockUpdateLess(dtSale);
             Assert.Equal(6m, objPpt.getCurrentStcokByRecsto());
 
             DataTable dtLines = new DbClass.SPT { SBT_ID = 1 }.SelectAllSPT_by_SbtId();
@@ -279,13 +279,13 @@ namespace GstBilling.Tests
             Assert.Equal(1, new DbClass.SPT { SBT_ID = 1 }.getTotalItemInBill());
 
             // The cancel gives the stock back and the bill's lines go.
-            clsUpdateStockBulk.SpsStockUpdateLess(dtSale);
+            clsUpdateStockBulk.SpsStockUpdateAdd(dtSale);
             Assert.Equal(10m, objPpt.getCurrentStcokByRecsto());
             Assert.Equal(1, new DbClass.SPT { SBT_ID = 1 }.DeleteSptBySbtId());
             Assert.Empty(new DbClass.SPT { SBT_ID = 1 }.SelectAllSPT_by_SbtId().Rows);
 
             // A batch sold out leaves the sale list.
-            new DbClass.PPT { F_RECSTO = objPpt.F_RECSTO, F_QNT13 = -10 }.updateStockNF();
+            new DbClass.PPT { F_RECSTO = objPpt.F_RECSTO, F_QNT13 = 10 }.updateStockNF();
             Assert.Empty(new DbClass.PPT { P_NAME = "PARA" }.SelectAllPpt_Stock_By_Pname("N", 'W').Rows);
         }
     }
