@@ -175,6 +175,35 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ImsIdeaScreenWritesThePeriodsCustomerProductSaleAndPriceFiles()
+        {
+            int ams = AddParty("MEHTA CHEMISTS", "09AAAPA0001A1Z4");
+            int pms = AddProductWithStock("PANTO 40", new DateTime(2026, 5, 1), 10);
+            AddSale("I1", new DateTime(2026, 5, 6), ams, pms, 2, 112);
+            string folder = Path.Combine(Path.GetTempPath(), "ims" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            using (BeltaNor.fmBeltaNor fm = new BeltaNor.fmBeltaNor())
+            {
+                fm.Show();
+                Find<DateTimePicker>(fm, "dtStdt").Value = new DateTime(2026, 5, 1);
+                Find<DateTimePicker>(fm, "dtEndDt").Value = new DateTime(2026, 5, 31);
+                Find<TextBox>(fm, "txtStockistCode").Text = "IMS7";
+                Find<TextBox>(fm, "txtFolder").Text = folder;
+                Find<Button>(fm, "btnMakeFiles").PerformClick();
+            }
+
+            string[] customers = File.ReadAllLines(Path.Combine(folder, "CIMS7310526.txt"));
+            Assert.Equal(BeltaNor.clsAppStaticMember.custmerMasterHeader, customers[0]);
+            Assert.Contains(customers, l => l.StartsWith("IMS7") && l.Contains("MEHTA CHEMISTS") && l.Contains("09AAAPA0001A1Z4"));
+            string[] sales = File.ReadAllLines(Path.Combine(folder, "SIMS7310526.txt"));
+            Assert.Equal(BeltaNor.clsAppStaticMember.saleHeader, sales[0]);
+            Assert.Contains(sales, l => l.Contains("I1") && l.Contains("SO"));
+            Assert.True(File.Exists(Path.Combine(folder, "PIMS7310526.txt")));
+            Assert.True(File.Exists(Path.Combine(folder, "MIMS7310526.txt")));
+        }
+
+        [Fact]
         public void TallyXmlHoldsThePartyLedgersAndTheSaleVouchersAndListsTheBillsThatDoNotAddUp()
         {
             int ams = AddParty("SHYAM STORES", "09AAAPA0001A1Z4");
@@ -215,18 +244,22 @@ namespace GstBilling.Tests
         }
 
         [Fact]
-        public void SaleUploadRegistersTheFirmOnlineAndSendsEachNewBillOnce()
+        public void SaleUploadAndErrorReportsGoToTheOnlineDatabaseOnThisMachine()
         {
             // The online database on this machine, made from its script.
             string online = clsConMemberOnline.db;
             clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + online + "') DROP DATABASE [" + online + "]", clsConMgr.GetConnecionDynmicPredict("master"));
             clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery("USE [master];\nGO\nCREATE DATABASE [" + online + "];\nGO\nUSE [" + online + "];\nGO\n" + Script("src/DbClassOnline/ONLINE_SCRIPT.sql"));
-            // The CSV goes by FTP to the server this points at: nothing listens here.
-            EntryStaticMember.clsPurchaseImportStaticMember.ipAdr = "127.0.0.1";
 
             int ams = AddParty("GUPTA MEDICALS", "09AAAPA0001A1Z4");
             int pms = AddProductWithStock("CETRIZ 10", DateTime.Today.AddDays(-10), 10);
             AddSale("U1", DateTime.Today, ams, pms, 3, 112);
+
+            // This machine's details first, as the main window does on closing; the errors
+            // reported after it carry its online id.
+            clsStaticMember.SYSINFO_ID = Exec("INSERT INTO SYSINFO(LAST_EXE_DT,IS_ONNET,F_DATE,PROCESSOR_ID,HDD_SERIAL,OS_NAME,MAC,COMP_NAME,BNAME,ADR,CITY,DIST,MOBILE,F_GSTIN) VALUES('20261201',0,'20261201','P1','H1','LINUX','M1','PC1','MY FIRM','','','','','')");
+            ErrorReporting.clsErrorReportOnnet.uploadSysinfo();
+            Assert.True(clsStaticMember.SYSINFO_IS_ONNET);
 
             DbClassOnline.clsSaleUploadOnNet.uploadSale(false);
             DbClassOnline.clsSaleUploadOnNet.uploadSale(false);
@@ -241,6 +274,13 @@ namespace GstBilling.Tests
             string csv = File.ReadAllText(EntryStaticMember.clsPurchaseImportStaticMember.LocalCsvFolder + bill["SPT"]);
             Assert.StartsWith("H,RENDAREN,U1," + DateTime.Today.ToString("ddMMyyyy"), csv);
             Assert.Contains("T,CIPLA," + pms + ",CETRIZ 10,10 TAB,3", csv);
+
+            // The failed FTP sends were reported locally; the error upload sends them on once.
+            ErrorReporting.clsErrorReportOnnet.uploadError();
+            ErrorReporting.clsErrorReportOnnet.uploadError();
+            DataTable errors = clsQueryClassDynmicConn.getDataTable("SELECT SYSINF_ID,ERR FROM GSTBILL_ERROR", clsOnlineConMgr.GetConnecion());
+            Assert.Equal(clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM ERROR"), errors.Rows.Count);
+            Assert.Contains(errors.Rows.Cast<DataRow>(), r => r["ERR"].ToString().Contains("clsFtp.UploadFile") && Convert.ToInt32(r["SYSINF_ID"]) == clsStaticMember.SYSINFO_ONNET_ID);
         }
 
         [Fact]

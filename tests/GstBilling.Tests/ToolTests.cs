@@ -221,6 +221,40 @@ namespace GstBilling.Tests
                 Assert.Equal(2, Convert.ToInt32(trade.Cells["indx"].Value));
                 Assert.True(Convert.ToBoolean(trade.Cells["hide"].Value));
             }
+
+            // The table-row settings: each shown as Setting | Value rows, saved and read back.
+            using (SpecialManagement.fmSaleBillEntrySetting fm = new SpecialManagement.fmSaleBillEntrySetting())
+            {
+                fm.Show();
+                SetValue(fm, "S_NOD", "5");
+                SetValue(fm, "S_PTV", "Y");
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            Assert.Equal(5, MemoryTable.clsBsetStaticMember.S_NOD);
+            Assert.True(MemoryTable.clsBsetStaticMember.S_PTV);
+
+            using (SpecialManagement.fmOtherEnvironmentSetting_2 fm = new SpecialManagement.fmOtherEnvironmentSetting_2())
+            {
+                fm.Show();
+                SetValue(fm, "QNT_POINT", "3");
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            Assert.Equal(3, Convert.ToInt32(clsStaticMember.dtPrinter.Rows[0]["QNT_POINT"]));
+
+            using (SpecialManagement.fmEinvSetup fm = new SpecialManagement.fmEinvSetup())
+            {
+                fm.Show();
+                SetValue(fm, "GSP_NAME", "TAXPRO");
+                Find<Button>(fm, "btnSave").PerformClick();
+            }
+            EINV einv = new EINV { BNAME_ID = 1 };
+            einv.GetEINVDetailBy_BNAME_ID();
+            Assert.Equal("TAXPRO", einv.GSP_NAME);
+        }
+
+        private static void SetValue(Form fm, string setting, string value)
+        {
+            Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["setting"].Value == setting).Cells["value"].Value = value;
         }
 
         [Fact]
@@ -351,6 +385,27 @@ namespace GstBilling.Tests
             File.WriteAllText(pin, "CODE,DIST,STAT\n226001,LUCKNOW,UTTAR PRADESH\n400001,MUMBAI,MAHARASHTRA\n");
             SpecialManagement.clsPinCodeListImport.PinCodeListRemote(pin);
             Assert.Equal("MUMBAI", clsQueryClass.ExecuteScalerString("SELECT DIST FROM PIN WHERE CODE='400001'"));
+
+            // An e-commerce order workbook, opened in the Excel view.
+            string orders = Path.Combine(folder, "orders.xlsx");
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Orders");
+                sheet.Cell(1, 1).Value = "Order Id";
+                sheet.Cell(1, 2).Value = "SKU";
+                sheet.Cell(2, 1).Value = "OD1001";
+                sheet.Cell(2, 2).Value = "CROCIN 500";
+                book.SaveAs(orders);
+            }
+            using (TEMP.fmExcelView fm = new TEMP.fmExcelView())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtFile").Text = orders;
+                fm.showFile();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("CROCIN 500", grid.Rows[0].Cells["SKU"].Value);
+            }
         }
         [Fact]
         public void PartyIsReplacedAndAReturnGivenAnotherParty()
@@ -384,6 +439,86 @@ namespace GstBilling.Tests
                 Find<Button>(fm, "btnReplace").PerformClick();
             }
             Assert.Equal(thirdId, clsQueryClass.ExecuteScalerInt("SELECT AMS_ID FROM RPT WHERE F_RPTNO='7'"));
+        }
+        [Fact]
+        public void StockAndOpeningStockAreCorrectedByHand()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,AMS_ID,P_NAME,BAT_NO,P_QNT,F_QNT13,F_BQNT13) VALUES(1,100,'ZSTOCK','B1',10,4,0)");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,AMS_ID,P_NAME,BAT_NO,P_QNT,F_QNT13,F_BQNT13) VALUES(1," + EntryStaticMember.clsAmsStaticMember.Opening_Stock_Ac + ",'ZOPEN','B2',3,0,0)");
+
+            using (SpecialManagement.fmStockCorrectionManual fm = new SpecialManagement.fmStockCorrectionManual())
+            {
+                fm.Show();
+                Find<TextBox>(fm, "txtName").Text = "ZSTOCK";
+                Find<Button>(fm, "btnShow").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(6m, Convert.ToDecimal(grid.Rows[0].Cells["Stock"].Value));
+                grid.Rows[0].Cells["Stock"].Value = 5m;
+                Invoke(fm, "gridMain_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Stock"].Index, 0));
+            }
+            Assert.Equal(5m, clsQueryClass.ExecuteScalerDecimal("SELECT F_QNT13 FROM PPT WHERE P_NAME='ZSTOCK'"));
+
+            using (SpecialManagement.fmOpeingStockCorrection fm = new SpecialManagement.fmOpeingStockCorrection())
+            {
+                fm.Show();
+                Find<Button>(fm, "btnShow").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                grid.Rows[0].Cells["Opening"].Value = 7m;
+                Invoke(fm, "gridMain_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Opening"].Index, 0));
+            }
+            Assert.Equal(7m, clsQueryClass.ExecuteScalerDecimal("SELECT P_QNT FROM PPT WHERE P_NAME='ZOPEN'"));
+        }
+        [Fact]
+        public void DebtorsWhoseBillsDifferFromTheirLedgerAreListed()
+        {
+            int debtors = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC);
+            foreach (string name in new[] { "ZZ EVEN", "ZZ UNEVEN" })
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,BAL_ID) VALUES(1,'" + name + "'," + debtors + ")");
+            int even = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ EVEN'");
+            int uneven = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ UNEVEN'");
+            foreach (int party in new[] { even, uneven })
+                clsQueryClass.ExcuteQuery("INSERT INTO SBT(M_ID,AMS_ID,BILL_NO,CASH_CRDT,F_CANCEL,F_COMP,BIL_TOT_AM,F_PDAMT,F_LASPDAMT) VALUES(1," + party + ",'B" + party + "','R',0,'F',500,0,0)");
+            clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT,DBT_CDT,F_COMP) VALUES(1," + even + ",-500,'D','F')");
+            clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT,DBT_CDT,F_COMP) VALUES(1," + uneven + ",-300,'D','F')");
+
+            using (SpecialManagement.fmPartyBillVsBookBalanceDiff fm = new SpecialManagement.fmPartyBillVsBookBalanceDiff())
+            {
+                fm.Show();
+                Find<Button>(fm, "btnShow").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("ZZ UNEVEN", grid.Rows[0].Cells["Party"].Value);
+                Assert.Equal(200m, grid.Rows[0].Cells["Difference"].Value);
+            }
+        }
+        [Fact]
+        public void DbToolsMendReturnProductsAndSaleTax()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,P_NAME,F_RECSTO) VALUES(1,5,'ZBATCH',900)");
+            clsQueryClass.ExcuteQuery("INSERT INTO RPT(M_ID,PMS_ID,F_RPTNO,F_RECSTO) VALUES(1,6,'R1',900)");
+            clsQueryClass.ExcuteQuery("INSERT INTO SPT(M_ID,BILL_NO,F_CGSTAMT,F_CGSTRATE,F_CGST,F_SGSTAMT,F_SGSTRATE,F_SGST) VALUES(1,'T1',100,6,5,100,6,6)");
+
+            using (DatabaseTools.fmDbTool tool = new DatabaseTools.fmDbTool())
+            {
+                tool.Show();
+            }
+            using (DatabaseTools.fmRptPptPmsIdNotSameButRecstoSame fm = new DatabaseTools.fmRptPptPmsIdNotSameButRecstoSame())
+            {
+                fm.Show();
+                Assert.Equal(1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Find<Button>(fm, "btnUpdate").PerformClick();
+                Assert.Equal(0, Find<DataGridView>(fm, "gridMain").Rows.Count);
+            }
+            Assert.Equal(5, clsQueryClass.ExecuteScalerInt("SELECT PMS_ID FROM RPT WHERE F_RPTNO='R1'"));
+
+            using (DatabaseTools.fmSptWrongCalculation fm = new DatabaseTools.fmSptWrongCalculation())
+            {
+                fm.Show();
+                Assert.Equal(1, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                Find<Button>(fm, "btnUpdate").PerformClick();
+            }
+            Assert.Equal(6m, clsQueryClass.ExecuteScalerDecimal("SELECT F_CGST FROM SPT WHERE BILL_NO='T1'"));
         }
     }
 }
