@@ -414,10 +414,10 @@ namespace GstBilling
                 {
                     TabPage tp = new TabPage(this.ActiveMdiChild.Text);
                     tp.Tag = this.ActiveMdiChild;
+                    ActiveMdiChild.Tag = tp;
                     tp.Parent = tabControl1;
                     tabControl1.SelectTab(tp);
 
-                    ActiveMdiChild.Tag = tp;
                     // Disposing the tab when the child closes keeps the tab strip matching the
                     // open children.
                     ActiveMdiChild.FormClosed += new FormClosedEventHandler(ActiveMdiChild_FormClosed);

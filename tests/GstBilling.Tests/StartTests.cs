@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GstBilling.AppClass;
+using GstBilling.DbClass;
+using GstBilling.Properties;
+using Xunit;
+
+namespace GstBilling.Tests
+{
+    // The start behind Program's expiry and activation checks: what Program sets (the server
+    // settings, the year databases), fmStartup's login on a company database made by the program's
+    // own scripts, and the main window it opens.
+    [Collection("Database")]
+    public class StartTests : IDisposable
+    {
+        private const string Db = "MAIN_2099_00";
+
+        // Answers the message boxes (the closing question with No) and keeps their text.
+        private readonly Timer answer = new Timer { Interval = 50 };
+        private readonly List<string> messages = new List<string>();
+
+        public StartTests()
+        {
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    string text = string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                        .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string));
+                    messages.Add(text);
+                    f.DialogResult = text.Contains("Close Application") ? DialogResult.No : DialogResult.Yes;
+                }
+            };
+            answer.Start();
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+            answer.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is fmMdi || f is fmStartup).ToList())
+            {
+                if (f is fmMdi)
+                    Application.RemoveMessageFilter((fmMdi)f);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void StartupLogsInAndOpensTheMainWindowWhoseMenusOpenScreens()
+        {
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            Setting.clsCreateDb.server = Settings.Default.server;
+            Setting.clsCreateDb.security = Settings.Default.security;
+            Setting.clsCreateDb.userId = Settings.Default.id;
+            Setting.clsCreateDb.password = Settings.Default.password;
+            Setting.clsCreateDb.db = Db;
+            Setting.clsCreateDb.createDb();
+
+            // What Program sets: the server settings, the year databases, the newest of them.
+            clsConMember.security = Settings.Default.security;
+            clsConMember.server = Settings.Default.server;
+            clsConMember.id = Settings.Default.id;
+            clsConMember.password = Settings.Default.password;
+            clsConMember.db = clsStaticMember.MasterDb;
+            clsStaticMember.dtDbListStartWith_MAIN = clsDbExtension.getAssmentYearByDbName();
+            clsConMember.db = clsStaticMember.dtDbListStartWith_MAIN.Rows[0]["NAME"].ToString();
+            Assert.Equal(Db, clsConMember.db);
+
+            fmStartup fm = new fmStartup();
+            fm.Show();
+            // The data script's first user, ADMIN, with its empty password.
+            TextBox txtPassword = (TextBox)fm.Controls.Find("txtPassword", true)[0];
+            txtPassword.Text = "WRONG";
+            ((Button)fm.Controls.Find("btnLogin", true)[0]).PerformClick();
+            Assert.Equal("Wrong Password.", fm.Controls.Find("lblStatus", true)[0].Text);
+            Assert.Empty(Application.OpenForms.OfType<fmMdi>());
+            txtPassword.Text = "";
+            ((Button)fm.Controls.Find("btnLogin", true)[0]).PerformClick();
+
+            fmMdi mdi = Application.OpenForms.OfType<fmMdi>().Single();
+            Assert.True(clsStaticMember.IsLogin);
+            Assert.Equal("ADMIN", clsStaticMember.objEmp.E_NAME);
+            Assert.Equal("Year : 2026-2027", mdi.LblAssessment);
+            Assert.Equal(new[] { "Master", "Voucher", "Day Book", "Reports", "Listing", "Inventory", "Special Management", "GST Reports", "List", "Help" },
+                mdi.MdiMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text.Replace("&", "")).ToArray());
+
+            // A menu item opens its screen as a child of the main window, with a tab of its own.
+            ToolStripMenuItem party = mdi.MdiMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "partyMasterToolStripMenuItem");
+            party.PerformClick();
+            Form child = mdi.MdiChildren.Single();
+            Assert.IsType<Master.fmPartyMaster>(child);
+            TabControl tabs = mdi.Controls.OfType<TabControl>().Single();
+            Assert.Equal(1, tabs.TabCount);
+
+            // The daily backup that the main window starts finds a single drive here, and says so.
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!messages.Any(m => m.Contains("Auto Database Backup Not Working")) && DateTime.Now < until)
+                Application.DoEvents();
+            Assert.Contains(messages, m => m.Contains("Auto Database Backup Not Working"));
+        }
+    }
+}
