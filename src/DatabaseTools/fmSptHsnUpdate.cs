@@ -31,17 +31,30 @@ namespace GstBilling.DatabaseTools
         private Label label3;
         private AlfaCharTxtBox txtHsn;
         private CheckBox chkWrong;
+        // The lines' table, their bill number column and the screen's title: fmRptHsnUpdate
+        // shows the goods return lines of RPT the same way.
+        private readonly string table;
+        private readonly string billNoColumn;
+        private readonly string title;
 
         #region---- Constructor ----
-        public fmSptHsnUpdate()
+        public fmSptHsnUpdate() : this("SPT", "BILL_NO", "Sale HSN Update")
         {
+        }
+
+        protected fmSptHsnUpdate(string table, string billNoColumn, string title)
+        {
+            this.table = table;
+            this.billNoColumn = billNoColumn;
+            this.title = title;
             InitializeComponent();
+            this.Text = title;
             // Suggests product names while the user types in the name filter.
             new clsAutoComplete().ProductName(txtName);
 
             pnlTitle = new ucFormHeaderPanel();
             this.Controls.Add(pnlTitle);
-            pnlTitle.LblTitle.Text = "Sale HSN Update";
+            pnlTitle.LblTitle.Text = title;
         }
         #endregion
 
@@ -89,7 +102,7 @@ namespace GstBilling.DatabaseTools
         private void fillGrid()
         {
             SqlCommand cmd = new SqlCommand();
-            String QRY = "SELECT SPT.ID,PMS.P_NAME,PMS.P_PACKING,SPT.BILL_NO AS INVOICE_NO,CONVERT(VARCHAR(10),SPT.F_DATE,103) AS F_RECDT,SPT.F_HSN FROM SPT INNER JOIN PMS ON PMS.ID=SPT.PMS_ID WHERE SPT.ID!=0";
+            String QRY = "SELECT " + table + ".ID,PMS.P_NAME,PMS.P_PACKING," + table + "." + billNoColumn + " AS INVOICE_NO,CONVERT(VARCHAR(10)," + table + ".F_DATE,103) AS F_RECDT," + table + ".F_HSN FROM " + table + " INNER JOIN PMS ON PMS.ID=" + table + ".PMS_ID WHERE " + table + ".ID!=0";
 
             if (txtName.Text.Trim() != "")
             {
@@ -99,13 +112,13 @@ namespace GstBilling.DatabaseTools
 
             if (dtRecDate.Checked)
             {
-                QRY += " AND SPT.F_DATE>=@F_DATE";
+                QRY += " AND " + table + ".F_DATE>=@F_DATE";
                 cmd.Parameters.AddWithValue("@F_DATE", dtRecDate.Value.Date);
             }
 
             if (txtHsn.Text.Trim() != "")
             {
-                QRY += " AND SPT.F_HSN LIKE @F_HSN";
+                QRY += " AND " + table + ".F_HSN LIKE @F_HSN";
                 cmd.Parameters.AddWithValue("@F_HSN", txtHsn.Text);
             }
 
@@ -177,7 +190,7 @@ namespace GstBilling.DatabaseTools
                 // Shown only when the query returns nothing. If Wrong filters out every row, the
                 // grid is left empty with no message.
                 MessageBox.Show("Sorry No Record Found.",
-                    "Sale HSN Update", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -222,7 +235,7 @@ namespace GstBilling.DatabaseTools
                     {
                         using (SqlConnection con = clsConMgr.GetConnecion())
                         {
-                            SqlCommand cmd = new SqlCommand("UPDATE SPT SET F_HSN=@F_HSN WHERE ID=@ID", con);
+                            SqlCommand cmd = new SqlCommand("UPDATE " + table + " SET F_HSN=@F_HSN WHERE ID=@ID", con);
                             cmd.Parameters.AddWithValue("@F_HSN", gRow.Cells["hsn"].Value.ToString());
                             cmd.Parameters.AddWithValue("@ID", gRow.Cells["ID"].Value);
                             con.Open();
