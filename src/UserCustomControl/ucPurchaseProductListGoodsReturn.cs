@@ -67,11 +67,11 @@ namespace GstBilling.UserCustomControl
 
 
         /// <summary>
-        /// Starts hidden. Only fillList shows it, and only when it finds rows.
+        /// Only fillList shows it, and only when it finds rows; its caller hides it when adding
+        /// it. It loads on that first show, so a Hide here would hide the rows just found.
         /// </summary>
         private void ucPartyList_Load(object sender, EventArgs e)
         {
-            this.Hide();
         }
 
 
