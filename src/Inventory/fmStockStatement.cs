@@ -191,7 +191,7 @@ namespace GstBilling.Inventory
             objPrint.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
         }
 
-        void gridColumn()
+        protected virtual void gridColumn()
         {
             gridMain.Rows.Clear();
             gridMain.Columns.Clear();
@@ -277,11 +277,19 @@ namespace GstBilling.Inventory
                 row.Cells["rate"].Value = rate.ToString("0.00");
                 row.Cells["amt"].Value = (rate * close).ToString("0.00");
                 row.Cells["exp"].Value = "";
+                fillSaleRate(row, objClosing.PMS_ID);
             }
             if (gridMain.Rows.Count == 0)
             {
                 this.ShowMessage("No Record Found.");
             }
+        }
+
+        /// <summary>
+        /// The bank's statement also shows each product's sale rate; this one has no such column.
+        /// </summary>
+        internal virtual void fillSaleRate(DataGridViewRow row, int pmsId)
+        {
         }
 
         internal virtual decimal closingRate(clsUptoDateStockPositionExt objClosing)

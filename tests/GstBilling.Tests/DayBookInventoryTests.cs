@@ -302,6 +302,30 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void StockStatementForBankAddsTheSaleRateAndExportsTheBankLayout()
+        {
+            fmStockStatementForBank fm = Show<fmStockStatementForBank>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("25.00", row.Cells["saleRate"].Value);
+            Assert.Equal("6.0", row.Cells["close"].Value);
+            Assert.Equal("120.00", row.Cells["amt"].Value);
+
+            string file = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid() + ".xlsx");
+            fm.saveCsv(file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                var caption = sheet.CellsUsed().Single(c => c.GetString() == "SALE RATE");
+                var product = sheet.CellsUsed().Single(c => c.GetString() == "CROCIN");
+                Assert.Equal(25m, sheet.Cell(product.Address.RowNumber, caption.Address.ColumnNumber).GetValue<decimal>());
+                Assert.Equal("SALES & STOCK STATEMENT FOR THE PERIOD FROM 01/05/2025 TO 31/05/2025", sheet.Cell(3, 1).GetString());
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ShortListOrdersWhatSoldBeyondTheStockAndSavesTheOrder()
         {
             fmShortListF10 fm = Show<fmShortListF10>();
