@@ -473,6 +473,15 @@ namespace System.Data.SqlClient
                 case "CURRENT_TIMESTAMP":
                     t[i] = Word("getdate");
                     break;
+                case "SUM":
+                    // The SUM of an INT stays an INT on SQL Server; PostgreSQL's is bigint, and a
+                    // SUM of that numeric.
+                    if (Regex.IsMatch(Text(Trim(args)), @"^CAST\s*\(.*\sAS\s+int(eger)?\s*\)$", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+                    {
+                        t[g] = Group(new List<Tok> { Word("SUM"), t[g], Sp(), Word("AS"), Sp(), Word("int") });
+                        t[i] = Word("CAST");
+                    }
+                    break;
                 case "NEWID":
                     t[i] = Word("gen_random_uuid");
                     break;

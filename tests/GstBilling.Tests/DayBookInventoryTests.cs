@@ -417,6 +417,55 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ProductLedgerBatchWiseKeepsToTheBatch()
+        {
+            fmProductLedgerBatchWise fm = Show<fmProductLedgerBatchWise>();
+            SetDates(fm, new DateTime(2025, 4, 1), new DateTime(2025, 5, 31));
+            Pick(fm, "CROCIN");
+            Find<TextBox>(fm, "txtBatch").Text = "B1";
+            PressShow(fm);
+            Assert.Equal(10m, Convert.ToDecimal(Rows(fm, "typ", "PR").Single().Cells["recQnt"].Value));
+            Assert.Equal("3+1", Rows(fm, "typ", "SA").Single().Cells["issueQnt"].Value);
+            Assert.Equal(6m, Convert.ToDecimal(Rows(fm, "typ", "TO").Single().Cells["closeQnt"].Value));
+
+            // Another batch of the product has no movement.
+            Find<TextBox>(fm, "txtBatch").Text = "B2";
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "typ", "PR"));
+            Assert.Empty(Rows(fm, "typ", "SA"));
+        }
+
+        [Fact]
+        public void MonthWiseSaleStatementCountsEachMonthsSaleWithItsFree()
+        {
+            clsStaticMember.ASSESMENT_YEAR = "2025-2026";
+            fmMonthWiseSaleStatement fm = Show<fmMonthWiseSaleStatement>();
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal(0m, Convert.ToDecimal(row.Cells["4"].Value));
+            Assert.Equal(4m, Convert.ToDecimal(row.Cells["5"].Value));
+            Assert.Equal(4m, Convert.ToDecimal(row.Cells["tot"].Value));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void DailyBillsPartyWiseListsThePartysBillsOfThePeriod()
+        {
+            DayBook.fmDailyBillPartyWise fm = Show<DayBook.fmDailyBillPartyWise>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            Pick(fm, "RAM");
+            PressShow(fm);
+            DataGridViewRow bill = Rows(fm, "billNo", "1").Single();
+            Assert.Equal("10/05/2025", bill.Cells["date"].Value);
+            Assert.Equal(84m, Convert.ToDecimal(bill.Cells["billAmt"].Value));
+            Assert.Equal("CREDIT", bill.Cells["cr"].Value);
+
+            SetDates(fm, new DateTime(2025, 5, 11), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "billNo", "1"));
+        }
+
+        [Fact]
         public void ValuationAsOnDateValuesTheClosingStockAtLandingAndNetRate()
         {
             fmValuationAsOnDate fm = Show<fmValuationAsOnDate>();
