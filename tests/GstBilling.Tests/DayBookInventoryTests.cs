@@ -38,7 +38,7 @@ namespace GstBilling.Tests
                     {
                         messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
-                        f.DialogResult = DialogResult.OK;
+                        f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes : DialogResult.OK;
                     }
                 }
             };
@@ -224,6 +224,56 @@ namespace GstBilling.Tests
             Find<ComboBox>(ret, "cmbType").SelectedIndex = 1;
             PressShow(ret);
             Assert.Empty(Rows(ret, "billNo", "D1"));
+        }
+
+        [Fact]
+        public void ChequeRealisationRegisterTotalsEachChequeAndDay()
+        {
+            // Cheque 101 pays 30 and 20 of bill 1; it is deposited in the bank on 18 May.
+            int bank = clsQueryClass.ExecuteScalerInt("SELECT MIN(ID) FROM AMS");
+            foreach (decimal amount in new[] { 30m, 20m })
+            {
+                CHQ chq = new CHQ
+                {
+                    M_ID = 1, BNAME_ID = 1, DATE = new DateTime(2025, 5, 15), SBT_ID = sbt.ID, AMS_ID = partyId, ENTRY = EntryExupStaticMember.clsChqEntryMember.CHEQUE_ENTRY, DBT_CDT = 'C',
+                    REF_NO = "1", F_CHQNO = "101", F_BANK = "SBI", PARTICULAR = "", F_CHQDT = new DateTime(2025, 5, 15), F_BCODE = bank, F_BDATE = new DateTime(2025, 5, 18), F_CONTROL = 1, AMOUNT = amount
+                };
+                Assert.True(chq.SaveCHQ() > 0);
+            }
+            DayBook.fmChequeRealisationRegister fm = Show<DayBook.fmChequeRealisationRegister>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Equal("date", Rows(fm, "pname", "18/05/2025").Single().Cells["ctrl"].Value);
+            Assert.Equal("101/SBI", Rows(fm, "billNo", "1").First().Cells["chqNo"].Value);
+            Assert.Equal(50m, Rows(fm, "ctrl", "chqtot").Single().Cells["chqAmt"].Value);
+            Assert.Equal(50m, Rows(fm, "ctrl", "daytot").Single().Cells["chqAmt"].Value);
+            Assert.Equal("50.00", Find<Label>(fm, "lblGrandTotal").Text);
+        }
+
+        [Fact]
+        public void ListOfCancelBillReCreatesACancelledBillWhileTheStockLasts()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET F_CANCEL=1");
+            DayBook.fmListOfCancelBill fm = Show<DayBook.fmListOfCancelBill>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridView grid = Find<DataGridView>(fm, "gridMain");
+            Action recreate = () => fm.GetType().GetMethod("gridMain_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(fm, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["Re-create"].Index, Rows(fm, "billNo", "1").Single().Index) });
+
+            // 2 left on the batch: the 3 and 1 free can't be taken again.
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=2");
+            recreate();
+            Assert.Contains(fm.Controls.Cast<Control>().Where(c => c.GetType().Name == "ucMessageBox").SelectMany(c => c.Controls.OfType<Label>()), l => l.Text.Contains("Insufficient Stock"));
+            Assert.True(clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SBT WHERE F_CANCEL=1") == 1);
+
+            // With 10, the bill stands again, its 4 taken from the batch and its ledger posted.
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=10");
+            recreate();
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SBT WHERE F_CANCEL=1"));
+            Assert.Equal(6m, Convert.ToDecimal(clsQueryClass.getDataTable("SELECT F_QNT13 FROM PPT").Rows[0][0]));
+            Assert.True(clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FAT WHERE F_BILLNO='1'") > 0);
+            Assert.Empty(Rows(fm, "billNo", "1"));
         }
 
         [Fact]
