@@ -463,10 +463,9 @@ namespace GstBilling.DayBook
                 // cell.
                 openingAmt = amtRecDay - amtPayDay;
 
-                // The offset of 2 assumes a fixed number of rows from addDayTotal and the next
-                // date row. If those helpers add more or fewer rows, the next day's sum starts at
-                // the wrong row.
-                rowNo = gridMain.Rows.Count + 2;
+                // The next day's sum starts at its date row, after the three rows of addDayTotal
+                // (total, closing balance, grand total).
+                rowNo = gridMain.Rows.Count + 3;
                 isFirstTime = false;
             }
 

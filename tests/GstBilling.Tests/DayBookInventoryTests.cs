@@ -277,6 +277,29 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void CashBookNormalRunsTheDaysCashOnFromTheOpening()
+        {
+            Entry.fmCashRealisation.saveRealisation(sbt, new DateTime(2025, 5, 15), 30, 0);
+            DayBook.fmCashBookNormal fm = Show<DayBook.fmCashBookNormal>();
+            // With no setting saved yet, the setting panel comes first.
+            dynamic setting = fm.Controls.Cast<Control>().Single(c => c.GetType().Name == "ucCashBookSetting");
+            Assert.True(setting.Visible);
+            ((Button)setting.BtnSave).PerformClick();
+            Application.DoEvents();
+            SetDates(fm, new DateTime(2025, 5, 15), new DateTime(2025, 5, 16));
+            PressShow(fm);
+            // 30 received on the 15th closes the day at 30, the next day's opening.
+            List<DataGridViewRow> totals = Rows(fm, "ac", "Total");
+            Assert.Equal(2, totals.Count);
+            Assert.Equal(30m, Convert.ToDecimal(Rows(fm, "ac", "By Cash Realisation Register").First().Cells["rec"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(Rows(fm, "ac", "Opeing Cash Balance").Last().Cells["rec"].Value));
+            // Each day's total is that day's own: 30 received and nothing paid on both days.
+            Assert.All(totals, r => Assert.Equal(0m, Convert.ToDecimal(r.Cells["pay"].Value)));
+            Assert.All(totals, r => Assert.Equal(30m, Convert.ToDecimal(r.Cells["rec"].Value)));
+            Assert.All(Rows(fm, "ac", "Closing Cash Balance"), r => Assert.Equal(30m, Convert.ToDecimal(r.Cells["pay"].Value)));
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
