@@ -300,6 +300,42 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void CashBalancesCarryEachMonthsClosingAndOpenTheDaysOfAMonth()
+        {
+            Entry.fmCashRealisation.saveRealisation(sbt, new DateTime(2025, 5, 15), 30, 0);
+            DayBook.fmCashBalances fm = Show<DayBook.fmCashBalances>();
+            DataGridViewRow may = Rows(fm, "month", "May").Single();
+            Assert.Equal(0m, Convert.ToDecimal(may.Cells["opAmt"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(may.Cells["closeAmt"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(Rows(fm, "month", "June").Single().Cells["opAmt"].Value));
+
+            // Enter on May lists its days.
+            DataGridView grid = Find<DataGridView>(fm, "gridMain");
+            grid.CurrentCell = may.Cells["month"];
+            fm.GetType().GetMethod("fillDateWise", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, null);
+            DataGridViewRow day = Find<DataGridView>(fm, "gridDetails").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["date"].Value) == "15/05/2025");
+            Assert.Equal(0m, Convert.ToDecimal(day.Cells["opAmt"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(day.Cells["closeAmt"].Value));
+        }
+
+        [Fact]
+        public void MonthWiseGpAndPurchaseSumTheBillsOfEachMonth()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET F_TNETP=21");
+            DayBook.fmMonthWiseGP gp = Show<DayBook.fmMonthWiseGP>();
+            PressShow(gp);
+            DataGridViewRow may = Rows(gp, "month", "May").Single();
+            Assert.Equal(84m, Convert.ToDecimal(may.Cells["billAmt"].Value));
+            Assert.Equal(21m, Convert.ToDecimal(may.Cells["gpAmt"].Value));
+            Assert.Equal(25m, Convert.ToDecimal(may.Cells["gpPer"].Value));
+
+            DayBook.fmMonthWisePurchase purchase = Show<DayBook.fmMonthWisePurchase>();
+            PressShow(purchase);
+            Assert.Equal(224m, Convert.ToDecimal(Rows(purchase, "month", "May").Single().Cells["billAmt"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(Rows(purchase, "month", "June").Single().Cells["billAmt"].Value));
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
