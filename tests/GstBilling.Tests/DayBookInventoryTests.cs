@@ -593,6 +593,27 @@ namespace GstBilling.Tests
             row = Rows(fm, "pname", "CROCIN").Single();
             Assert.Equal("10.0", row.Cells["close"].Value);
             Assert.Equal(200m, Convert.ToDecimal(row.Cells["value"].Value));
+
+            // The company-wise summary values each company's closing stock at landing rate.
+            fmValuationCompanyWiseSummary company = Show<fmValuationCompanyWiseSummary>();
+            Find<CustomControl.MaskedDate>(company, "dtDate").Value = Day;
+            PressShow(company);
+            Assert.Equal(134.40m, Convert.ToDecimal(Find<DataGridView>(company, "gridMain").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["mfdName"].Value) == "GSK").Cells["value"].Value));
+        }
+
+        [Fact]
+        public void PartyProductWiseSaleWithValueListsEachPartysProductsWithTheirTotal()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET AMOUNT=75");
+            fmPartyProductWiseSaleWithValue fm = Show<fmPartyProductWiseSaleWithValue>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Single(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD"));
+            DataGridViewRow line = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("1", line.Cells["billNo"].Value);
+            Assert.Equal(3m, Convert.ToDecimal(line.Cells["qnt"].Value));
+            Assert.Equal(75m, Convert.ToDecimal(line.Cells["amt"].Value));
+            Assert.Equal(75m, Convert.ToDecimal(Rows(fm, "qnt", "Total").Single().Cells["amt"].Value));
         }
 
         [Fact]
