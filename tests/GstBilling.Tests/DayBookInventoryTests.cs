@@ -143,6 +143,12 @@ namespace GstBilling.Tests
             return Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[column].Value) == value).ToList();
         }
 
+        // The texts of the notices the screen shows in its own panel (ShowMessage).
+        private static List<string> Notices(Form fm)
+        {
+            return fm.Controls.Cast<Control>().Where(c => c.GetType().Name == "ucMessageBox").SelectMany(c => c.Controls.OfType<Label>()).Select(l => l.Text).ToList();
+        }
+
         private static void SetDates(Form fm, DateTime from, DateTime to)
         {
             Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = from;
@@ -227,19 +233,32 @@ namespace GstBilling.Tests
         }
 
         [Fact]
-        public void ChequeRealisationRegisterTotalsEachChequeAndDay()
+        public void ChequesAtHandUntilDepositedThenTheRegisterTotalsEachChequeAndDay()
         {
-            // Cheque 101 pays 30 and 20 of bill 1; it is deposited in the bank on 18 May.
-            int bank = clsQueryClass.ExecuteScalerInt("SELECT MIN(ID) FROM AMS");
+            // Cheque 101, dated 15 May, pays 30 and 20 of bill 1.
             foreach (decimal amount in new[] { 30m, 20m })
             {
                 CHQ chq = new CHQ
                 {
                     M_ID = 1, BNAME_ID = 1, DATE = new DateTime(2025, 5, 15), SBT_ID = sbt.ID, AMS_ID = partyId, ENTRY = EntryExupStaticMember.clsChqEntryMember.CHEQUE_ENTRY, DBT_CDT = 'C',
-                    REF_NO = "1", F_CHQNO = "101", F_BANK = "SBI", PARTICULAR = "", F_CHQDT = new DateTime(2025, 5, 15), F_BCODE = bank, F_BDATE = new DateTime(2025, 5, 18), F_CONTROL = 1, AMOUNT = amount
+                    REF_NO = "1", F_CHQNO = "101", F_BANK = "SBI", PARTICULAR = "", F_CHQDT = new DateTime(2025, 5, 15), F_CONTROL = 1, AMOUNT = amount
                 };
                 Assert.True(chq.SaveCHQ() > 0);
             }
+            DayBook.fmListOfChequeAtHand hand = Show<DayBook.fmListOfChequeAtHand>();
+            Find<CustomControl.MaskedDate>(hand, "dtDate").Value = new DateTime(2025, 5, 31);
+            PressShow(hand);
+            DataGridViewRow cheque = Find<DataGridView>(hand, "gridMain").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal("101/SBI", cheque.Cells["chqNo"].Value);
+            Assert.Equal(50m, Convert.ToDecimal(cheque.Cells["amt"].Value));
+            // Not due yet on the 14th.
+            Find<CustomControl.MaskedDate>(hand, "dtDate").Value = new DateTime(2025, 5, 14);
+            PressShow(hand);
+            Assert.Contains("No Record Found.", Notices(hand));
+
+            // Deposited in the bank on 18 May, it is in the register.
+            int bank = clsQueryClass.ExecuteScalerInt("SELECT MIN(ID) FROM AMS");
+            clsQueryClass.ExcuteQuery("UPDATE CHQ SET F_BCODE=" + bank + ", F_BDATE='20250518'");
             DayBook.fmChequeRealisationRegister fm = Show<DayBook.fmChequeRealisationRegister>();
             SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
             PressShow(fm);
@@ -264,7 +283,7 @@ namespace GstBilling.Tests
             // 2 left on the batch: the 3 and 1 free can't be taken again.
             clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=2");
             recreate();
-            Assert.Contains(fm.Controls.Cast<Control>().Where(c => c.GetType().Name == "ucMessageBox").SelectMany(c => c.Controls.OfType<Label>()), l => l.Text.Contains("Insufficient Stock"));
+            Assert.Contains("Insufficient Stock, Unable To Re-create.", Notices(fm));
             Assert.True(clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SBT WHERE F_CANCEL=1") == 1);
 
             // With 10, the bill stands again, its 4 taken from the batch and its ledger posted.
@@ -333,6 +352,20 @@ namespace GstBilling.Tests
             PressShow(purchase);
             Assert.Equal(224m, Convert.ToDecimal(Rows(purchase, "month", "May").Single().Cells["billAmt"].Value));
             Assert.Equal(0m, Convert.ToDecimal(Rows(purchase, "month", "June").Single().Cells["billAmt"].Value));
+        }
+
+        [Fact]
+        public void PrintBillDetailShowsTheBillWithEachPaymentAndTheBalanceLeft()
+        {
+            Entry.fmCashRealisation.saveRealisation(sbt, new DateTime(2025, 5, 15), 30, 0);
+            DayBook.fmPrintBillDetail fm = Show<DayBook.fmPrintBillDetail>();
+            Find<TextBox>(fm, "txtBillNo").Text = "1";
+            PressShow(fm);
+            Assert.Equal(84m, Convert.ToDecimal(Rows(fm, "billNo", "1").Single().Cells["billAmt"].Value));
+            DataGridViewRow paid = Rows(fm, "billAmt", "By Cash :").Single();
+            Assert.Equal(30m, Convert.ToDecimal(paid.Cells["pdAmt"].Value));
+            Assert.Equal("15/05/2025", paid.Cells["pdDate"].Value);
+            Assert.Equal(54m, Convert.ToDecimal(paid.Cells["balance"].Value));
         }
 
         [Fact]
