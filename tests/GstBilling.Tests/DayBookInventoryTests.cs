@@ -591,6 +591,37 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void DailyBillsListTheBillsOfADayOrOfABillRange()
+        {
+            DayBook.fmDailyBill day = new DayBook.fmDailyBill(true);
+            forms.Add(day);
+            day.Show();
+            Find<CustomControl.MaskedDate>(day, "dtDate").Value = Day;
+            PressShow(day);
+            DataGridViewRow bill = Rows(day, "billNo", "1").Single();
+            Assert.Equal("CREDIT", bill.Cells["cr"].Value);
+            Assert.Equal(true, bill.Cells["chk"].Value);
+            Assert.Equal("1", Find<Label>(day, "lblSelectedBills").Text);
+            Find<CustomControl.MaskedDate>(day, "dtDate").Value = Day.AddDays(1);
+            PressShow(day);
+            Assert.Empty(Rows(day, "billNo", "1"));
+
+            // By bill number: the serial letter and the number range.
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET BILL_NO='A00003'");
+            DayBook.fmDailyBill range = new DayBook.fmDailyBill(false);
+            forms.Add(range);
+            range.Show();
+            Find<TextBox>(range, "txtStBill").Text = "A00001";
+            Find<TextBox>(range, "txtEndBill").Text = "A00005";
+            PressShow(range);
+            Assert.Single(Rows(range, "billNo", "A00003"));
+            Find<TextBox>(range, "txtStBill").Text = "B00001";
+            Find<TextBox>(range, "txtEndBill").Text = "B00005";
+            PressShow(range);
+            Assert.Empty(Rows(range, "billNo", "A00003"));
+        }
+
+        [Fact]
         public void DailyBillsPartyWiseListsThePartysBillsOfThePeriod()
         {
             DayBook.fmDailyBillPartyWise fm = Show<DayBook.fmDailyBillPartyWise>();
