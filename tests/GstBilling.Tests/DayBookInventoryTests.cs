@@ -233,7 +233,7 @@ namespace GstBilling.Tests
         }
 
         [Fact]
-        public void ChequesAtHandUntilDepositedThenTheRegisterTotalsEachChequeAndDay()
+        public void ChequesAtHandUntilDepositedThenTheChequeAndRtgsRegistersTotalEachDay()
         {
             // Cheque 101, dated 15 May, pays 30 and 20 of bill 1.
             foreach (decimal amount in new[] { 30m, 20m })
@@ -267,6 +267,19 @@ namespace GstBilling.Tests
             Assert.Equal(50m, Rows(fm, "ctrl", "chqtot").Single().Cells["chqAmt"].Value);
             Assert.Equal(50m, Rows(fm, "ctrl", "daytot").Single().Cells["chqAmt"].Value);
             Assert.Equal("50.00", Find<Label>(fm, "lblGrandTotal").Text);
+
+            // 40 received through RTGS (reference UTR9) on 20 May is in the RTGS register.
+            CHQ rtgs = new CHQ
+            {
+                M_ID = 1, BNAME_ID = 1, DATE = new DateTime(2025, 5, 20), SBT_ID = sbt.ID, AMS_ID = partyId, ENTRY = EntryExupStaticMember.clsChqEntryMember.RTGS_ENTRY, DBT_CDT = 'C',
+                REF_NO = "2", F_CHQNO = "UTR9", F_BANK = "", PARTICULAR = "", F_CHQDT = new DateTime(2025, 5, 20), F_BCODE = bank, F_BDATE = new DateTime(2025, 5, 20), F_CONTROL = 2, AMOUNT = 40
+            };
+            rtgs.SaveCHQ();
+            DayBook.fmRtgsRegister register = Show<DayBook.fmRtgsRegister>();
+            SetDates(register, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(register);
+            Assert.Equal("UTR9", Rows(register, "billNo", "1").Single().Cells["chqNo"].Value);
+            Assert.Equal(40m, Convert.ToDecimal(Rows(register, "pdAmt", "Day Total").Single().Cells["chqAmt"].Value));
         }
 
         [Fact]
