@@ -230,6 +230,13 @@ namespace GstBilling.Tests
             Find<ComboBox>(ret, "cmbType").SelectedIndex = 1;
             PressShow(ret);
             Assert.Empty(Rows(ret, "billNo", "D1"));
+
+            // The fresh goods debit note register lists it under its day.
+            DayBook.fmFreshGoodsDebitNoteRegister fresh = Show<DayBook.fmFreshGoodsDebitNoteRegister>();
+            SetDates(fresh, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fresh);
+            Assert.Equal(44.80m, Convert.ToDecimal(Rows(fresh, "dbno", "D1").Single().Cells["amt"].Value));
+            Assert.Equal(44.80m, Convert.ToDecimal(Rows(fresh, "pname", "Day Total").Single().Cells["amt"].Value));
         }
 
         [Fact]
