@@ -389,6 +389,22 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PaymentRegisterSplitsTheDaysPaymentsToSuppliersIntoCashAndCheque()
+        {
+            // 100 paid in cash and 50 by cheque 555 against P-7 on 25 May.
+            new FAT { M_ID = 1, A_CODE = partyId, ENTRY = clsFatStaticMember.CASH_PAID_SUPPLIER_PAID_AMT, PARTICULAR = "By Cash", DBT_CDT = 'D', AMOUNT = 100, F_COMP = 'F', F_DATE = new DateTime(2025, 5, 25), F_BILLNO = "P-7" }.SaveFAT();
+            new FAT { M_ID = 1, A_CODE = partyId, ENTRY = clsFatStaticMember.CHEQUE_ISSUE_TO_SUPPLIER_PAID_AMT, PARTICULAR = "Chq 555 SBI", DBT_CDT = 'D', AMOUNT = 50, F_COMP = 'F', F_DATE = new DateTime(2025, 5, 25), F_BILLNO = "P-7" }.SaveFAT();
+            DayBook.fmPaymentRegister fm = Show<DayBook.fmPaymentRegister>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Single(Rows(fm, "billNo", "25/05/2025"));
+            List<DataGridViewRow> bills = Rows(fm, "billNo", "P-7");
+            Assert.Equal(100m, Convert.ToDecimal(bills.Single(r => r.Cells["cashAmt"].Value != null).Cells["cashAmt"].Value));
+            Assert.Equal("555", bills.Single(r => r.Cells["chqAmt"].Value != null).Cells["chqNo"].Value);
+            Assert.Equal(150m, Convert.ToDecimal(Find<Label>(fm, "lblGrandTotal").Text));
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
