@@ -405,6 +405,22 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void CreditNoteDetailListsTheNotesAdjustedOrNot()
+        {
+            // A credit note of 50 to the party on 22 May, not adjusted on a bill yet.
+            RBT rbt = new RBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, F_DATE = new DateTime(2025, 5, 22), F_RPTNO = "R1", F_CRNOTE = 1, F_TOTAMT = 50, F_ENTRY = EntryExupStaticMember.clsRbtEntryMember.F_ENTRY_CREDIT_NOTE, F_EXUP = EntryExupStaticMember.clsRbtEntryMember.F_EXUP_CREDIT_NOTE_LOCAL };
+            rbt.SaveRBT();
+            DayBook.fmCreditNoteDetail fm = Show<DayBook.fmCreditNoteDetail>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            Find<ComboBox>(fm, "cmbAdjusted").SelectedIndex = 1;
+            PressShow(fm);
+            Assert.Equal(50m, Convert.ToDecimal(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD").Single().Cells["amt"].Value));
+            Find<ComboBox>(fm, "cmbAdjusted").SelectedIndex = 0;
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD"));
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
