@@ -421,6 +421,24 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void SaleReturnItemListShowsTheLinesTakenBackOnABill()
+        {
+            // On bill 1 the party also gives back 2 of the batch.
+            SPT back = new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = Day, F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_REPLACEMENT, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            };
+            back.SaveSPT();
+            DayBook.fmSaleReturnItemList fm = Show<DayBook.fmSaleReturnItemList>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridViewRow line = Rows(fm, "billNo", "1").Single();
+            Assert.Equal("CROCIN", line.Cells["productName"].Value);
+            Assert.Equal(2m, Convert.ToDecimal(line.Cells["retQnt"].Value));
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
@@ -608,6 +626,25 @@ namespace GstBilling.Tests
                 Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "Opening Balance");
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void OrderRegisterValuesEachOrderAndKeepsToTheCompaniesAsked()
+        {
+            // Order 1 of 12 May: 7 at 20.
+            new ORD { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, F_ORDATE = new DateTime(2025, 5, 12), PMS_ID = pmsId, F_QTY = 7, F_ORNO = 1, F_FREE = "", F_RATE = 20, F_REMARK = "", F_TYP = "" }.SaveORD();
+            fmOrderRegister fm = Show<fmOrderRegister>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Equal("140.00", Rows(fm, "pname", "CROCIN").Single().Cells["val"].Value);
+            Assert.Equal(140m, Convert.ToDecimal(Rows(fm, "pname", "Order Total").Single().Cells["val"].Value));
+
+            Find<TextBox>(fm, "txtMfd").Text = "SUN,GSK";
+            PressShow(fm);
+            Assert.Single(Rows(fm, "pname", "CROCIN"));
+            Find<TextBox>(fm, "txtMfd").Text = "SUN";
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "pname", "CROCIN"));
         }
 
         [Fact]
