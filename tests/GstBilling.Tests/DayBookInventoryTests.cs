@@ -755,6 +755,26 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PartyCompanyWiseSaleWithValueSumsEachPartysSaleWithOrWithoutGst()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET AMOUNT=84, F_CGSTAMT=75");
+            DayBook.fmPartyComanyWiseSaleWithValue fm = Show<DayBook.fmPartyComanyWiseSaleWithValue>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Equal(75m, Convert.ToDecimal(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD").Single().Cells["amt"].Value));
+            Find<ComboBox>(fm, "cmbSaleValue").SelectedIndex = 1;
+            Find<TextBox>(fm, "txtMfd").Text = "SUN,GSK";
+            PressShow(fm);
+            Assert.Equal(84m, Convert.ToDecimal(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD").Single().Cells["amt"].Value));
+            Assert.Equal("84.00", Find<Label>(fm, "lblGrandTotal").Text);
+
+            // The bill is on credit: the cash sales leave it out.
+            Find<ComboBox>(fm, "cmbCashCredit").SelectedIndex = 0;
+            PressShow(fm);
+            Assert.Contains("No Record Found On Given Search Option.", Notices(fm));
+        }
+
+        [Fact]
         public void PartyProductWiseSaleWithValueListsEachPartysProductsWithTheirTotal()
         {
             clsQueryClass.ExcuteQuery("UPDATE SPT SET AMOUNT=75");
