@@ -775,6 +775,26 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void SoldDealAndDiscountDetailsShowTheFreeAndTheDiscountGiven()
+        {
+            fmSoldDealDetail deal = Show<fmSoldDealDetail>();
+            SetDates(deal, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(deal);
+            DataGridViewRow line = Rows(deal, "billNo", "1").Single();
+            Assert.Equal(25m, Convert.ToDecimal(line.Cells["rate"].Value));
+            Assert.Equal(1m, Convert.ToDecimal(line.Cells["free"].Value));
+            Assert.Equal(1m, Convert.ToDecimal(Rows(deal, "pname", "Total").Single().Cells["free"].Value));
+
+            // 5% off the 3 at 25: 3.75.
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET F_DISC=5");
+            fmSoldDiscountDetail discount = Show<fmSoldDiscountDetail>();
+            SetDates(discount, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(discount);
+            Assert.Equal(3.75m, Convert.ToDecimal(Rows(discount, "billNo", "1").Single().Cells["disAmt1"].Value));
+            Assert.Equal(3.75m, Convert.ToDecimal(Rows(discount, "rate", "Total").Single().Cells["disAmt1"].Value));
+        }
+
+        [Fact]
         public void PartyProductWiseSaleWithValueListsEachPartysProductsWithTheirTotal()
         {
             clsQueryClass.ExcuteQuery("UPDATE SPT SET AMOUNT=75");
