@@ -439,6 +439,31 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ListLedgerBookDetailsRunsThePartysBalanceFromWhatWasWrittenToTheLedger()
+        {
+            // 250 paid to the party on 20 May, written to its ledger.
+            List.fmWriteToLedger write = new List.fmWriteToLedger();
+            forms.Add(write);
+            write.Show();
+            write.DtDate.Value = new DateTime(2025, 5, 20);
+            write.BtnShow.PerformClick();
+            Find<ComboBox>(write, "cmbParty").SelectedValue = partyId;
+            Find<ComboBox>(write, "cmbType").SelectedItem = List.fmWriteToLedger.TYPE_PAYMENT;
+            Find<TextBox>(write, "txtAmount").Text = "250";
+            Find<Button>(write, "btnSave").PerformClick();
+
+            List.fmListLadgerBookDetails fm = Show<List.fmListLadgerBookDetails>();
+            Find<DateTimePicker>(fm, "dtStdt").Value = new DateTime(2025, 5, 1);
+            Find<DateTimePicker>(fm, "dtEndDt").Value = new DateTime(2025, 5, 31);
+            Pick(fm, "RAM", "txtPartyName");
+            PressShow(fm);
+            DataGridViewRow paid = Rows(fm, "date", "20/05/2025").Single();
+            Assert.Equal("250.00", paid.Cells["db"].Value);
+            Assert.Equal("250.00 DB", paid.Cells["bal"].Value);
+            Assert.Equal("250.00 DB", Find<Label>(fm, "lblBalance").Text);
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
