@@ -464,6 +464,21 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PartyOutstandingListTakesThePaymentsOffEachCashBillOnTheList()
+        {
+            // Cash bill 5 of 300, put on the party's list on 10 May; 100 of it paid.
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -300, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day, PARTICULAR = "" }.SaveFTA();
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.WRITE_TO_LEDGER, DBT_CDT = 'C', AMOUNT = 100, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day.AddDays(5), PARTICULAR = "" }.SaveFTA();
+            List.fmPartyOutstandingList fm = Show<List.fmPartyOutstandingList>();
+            PressShow(fm);
+            DataGridViewRow bill = Rows(fm, "billNo", "5").Single();
+            Assert.Equal(300m, Convert.ToDecimal(bill.Cells["billAmt"].Value));
+            Assert.Equal(100m, Convert.ToDecimal(bill.Cells["paidAmt"].Value));
+            Assert.Equal(200m, Convert.ToDecimal(bill.Cells["bal"].Value));
+            Assert.Equal("200.00", Find<Label>(fm, "lblGrand").Text);
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
