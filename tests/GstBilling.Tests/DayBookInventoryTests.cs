@@ -835,6 +835,23 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void SpecialValuationMakesUpTheAmountAskedAtTheLandingRate()
+        {
+            fmSpecialValuation fm = Show<fmSpecialValuation>();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
+            Find<TextBox>(fm, "txtAmount").Text = "500";
+            Find<TextBox>(fm, "txtItemCount").Text = "1";
+            PressShow(fm);
+            // Random quantities of 1 to 9 at 22.40 are added until the value passes 500.
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal(22.40m, Convert.ToDecimal(row.Cells["rate"].Value));
+            decimal value = Convert.ToDecimal(row.Cells["value"].Value);
+            Assert.Equal(22.40m * Convert.ToDecimal(row.Cells["close"].Value), value);
+            Assert.InRange(value, 500.01m, 500m + 9 * 22.40m);
+            Assert.Equal(value.ToString("0.00"), Rows(fm, "rate", "Grand Total").Single().Cells["value"].Value);
+        }
+
+        [Fact]
         public void PartyProductWiseSaleWithValueListsEachPartysProductsWithTheirTotal()
         {
             clsQueryClass.ExcuteQuery("UPDATE SPT SET AMOUNT=75");
