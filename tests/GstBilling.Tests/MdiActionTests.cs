@@ -58,6 +58,11 @@ namespace GstBilling.Tests
                     messages.Add(text);
                     f.DialogResult = answerNo.Any(text.Contains) ? DialogResult.No : DialogResult.Yes;
                 }
+                else if (f is Tools.fmAssesmentYearSwitch && f.Visible)
+                {
+                    messages.Add(f.Text);
+                    f.Close();
+                }
                 else if (f.GetType().Name == "DialogForm" && pickFile != null)
                 {
                     // The open-file dialog: the file name typed in and Open pressed.
@@ -160,7 +165,7 @@ namespace GstBilling.Tests
         public void MenuKeysDropTheMenusDownAndEnterAndUpMoveBetweenFields()
         {
             // On a screen Enter goes to the next field and Up back to the one before; F2 is the
-            // screen's own.
+            // screen's own, F11 switches the year.
             focus(mdi);
             Master.fmPartyMaster party = new Master.fmPartyMaster { MdiParent = mdi };
             party.Show();
@@ -175,6 +180,23 @@ namespace GstBilling.Tests
             Assert.True(head.Focused);
             press(head, Keys.F2);
             Assert.False(item("masterToolStripMenuItem").DropDown.Visible);
+            // Any key takes the notice shown on the window away.
+            mdi.ShowMessage("Please Wait");
+            Control notice = mdi.Controls.OfType<UserControl>().Last();
+            press(head, Keys.A);
+            Assert.False(notice.Visible);
+            // F11 opens the year switch, with the other year databases, while one screen is open.
+            clsQueryClassDynmicConn.ExcuteQuery("IF NOT EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = 'MAIN_2094_95') CREATE DATABASE [MAIN_2094_95]", clsConMgr.GetConnecionDynmicPredict("master"));
+            press(head, Keys.F11);
+            Assert.Equal("Working Year Switch", messages.Single());
+
+            // Enter on a button presses it.
+            Tools.fmDownloadOnline download = new Tools.fmDownloadOnline { MdiParent = mdi };
+            download.Show();
+            Control close = download.Controls.Find("btnClose", true)[0];
+            close.Focus();
+            press(close, Keys.Enter);
+            Assert.True(download.IsDisposed);
 
             // With no screen open F2 drops the Master menu down.
             party.Close();
@@ -206,14 +228,15 @@ namespace GstBilling.Tests
             ((Button)download.Controls.Find("btnDownload", true)[0]).PerformClick();
             Assert.Equal("Unable To Download Update.", download.Controls.Find("lblStatus", true)[0].Text);
 
-            // Database Restore backs the working database up on another drive first; this
-            // machine has one.
+            // Database Restore asks before it restores the working database from the file
+            // chosen; answered No, nothing more is done.
             string backup = Path.Combine(Path.GetTempPath(), "MDI_RESTORE.BAK");
             File.WriteAllText(backup, "");
             pickFile = backup;
+            answerNo.Add("Restore");
             item("databaseRestoreToolStripMenuItem").PerformClick();
-            Assert.Contains("Are You Sure Want To Restore", messages[messages.Count - 2]);
-            Assert.Contains("Only One Drive", messages.Last());
+            Assert.Equal(3, messages.Count);
+            Assert.Contains("Are You Sure Want To Restore MAIN_2099_00 From Selected Backup?", messages.Last());
         }
 
         [Fact]
