@@ -399,7 +399,6 @@ namespace GstBilling.Printing
                 else
                 {
                     e.HasMorePages = false;
-                    g.Dispose();
                 }
             }
             catch (Exception)
