@@ -129,11 +129,13 @@ namespace GstBilling.Common
 
         /// <summary>
         /// The form has no border or control box, so activating any other window is one of the two
-        /// ways it closes. Escape is the other.
+        /// ways it closes. Escape is the other. A form already hidden by its own closing (Mono
+        /// deactivates the last MDI child while closing it) is not closed a second time.
         /// </summary>
         private void fmBlankCaller_Deactivate(object sender, EventArgs e)
         {
-            this.Close();
+            if (this.Visible)
+                this.Close();
         }
 
         private void btnChequeRealisation_Normal_Click(object sender, EventArgs e)

@@ -417,9 +417,11 @@ namespace GstBilling.SpecialManagement
 
             if (colVal != "")
             {
-                // Upper-cases the cell each time it is formatted, then recomputes index from the
-                // letters. The letter column therefore decides the index whenever both are filled.
-                gridRow.Cells[e.ColumnIndex].Value = colVal.ToUpper();
+                // Upper-cases the cell when it is not already (setting a cell repaints it, and so
+                // formats it again), then recomputes index from the letters. The letter column
+                // therefore decides the index whenever both are filled.
+                if (!colVal.ToUpper().Equals(gridRow.Cells[e.ColumnIndex].Value))
+                    gridRow.Cells[e.ColumnIndex].Value = colVal.ToUpper();
                 colVal = gridRow.Cells[e.ColumnIndex].Value == null ? "" : gridRow.Cells[e.ColumnIndex].Value.ToString();
                                 
                 if (colName == "indexAlpha")

@@ -97,13 +97,14 @@ namespace GstBilling.SpecialManagement
 
             clsGridDesign.GridDesign_Purchase(gridMain, false);
 
-            gridMain.Columns["check"].Width = 30;
+            gridMain.Columns["Check"].Width = 30;
             gridMain.Columns["sl"].Width = 40;
             gridMain.Columns["pname"].Width = 250;
             gridMain.Columns["pck"].Width = 60;
             gridMain.Columns["party"].Width = 160;
             gridMain.Columns["purqnt"].Width = 90;
-            gridMain.Columns["blank"].Width = 0;
+            // .NET raises a width below the column's minimum to the minimum; Mono throws.
+            gridMain.Columns["blank"].Width = gridMain.Columns["blank"].MinimumWidth;
 
             // Keeps the empty new-row out of loops over gridMain.Rows, whose null cells would
             // break the reads in the key handlers.

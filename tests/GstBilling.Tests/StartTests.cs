@@ -49,8 +49,9 @@ namespace GstBilling.Tests
             }
         }
 
-        [Fact]
-        public void StartupLogsInAndOpensTheMainWindowWhoseMenusOpenScreens()
+        // The company database made by the program's scripts, and what Program sets: the server
+        // settings, the year databases, the newest of them.
+        internal static void MakeCompanyDatabase()
         {
             clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + Db + "') DROP DATABASE [" + Db + "]", clsConMgr.GetConnecionDynmicPredict("master"));
             Setting.clsCreateDb.server = Settings.Default.server;
@@ -60,7 +61,6 @@ namespace GstBilling.Tests
             Setting.clsCreateDb.db = Db;
             Setting.clsCreateDb.createDb();
 
-            // What Program sets: the server settings, the year databases, the newest of them.
             clsConMember.security = Settings.Default.security;
             clsConMember.server = Settings.Default.server;
             clsConMember.id = Settings.Default.id;
@@ -69,7 +69,12 @@ namespace GstBilling.Tests
             clsStaticMember.dtDbListStartWith_MAIN = clsDbExtension.getAssmentYearByDbName();
             clsConMember.db = clsStaticMember.dtDbListStartWith_MAIN.Rows[0]["NAME"].ToString();
             Assert.Equal(Db, clsConMember.db);
+        }
 
+        [Fact]
+        public void StartupLogsInAndOpensTheMainWindowWhoseMenusOpenScreens()
+        {
+            MakeCompanyDatabase();
             // Today's backup counts as taken, so the main window's daily backup worker shows no
             // message box of its own thread.
             Properties.Settings.Default.DailyAutoBackupDate = DateTime.Now.Date;
