@@ -11,9 +11,8 @@ using Xunit;
 
 namespace GstBilling.Tests
 {
-    // What the main window does itself once logged in: its keys (read through the message loop
-    // from keys sent as the user types them), the Help menu's actions, the year label's menu,
-    // the closing question.
+    // What the main window does itself once logged in: its keys (read through a message loop as
+    // typed), the Help menu's actions, the year label's menu, the closing checks.
     [Collection("Database")]
     public class MdiActionTests : IDisposable
     {
@@ -92,16 +91,10 @@ namespace GstBilling.Tests
                 Application.DoEvents();
         }
 
-        // Sends keys as typed into the focused window, inside a message loop, so that they pass the
-        // message filters and the forms' own key handling (ProcessCmdKey, dialog keys) as they do
-        // in a running program; Mono's DoEvents dispatches them without that step.
-        private static void type(string keys)
-        {
-            loop(() => SendKeys.Send(keys));
-        }
-
-        // A key pressed on a control; Mono's SendKeys sends Y for {F10}, so the key's message is
-        // posted as the keyboard would.
+        // A key pressed on a control: its key-down and key-up messages posted as the keyboard
+        // would (Mono's SendKeys sends Y for {F10}), and read inside a message loop, so that they
+        // pass the message filters and the forms' own key handling (ProcessCmdKey, dialog keys)
+        // as in a running program; Mono's DoEvents dispatches them without that step.
         private static void press(Control target, Keys key)
         {
             Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
