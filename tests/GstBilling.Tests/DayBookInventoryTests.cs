@@ -38,7 +38,7 @@ namespace GstBilling.Tests
                     {
                         messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
-                        f.DialogResult = DialogResult.OK;
+                        f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes : DialogResult.OK;
                     }
                 }
             };
@@ -143,6 +143,12 @@ namespace GstBilling.Tests
             return Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[column].Value) == value).ToList();
         }
 
+        // The texts of the notices the screen shows in its own panel (ShowMessage).
+        private static List<string> Notices(Form fm)
+        {
+            return fm.Controls.Cast<Control>().Where(c => c.GetType().Name == "ucMessageBox").SelectMany(c => c.Controls.OfType<Label>()).Select(l => l.Text).ToList();
+        }
+
         private static void SetDates(Form fm, DateTime from, DateTime to)
         {
             Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = from;
@@ -224,6 +230,252 @@ namespace GstBilling.Tests
             Find<ComboBox>(ret, "cmbType").SelectedIndex = 1;
             PressShow(ret);
             Assert.Empty(Rows(ret, "billNo", "D1"));
+
+            // The fresh goods debit note register lists it under its day.
+            DayBook.fmFreshGoodsDebitNoteRegister fresh = Show<DayBook.fmFreshGoodsDebitNoteRegister>();
+            SetDates(fresh, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fresh);
+            Assert.Equal(44.80m, Convert.ToDecimal(Rows(fresh, "dbno", "D1").Single().Cells["amt"].Value));
+            Assert.Equal(44.80m, Convert.ToDecimal(Rows(fresh, "pname", "Day Total").Single().Cells["amt"].Value));
+        }
+
+        [Fact]
+        public void ChequesAtHandUntilDepositedThenTheChequeAndRtgsRegistersTotalEachDay()
+        {
+            // Cheque 101, dated 15 May, pays 30 and 20 of bill 1.
+            foreach (decimal amount in new[] { 30m, 20m })
+            {
+                CHQ chq = new CHQ
+                {
+                    M_ID = 1, BNAME_ID = 1, DATE = new DateTime(2025, 5, 15), SBT_ID = sbt.ID, AMS_ID = partyId, ENTRY = EntryExupStaticMember.clsChqEntryMember.CHEQUE_ENTRY, DBT_CDT = 'C',
+                    REF_NO = "1", F_CHQNO = "101", F_BANK = "SBI", PARTICULAR = "", F_CHQDT = new DateTime(2025, 5, 15), F_CONTROL = 1, AMOUNT = amount
+                };
+                Assert.True(chq.SaveCHQ() > 0);
+            }
+            DayBook.fmListOfChequeAtHand hand = Show<DayBook.fmListOfChequeAtHand>();
+            Find<CustomControl.MaskedDate>(hand, "dtDate").Value = new DateTime(2025, 5, 31);
+            PressShow(hand);
+            DataGridViewRow cheque = Find<DataGridView>(hand, "gridMain").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal("101/SBI", cheque.Cells["chqNo"].Value);
+            Assert.Equal(50m, Convert.ToDecimal(cheque.Cells["amt"].Value));
+            // Not due yet on the 14th.
+            Find<CustomControl.MaskedDate>(hand, "dtDate").Value = new DateTime(2025, 5, 14);
+            PressShow(hand);
+            Assert.Contains("No Record Found.", Notices(hand));
+
+            // Deposited in the bank on 18 May, it is in the register.
+            int bank = clsQueryClass.ExecuteScalerInt("SELECT MIN(ID) FROM AMS");
+            clsQueryClass.ExcuteQuery("UPDATE CHQ SET F_BCODE=" + bank + ", F_BDATE='20250518'");
+            DayBook.fmChequeRealisationRegister fm = Show<DayBook.fmChequeRealisationRegister>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Equal("date", Rows(fm, "pname", "18/05/2025").Single().Cells["ctrl"].Value);
+            Assert.Equal("101/SBI", Rows(fm, "billNo", "1").First().Cells["chqNo"].Value);
+            Assert.Equal(50m, Rows(fm, "ctrl", "chqtot").Single().Cells["chqAmt"].Value);
+            Assert.Equal(50m, Rows(fm, "ctrl", "daytot").Single().Cells["chqAmt"].Value);
+            Assert.Equal("50.00", Find<Label>(fm, "lblGrandTotal").Text);
+
+            // 40 received through RTGS (reference UTR9) on 20 May is in the RTGS register.
+            CHQ rtgs = new CHQ
+            {
+                M_ID = 1, BNAME_ID = 1, DATE = new DateTime(2025, 5, 20), SBT_ID = sbt.ID, AMS_ID = partyId, ENTRY = EntryExupStaticMember.clsChqEntryMember.RTGS_ENTRY, DBT_CDT = 'C',
+                REF_NO = "2", F_CHQNO = "UTR9", F_BANK = "", PARTICULAR = "", F_CHQDT = new DateTime(2025, 5, 20), F_BCODE = bank, F_BDATE = new DateTime(2025, 5, 20), F_CONTROL = 2, AMOUNT = 40
+            };
+            rtgs.SaveCHQ();
+            DayBook.fmRtgsRegister register = Show<DayBook.fmRtgsRegister>();
+            SetDates(register, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(register);
+            Assert.Equal("UTR9", Rows(register, "billNo", "1").Single().Cells["chqNo"].Value);
+            Assert.Equal(40m, Convert.ToDecimal(Rows(register, "pdAmt", "Day Total").Single().Cells["chqAmt"].Value));
+        }
+
+        [Fact]
+        public void ListOfCancelBillReCreatesACancelledBillWhileTheStockLasts()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET F_CANCEL=1");
+            DayBook.fmListOfCancelBill fm = Show<DayBook.fmListOfCancelBill>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridView grid = Find<DataGridView>(fm, "gridMain");
+            Action recreate = () => fm.GetType().GetMethod("gridMain_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(fm, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["Re-create"].Index, Rows(fm, "billNo", "1").Single().Index) });
+
+            // 2 left on the batch: the 3 and 1 free can't be taken again.
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=2");
+            recreate();
+            Assert.Contains("Insufficient Stock, Unable To Re-create.", Notices(fm));
+            Assert.True(clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SBT WHERE F_CANCEL=1") == 1);
+
+            // With 10, the bill stands again, its 4 taken from the batch and its ledger posted.
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=10");
+            recreate();
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SBT WHERE F_CANCEL=1"));
+            Assert.Equal(6m, Convert.ToDecimal(clsQueryClass.getDataTable("SELECT F_QNT13 FROM PPT").Rows[0][0]));
+            Assert.True(clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FAT WHERE F_BILLNO='1'") > 0);
+            Assert.Empty(Rows(fm, "billNo", "1"));
+        }
+
+        [Fact]
+        public void CashBookNormalRunsTheDaysCashOnFromTheOpening()
+        {
+            Entry.fmCashRealisation.saveRealisation(sbt, new DateTime(2025, 5, 15), 30, 0);
+            DayBook.fmCashBookNormal fm = Show<DayBook.fmCashBookNormal>();
+            // With no setting saved yet, the setting panel comes first.
+            dynamic setting = fm.Controls.Cast<Control>().Single(c => c.GetType().Name == "ucCashBookSetting");
+            Assert.True(setting.Visible);
+            ((Button)setting.BtnSave).PerformClick();
+            Application.DoEvents();
+            SetDates(fm, new DateTime(2025, 5, 15), new DateTime(2025, 5, 16));
+            PressShow(fm);
+            // 30 received on the 15th closes the day at 30, the next day's opening.
+            List<DataGridViewRow> totals = Rows(fm, "ac", "Total");
+            Assert.Equal(2, totals.Count);
+            Assert.Equal(30m, Convert.ToDecimal(Rows(fm, "ac", "By Cash Realisation Register").First().Cells["rec"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(Rows(fm, "ac", "Opeing Cash Balance").Last().Cells["rec"].Value));
+            // Each day's total is that day's own: 30 received and nothing paid on both days.
+            Assert.All(totals, r => Assert.Equal(0m, Convert.ToDecimal(r.Cells["pay"].Value)));
+            Assert.All(totals, r => Assert.Equal(30m, Convert.ToDecimal(r.Cells["rec"].Value)));
+            Assert.All(Rows(fm, "ac", "Closing Cash Balance"), r => Assert.Equal(30m, Convert.ToDecimal(r.Cells["pay"].Value)));
+        }
+
+        [Fact]
+        public void CashBalancesCarryEachMonthsClosingAndOpenTheDaysOfAMonth()
+        {
+            Entry.fmCashRealisation.saveRealisation(sbt, new DateTime(2025, 5, 15), 30, 0);
+            DayBook.fmCashBalances fm = Show<DayBook.fmCashBalances>();
+            DataGridViewRow may = Rows(fm, "month", "May").Single();
+            Assert.Equal(0m, Convert.ToDecimal(may.Cells["opAmt"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(may.Cells["closeAmt"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(Rows(fm, "month", "June").Single().Cells["opAmt"].Value));
+
+            // Enter on May lists its days.
+            DataGridView grid = Find<DataGridView>(fm, "gridMain");
+            grid.CurrentCell = may.Cells["month"];
+            fm.GetType().GetMethod("fillDateWise", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, null);
+            DataGridViewRow day = Find<DataGridView>(fm, "gridDetails").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["date"].Value) == "15/05/2025");
+            Assert.Equal(0m, Convert.ToDecimal(day.Cells["opAmt"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(day.Cells["closeAmt"].Value));
+        }
+
+        [Fact]
+        public void MonthWiseGpAndPurchaseSumTheBillsOfEachMonth()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET F_TNETP=21");
+            DayBook.fmMonthWiseGP gp = Show<DayBook.fmMonthWiseGP>();
+            PressShow(gp);
+            DataGridViewRow may = Rows(gp, "month", "May").Single();
+            Assert.Equal(84m, Convert.ToDecimal(may.Cells["billAmt"].Value));
+            Assert.Equal(21m, Convert.ToDecimal(may.Cells["gpAmt"].Value));
+            Assert.Equal(25m, Convert.ToDecimal(may.Cells["gpPer"].Value));
+
+            DayBook.fmMonthWisePurchase purchase = Show<DayBook.fmMonthWisePurchase>();
+            PressShow(purchase);
+            Assert.Equal(224m, Convert.ToDecimal(Rows(purchase, "month", "May").Single().Cells["billAmt"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(Rows(purchase, "month", "June").Single().Cells["billAmt"].Value));
+        }
+
+        [Fact]
+        public void PrintBillDetailShowsTheBillWithEachPaymentAndTheBalanceLeft()
+        {
+            Entry.fmCashRealisation.saveRealisation(sbt, new DateTime(2025, 5, 15), 30, 0);
+            DayBook.fmPrintBillDetail fm = Show<DayBook.fmPrintBillDetail>();
+            Find<TextBox>(fm, "txtBillNo").Text = "1";
+            PressShow(fm);
+            Assert.Equal(84m, Convert.ToDecimal(Rows(fm, "billNo", "1").Single().Cells["billAmt"].Value));
+            DataGridViewRow paid = Rows(fm, "billAmt", "By Cash :").Single();
+            Assert.Equal(30m, Convert.ToDecimal(paid.Cells["pdAmt"].Value));
+            Assert.Equal("15/05/2025", paid.Cells["pdDate"].Value);
+            Assert.Equal(54m, Convert.ToDecimal(paid.Cells["balance"].Value));
+        }
+
+        [Fact]
+        public void PaymentRegisterSplitsTheDaysPaymentsToSuppliersIntoCashAndCheque()
+        {
+            // 100 paid in cash and 50 by cheque 555 against P-7 on 25 May.
+            new FAT { M_ID = 1, A_CODE = partyId, ENTRY = clsFatStaticMember.CASH_PAID_SUPPLIER_PAID_AMT, PARTICULAR = "By Cash", DBT_CDT = 'D', AMOUNT = 100, F_COMP = 'F', F_DATE = new DateTime(2025, 5, 25), F_BILLNO = "P-7" }.SaveFAT();
+            new FAT { M_ID = 1, A_CODE = partyId, ENTRY = clsFatStaticMember.CHEQUE_ISSUE_TO_SUPPLIER_PAID_AMT, PARTICULAR = "Chq 555 SBI", DBT_CDT = 'D', AMOUNT = 50, F_COMP = 'F', F_DATE = new DateTime(2025, 5, 25), F_BILLNO = "P-7" }.SaveFAT();
+            DayBook.fmPaymentRegister fm = Show<DayBook.fmPaymentRegister>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Single(Rows(fm, "billNo", "25/05/2025"));
+            List<DataGridViewRow> bills = Rows(fm, "billNo", "P-7");
+            Assert.Equal(100m, Convert.ToDecimal(bills.Single(r => r.Cells["cashAmt"].Value != null).Cells["cashAmt"].Value));
+            Assert.Equal("555", bills.Single(r => r.Cells["chqAmt"].Value != null).Cells["chqNo"].Value);
+            Assert.Equal(150m, Convert.ToDecimal(Find<Label>(fm, "lblGrandTotal").Text));
+        }
+
+        [Fact]
+        public void CreditNoteDetailListsTheNotesAdjustedOrNot()
+        {
+            // A credit note of 50 to the party on 22 May, not adjusted on a bill yet.
+            RBT rbt = new RBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, F_DATE = new DateTime(2025, 5, 22), F_RPTNO = "R1", F_CRNOTE = 1, F_TOTAMT = 50, F_ENTRY = EntryExupStaticMember.clsRbtEntryMember.F_ENTRY_CREDIT_NOTE, F_EXUP = EntryExupStaticMember.clsRbtEntryMember.F_EXUP_CREDIT_NOTE_LOCAL };
+            rbt.SaveRBT();
+            DayBook.fmCreditNoteDetail fm = Show<DayBook.fmCreditNoteDetail>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            Find<ComboBox>(fm, "cmbAdjusted").SelectedIndex = 1;
+            PressShow(fm);
+            Assert.Equal(50m, Convert.ToDecimal(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD").Single().Cells["amt"].Value));
+            Find<ComboBox>(fm, "cmbAdjusted").SelectedIndex = 0;
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD"));
+        }
+
+        [Fact]
+        public void SaleReturnItemListShowsTheLinesTakenBackOnABill()
+        {
+            // On bill 1 the party also gives back 2 of the batch.
+            SPT back = new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = Day, F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_REPLACEMENT, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            };
+            back.SaveSPT();
+            DayBook.fmSaleReturnItemList fm = Show<DayBook.fmSaleReturnItemList>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridViewRow line = Rows(fm, "billNo", "1").Single();
+            Assert.Equal("CROCIN", line.Cells["productName"].Value);
+            Assert.Equal(2m, Convert.ToDecimal(line.Cells["retQnt"].Value));
+        }
+
+        [Fact]
+        public void ListLedgerBookDetailsRunsThePartysBalanceFromWhatWasWrittenToTheLedger()
+        {
+            // 250 paid to the party on 20 May, written to its ledger.
+            List.fmWriteToLedger write = new List.fmWriteToLedger();
+            forms.Add(write);
+            write.Show();
+            write.DtDate.Value = new DateTime(2025, 5, 20);
+            write.BtnShow.PerformClick();
+            Find<ComboBox>(write, "cmbParty").SelectedValue = partyId;
+            Find<ComboBox>(write, "cmbType").SelectedItem = List.fmWriteToLedger.TYPE_PAYMENT;
+            Find<TextBox>(write, "txtAmount").Text = "250";
+            Find<Button>(write, "btnSave").PerformClick();
+
+            List.fmListLadgerBookDetails fm = Show<List.fmListLadgerBookDetails>();
+            Find<DateTimePicker>(fm, "dtStdt").Value = new DateTime(2025, 5, 1);
+            Find<DateTimePicker>(fm, "dtEndDt").Value = new DateTime(2025, 5, 31);
+            Pick(fm, "RAM", "txtPartyName");
+            PressShow(fm);
+            DataGridViewRow paid = Rows(fm, "date", "20/05/2025").Single();
+            Assert.Equal("250.00", paid.Cells["db"].Value);
+            Assert.Equal("250.00 DB", paid.Cells["bal"].Value);
+            Assert.Equal("250.00 DB", Find<Label>(fm, "lblBalance").Text);
+        }
+
+        [Fact]
+        public void PartyOutstandingListTakesThePaymentsOffEachCashBillOnTheList()
+        {
+            // Cash bill 5 of 300, put on the party's list on 10 May; 100 of it paid.
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -300, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day, PARTICULAR = "" }.SaveFTA();
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.WRITE_TO_LEDGER, DBT_CDT = 'C', AMOUNT = 100, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day.AddDays(5), PARTICULAR = "" }.SaveFTA();
+            List.fmPartyOutstandingList fm = Show<List.fmPartyOutstandingList>();
+            PressShow(fm);
+            DataGridViewRow bill = Rows(fm, "billNo", "5").Single();
+            Assert.Equal(300m, Convert.ToDecimal(bill.Cells["billAmt"].Value));
+            Assert.Equal(100m, Convert.ToDecimal(bill.Cells["paidAmt"].Value));
+            Assert.Equal(200m, Convert.ToDecimal(bill.Cells["bal"].Value));
+            Assert.Equal("200.00", Find<Label>(fm, "lblGrand").Text);
         }
 
         [Fact]
@@ -299,6 +551,30 @@ namespace GstBilling.Tests
             Assert.Equal("10.0", row.Cells["rec"].Value);
             Assert.Equal("4.0", row.Cells["issue"].Value);
             Assert.Equal("6.0", row.Cells["close"].Value);
+        }
+
+        [Fact]
+        public void StockStatementForBankAddsTheSaleRateAndExportsTheBankLayout()
+        {
+            fmStockStatementForBank fm = Show<fmStockStatementForBank>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("25.00", row.Cells["saleRate"].Value);
+            Assert.Equal("6.0", row.Cells["close"].Value);
+            Assert.Equal("120.00", row.Cells["amt"].Value);
+
+            string file = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid() + ".xlsx");
+            fm.saveCsv(file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                var caption = sheet.CellsUsed().Single(c => c.GetString() == "SALE RATE");
+                var product = sheet.CellsUsed().Single(c => c.GetString() == "CROCIN");
+                Assert.Equal(25m, sheet.Cell(product.Address.RowNumber, caption.Address.ColumnNumber).GetValue<decimal>());
+                Assert.Equal("SALES & STOCK STATEMENT FOR THE PERIOD FROM 01/05/2025 TO 31/05/2025", sheet.Cell(3, 1).GetString());
+            }
+            File.Delete(file);
         }
 
         [Fact]
@@ -393,6 +669,105 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void OrderRegisterValuesEachOrderAndKeepsToTheCompaniesAsked()
+        {
+            // Order 1 of 12 May: 7 at 20.
+            new ORD { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, F_ORDATE = new DateTime(2025, 5, 12), PMS_ID = pmsId, F_QTY = 7, F_ORNO = 1, F_FREE = "", F_RATE = 20, F_REMARK = "", F_TYP = "" }.SaveORD();
+            fmOrderRegister fm = Show<fmOrderRegister>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Equal("140.00", Rows(fm, "pname", "CROCIN").Single().Cells["val"].Value);
+            Assert.Equal(140m, Convert.ToDecimal(Rows(fm, "pname", "Order Total").Single().Cells["val"].Value));
+
+            Find<TextBox>(fm, "txtMfd").Text = "SUN,GSK";
+            PressShow(fm);
+            Assert.Single(Rows(fm, "pname", "CROCIN"));
+            Find<TextBox>(fm, "txtMfd").Text = "SUN";
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "pname", "CROCIN"));
+        }
+
+        [Fact]
+        public void ProductLedgerBatchWiseKeepsToTheBatch()
+        {
+            fmProductLedgerBatchWise fm = Show<fmProductLedgerBatchWise>();
+            SetDates(fm, new DateTime(2025, 4, 1), new DateTime(2025, 5, 31));
+            Pick(fm, "CROCIN");
+            Find<TextBox>(fm, "txtBatch").Text = "B1";
+            PressShow(fm);
+            Assert.Equal(10m, Convert.ToDecimal(Rows(fm, "typ", "PR").Single().Cells["recQnt"].Value));
+            Assert.Equal("3+1", Rows(fm, "typ", "SA").Single().Cells["issueQnt"].Value);
+            Assert.Equal(6m, Convert.ToDecimal(Rows(fm, "typ", "TO").Single().Cells["closeQnt"].Value));
+
+            // Another batch of the product has no movement.
+            Find<TextBox>(fm, "txtBatch").Text = "B2";
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "typ", "PR"));
+            Assert.Empty(Rows(fm, "typ", "SA"));
+        }
+
+        [Fact]
+        public void MonthWiseSaleStatementCountsEachMonthsSaleWithItsFree()
+        {
+            clsStaticMember.ASSESMENT_YEAR = "2025-2026";
+            fmMonthWiseSaleStatement fm = Show<fmMonthWiseSaleStatement>();
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal(0m, Convert.ToDecimal(row.Cells["4"].Value));
+            Assert.Equal(4m, Convert.ToDecimal(row.Cells["5"].Value));
+            Assert.Equal(4m, Convert.ToDecimal(row.Cells["tot"].Value));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void DailyBillsListTheBillsOfADayOrOfABillRange()
+        {
+            DayBook.fmDailyBill day = new DayBook.fmDailyBill(true);
+            forms.Add(day);
+            day.Show();
+            Find<CustomControl.MaskedDate>(day, "dtDate").Value = Day;
+            PressShow(day);
+            DataGridViewRow bill = Rows(day, "billNo", "1").Single();
+            Assert.Equal("CREDIT", bill.Cells["cr"].Value);
+            Assert.Equal(true, bill.Cells["chk"].Value);
+            Assert.Equal("1", Find<Label>(day, "lblSelectedBills").Text);
+            Find<CustomControl.MaskedDate>(day, "dtDate").Value = Day.AddDays(1);
+            PressShow(day);
+            Assert.Empty(Rows(day, "billNo", "1"));
+
+            // By bill number: the serial letter and the number range.
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET BILL_NO='A00003'");
+            DayBook.fmDailyBill range = new DayBook.fmDailyBill(false);
+            forms.Add(range);
+            range.Show();
+            Find<TextBox>(range, "txtStBill").Text = "A00001";
+            Find<TextBox>(range, "txtEndBill").Text = "A00005";
+            PressShow(range);
+            Assert.Single(Rows(range, "billNo", "A00003"));
+            Find<TextBox>(range, "txtStBill").Text = "B00001";
+            Find<TextBox>(range, "txtEndBill").Text = "B00005";
+            PressShow(range);
+            Assert.Empty(Rows(range, "billNo", "A00003"));
+        }
+
+        [Fact]
+        public void DailyBillsPartyWiseListsThePartysBillsOfThePeriod()
+        {
+            DayBook.fmDailyBillPartyWise fm = Show<DayBook.fmDailyBillPartyWise>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            Pick(fm, "RAM");
+            PressShow(fm);
+            DataGridViewRow bill = Rows(fm, "billNo", "1").Single();
+            Assert.Equal("10/05/2025", bill.Cells["date"].Value);
+            Assert.Equal(84m, Convert.ToDecimal(bill.Cells["billAmt"].Value));
+            Assert.Equal("CREDIT", bill.Cells["cr"].Value);
+
+            SetDates(fm, new DateTime(2025, 5, 11), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "billNo", "1"));
+        }
+
+        [Fact]
         public void ValuationAsOnDateValuesTheClosingStockAtLandingAndNetRate()
         {
             fmValuationAsOnDate fm = Show<fmValuationAsOnDate>();
@@ -411,6 +786,84 @@ namespace GstBilling.Tests
             row = Rows(fm, "pname", "CROCIN").Single();
             Assert.Equal("10.0", row.Cells["close"].Value);
             Assert.Equal(200m, Convert.ToDecimal(row.Cells["value"].Value));
+
+            // The company-wise summary values each company's closing stock at landing rate.
+            fmValuationCompanyWiseSummary company = Show<fmValuationCompanyWiseSummary>();
+            Find<CustomControl.MaskedDate>(company, "dtDate").Value = Day;
+            PressShow(company);
+            Assert.Equal(134.40m, Convert.ToDecimal(Find<DataGridView>(company, "gridMain").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["mfdName"].Value) == "GSK").Cells["value"].Value));
+        }
+
+        [Fact]
+        public void PartyCompanyWiseSaleWithValueSumsEachPartysSaleWithOrWithoutGst()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET AMOUNT=84, F_CGSTAMT=75");
+            DayBook.fmPartyComanyWiseSaleWithValue fm = Show<DayBook.fmPartyComanyWiseSaleWithValue>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Equal(75m, Convert.ToDecimal(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD").Single().Cells["amt"].Value));
+            Find<ComboBox>(fm, "cmbSaleValue").SelectedIndex = 1;
+            Find<TextBox>(fm, "txtMfd").Text = "SUN,GSK";
+            PressShow(fm);
+            Assert.Equal(84m, Convert.ToDecimal(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD").Single().Cells["amt"].Value));
+            Assert.Equal("84.00", Find<Label>(fm, "lblGrandTotal").Text);
+
+            // The bill is on credit: the cash sales leave it out.
+            Find<ComboBox>(fm, "cmbCashCredit").SelectedIndex = 0;
+            PressShow(fm);
+            Assert.Contains("No Record Found On Given Search Option.", Notices(fm));
+        }
+
+        [Fact]
+        public void SoldDealAndDiscountDetailsShowTheFreeAndTheDiscountGiven()
+        {
+            fmSoldDealDetail deal = Show<fmSoldDealDetail>();
+            SetDates(deal, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(deal);
+            DataGridViewRow line = Rows(deal, "billNo", "1").Single();
+            Assert.Equal(25m, Convert.ToDecimal(line.Cells["rate"].Value));
+            Assert.Equal(1m, Convert.ToDecimal(line.Cells["free"].Value));
+            Assert.Equal(1m, Convert.ToDecimal(Rows(deal, "pname", "Total").Single().Cells["free"].Value));
+
+            // 5% off the 3 at 25: 3.75.
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET F_DISC=5");
+            fmSoldDiscountDetail discount = Show<fmSoldDiscountDetail>();
+            SetDates(discount, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(discount);
+            Assert.Equal(3.75m, Convert.ToDecimal(Rows(discount, "billNo", "1").Single().Cells["disAmt1"].Value));
+            Assert.Equal(3.75m, Convert.ToDecimal(Rows(discount, "rate", "Total").Single().Cells["disAmt1"].Value));
+        }
+
+        [Fact]
+        public void SpecialValuationMakesUpTheAmountAskedAtTheLandingRate()
+        {
+            fmSpecialValuation fm = Show<fmSpecialValuation>();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
+            Find<TextBox>(fm, "txtAmount").Text = "500";
+            Find<TextBox>(fm, "txtItemCount").Text = "1";
+            PressShow(fm);
+            // Random quantities of 1 to 9 at 22.40 are added until the value passes 500.
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal(22.40m, Convert.ToDecimal(row.Cells["rate"].Value));
+            decimal value = Convert.ToDecimal(row.Cells["value"].Value);
+            Assert.Equal(22.40m * Convert.ToDecimal(row.Cells["close"].Value), value);
+            Assert.InRange(value, 500.01m, 500m + 9 * 22.40m);
+            Assert.Equal(value.ToString("0.00"), Rows(fm, "rate", "Grand Total").Single().Cells["value"].Value);
+        }
+
+        [Fact]
+        public void PartyProductWiseSaleWithValueListsEachPartysProductsWithTheirTotal()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET AMOUNT=75");
+            fmPartyProductWiseSaleWithValue fm = Show<fmPartyProductWiseSaleWithValue>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Single(Rows(fm, "pname", "RAM MEDICALS, MAIN ROAD"));
+            DataGridViewRow line = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("1", line.Cells["billNo"].Value);
+            Assert.Equal(3m, Convert.ToDecimal(line.Cells["qnt"].Value));
+            Assert.Equal(75m, Convert.ToDecimal(line.Cells["amt"].Value));
+            Assert.Equal(75m, Convert.ToDecimal(Rows(fm, "qnt", "Total").Single().Cells["amt"].Value));
         }
 
         [Fact]
