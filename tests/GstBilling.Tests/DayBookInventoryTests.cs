@@ -358,7 +358,7 @@ namespace GstBilling.Tests
         }
 
         [Fact]
-        public void MonthWiseGpAndPurchaseSumTheBillsOfEachMonth()
+        public void MonthWiseGpSaleAndPurchaseSumTheBillsOfEachMonth()
         {
             clsQueryClass.ExcuteQuery("UPDATE SBT SET F_TNETP=21");
             DayBook.fmMonthWiseGP gp = Show<DayBook.fmMonthWiseGP>();
@@ -367,6 +367,18 @@ namespace GstBilling.Tests
             Assert.Equal(84m, Convert.ToDecimal(may.Cells["billAmt"].Value));
             Assert.Equal(21m, Convert.ToDecimal(may.Cells["gpAmt"].Value));
             Assert.Equal(25m, Convert.ToDecimal(may.Cells["gpPer"].Value));
+
+            // The monthly sale splits the local bills by GST rate: 75 taxable at 12%.
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET F_TCSG12=75, F_CGST12=4.5, F_SGST12=4.5");
+            DayBook.fmMonthlySale sale = Show<DayBook.fmMonthlySale>();
+            PressShow(sale);
+            may = Rows(sale, "month", "May").Single();
+            Assert.Equal(75m, Convert.ToDecimal(may.Cells["sale12"].Value));
+            Assert.Equal(4.5m, Convert.ToDecimal(may.Cells["cgst6"].Value));
+            Assert.Equal(75m, Convert.ToDecimal(Rows(sale, "month", "Total").Single().Cells["sale12"].Value));
+            Find<ComboBox>(sale, "cmbLocalExup").SelectedIndex = 1;
+            PressShow(sale);
+            Assert.Equal(0m, Convert.ToDecimal(Rows(sale, "month", "May").Single().Cells["sale12"].Value));
 
             DayBook.fmMonthWisePurchase purchase = Show<DayBook.fmMonthWisePurchase>();
             PressShow(purchase);
