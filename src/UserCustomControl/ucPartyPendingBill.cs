@@ -24,8 +24,8 @@ namespace GstBilling.UserCustomControl
 
         private void uc_Load(object sender, EventArgs e)
         {
-            // Stays hidden until a search returns rows.
-            this.Hide();
+            // Loads on its first show, from fillList: a Hide here would hide the bills just
+            // listed. Its callers hide it when they add it.
             listView1.Columns.Add("Invoice No.", 150);
             listView1.Columns.Add("Date", 120);
             listView1.Columns.Add("Amount", 130);
