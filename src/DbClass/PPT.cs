@@ -8,8 +8,9 @@ using GstBilling.EntryExupStaticMember;
 namespace GstBilling.DbClass
 {
     /// <summary>
-    /// One row of the PPT table: a purchased batch of a product, the stock it holds (F_QNT13 plus
-    /// F_BQNT13) and its rates. F_RECSTO is the stock number that sale and return rows point at.
+    /// One row of the PPT table: a purchased batch of a product, the stock it holds (P_QNT less
+    /// the F_QNT13 taken, plus the F_BQNT13 returned) and its rates.
+    /// F_RECSTO is the stock number that sale and return rows point at.
     /// Set the public fields before calling a method.
     /// </summary>
     public class PPT
@@ -342,23 +343,22 @@ namespace GstBilling.DbClass
         }
 
         /// <summary>
-        /// Takes F_QNT13 (negative to give back) from the stock of the batch F_RECSTO.
+        /// Adds F_QNT13 to the quantity taken from the batch F_RECSTO (negative gives it back).
         /// </summary>
         internal int updateStockNF()
         {
-            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_QNT13=F_QNT13-@F_QNT13 WHERE F_RECSTO=@F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_QNT13=F_QNT13+@F_QNT13 WHERE F_RECSTO=@F_RECSTO", con);
             cmd.Parameters.AddWithValue("@F_QNT13", F_QNT13);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             return execute(cmd);
         }
 
         /// <summary>
-        /// Takes F_BQNT13 (negative to give back) from the free and returned stock of the batch
-        /// F_RECSTO.
+        /// Adds F_BQNT13 to the quantity returned into the batch F_RECSTO (negative takes it away).
         /// </summary>
         internal int updateStockR()
         {
-            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_BQNT13=F_BQNT13-@F_BQNT13 WHERE F_RECSTO=@F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("UPDATE PPT SET F_BQNT13=F_BQNT13+@F_BQNT13 WHERE F_RECSTO=@F_RECSTO", con);
             cmd.Parameters.AddWithValue("@F_BQNT13", F_BQNT13);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             return execute(cmd);
@@ -366,14 +366,14 @@ namespace GstBilling.DbClass
 
         internal decimal getCurrentStcokByRecsto()
         {
-            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(F_QNT13+F_BQNT13),0) FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(P_QNT-F_QNT13+F_BQNT13),0) FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
         }
 
-        private const string EXPIRY_QRY = "SELECT PPT.ID, PPT.P_NAME, PPT.P_PACKING, PPT.BAT_NO, PPT.F_EXPDT, (PPT.F_QNT13+PPT.F_BQNT13) AS STOCK, (PPT.F_QNT13+PPT.F_BQNT13)*PPT.F_QNT AS AMOUNT, " +
-            "(AMS.A_NAME+', '+AMS.A_ADR) AS ADR FROM PPT INNER JOIN AMS ON PPT.AMS_ID=AMS.ID WHERE PPT.M_ID=@M_ID AND (PPT.F_QNT13+PPT.F_BQNT13)>0 AND PPT.F_EXPDT IS NOT NULL AND PPT.F_NORMAL<>@F_NORMAL_GODOWN";
+        private const string EXPIRY_QRY = "SELECT PPT.ID, PPT.P_NAME, PPT.P_PACKING, PPT.BAT_NO, PPT.F_EXPDT, (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13) AS STOCK, (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)*PPT.F_QNT AS AMOUNT, " +
+            "(AMS.A_NAME+', '+AMS.A_ADR) AS ADR FROM PPT INNER JOIN AMS ON PPT.AMS_ID=AMS.ID WHERE PPT.M_ID=@M_ID AND (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)>0 AND PPT.F_EXPDT IS NOT NULL AND PPT.F_NORMAL<>@F_NORMAL_GODOWN";
 
         /// <summary>
         /// Batches in stock with an expiry date, of the firm type F_STTYPE.
@@ -435,7 +435,7 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             return getTable(cmd);
         }
-        private const string STOCK_LIST_QRY = "SELECT PPT.P_NAME AS [Product Name], PPT.P_PACKING AS [Packing], PPT.BAT_NO AS [Batch], PPT.F_EXPDT AS [Expiry], (PPT.F_QNT13+PPT.F_BQNT13) AS [Stock], " +
+        private const string STOCK_LIST_QRY = "SELECT PPT.P_NAME AS [Product Name], PPT.P_PACKING AS [Packing], PPT.BAT_NO AS [Batch], PPT.F_EXPDT AS [Expiry], (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13) AS [Stock], " +
             "PPT.F_MRP AS [M.R.P.], PPT.F_STRATE AS [St.Rate], PPT.F_TRADE AS [Trade], PPT.F_CTRADE AS [Dist.Rate], PPT.F_BOX AS [Box], PPT.F_CASE AS [Case], PPT.F_QNT AS [Net.Rate], " +
             "PPT.F_DISC_BEF AS [Discount], PPT.F_DISC_AFT AS [Discount 2], PPT.F_CGSTRATE AS [CGST], PPT.F_SGSTRATE AS [SGST], PPT.F_IGSTRATE AS [IGST], PPT.F_MFD AS [Company], " +
             "PMS.P_DIVISION AS [Division], PPT.F_HSN AS [HSN], PPT.F_SDEAL AS [Sale-Deal], PPT.F_PDEAL AS [Purchase-Deal], PPT.INVOICE_NO AS [Inv.No.], CONVERT(VARCHAR(10),PPT.F_DATE,103) AS [Inv.Date], " +
@@ -449,7 +449,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable SelectAllPpt_Stock_By_Pname(string nrf, char retwho)
         {
-            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + STOCK_LIST_WHERE + "AND (PPT.F_QNT13+PPT.F_BQNT13)>0 ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + STOCK_LIST_WHERE + "AND (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)>0 ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
             cmd.Parameters.AddWithValue("@P_NAME", P_NAME + "%");
@@ -462,7 +462,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable SelectAllPpt_Stock_All_Qnt(string nrf, char retwho, decimal qnt)
         {
-            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + STOCK_LIST_WHERE + "AND (PPT.F_QNT13+PPT.F_BQNT13)>=@QNT ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + STOCK_LIST_WHERE + "AND (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)>=@QNT ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
             cmd.Parameters.AddWithValue("@P_NAME", "%" + P_NAME + "%");
@@ -552,7 +552,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable getTopRowByOrderQnt()
         {
-            SqlCommand cmd = new SqlCommand("SELECT TOP 1 * FROM PPT WHERE PMS_ID=@PMS_ID AND M_ID=@M_ID AND F_NORMAL<>@F_NORMAL_GODOWN AND (F_QNT13+F_BQNT13)>=@ORD_QNT ORDER BY F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("SELECT TOP 1 * FROM PPT WHERE PMS_ID=@PMS_ID AND M_ID=@M_ID AND F_NORMAL<>@F_NORMAL_GODOWN AND (P_QNT-F_QNT13+F_BQNT13)>=@ORD_QNT ORDER BY F_RECSTO", con);
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
@@ -577,7 +577,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal decimal getCurrentStcokByRecsto_Retail()
         {
-            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM((F_QNT13+F_BQNT13)*ISNULL(F_UNIT,1)),0) FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM((P_QNT-F_QNT13+F_BQNT13)*ISNULL(F_UNIT,1)),0) FROM PPT WHERE F_RECSTO=@F_RECSTO", con);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
@@ -601,7 +601,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable SelectAllPptByMid()
         {
-            SqlCommand cmd = new SqlCommand("SELECT * FROM PPT WHERE M_ID=@M_ID AND (F_QNT13+F_BQNT13)<>0 ORDER BY F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("SELECT * FROM PPT WHERE M_ID=@M_ID AND (P_QNT-F_QNT13+F_BQNT13)<>0 ORDER BY F_RECSTO", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             return getTable(cmd);
         }
@@ -616,7 +616,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getRecstoOfGivenStockQnt()
         {
-            SqlCommand cmd = new SqlCommand("SELECT TOP 1 F_RECSTO FROM PPT WHERE PMS_ID=@PMS_ID AND F_STTYPE=@F_STTYPE AND (F_QNT13+F_BQNT13)>=@P_QNT ORDER BY F_RECSTO", con);
+            SqlCommand cmd = new SqlCommand("SELECT TOP 1 F_RECSTO FROM PPT WHERE PMS_ID=@PMS_ID AND F_STTYPE=@F_STTYPE AND (P_QNT-F_QNT13+F_BQNT13)>=@P_QNT ORDER BY F_RECSTO", con);
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
             cmd.Parameters.AddWithValue("@P_QNT", P_QNT);
@@ -630,7 +630,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable getDoubleMrp()
         {
-            SqlCommand cmd = new SqlCommand("SELECT DISTINCT F_MRP FROM PPT WHERE PMS_ID=@PMS_ID AND (F_QNT13+F_BQNT13)>0", con);
+            SqlCommand cmd = new SqlCommand("SELECT DISTINCT F_MRP FROM PPT WHERE PMS_ID=@PMS_ID AND (P_QNT-F_QNT13+F_BQNT13)>0", con);
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             return getTable(cmd);
         }

@@ -258,7 +258,7 @@ namespace GstBilling.Entry
         }
 
         /// <summary>
-        /// One stock batch for the line: a new F_RECSTO whose stock is the quantity (F_QNT13) and
+        /// One stock batch for the line: a new F_RECSTO whose stock is the quantity (P_QNT, none taken yet) and
         /// the free quantity (F_BQNT13).
         /// </summary>
         private void savePptLine(DataGridViewRow row, PIT objPit, int sNo)
@@ -284,7 +284,7 @@ namespace GstBilling.Entry
             objPpt.PUR_QNT = qnt;
             objPpt.P_QNT = qnt;
             objPpt.F_PDEAL = free == 0 ? "" : free.ToString("0.##");
-            objPpt.F_QNT13 = qnt;
+            objPpt.F_QNT13 = 0;
             objPpt.F_BQNT13 = free;
             objPpt.F_TRADE = cellValue(row, "rate");
             objPpt.F_CTRADE = cellValue(row, "rate");

@@ -191,7 +191,7 @@ namespace GstBilling.Inventory
             gridColumn();
             SqlCommand cmd = new SqlCommand("SELECT PPT.P_NAME, PPT.P_PACKING, PPT.BAT_NO, PPT.F_EXPDT, PPT.F_MRP, PPT.F_TRADE, PPT.P_QNT, " +
                 "(SELECT SUM(SPT.S_QNT) FROM SPT WHERE SPT.F_RECSTO=PPT.F_RECSTO) AS SALE_QNT, (SELECT SUM(DPT.P_QNT) FROM DPT WHERE DPT.F_RECSTO=PPT.F_RECSTO) AS RET_QNT, " +
-                "(PPT.F_QNT13+PPT.F_BQNT13) AS STOCK FROM PPT WHERE PPT.M_ID=@M_ID AND PPT.F_RECDT<=@F_RECDT AND (PPT.F_QNT13+PPT.F_BQNT13)<>0" +
+                "(PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13) AS STOCK FROM PPT WHERE PPT.M_ID=@M_ID AND PPT.F_RECDT<=@F_RECDT AND (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)<>0" +
                 (F_STTYPE != null ? " AND PPT.F_STTYPE=@F_STTYPE" : "") + (txtCompany.Text != "" ? " AND PPT.F_MFD=@F_MFD" : "") + " ORDER BY PPT.P_NAME, PPT.F_RECDT", clsConMgr.GetConnecion());
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_RECDT", dtStdt.Value.Date);

@@ -174,8 +174,8 @@ namespace GstBilling.Inventory
         void fillGrid()
         {
             gridColumn();
-            SqlCommand cmd = new SqlCommand("SELECT PPT.P_NAME, PPT.P_PACKING, PPT.BAT_NO, PPT.F_EXPDT, PPT.INVOICE_NO, PPT.F_DATE, PPT.P_QNT, (PPT.F_QNT13+PPT.F_BQNT13) AS STOCK, " +
-                "(PPT.F_QNT13+PPT.F_BQNT13)*PPT.F_QNT AS AMOUNT FROM PPT WHERE PPT.M_ID=@M_ID AND (PPT.F_QNT13+PPT.F_BQNT13)>0 AND PPT.F_EXPDT IS NOT NULL AND PPT.F_NORMAL<>@F_NORMAL_GODOWN" +
+            SqlCommand cmd = new SqlCommand("SELECT PPT.P_NAME, PPT.P_PACKING, PPT.BAT_NO, PPT.F_EXPDT, PPT.INVOICE_NO, PPT.F_DATE, PPT.P_QNT, (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13) AS STOCK, " +
+                "(PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)*PPT.F_QNT AS AMOUNT FROM PPT WHERE PPT.M_ID=@M_ID AND (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)>0 AND PPT.F_EXPDT IS NOT NULL AND PPT.F_NORMAL<>@F_NORMAL_GODOWN" +
                 (F_STTYPE != null ? " AND PPT.F_STTYPE=@F_STTYPE" : "") + (txtCompany.Text != "" ? " AND PPT.F_MFD=@F_MFD" : "") + " ORDER BY PPT.P_NAME", clsConMgr.GetConnecion());
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", EntryExupStaticMember.clsPptEntryMember.F_NORMAL_GODOWN);

@@ -69,7 +69,7 @@ namespace GstBilling.Master
             DataTable dt = new DataTable();
             try
             {
-                SqlCommand cmd = new SqlCommand("SELECT P_NAME,P_PACKING,BAT_NO,F_EXPDT,F_QNT13,F_BQNT13,F_QNT,F_MRP,F_RECSTO FROM PPT WHERE M_ID=@M_ID AND AMS_ID=@AMS_ID AND PIT_ID IS NULL ORDER BY P_NAME", con);
+                SqlCommand cmd = new SqlCommand("SELECT P_NAME,P_PACKING,BAT_NO,F_EXPDT,P_QNT,F_BQNT13,F_QNT,F_MRP,F_RECSTO FROM PPT WHERE M_ID=@M_ID AND AMS_ID=@AMS_ID AND PIT_ID IS NULL ORDER BY P_NAME", con);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
                 cmd.Parameters.AddWithValue("@AMS_ID", clsAmsStaticMember.Opening_Stock_Ac);
                 con.Open();
@@ -83,7 +83,7 @@ namespace GstBilling.Master
             }
             foreach (DataRow r in dt.Rows)
             {
-                gridMain.Rows.Add(r["P_NAME"], r["P_PACKING"], r["BAT_NO"], r["F_EXPDT"], r["F_QNT13"], r["F_BQNT13"], r["F_QNT"], r["F_MRP"], r["F_RECSTO"]);
+                gridMain.Rows.Add(r["P_NAME"], r["P_PACKING"], r["BAT_NO"], r["F_EXPDT"], r["P_QNT"], r["F_BQNT13"], r["F_QNT"], r["F_MRP"], r["F_RECSTO"]);
             }
         }
 
@@ -129,7 +129,6 @@ namespace GstBilling.Master
             objPpt.F_STRATE = objPms.F_STRATE;
             objPpt.PUR_QNT = getDecimal(txtQnt);
             objPpt.P_QNT = getDecimal(txtQnt);
-            objPpt.F_QNT13 = getDecimal(txtQnt);
             objPpt.F_BQNT13 = getDecimal(txtFree);
             objPpt.AMOUNT = objPpt.P_QNT * objPpt.F_QNT;
             objPpt.F_BOX = 1;
@@ -200,7 +199,7 @@ namespace GstBilling.Master
                 txtBatch.Text = objPpt.BAT_NO;
                 txtExpiry.Text = objPpt.F_EXPDT;
                 txtMrp.Text = objPpt.F_MRP.ToString("0.00");
-                txtQnt.Text = objPpt.F_QNT13.ToString("0.##");
+                txtQnt.Text = objPpt.P_QNT.ToString("0.##");
                 txtFree.Text = objPpt.F_BQNT13.ToString("0.##");
                 txtRate.Text = objPpt.F_QNT.ToString("0.00");
                 txtQnt.Focus();

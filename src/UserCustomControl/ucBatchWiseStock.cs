@@ -27,7 +27,7 @@ namespace GstBilling.UserCustomControl
                 gridStock.DataSource = null;
                 return;
             }
-            SqlCommand cmd = new SqlCommand("SELECT P_NAME AS [Product Name],P_PACKING AS [Packing],BAT_NO AS [Batch],F_EXPDT AS [Expiry],F_MRP AS [MRP],(F_QNT13+F_BQNT13) AS [Stock] FROM PPT WHERE M_ID=@M_ID AND P_NAME LIKE @P_NAME+'%' AND (F_QNT13+F_BQNT13)>0 ORDER BY P_NAME,F_EXPDT");
+            SqlCommand cmd = new SqlCommand("SELECT P_NAME AS [Product Name],P_PACKING AS [Packing],BAT_NO AS [Batch],F_EXPDT AS [Expiry],F_MRP AS [MRP],(P_QNT-F_QNT13+F_BQNT13) AS [Stock] FROM PPT WHERE M_ID=@M_ID AND P_NAME LIKE @P_NAME+'%' AND (P_QNT-F_QNT13+F_BQNT13)>0 ORDER BY P_NAME,F_EXPDT");
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@P_NAME", txtProductName.Text);
             gridStock.DataSource = getTable(cmd);

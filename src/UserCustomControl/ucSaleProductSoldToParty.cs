@@ -22,7 +22,7 @@ namespace GstBilling.UserCustomControl
 
         internal void fillDetails()
         {
-            SqlCommand cmd = new SqlCommand("SELECT PMS.P_NAME AS [Product Name],PMS.P_PACKING AS [Packing],SUM(SPT.S_QNT) AS [Sold Qty],(SELECT ISNULL(SUM(PPT.F_QNT13+PPT.F_BQNT13),0) FROM PPT WHERE PPT.PMS_ID=PMS.ID) AS [Stock] FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID WHERE SPT.M_ID=@M_ID AND SPT.AMS_ID=@AMS_ID GROUP BY PMS.ID,PMS.P_NAME,PMS.P_PACKING ORDER BY PMS.P_NAME");
+            SqlCommand cmd = new SqlCommand("SELECT PMS.P_NAME AS [Product Name],PMS.P_PACKING AS [Packing],SUM(SPT.S_QNT) AS [Sold Qty],(SELECT ISNULL(SUM(PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13),0) FROM PPT WHERE PPT.PMS_ID=PMS.ID) AS [Stock] FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID WHERE SPT.M_ID=@M_ID AND SPT.AMS_ID=@AMS_ID GROUP BY PMS.ID,PMS.P_NAME,PMS.P_PACKING ORDER BY PMS.P_NAME");
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
             DataTable dt = getTable(cmd);

@@ -243,7 +243,7 @@ namespace GstBilling.Tests
             DbClass.PPT objPpt = new DbClass.PPT
             {
                 M_ID = 1, PMS_ID = objPms.ID, P_NAME = objPms.P_NAME, P_PACKING = objPms.P_PACKING, BAT_NO = "B1", F_EXPDT = "12/30", F_MRP = 25, F_STRATE = 20,
-                F_TRADE = 18, F_QNT = 16, P_QNT = 10, PUR_QNT = 10, F_QNT13 = 10, F_UNIT = 10, F_BOX = 1, F_CASE = 1, F_RECDT = new DateTime(2026, 4, 2), F_DATE = new DateTime(2026, 4, 1),
+                F_TRADE = 18, F_QNT = 16, P_QNT = 10, PUR_QNT = 10, F_UNIT = 10, F_BOX = 1, F_CASE = 1, F_RECDT = new DateTime(2026, 4, 2), F_DATE = new DateTime(2026, 4, 1),
                 F_STTYPE = 'F', F_NORMAL = 'N', F_CACR = 'R', F_WHATREP = ' ', F_EXUP = 'U', F_CGSTRATE = 6, F_SGSTRATE = 6, INVOICE_NO = "P-1"
             };
             objPpt.F_RECSTO = objPpt.getNextRecsto();

@@ -77,7 +77,7 @@ namespace GstBilling.Tests
             PPT ppt = new PPT
             {
                 M_ID = 1, PMS_ID = pmsId, AMS_ID = partyId, P_NAME = "CROCIN", P_PACKING = "15 TAB", BAT_NO = "B1", F_EXPDT = "12/26",
-                P_QNT = 10, F_QNT13 = 10, F_QNT = 20, F_MRP = 30, F_TRADE = 25, F_CGSTRATE = 6, F_SGSTRATE = 6, F_MFD = "GSK",
+                P_QNT = 10, F_QNT = 20, F_MRP = 30, F_TRADE = 25, F_CGSTRATE = 6, F_SGSTRATE = 6, F_MFD = "GSK",
                 F_RECSTO = 1, F_STTYPE = 'F', F_CACR = ' ', F_NORMAL = 'N', F_WHATREP = ' ', F_EXUP = 'U', F_DATE = new DateTime(2025, 5, 2), F_RECDT = new DateTime(2025, 5, 2)
             };
             Assert.True(ppt.SavePPT() > 0);
@@ -301,16 +301,16 @@ namespace GstBilling.Tests
                 .Invoke(fm, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["Re-create"].Index, Rows(fm, "billNo", "1").Single().Index) });
 
             // 2 left on the batch: the 3 and 1 free can't be taken again.
-            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=2");
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=8");
             recreate();
             Assert.Contains("Insufficient Stock, Unable To Re-create.", Notices(fm));
             Assert.True(clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SBT WHERE F_CANCEL=1") == 1);
 
             // With 10, the bill stands again, its 4 taken from the batch and its ledger posted.
-            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=10");
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=0");
             recreate();
             Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM SBT WHERE F_CANCEL=1"));
-            Assert.Equal(6m, Convert.ToDecimal(clsQueryClass.getDataTable("SELECT F_QNT13 FROM PPT").Rows[0][0]));
+            Assert.Equal(4m, Convert.ToDecimal(clsQueryClass.getDataTable("SELECT F_QNT13 FROM PPT").Rows[0][0]));
             Assert.True(clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FAT WHERE F_BILLNO='1'") > 0);
             Assert.Empty(Rows(fm, "billNo", "1"));
         }

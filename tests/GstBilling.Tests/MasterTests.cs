@@ -290,7 +290,7 @@ namespace GstBilling.Tests
                 Assert.Equal(pmsId, ppt.PMS_ID);
                 Assert.Equal(clsAmsStaticMember.Opening_Stock_Ac, ppt.AMS_ID);
                 Assert.Null(ppt.PIT_ID);
-                Assert.Equal(10m, ppt.F_QNT13);
+                Assert.Equal(10m, ppt.P_QNT);
                 Assert.Equal(2m, ppt.F_BQNT13);
                 Assert.Equal(200m, ppt.AMOUNT);
                 Assert.Equal(clsStaticMember.STDT, ppt.F_RECDT);
