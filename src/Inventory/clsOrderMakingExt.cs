@@ -48,10 +48,8 @@ namespace GstBilling.Inventory
             gridMain.Columns["pmsid"].Visible = false;
             gridMain.Columns["ordid"].Visible = false;
             gridMain.Columns["enterCount"].Visible = false;
-            // The new row's first cell is current, as .NET makes it once the grid has columns
-            // (Mono leaves none, and Order Making's cell formatting reads the current row).
-            if (gridMain.Rows.Count > 0)
-                gridMain.CurrentCell = gridMain[0, 0];
+            // The screens fill the last row after each Rows.Add() and save every row: no new row.
+            gridMain.AllowUserToAddRows = false;
         }
 
         /// <summary>

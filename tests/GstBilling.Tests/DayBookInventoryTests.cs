@@ -24,6 +24,9 @@ namespace GstBilling.Tests
         private readonly Timer answer = new Timer { Interval = 50 };
         private readonly List<string> messages = new List<string>();
         private readonly List<Form> forms = new List<Form>();
+        // A Yes/No question of the screen and the answer the test gives it.
+        private string question;
+        private DialogResult answerToQuestion;
         private int pmsId;
         private int partyId;
         private SBT sbt;
@@ -38,7 +41,8 @@ namespace GstBilling.Tests
                     {
                         messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
-                        f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes : DialogResult.OK;
+                        f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes
+                            : question != null && messages.Last().Contains(question) ? answerToQuestion : DialogResult.OK;
                     }
                 }
             };
@@ -894,5 +898,67 @@ namespace GstBilling.Tests
             PressShow(fm);
             Assert.Empty(Rows(fm, "pname", "CROCIN"));
         }
-    }
+    
+        [Fact]
+        public void OrderMakingOrdersWhatTheDaysSoldBeyondTheStockAndLoadsTheSavedOrder()
+        {
+            // The batch came from the supplier SHIV PHARMA; 5 more sold on 20 May; DOLO (GSK, of
+            // the PAIN division like CROCIN) was never bought.
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,IS_TCS,A_PAN,A_PONO,A_PODT,BAL_ID) VALUES(1,'SHIV PHARMA','GANDHI ROAD','KANPUR',0,'','','20250401'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ")");
+            int supplier = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='SHIV PHARMA'");
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET AMS_ID=" + supplier);
+            clsQueryClass.ExcuteQuery("UPDATE PMS SET P_DIVISION='PAIN'");
+            new PMS { M_ID = 1, P_NAME = "DOLO", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", P_DIVISION = "PAIN", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 }.SavePMS();
+            new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 5, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = new DateTime(2025, 5, 20), F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            }.SaveSPT();
+
+            // This supplier's products only: 1 left against 8 sold in the 30 days, so 7 to order at
+            // the last purchase rate of 20.
+            question = "This Supplier Only?";
+            answerToQuestion = DialogResult.Yes;
+            fmOrderMaking fm = Show<fmOrderMaking>();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = new DateTime(2025, 5, 30);
+            Find<TextBox>(fm, "txtMfd").Text = "GSK";
+            Find<TextBox>(fm, "txtDays").Text = "30";
+            Pick(fm, "SHIV", "txtPartyName");
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("8.0", row.Cells["sale"].Value);
+            Assert.Equal("1.0", row.Cells["clstock"].Value);
+            Assert.Equal("20.00", row.Cells["rate"].Value);
+            Assert.Equal(7m, Convert.ToDecimal(row.Cells["ordqnt"].Value));
+            Assert.Empty(Rows(fm, "pname", "DOLO"));
+            Assert.Equal("140.00", Find<Label>(fm, "lblTotal").Text);
+
+            Find<Button>(fm, "btnSave").PerformClick();
+            DataRow saved = clsQueryClass.getDataTable("SELECT * FROM ORD").Rows.Cast<DataRow>().Single();
+            Assert.Equal(7m, Convert.ToDecimal(saved["F_QTY"]));
+            Assert.Equal(20m, Convert.ToDecimal(saved["F_RATE"]));
+            Assert.Equal(supplier, Convert.ToInt32(saved["AMS_ID"]));
+            Assert.Equal(30, Convert.ToInt32(saved["F_DAYS"]));
+
+            // Order 1 typed again: every GSK product, the saved 7 on CROCIN.
+            answerToQuestion = DialogResult.No;
+            ((Button)fm.Controls.Find("btnPrintPnlNotPrint", true)[0]).PerformClick();
+            Find<TextBox>(fm, "txtOrderNumber").Text = "1";
+            fm.GetType().GetMethod("txtOrderNumber_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            Assert.Equal("GSK", Find<TextBox>(fm, "txtMfd").Text);
+            Assert.Equal(7m, Convert.ToDecimal(Rows(fm, "pname", "CROCIN").Single().Cells["ordqnt"].Value));
+            Assert.Equal("0.0", Rows(fm, "pname", "DOLO").Single().Cells["clstock"].Value);
+
+            // Division-wise, the products of the PAIN division, saved as a division order.
+            fmOrderMakingDevision division = Show<fmOrderMakingDevision>();
+            Find<CustomControl.MaskedDate>(division, "dtDate").Value = new DateTime(2025, 5, 30);
+            Find<TextBox>(division, "txtDivison").Text = "PAIN";
+            Find<TextBox>(division, "txtDays").Text = "30";
+            Pick(division, "SHIV", "txtPartyName");
+            Assert.Equal(7m, Convert.ToDecimal(Rows(division, "pname", "CROCIN").Single().Cells["ordqnt"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(Rows(division, "pname", "DOLO").Single().Cells["ordqnt"].Value));
+            Find<Button>(division, "btnSave").PerformClick();
+            Assert.Equal(7m, Convert.ToDecimal(clsQueryClass.getDataTable("SELECT F_QTY FROM ORD WHERE F_TYP='" + EntryStaticMember.clsOrdStaticMember.F_TYP_DIVISION + "'").Rows[0][0]));
+            Assert.All(messages, m => Assert.Contains("This Supplier Only?", m));
+        }
+}
 }
