@@ -559,8 +559,16 @@ namespace GstBilling.Inventory
 			gridMain.CommitEdit(DataGridViewDataErrorContexts.Commit);
 		}
 
+		// Mono raises CellValueChanged again when estAmt is set below to the value it holds
+		// (.NET only on a change, and that second pass sets the same figures): it is skipped.
+		bool isInValueChanged;
+
 		private void gridMain_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
+			if (isInValueChanged)
+				return;
+			isInValueChanged = true;
+			try {
 			if (Convert.ToBoolean(gridMain.Rows[e.RowIndex].Cells["chk"].Value)) {
 				gridMain.Rows[e.RowIndex].DefaultCellStyle.BackColor = clsColor.GridCheckedRow_2;
 				gridMain.Rows[e.RowIndex].Cells["estAmt"].Value = Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["indent"].Value) *
@@ -571,6 +579,9 @@ namespace GstBilling.Inventory
 			}
 
 			lblTotal.Text = clsGridCalculation.ColumnValue(gridMain, "estAmt").ToString("0.00");
+			} finally {
+				isInValueChanged = false;
+			}
 		}
 		#endregion
 

@@ -960,5 +960,50 @@ namespace GstBilling.Tests
             Assert.Equal(7m, Convert.ToDecimal(clsQueryClass.getDataTable("SELECT F_QTY FROM ORD WHERE F_TYP='" + EntryStaticMember.clsOrdStaticMember.F_TYP_DIVISION + "'").Rows[0][0]));
             Assert.All(messages, m => Assert.Contains("This Supplier Only?", m));
         }
+
+        [Fact]
+        public void ShortListIIIndentsWhatTheStockDaysNeedAtTheDaysSaleAndKeepsTheList()
+        {
+            // The last purchase's rate (F_STRATE) is 21.
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_STRATE=21");
+            fmShortListII fm = Show<fmShortListII>();
+            Find<CheckBox>(fm, "chkSaleOnly").Checked = false;
+            Find<CheckBox>(fm, "chkPurchaseDetail").Checked = true;
+            Action fill = () => fm.GetType().GetMethod("txtMfd_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            // The 3 sold in the last 3000 days, for 12000 days of stock: 12 needed, 10 in stock.
+            Find<TextBox>(fm, "txtSaleDay").Text = "3000";
+            Find<TextBox>(fm, "txtStockDays").Text = "12000";
+            Find<TextBox>(fm, "txtMfd").Text = "GSK";
+            fill();
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal(10m, Convert.ToDecimal(row.Cells["stock"].Value));
+            Assert.Equal(2m, Convert.ToDecimal(row.Cells["indent"].Value));
+            Assert.Equal(true, row.Cells["chk"].Value);
+            Assert.Equal(42m, Convert.ToDecimal(row.Cells["estAmt"].Value));
+            Assert.Equal("42.00", Find<Label>(fm, "lblTotal").Text);
+
+            // Saved, the list comes back on the next opening as the previous one.
+            Find<Button>(fm, "btnSave").PerformClick();
+            DataRow saved = clsQueryClass.getDataTable("SELECT * FROM ORDTEMP").Rows.Cast<DataRow>().Single();
+            Assert.Equal(2m, Convert.ToDecimal(saved["F_INDENT"]));
+            Assert.True(Convert.ToBoolean(saved["F_ORDER"]));
+            fmShortListII again = Show<fmShortListII>();
+            ((Button)again.Controls.Find("btnPrevious", true)[0]).PerformClick();
+            row = Rows(again, "pname", "CROCIN").Single();
+            Assert.Equal(2m, Convert.ToDecimal(row.Cells["indent"].Value));
+            Assert.Equal(42m, Convert.ToDecimal(row.Cells["estAmt"].Value));
+
+            // Another company's products leave it out; the sold products only take it whatever
+            // the company.
+            Find<TextBox>(fm, "txtMfd").Text = "SUN";
+            fill();
+            Assert.Empty(Rows(fm, "pname", "CROCIN"));
+            Find<CheckBox>(fm, "chkSaleOnly").Checked = true;
+            fill();
+            Assert.Equal(2m, Convert.ToDecimal(Rows(fm, "pname", "CROCIN").Single().Cells["indent"].Value));
+            Find<CheckBox>(fm, "chkSaleOnly").Checked = false;
+            Find<CheckBox>(fm, "chkPurchaseDetail").Checked = false;
+            Assert.Empty(messages);
+        }
 }
 }
