@@ -75,7 +75,7 @@ namespace GstBilling.Tests
             PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 };
             Assert.Equal(1, pms.SavePMS());
             pmsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='CROCIN'");
-            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,BAL_ID) VALUES(1,'RAM MEDICALS','MAIN ROAD','LUCKNOW'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ")");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,IS_TCS,A_PAN,A_PONO,A_PODT,BAL_ID) VALUES(1,'RAM MEDICALS','MAIN ROAD','LUCKNOW',0,'','','20250401'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ")");
             partyId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='RAM MEDICALS'");
 
             PPT ppt = new PPT
@@ -1003,6 +1003,65 @@ namespace GstBilling.Tests
             Assert.Equal(2m, Convert.ToDecimal(Rows(fm, "pname", "CROCIN").Single().Cells["indent"].Value));
             Find<CheckBox>(fm, "chkSaleOnly").Checked = false;
             Find<CheckBox>(fm, "chkPurchaseDetail").Checked = false;
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void CreditNoteDetail2ListsEachNoteWithItsTaxLocalOrInterState()
+        {
+            // Credit note 5 of 22 May for 2 returned from bill 1: 50 taxable at 6% + 6%.
+            new RPT
+            {
+                M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 22), F_RPTNO = "R1", PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, AMOUNT = 56, AMS_ID = partyId, F_RECSTO = 1,
+                F_STAT = 'N', F_STHCHAR = 'U', F_REMARK = "", F_PINVNO = "", F_HSN = "", F_ENTRY = clsRptEntryMember.F_ENTRY_GOODS_RETURN_FROM_PARTY_SALE_BASE,
+                F_CRNOTE = 5, F_CRDATE = new DateTime(2025, 5, 22), F_INVNO = "1", F_INVDT = Day, F_GSTAMT = 50, F_CGSTRATE = 6, F_SGSTRATE = 6, F_CGST = 3, F_SGST = 3
+            }.SaveRPT();
+            DayBook.fmCreditNoteDetail2 fm = Show<DayBook.fmCreditNoteDetail2>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridViewRow note = Rows(fm, "cn", "5").Single();
+            Assert.Equal("RAM MEDICALS", note.Cells["pname"].Value);
+            Assert.Equal("22/05/2025", note.Cells["cndt"].Value);
+            Assert.Equal("10/05/2025", note.Cells["billdt"].Value);
+            Assert.Equal(50m, Convert.ToDecimal(note.Cells["taxval"].Value));
+            Assert.Equal(12m, Convert.ToDecimal(note.Cells["gstrate"].Value));
+            Assert.Equal(3m, Convert.ToDecimal(note.Cells["sgst"].Value));
+
+            // Inter-state, the tax stands in one IGST column.
+            Find<ComboBox>(fm, "cmbLocalExup").SelectedIndex = 1;
+            PressShow(fm);
+            Assert.Equal(0m, Convert.ToDecimal(Rows(fm, "cn", "5").Single().Cells["igst"].Value));
+            Assert.False(Find<DataGridView>(fm, "gridMain").Columns.Contains("cgst"));
+
+            SetDates(fm, new DateTime(2025, 5, 23), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Contains("No Data Found.", Notices(fm));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void ProductTypeWiseSaleListsTheSaleLinesOfTheTypeWithPartyAndDoctor()
+        {
+            // The parties in memory, as the main window loads them.
+            new clsMdiLoad().fillAmsList();
+            clsQueryClass.ExcuteQuery("UPDATE PMS SET F_PDTYPE='TABLET'");
+            DOCT doctor = new DOCT { NAME = "DR SHARMA" };
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET F_DOCT=" + doctor.SaveDOCT());
+            fmProductTypeWiseSale fm = Show<fmProductTypeWiseSale>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            Find<TextBox>(fm, "txtProductType").Text = "TABLET";
+            PressShow(fm);
+            DataGridViewRow line = Rows(fm, "billNo", "1").Single();
+            Assert.Equal("10/05/2025", line.Cells["date"].Value);
+            Assert.Equal("RAM MEDICALS", line.Cells["partyName"].Value);
+            Assert.Equal("DR SHARMA", line.Cells["docName"].Value);
+            Assert.Equal("CROCIN", line.Cells["pname"].Value);
+            Assert.Equal(3m, Convert.ToDecimal(line.Cells["qnt"].Value));
+
+            Find<TextBox>(fm, "txtProductType").Text = "SYRUP";
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "billNo", "1"));
+            Assert.Contains("No Record Found On Given Search Option.", Notices(fm));
             Assert.Empty(messages);
         }
 }
