@@ -938,6 +938,18 @@ namespace GstBilling.Tests
             Assert.Equal(20m, Convert.ToDecimal(saved["F_RATE"]));
             Assert.Equal(supplier, Convert.ToInt32(saved["AMS_ID"]));
             Assert.Equal(30, Convert.ToInt32(saved["F_DAYS"]));
+            // Its Excel export (what the Excel button writes to the file chosen).
+            string file = Path.Combine(Path.GetTempPath(), "order-" + Guid.NewGuid() + ".xlsx");
+            clsSaveFiles.saveExcel(new CSV.Inventory.clsOrderMakingCsv { BNAME_ID = 1, ORD_NO = 1, F_TYP = EntryStaticMember.clsOrdStaticMember.F_TYP_NORMAL }.genrateCsv(), file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "SHIV PHARMA");
+                var product = sheet.CellsUsed().Single(c => c.GetString() == "CROCIN");
+                var caption = sheet.CellsUsed().Single(c => c.GetString() == "ORDER QUANTITY");
+                Assert.Equal(7m, sheet.Cell(product.Address.RowNumber, caption.Address.ColumnNumber).GetValue<decimal>());
+            }
+            File.Delete(file);
 
             // Order 1 typed again: every GSK product, the saved 7 on CROCIN.
             answerToQuestion = DialogResult.No;
@@ -1026,6 +1038,17 @@ namespace GstBilling.Tests
             Assert.Equal(50m, Convert.ToDecimal(note.Cells["taxval"].Value));
             Assert.Equal(12m, Convert.ToDecimal(note.Cells["gstrate"].Value));
             Assert.Equal(3m, Convert.ToDecimal(note.Cells["sgst"].Value));
+            // Its Excel export (what the Excel button writes from the grid to the file chosen).
+            string file = Path.Combine(Path.GetTempPath(), "cn-" + Guid.NewGuid() + ".xlsx");
+            clsSaveFiles.saveExcel(new CSV.DayBook.clsCreditNoteDetail2Csv { BNAME_ID = 1, dtData = clsDataTableWork.GetDataTableFromGrid(Find<DataGridView>(fm, "gridMain")) }.genrateCsv(), file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                int row = sheet.CellsUsed().Single(c => c.GetString() == "RAM MEDICALS").Address.RowNumber;
+                Assert.Equal(new DateTime(2025, 5, 22), sheet.Cell(row, sheet.CellsUsed().Single(c => c.GetString() == "CN DATE").Address.ColumnNumber).GetDateTime());
+                Assert.Equal(3m, sheet.Cell(row, sheet.CellsUsed().Single(c => c.GetString() == "SGST").Address.ColumnNumber).GetValue<decimal>());
+            }
+            File.Delete(file);
 
             // Inter-state, the tax stands in one IGST column.
             Find<ComboBox>(fm, "cmbLocalExup").SelectedIndex = 1;
@@ -1057,6 +1080,17 @@ namespace GstBilling.Tests
             Assert.Equal("DR SHARMA", line.Cells["docName"].Value);
             Assert.Equal("CROCIN", line.Cells["pname"].Value);
             Assert.Equal(3m, Convert.ToDecimal(line.Cells["qnt"].Value));
+            // Its Excel export (what the Excel button writes from the grid to the file chosen).
+            string file = Path.Combine(Path.GetTempPath(), "type-" + Guid.NewGuid() + ".xlsx");
+            clsSaveFiles.saveExcel(new CSV.Inventory.clsProductTypeWiseSaleCsv { BNAME_ID = 1, STDT = new DateTime(2025, 5, 1), ENDDT = new DateTime(2025, 5, 31), PD_TYPE = "TABLET", dtData = clsDataTableWork.GetDataTableFromGrid(Find<DataGridView>(fm, "gridMain")) }.genrateCsv(), file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                int row = sheet.CellsUsed().Single(c => c.GetString() == "DR SHARMA").Address.RowNumber;
+                Assert.Equal(3m, sheet.Cell(row, sheet.CellsUsed().Single(c => c.GetString() == "Qty.").Address.ColumnNumber).GetValue<decimal>());
+                Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "Drug Group :-TABLET");
+            }
+            File.Delete(file);
 
             Find<TextBox>(fm, "txtProductType").Text = "SYRUP";
             PressShow(fm);
