@@ -24,6 +24,9 @@ namespace GstBilling.Tests
         private readonly Timer answer = new Timer { Interval = 50 };
         private readonly List<string> messages = new List<string>();
         private readonly List<Form> forms = new List<Form>();
+        // A Yes/No question of the screen and the answer the test gives it.
+        private string question;
+        private DialogResult answerToQuestion;
         private int pmsId;
         private int partyId;
         private SBT sbt;
@@ -38,7 +41,8 @@ namespace GstBilling.Tests
                     {
                         messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
-                        f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes : DialogResult.OK;
+                        f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes
+                            : question != null && messages.Last().Contains(question) ? answerToQuestion : DialogResult.OK;
                     }
                 }
             };
@@ -71,7 +75,7 @@ namespace GstBilling.Tests
             PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 };
             Assert.Equal(1, pms.SavePMS());
             pmsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='CROCIN'");
-            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,BAL_ID) VALUES(1,'RAM MEDICALS','MAIN ROAD','LUCKNOW'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ")");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,IS_TCS,A_PAN,A_PONO,A_PODT,BAL_ID) VALUES(1,'RAM MEDICALS','MAIN ROAD','LUCKNOW',0,'','','20250401'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ")");
             partyId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='RAM MEDICALS'");
 
             PPT ppt = new PPT
@@ -894,5 +898,205 @@ namespace GstBilling.Tests
             PressShow(fm);
             Assert.Empty(Rows(fm, "pname", "CROCIN"));
         }
-    }
+    
+        [Fact]
+        public void OrderMakingOrdersWhatTheDaysSoldBeyondTheStockAndLoadsTheSavedOrder()
+        {
+            // The batch came from the supplier SHIV PHARMA; 5 more sold on 20 May; DOLO (GSK, of
+            // the PAIN division like CROCIN) was never bought.
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,IS_TCS,A_PAN,A_PONO,A_PODT,BAL_ID) VALUES(1,'SHIV PHARMA','GANDHI ROAD','KANPUR',0,'','','20250401'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ")");
+            int supplier = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='SHIV PHARMA'");
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET AMS_ID=" + supplier);
+            clsQueryClass.ExcuteQuery("UPDATE PMS SET P_DIVISION='PAIN'");
+            new PMS { M_ID = 1, P_NAME = "DOLO", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", P_DIVISION = "PAIN", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 }.SavePMS();
+            new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 5, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = new DateTime(2025, 5, 20), F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            }.SaveSPT();
+
+            // This supplier's products only: 1 left against 8 sold in the 30 days, so 7 to order at
+            // the last purchase rate of 20.
+            question = "This Supplier Only?";
+            answerToQuestion = DialogResult.Yes;
+            fmOrderMaking fm = Show<fmOrderMaking>();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = new DateTime(2025, 5, 30);
+            Find<TextBox>(fm, "txtMfd").Text = "GSK";
+            Find<TextBox>(fm, "txtDays").Text = "30";
+            Pick(fm, "SHIV", "txtPartyName");
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("8.0", row.Cells["sale"].Value);
+            Assert.Equal("1.0", row.Cells["clstock"].Value);
+            Assert.Equal("20.00", row.Cells["rate"].Value);
+            Assert.Equal(7m, Convert.ToDecimal(row.Cells["ordqnt"].Value));
+            Assert.Empty(Rows(fm, "pname", "DOLO"));
+            Assert.Equal("140.00", Find<Label>(fm, "lblTotal").Text);
+
+            Find<Button>(fm, "btnSave").PerformClick();
+            DataRow saved = clsQueryClass.getDataTable("SELECT * FROM ORD").Rows.Cast<DataRow>().Single();
+            Assert.Equal(7m, Convert.ToDecimal(saved["F_QTY"]));
+            Assert.Equal(20m, Convert.ToDecimal(saved["F_RATE"]));
+            Assert.Equal(supplier, Convert.ToInt32(saved["AMS_ID"]));
+            Assert.Equal(30, Convert.ToInt32(saved["F_DAYS"]));
+            // Its Excel export (what the Excel button writes to the file chosen).
+            string file = Path.Combine(Path.GetTempPath(), "order-" + Guid.NewGuid() + ".xlsx");
+            clsSaveFiles.saveExcel(new CSV.Inventory.clsOrderMakingCsv { BNAME_ID = 1, ORD_NO = 1, F_TYP = EntryStaticMember.clsOrdStaticMember.F_TYP_NORMAL }.genrateCsv(), file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "SHIV PHARMA");
+                var product = sheet.CellsUsed().Single(c => c.GetString() == "CROCIN");
+                var caption = sheet.CellsUsed().Single(c => c.GetString() == "ORDER QUANTITY");
+                Assert.Equal(7m, sheet.Cell(product.Address.RowNumber, caption.Address.ColumnNumber).GetValue<decimal>());
+            }
+            File.Delete(file);
+
+            // Order 1 typed again: every GSK product, the saved 7 on CROCIN.
+            answerToQuestion = DialogResult.No;
+            ((Button)fm.Controls.Find("btnPrintPnlNotPrint", true)[0]).PerformClick();
+            Find<TextBox>(fm, "txtOrderNumber").Text = "1";
+            fm.GetType().GetMethod("txtOrderNumber_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            Assert.Equal("GSK", Find<TextBox>(fm, "txtMfd").Text);
+            Assert.Equal(7m, Convert.ToDecimal(Rows(fm, "pname", "CROCIN").Single().Cells["ordqnt"].Value));
+            Assert.Equal("0.0", Rows(fm, "pname", "DOLO").Single().Cells["clstock"].Value);
+
+            // Division-wise, the products of the PAIN division, saved as a division order.
+            fmOrderMakingDevision division = Show<fmOrderMakingDevision>();
+            Find<CustomControl.MaskedDate>(division, "dtDate").Value = new DateTime(2025, 5, 30);
+            Find<TextBox>(division, "txtDivison").Text = "PAIN";
+            Find<TextBox>(division, "txtDays").Text = "30";
+            Pick(division, "SHIV", "txtPartyName");
+            Assert.Equal(7m, Convert.ToDecimal(Rows(division, "pname", "CROCIN").Single().Cells["ordqnt"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(Rows(division, "pname", "DOLO").Single().Cells["ordqnt"].Value));
+            Find<Button>(division, "btnSave").PerformClick();
+            Assert.Equal(7m, Convert.ToDecimal(clsQueryClass.getDataTable("SELECT F_QTY FROM ORD WHERE F_TYP='" + EntryStaticMember.clsOrdStaticMember.F_TYP_DIVISION + "'").Rows[0][0]));
+            Assert.All(messages, m => Assert.Contains("This Supplier Only?", m));
+        }
+
+        [Fact]
+        public void ShortListIIIndentsWhatTheStockDaysNeedAtTheDaysSaleAndKeepsTheList()
+        {
+            // The last purchase's rate (F_STRATE) is 21.
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_STRATE=21");
+            fmShortListII fm = Show<fmShortListII>();
+            Find<CheckBox>(fm, "chkSaleOnly").Checked = false;
+            Find<CheckBox>(fm, "chkPurchaseDetail").Checked = true;
+            Action fill = () => fm.GetType().GetMethod("txtMfd_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            // The 3 sold in the last 3000 days, for 12000 days of stock: 12 needed, 10 in stock.
+            Find<TextBox>(fm, "txtSaleDay").Text = "3000";
+            Find<TextBox>(fm, "txtStockDays").Text = "12000";
+            Find<TextBox>(fm, "txtMfd").Text = "GSK";
+            fill();
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal(10m, Convert.ToDecimal(row.Cells["stock"].Value));
+            Assert.Equal(2m, Convert.ToDecimal(row.Cells["indent"].Value));
+            Assert.Equal(true, row.Cells["chk"].Value);
+            Assert.Equal(42m, Convert.ToDecimal(row.Cells["estAmt"].Value));
+            Assert.Equal("42.00", Find<Label>(fm, "lblTotal").Text);
+
+            // Saved, the list comes back on the next opening as the previous one.
+            Find<Button>(fm, "btnSave").PerformClick();
+            DataRow saved = clsQueryClass.getDataTable("SELECT * FROM ORDTEMP").Rows.Cast<DataRow>().Single();
+            Assert.Equal(2m, Convert.ToDecimal(saved["F_INDENT"]));
+            Assert.True(Convert.ToBoolean(saved["F_ORDER"]));
+            fmShortListII again = Show<fmShortListII>();
+            ((Button)again.Controls.Find("btnPrevious", true)[0]).PerformClick();
+            row = Rows(again, "pname", "CROCIN").Single();
+            Assert.Equal(2m, Convert.ToDecimal(row.Cells["indent"].Value));
+            Assert.Equal(42m, Convert.ToDecimal(row.Cells["estAmt"].Value));
+
+            // Another company's products leave it out; the sold products only take it whatever
+            // the company.
+            Find<TextBox>(fm, "txtMfd").Text = "SUN";
+            fill();
+            Assert.Empty(Rows(fm, "pname", "CROCIN"));
+            Find<CheckBox>(fm, "chkSaleOnly").Checked = true;
+            fill();
+            Assert.Equal(2m, Convert.ToDecimal(Rows(fm, "pname", "CROCIN").Single().Cells["indent"].Value));
+            Find<CheckBox>(fm, "chkSaleOnly").Checked = false;
+            Find<CheckBox>(fm, "chkPurchaseDetail").Checked = false;
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void CreditNoteDetail2ListsEachNoteWithItsTaxLocalOrInterState()
+        {
+            // Credit note 5 of 22 May for 2 returned from bill 1: 50 taxable at 6% + 6%.
+            new RPT
+            {
+                M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 22), F_RPTNO = "R1", PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, AMOUNT = 56, AMS_ID = partyId, F_RECSTO = 1,
+                F_STAT = 'N', F_STHCHAR = 'U', F_REMARK = "", F_PINVNO = "", F_HSN = "", F_ENTRY = clsRptEntryMember.F_ENTRY_GOODS_RETURN_FROM_PARTY_SALE_BASE,
+                F_CRNOTE = 5, F_CRDATE = new DateTime(2025, 5, 22), F_INVNO = "1", F_INVDT = Day, F_GSTAMT = 50, F_CGSTRATE = 6, F_SGSTRATE = 6, F_CGST = 3, F_SGST = 3
+            }.SaveRPT();
+            DayBook.fmCreditNoteDetail2 fm = Show<DayBook.fmCreditNoteDetail2>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridViewRow note = Rows(fm, "cn", "5").Single();
+            Assert.Equal("RAM MEDICALS", note.Cells["pname"].Value);
+            Assert.Equal("22/05/2025", note.Cells["cndt"].Value);
+            Assert.Equal("10/05/2025", note.Cells["billdt"].Value);
+            Assert.Equal(50m, Convert.ToDecimal(note.Cells["taxval"].Value));
+            Assert.Equal(12m, Convert.ToDecimal(note.Cells["gstrate"].Value));
+            Assert.Equal(3m, Convert.ToDecimal(note.Cells["sgst"].Value));
+            // Its Excel export (what the Excel button writes from the grid to the file chosen).
+            string file = Path.Combine(Path.GetTempPath(), "cn-" + Guid.NewGuid() + ".xlsx");
+            clsSaveFiles.saveExcel(new CSV.DayBook.clsCreditNoteDetail2Csv { BNAME_ID = 1, dtData = clsDataTableWork.GetDataTableFromGrid(Find<DataGridView>(fm, "gridMain")) }.genrateCsv(), file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                int row = sheet.CellsUsed().Single(c => c.GetString() == "RAM MEDICALS").Address.RowNumber;
+                Assert.Equal(new DateTime(2025, 5, 22), sheet.Cell(row, sheet.CellsUsed().Single(c => c.GetString() == "CN DATE").Address.ColumnNumber).GetDateTime());
+                Assert.Equal(3m, sheet.Cell(row, sheet.CellsUsed().Single(c => c.GetString() == "SGST").Address.ColumnNumber).GetValue<decimal>());
+            }
+            File.Delete(file);
+
+            // Inter-state, the tax stands in one IGST column.
+            Find<ComboBox>(fm, "cmbLocalExup").SelectedIndex = 1;
+            PressShow(fm);
+            Assert.Equal(0m, Convert.ToDecimal(Rows(fm, "cn", "5").Single().Cells["igst"].Value));
+            Assert.False(Find<DataGridView>(fm, "gridMain").Columns.Contains("cgst"));
+
+            SetDates(fm, new DateTime(2025, 5, 23), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Contains("No Data Found.", Notices(fm));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void ProductTypeWiseSaleListsTheSaleLinesOfTheTypeWithPartyAndDoctor()
+        {
+            // The parties in memory, as the main window loads them.
+            new clsMdiLoad().fillAmsList();
+            clsQueryClass.ExcuteQuery("UPDATE PMS SET F_PDTYPE='TABLET'");
+            DOCT doctor = new DOCT { NAME = "DR SHARMA" };
+            clsQueryClass.ExcuteQuery("UPDATE SBT SET F_DOCT=" + doctor.SaveDOCT());
+            fmProductTypeWiseSale fm = Show<fmProductTypeWiseSale>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            Find<TextBox>(fm, "txtProductType").Text = "TABLET";
+            PressShow(fm);
+            DataGridViewRow line = Rows(fm, "billNo", "1").Single();
+            Assert.Equal("10/05/2025", line.Cells["date"].Value);
+            Assert.Equal("RAM MEDICALS", line.Cells["partyName"].Value);
+            Assert.Equal("DR SHARMA", line.Cells["docName"].Value);
+            Assert.Equal("CROCIN", line.Cells["pname"].Value);
+            Assert.Equal(3m, Convert.ToDecimal(line.Cells["qnt"].Value));
+            // Its Excel export (what the Excel button writes from the grid to the file chosen).
+            string file = Path.Combine(Path.GetTempPath(), "type-" + Guid.NewGuid() + ".xlsx");
+            clsSaveFiles.saveExcel(new CSV.Inventory.clsProductTypeWiseSaleCsv { BNAME_ID = 1, STDT = new DateTime(2025, 5, 1), ENDDT = new DateTime(2025, 5, 31), PD_TYPE = "TABLET", dtData = clsDataTableWork.GetDataTableFromGrid(Find<DataGridView>(fm, "gridMain")) }.genrateCsv(), file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                int row = sheet.CellsUsed().Single(c => c.GetString() == "DR SHARMA").Address.RowNumber;
+                Assert.Equal(3m, sheet.Cell(row, sheet.CellsUsed().Single(c => c.GetString() == "Qty.").Address.ColumnNumber).GetValue<decimal>());
+                Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "Drug Group :-TABLET");
+            }
+            File.Delete(file);
+
+            Find<TextBox>(fm, "txtProductType").Text = "SYRUP";
+            PressShow(fm);
+            Assert.Empty(Rows(fm, "billNo", "1"));
+            Assert.Contains("No Record Found On Given Search Option.", Notices(fm));
+            Assert.Empty(messages);
+        }
+}
 }
