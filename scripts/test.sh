@@ -6,6 +6,9 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 # The settings the tests save (Mono keeps them under XDG_DATA_HOME) start afresh each run.
 export XDG_DATA_HOME="$(mktemp -d)"
+# So does the file dialog's remembered folder (Mono keeps it in ~/.mono/mwf_config): one left
+# from a removed checkout makes the dialog refuse the file a test picks.
+rm -f "$HOME/.mono/mwf_config"
 scripts/postgres.sh start
 scripts/printer.sh
 xvfb-run -a dotnet test tests/GstBilling.Tests "$@"
