@@ -28,12 +28,7 @@ namespace GstBilling.Tests
         {
             watch.Tick += (s, e) => answer();
             watch.Start();
-            StartTests.MakeCompanyDatabase();
-            Properties.Settings.Default.DailyAutoBackupDate = DateTime.Now.Date;
-            fmStartup fm = new fmStartup();
-            fm.Show();
-            ((Button)fm.Controls.Find("btnLogin", true)[0]).PerformClick();
-            mdi = Application.OpenForms.OfType<fmMdi>().Single();
+            mdi = StartTests.LogIn();
         }
 
         public void Dispose()

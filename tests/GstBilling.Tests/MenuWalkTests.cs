@@ -189,12 +189,7 @@ namespace GstBilling.Tests
             watch.Start();
             // As Program's handler does, an error of the message loop is kept, not shown.
             Application.ThreadException += onThrown;
-            StartTests.MakeCompanyDatabase();
-            Properties.Settings.Default.DailyAutoBackupDate = DateTime.Now.Date;
-            fmStartup fm = new fmStartup();
-            fm.Show();
-            ((Button)fm.Controls.Find("btnLogin", true)[0]).PerformClick();
-            mdi = Application.OpenForms.OfType<fmMdi>().Single();
+            mdi = StartTests.LogIn();
         }
 
         private void onThrown(object sender, ThreadExceptionEventArgs e)

@@ -71,6 +71,18 @@ namespace GstBilling.Tests
             Assert.Equal(Db, clsConMember.db);
         }
 
+        // The company database, then ADMIN's login through fmStartup with today's backup taken:
+        // the main window it opens.
+        internal static fmMdi LogIn()
+        {
+            MakeCompanyDatabase();
+            Properties.Settings.Default.DailyAutoBackupDate = DateTime.Now.Date;
+            fmStartup fm = new fmStartup();
+            fm.Show();
+            ((Button)fm.Controls.Find("btnLogin", true)[0]).PerformClick();
+            return Application.OpenForms.OfType<fmMdi>().Single();
+        }
+
         [Fact]
         public void StartupLogsInAndOpensTheMainWindowWhoseMenusOpenScreens()
         {
