@@ -216,10 +216,10 @@ namespace GstBilling.DatabaseTools
                     if (gRow.Cells["pmsMfd"].Value != null)
                         clsQueryClass.ExcuteQuery("UPDATE PMS SET F_MFD='" + gRow.Cells["pmsMfd"].Value.ToString().Replace("'", "''") + "' WHERE ID='" + gRow.Cells["PMS_ID"].Value + "'");
                 }
-                else if (gCol == "pptMfd")
+                else if (gCol == "mfd")
                 {
-                    if (gRow.Cells["pptMfd"].Value != null)
-                        clsQueryClass.ExcuteQuery("UPDATE PPT SET F_MFD='" + gRow.Cells["pptMfd"].Value.ToString().Replace("'", "''") + "' WHERE PMS_ID='" + gRow.Cells["PMS_ID"].Value + "'  AND M_ID='" + clsStaticMember.M_ID + "'");
+                    if (gRow.Cells["mfd"].Value != null)
+                        clsQueryClass.ExcuteQuery("UPDATE PPT SET F_MFD='" + gRow.Cells["mfd"].Value.ToString().Replace("'", "''") + "' WHERE PMS_ID='" + gRow.Cells["PMS_ID"].Value + "'  AND M_ID='" + clsStaticMember.M_ID + "'");
                 }
             }
         }

@@ -186,6 +186,17 @@ namespace GstBilling.Tests
                 Invoke(fm, "gridMain_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["hsn"].Index, 0));
             }
             Assert.Equal("3003", clsQueryClass.ExecuteScalerString("SELECT F_HSN FROM SPT"));
+
+            // Purchase Wrong Company: the company edited on a product's row goes to its purchase lines.
+            using (DatabaseTools.fmPurchaseWrongCompany fm = new DatabaseTools.fmPurchaseWrongCompany())
+            {
+                fm.Show();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                grid.CurrentCell = grid.Rows[0].Cells["mfd"];
+                grid.Rows[0].Cells["mfd"].Value = "MICRO LABS LTD";
+                Invoke(fm, "gridMain_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["mfd"].Index, 0));
+            }
+            Assert.Equal(2, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM PPT WHERE F_MFD='MICRO LABS LTD'"));
         }
 
         [Fact]
