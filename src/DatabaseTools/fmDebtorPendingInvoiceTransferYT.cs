@@ -331,8 +331,6 @@ namespace GstBilling.DatabaseTools
 
             clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_NEXT;
 
-            PIT objPit = new PIT();
-
             int count = 0;
 
             // Nothing is written unless at least one row is ticked.
@@ -345,28 +343,35 @@ namespace GstBilling.DatabaseTools
                     if (Convert.ToBoolean(r.Cells["Select"].Value))
                     {
                         // Records are read by ID through clsConMember.db, which points at the
-                        // current year here. If any row was ticked, it is still left there after
-                        // the loop.
+                        // current year here.
                         clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
 
-                        PIT objPit2 = new PIT();
-                        objPit2.ID = Convert.ToInt32(r.Cells["id"].Value);
-                        objPit2.GetPITDetailByID();
-                        objPit = objPit2;
+                        SBT objSbt2 = new SBT();
+                        objSbt2.ID = Convert.ToInt32(r.Cells["id"].Value);
+                        objSbt2.GetSBTDetailByID();
+                        objSbt = objSbt2;
 
-                        // The total must be taken before F_PDAMT is zeroed. With paid 300, earlier
+                        // Carried as an opening bill, as clsDebtorPendingBillYT carries it. The
+                        // total must be taken before F_PDAMT is zeroed. With paid 300, earlier
                         // 200 and discount 50, F_LASPDAMT becomes 550 and F_PDAMT 0. On a 1000
                         // bill the balance stays 450.
-                        objPit.F_LASPDAMT = objPit.F_PDAMT + objPit.F_LASPDAMT + objPit.F_DISC;
+                        objSbt.F_BILLTYPE = clsSbtEntryMember.F_BILLTYPE_OPEING;
+                        objSbt.F_LASPDAMT = objSbt.F_PDAMT + objSbt.F_LASPDAMT + objSbt.F_DISC;
 
-                        objPit.F_PDAMT = 0;
+                        objSbt.F_PDAMT = 0;
+                        objSbt.F_DISC = 0;
 
-                        // conNext is opened only in fillGrid, so a transfer needs the grid to have
-                        // been shown first.
-                        objPit.SavePIT_DynCon(conNext);
+                        // SaveSBT takes a new connection through clsConMember.db while a year
+                        // transfer is in process, so it writes to the next year's database
+                        // (named in fillGrid, so a transfer needs the grid to have been shown).
+                        clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_NEXT;
+                        clsStaticMember.IS_YT_INPROCESS = true;
+                        objSbt.SaveSBT();
+                        clsStaticMember.IS_YT_INPROCESS = false;
                         count++;
                     }
                 }
+                clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
 
                 MessageBox.Show(count + "--Invoice Transfered Sucssfully.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Information);
 

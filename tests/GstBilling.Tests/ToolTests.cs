@@ -317,6 +317,39 @@ namespace GstBilling.Tests
                 clsStaticMember.IsSingleFileDatabase = false;
             }
         }
+        [Fact]
+        public void DebtorPendingBillIsCarriedIntoTheNextYearsDatabase()
+        {
+            // The next year's database (this year is 2026-2027) with the program's tables.
+            const string next = "MAIN_2027_2028";
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + next + "') DROP DATABASE [" + next + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_SCRIPT_ONLY.sql").Replace("[" + Db + "]", "[" + next + "]"));
+            try
+            {
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,BAL_ID,A_PODT) VALUES(1,'ZZ DEBTOR'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ",'20260401')");
+                int party = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ DEBTOR'");
+                // A credit bill of 1000: 300 paid, 200 paid before, 50 discount.
+                new SBT { M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2026, 6, 1), BILL_NO = "S00007", AMS_ID = party, CASH_CRDT = 'R', BIL_TAXABL = '0', BIL_TOT_AM = 1000, F_PDAMT = 300, F_LASPDAMT = 200, F_DISC = 50, F_COMP = 'F', F_BILLTYPE = clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL, F_TIME = DateTime.Now }.SaveSBT();
+
+                using (DatabaseTools.fmDebtorPendingInvoiceTransferYT fm = new DatabaseTools.fmDebtorPendingInvoiceTransferYT())
+                {
+                    fm.Show();
+                    Find<UserCustomControl.ucShowPanel1>(fm, "pnlShow").BtnShow.PerformClick();
+                    DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                    Assert.Equal("S00007", grid.Rows[0].Cells["invNo"].Value);
+                    grid.Rows[0].Cells["Select"].Value = true;
+                    Find<Button>(fm, "btnTransfer").PerformClick();
+                }
+                Assert.Equal(Db, clsConMember.db);
+                DataRow bill = clsQueryClassDynmicConn.getDataTable("SELECT * FROM SBT", clsConMgr.GetConnecionDynmicPredict(next)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "S00007", party, clsSbtEntryMember.F_BILLTYPE_OPEING.ToString(), 1000m, 0m, 550m, 0m },
+                    new object[] { bill["BILL_NO"], bill["AMS_ID"], bill["F_BILLTYPE"], bill["BIL_TOT_AM"], bill["F_PDAMT"], bill["F_LASPDAMT"], bill["F_DISC"] });
+            }
+            finally
+            {
+                clsQueryClassDynmicConn.ExcuteQuery("DROP DATABASE [" + next + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            }
+        }
         // A dBase III table: the header, one descriptor a field (name, type C or N, length,
         // decimals), the records (a blank deletion flag, then each value padded to its length).
         private static void WriteDbf(string file, string[][] fields, params object[][] rows)
