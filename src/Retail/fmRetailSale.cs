@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Text;
 using GstBilling.MemoryTable;
+using GstBilling.Printing;
+using GstBilling.Printing.Retail;
 using GstBilling.UserCustomControl;
 using GstBilling.UcCommon;
 using GstBilling.UcDisplay;
@@ -82,6 +87,8 @@ namespace GstBilling.Retail
         private ucLastItemDetailOfParty pnlLastItemDetail;
         private ucPaperSize pnlPaperSize;
         private ucPaperSize pnlPaperSizeQuestionGrid;
+        private ucRetailSalePrintPnl ucPrintPnl;
+        private int noOfPrintCopy;
         #endregion
 
         public fmRetailSale(char _BILL_TYPE)
@@ -178,8 +185,18 @@ namespace GstBilling.Retail
             addPopup(pnlLastItemDetail);
             pnlPaperSize = new ucPaperSize();
             addPopup(pnlPaperSize);
+            pnlPaperSize.Btn6Inch.Click += new EventHandler(Btn6Inch_Click);
+            pnlPaperSize.Btn8Inch.Click += new EventHandler(Btn8Inch_Click);
+            pnlPaperSize.Btn12Inch.Click += new EventHandler(Btn12Inch_Click);
             pnlPaperSizeQuestionGrid = new ucPaperSize();
             addPopup(pnlPaperSizeQuestionGrid);
+            ucPrintPnl = new ucRetailSalePrintPnl();
+            addPopup(ucPrintPnl);
+            ucPrintPnl.BtnPrintPnlNotPrint.Click += new EventHandler(BtnPrintPnlNotPrint_Click);
+            ucPrintPnl.BtnPrintPnlPrintOne.Click += new EventHandler(BtnPrintPnlPrintOne_Click);
+            ucPrintPnl.BtnPrintPnlPrintTwo.Click += new EventHandler(BtnPrintPnlPrintTwo_Click);
+            ucPrintPnl.BtnSeeScreen.Click += new EventHandler(BtnSeeScreen_Click);
+            ucPrintPnl.BtnSaveToDrive.Click += new EventHandler(BtnSaveToDrive_Click);
         }
 
         /// <summary>
@@ -527,12 +544,149 @@ namespace GstBilling.Retail
 
         private void pnlRemark_VisibleChanged(object sender, EventArgs e)
         {
-            // Closing the remark panel after a save starts the next bill.
+            // Closing the remark panel after a save offers the print of the saved bills; the
+            // choice made there starts the next bill.
             if (!pnlRemark.Visible && IsSaveInProccess)
             {
-                clearTxt();
+                ucPrintPnl.Enable(true);
+                ucPrintPnl.Show();
+                ucPrintPnl.BringToFront();
+                ucPrintPnl.BtnPrintPnlNotPrint.Focus();
             }
         }
+
+        #region Print
+        /// <summary>
+        /// The retail bill's text, in the retail print style of the bill's firm.
+        /// </summary>
+        private StringBuilder genratePrnRetail(int SBT_ID, int pageSize)
+        {
+            SBT objSbtPrint = new SBT();
+            objSbtPrint.ID = SBT_ID;
+            objSbtPrint.GetSBTDetailByID();
+            return new clsSalePrintDetailsRetail().getDetails(objSbtPrint, clsStaticMember.getRetailSalePrintStyle(objSbtPrint.BNAME_ID), pageSize);
+        }
+
+        private void BtnSeeScreen_Click(object sender, EventArgs e)
+        {
+            // Each bill is loaded into the same preview in turn, so the last one stays showing.
+            for (int i = 0; i < objFinalTotalList.Count; i++)
+            {
+                pnlPrintPreview.Enable(true);
+                pnlPrintPreview.Show();
+                pnlPrintPreview.BringToFront();
+                pnlPrintPreview.PrintDlgCrystal.Hide();
+                pnlPrintPreview.IsCrystal = false;
+                pnlPrintPreview.PrintDlg.Document = new laserPrint().PrintToLaser(genratePrnRetail(objFinalTotalList[i].SBT_ID, 12), false);
+                pnlPrintPreview.PrintDlg.Focus();
+            }
+            ucPrintPnl.Hide();
+            clearTxt();
+        }
+
+        private void BtnSaveToDrive_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i < objFinalTotalList.Count; i++)
+            {
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.Filter = clsFileFilter.PdfFile;
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    // Written as a PRN text file first, then converted to PDF at the chosen path.
+                    string path = Path.GetTempPath() + Guid.NewGuid().ToString() + ".PRN";
+                    File.WriteAllText(path, genratePrnRetail(objFinalTotalList[i].SBT_ID, clsStaticMember.PDF_SIZE).ToString(), Encoding.Unicode);
+                    new Converter.clsPrnToPdf().startConvert(path, saveFileDialog.FileName);
+                }
+            }
+            ucPrintPnl.Hide();
+            clearTxt();
+        }
+
+        private void BtnPrintPnlNotPrint_Click(object sender, EventArgs e)
+        {
+            ucPrintPnl.Hide();
+            clearTxt();
+        }
+
+        private void BtnPrintPnlPrintOne_Click(object sender, EventArgs e)
+        {
+            printBillAllCopy(1);
+        }
+
+        private void BtnPrintPnlPrintTwo_Click(object sender, EventArgs e)
+        {
+            printBillAllCopy(2);
+        }
+
+        /// <summary>
+        /// A default paper size of 0 asks for the size; any other prints straight away.
+        /// </summary>
+        private void printBillAllCopy(int copy)
+        {
+            if (clsPrintingComponent.IsRpcAvilable())
+            {
+                noOfPrintCopy = copy;
+                ucPrintPnl.Hide();
+                if (clsBsetStaticMember.S_BS == 0)
+                {
+                    pnlPaperSize.Enable(true);
+                    pnlPaperSize.Show();
+                    pnlPaperSize.BringToFront();
+                    pnlPaperSize.Btn6Inch.Focus();
+                }
+                else
+                {
+                    printBill(clsBsetStaticMember.S_BS.Value);
+                }
+            }
+            else
+            {
+                MessageBox.Show("No Active Printer Found.", "Printing", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void Btn6Inch_Click(object sender, EventArgs e)
+        {
+            printBill(6);
+        }
+
+        private void Btn8Inch_Click(object sender, EventArgs e)
+        {
+            printBill(8);
+        }
+
+        private void Btn12Inch_Click(object sender, EventArgs e)
+        {
+            printBill(12);
+        }
+
+        /// <summary>
+        /// Each saved bill goes to the firm's printer: raw to a dot-matrix one, drawn on a laser
+        /// one (getDetails has read the firm's printer).
+        /// </summary>
+        private void printBill(int paperSize)
+        {
+            for (int i = 0; i < objFinalTotalList.Count; i++)
+            {
+                StringBuilder sb = genratePrnRetail(objFinalTotalList[i].SBT_ID, paperSize);
+                if (clsPrinterStaticMember.F_PRINTER == 'D')
+                {
+                    for (int j = 0; j < noOfPrintCopy; j++)
+                    {
+                        RawPrinterHelper.Print(new PrinterSettings().PrinterName, clsStringFormating.removeUnicodeChar(sb));
+                    }
+                }
+                else
+                {
+                    PrintDocument doc = new laserPrint().PrintToLaser(sb, false);
+                    doc.PrinterSettings.Copies = (short)noOfPrintCopy;
+                    doc.Print();
+                }
+            }
+            pnlPaperSize.Hide();
+            clearTxt();
+        }
+        #endregion
 
         /// <summary>
         /// Writes the item lines of each saved bill: a grid row goes under the bill of its firm
