@@ -1841,6 +1841,19 @@ namespace GstBilling
             lblAssessment.Text = "Year : " + clsStaticMember.ASSESMENT_YEAR;
             lblFirm.Text = clsStaticMember.getFirmNameTopOneCompany();
             showDate();
+            // The notice label shows only while the online purchase notice runs.
+            lblMessage.Hide();
+
+            // The items User-Wise Menu Configuration ticked for the logged-in user (saved with
+            // IS_HIDE, at each of the three menu levels) are hidden from that user.
+            MENU objMenu = new MENU();
+            objMenu.EMP_ID = clsStaticMember.EMP_ID;
+            foreach (string typ in new[] { clsMenuEntryMember.TYP_MAIN_MENU, clsMenuEntryMember.TYP_SUB_MENU, clsMenuEntryMember.TYP_SUB_2 })
+            {
+                objMenu.TYP = typ;
+                foreach (System.Data.DataRow dr in objMenu.SelectAllByEmpAndTyp().Rows)
+                    showMenuItem(mainMenuStrip.Items, dr["MENU_NME"].ToString(), !Convert.ToBoolean(dr["IS_HIDE"]));
+            }
 
             // The main menu picture chosen through the year label's menu, if its file is still
             // there.
@@ -1853,6 +1866,21 @@ namespace GstBilling
             bgWorkerTime.RunWorkerAsync();
             tmPimpOnline.Start();
             bgDatabaseBackup.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Shows or hides the item of this name wherever it sits under these items (Mono's
+        /// ToolStripItemCollection.Find does not look under the drop-downs).
+        /// </summary>
+        private void showMenuItem(ToolStripItemCollection items, string name, bool visible)
+        {
+            foreach (ToolStripItem itm in items)
+            {
+                if (itm.Name == name)
+                    itm.Visible = visible;
+                if (itm is ToolStripMenuItem)
+                    showMenuItem(((ToolStripMenuItem)itm).DropDownItems, name, visible);
+            }
         }
 
         /// <summary>

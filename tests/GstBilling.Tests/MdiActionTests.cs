@@ -230,6 +230,8 @@ namespace GstBilling.Tests
         [Fact]
         public void YearLabelMenuSetsTheThemeAndTheMainMenuPicture()
         {
+            // The notice label that would cover the year label is hidden.
+            Assert.False(((Label)mdi.GetType().GetField("lblMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mdi)).Visible);
             ContextMenuStrip menu = (ContextMenuStrip)mdi.GetType().GetField("contxtMdi", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mdi);
             Panel left = (Panel)mdi.GetType().GetField("mdiLeftPnl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mdi);
             System.Drawing.Image before = left.BackgroundImage;

@@ -87,6 +87,8 @@ namespace GstBilling.Tests
         public void StartupLogsInAndOpensTheMainWindowWhoseMenusOpenScreens()
         {
             MakeCompanyDatabase();
+            // Voucher > Sale > Retail Sale ticked for ADMIN, as User-Wise Menu Configuration saves it.
+            new MENU { EMP_ID = clsQueryClass.ExecuteScalerInt("SELECT ID FROM EMP WHERE E_NAME='ADMIN'"), TYP = EntryStaticMember.clsMenuEntryMember.TYP_SUB_2, MENU_NME = "retailSaleToolStripMenuItem", IS_HIDE = true }.SaveMENU();
             // Today's backup counts as taken, so the main window's daily backup worker shows no
             // message box of its own thread.
             Properties.Settings.Default.DailyAutoBackupDate = DateTime.Now.Date;
@@ -107,6 +109,10 @@ namespace GstBilling.Tests
             Assert.Equal("Year : 2026-2027", mdi.LblAssessment);
             Assert.Equal(new[] { "Master", "Voucher", "Day Book", "Reports", "Listing", "Inventory", "Special Management", "GST Reports", "List", "Help" },
                 mdi.MdiMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text.Replace("&", "")).ToArray());
+            // The item ticked for him is hidden, the one beside it not.
+            ToolStripMenuItem sale = mdi.MdiMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == "saleToolStripMenuItem");
+            Assert.False(sale.DropDownItems["retailSaleToolStripMenuItem"].Available);
+            Assert.True(sale.DropDownItems["wholeSaleLocalToolStripMenuItem"].Available);
 
             // A menu item opens its screen as a child of the main window, with a tab of its own.
             ToolStripMenuItem party = mdi.MdiMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "partyMasterToolStripMenuItem");
