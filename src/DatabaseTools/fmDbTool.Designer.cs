@@ -38,11 +38,9 @@ namespace GstBilling.DatabaseTools
             this.button60 = new System.Windows.Forms.Button();
             this.button61 = new System.Windows.Forms.Button();
             this.button62 = new System.Windows.Forms.Button();
-            this.button63 = new System.Windows.Forms.Button();
             this.button63_1_1 = new System.Windows.Forms.Button();
             this.button65 = new System.Windows.Forms.Button();
             this.button64 = new System.Windows.Forms.Button();
-            this.button66 = new System.Windows.Forms.Button();
             this.button54 = new System.Windows.Forms.Button();
             this.button67 = new System.Windows.Forms.Button();
             this.button69 = new System.Windows.Forms.Button();
@@ -100,7 +98,7 @@ namespace GstBilling.DatabaseTools
             this.button50.Name = "button50";
             this.button50.Size = new System.Drawing.Size(150, 40);
             this.button50.TabIndex = 0;
-            this.button50.Text = "button50";
+            this.button50.Text = "Fresh Goods Return RPT Count Check";
             this.button50.Click += new System.EventHandler(this.button50_Click);
             // 
             // button51
@@ -108,7 +106,7 @@ namespace GstBilling.DatabaseTools
             this.button51.Name = "button51";
             this.button51.Size = new System.Drawing.Size(150, 40);
             this.button51.TabIndex = 1;
-            this.button51.Text = "button51";
+            this.button51.Text = "Fresh Breakage RPT PPT Count Check";
             this.button51.Click += new System.EventHandler(this.button51_Click);
             // 
             // button52
@@ -116,7 +114,7 @@ namespace GstBilling.DatabaseTools
             this.button52.Name = "button52";
             this.button52.Size = new System.Drawing.Size(150, 40);
             this.button52.TabIndex = 2;
-            this.button52.Text = "button52";
+            this.button52.Text = "Delete Plain Purchase Between Date";
             this.button52.Click += new System.EventHandler(this.button52_Click);
             // 
             // button53
@@ -124,7 +122,7 @@ namespace GstBilling.DatabaseTools
             this.button53.Name = "button53";
             this.button53.Size = new System.Drawing.Size(150, 40);
             this.button53.TabIndex = 3;
-            this.button53.Text = "button53";
+            this.button53.Text = "Sale Wrong Calculation";
             this.button53.Click += new System.EventHandler(this.button53_Click);
             // 
             // button55
@@ -132,7 +130,7 @@ namespace GstBilling.DatabaseTools
             this.button55.Name = "button55";
             this.button55.Size = new System.Drawing.Size(150, 40);
             this.button55.TabIndex = 4;
-            this.button55.Text = "button55";
+            this.button55.Text = "Trial Wrong Entry";
             this.button55.Click += new System.EventHandler(this.button55_Click);
             // 
             // button8
@@ -140,7 +138,7 @@ namespace GstBilling.DatabaseTools
             this.button8.Name = "button8";
             this.button8.Size = new System.Drawing.Size(150, 40);
             this.button8.TabIndex = 5;
-            this.button8.Text = "button8";
+            this.button8.Text = "SPT Transfer To Next Year";
             this.button8.Click += new System.EventHandler(this.button8_Click);
             // 
             // button18_1_1
@@ -148,7 +146,7 @@ namespace GstBilling.DatabaseTools
             this.button18_1_1.Name = "button18_1_1";
             this.button18_1_1.Size = new System.Drawing.Size(150, 40);
             this.button18_1_1.TabIndex = 6;
-            this.button18_1_1.Text = "button18_1_1";
+            this.button18_1_1.Text = "FAT Entry Of Date Export As Query";
             this.button18_1_1.Click += new System.EventHandler(this.button18_Click_1);
             // 
             // button26
@@ -156,7 +154,7 @@ namespace GstBilling.DatabaseTools
             this.button26.Name = "button26";
             this.button26.Size = new System.Drawing.Size(150, 40);
             this.button26.TabIndex = 7;
-            this.button26.Text = "button26";
+            this.button26.Text = "Execute Query File";
             this.button26.Click += new System.EventHandler(this.button26_Click);
             // 
             // button28
@@ -164,7 +162,7 @@ namespace GstBilling.DatabaseTools
             this.button28.Name = "button28";
             this.button28.Size = new System.Drawing.Size(150, 40);
             this.button28.TabIndex = 8;
-            this.button28.Text = "button28";
+            this.button28.Text = "Sale Bill Type Change";
             this.button28.Click += new System.EventHandler(this.button28_Click);
             // 
             // button29_1_1
@@ -172,7 +170,7 @@ namespace GstBilling.DatabaseTools
             this.button29_1_1.Name = "button29_1_1";
             this.button29_1_1.Size = new System.Drawing.Size(150, 40);
             this.button29_1_1.TabIndex = 9;
-            this.button29_1_1.Text = "button29_1_1";
+            this.button29_1_1.Text = "Goods Return Vs Purchase Mismatch";
             this.button29_1_1.Click += new System.EventHandler(this.button29_Click_1);
             // 
             // button33_1_1
@@ -180,7 +178,7 @@ namespace GstBilling.DatabaseTools
             this.button33_1_1.Name = "button33_1_1";
             this.button33_1_1.Size = new System.Drawing.Size(150, 40);
             this.button33_1_1.TabIndex = 10;
-            this.button33_1_1.Text = "button33_1_1";
+            this.button33_1_1.Text = "Purchase Return Vs Purchase Mismatch";
             this.button33_1_1.Click += new System.EventHandler(this.button33_Click_1);
             // 
             // button48_1_1
@@ -188,7 +186,7 @@ namespace GstBilling.DatabaseTools
             this.button48_1_1.Name = "button48_1_1";
             this.button48_1_1.Size = new System.Drawing.Size(150, 40);
             this.button48_1_1.TabIndex = 11;
-            this.button48_1_1.Text = "button48_1_1";
+            this.button48_1_1.Text = "RTGS Bank Not Found";
             this.button48_1_1.Click += new System.EventHandler(this.button48_Click_1);
             // 
             // button49
@@ -196,7 +194,7 @@ namespace GstBilling.DatabaseTools
             this.button49.Name = "button49";
             this.button49.Size = new System.Drawing.Size(150, 40);
             this.button49.TabIndex = 12;
-            this.button49.Text = "button49";
+            this.button49.Text = "Purchase State Change";
             this.button49.Click += new System.EventHandler(this.button49_Click);
             // 
             // button56
@@ -204,7 +202,7 @@ namespace GstBilling.DatabaseTools
             this.button56.Name = "button56";
             this.button56.Size = new System.Drawing.Size(150, 40);
             this.button56.TabIndex = 13;
-            this.button56.Text = "button56";
+            this.button56.Text = "Sale State Change";
             this.button56.Click += new System.EventHandler(this.button56_Click);
             // 
             // button57
@@ -212,7 +210,7 @@ namespace GstBilling.DatabaseTools
             this.button57.Name = "button57";
             this.button57.Size = new System.Drawing.Size(150, 40);
             this.button57.TabIndex = 14;
-            this.button57.Text = "button57";
+            this.button57.Text = "Old SPT Master Change";
             this.button57.Click += new System.EventHandler(this.button57_Click);
             // 
             // button58
@@ -220,7 +218,7 @@ namespace GstBilling.DatabaseTools
             this.button58.Name = "button58";
             this.button58.Size = new System.Drawing.Size(150, 40);
             this.button58.TabIndex = 15;
-            this.button58.Text = "button58";
+            this.button58.Text = "Purchase Invoice Export To XML";
             this.button58.Click += new System.EventHandler(this.button58_Click);
             // 
             // button59
@@ -228,7 +226,7 @@ namespace GstBilling.DatabaseTools
             this.button59.Name = "button59";
             this.button59.Size = new System.Drawing.Size(150, 40);
             this.button59.TabIndex = 16;
-            this.button59.Text = "button59";
+            this.button59.Text = "Purchase Invoice Import From XML";
             this.button59.Click += new System.EventHandler(this.button59_Click);
             // 
             // button60
@@ -236,7 +234,7 @@ namespace GstBilling.DatabaseTools
             this.button60.Name = "button60";
             this.button60.Size = new System.Drawing.Size(150, 40);
             this.button60.TabIndex = 17;
-            this.button60.Text = "button60";
+            this.button60.Text = "Sale Profit Update";
             this.button60.Click += new System.EventHandler(this.button60_Click);
             // 
             // button61
@@ -244,7 +242,7 @@ namespace GstBilling.DatabaseTools
             this.button61.Name = "button61";
             this.button61.Size = new System.Drawing.Size(150, 40);
             this.button61.TabIndex = 18;
-            this.button61.Text = "button61";
+            this.button61.Text = "Cash Bill Add/Less FAT Update";
             this.button61.Click += new System.EventHandler(this.button61_Click);
             // 
             // button62
@@ -252,23 +250,15 @@ namespace GstBilling.DatabaseTools
             this.button62.Name = "button62";
             this.button62.Size = new System.Drawing.Size(150, 40);
             this.button62.TabIndex = 19;
-            this.button62.Text = "button62";
+            this.button62.Text = "Delete Add/Less FAT Without Bill";
             this.button62.Click += new System.EventHandler(this.button62_Click);
-            // 
-            // button63
-            // 
-            this.button63.Name = "button63";
-            this.button63.Size = new System.Drawing.Size(150, 40);
-            this.button63.TabIndex = 20;
-            this.button63.Text = "button63";
-            this.button63.Click += new System.EventHandler(this.button63_Click);
             // 
             // button63_1_1
             // 
             this.button63_1_1.Name = "button63_1_1";
             this.button63_1_1.Size = new System.Drawing.Size(150, 40);
             this.button63_1_1.TabIndex = 21;
-            this.button63_1_1.Text = "button63_1_1";
+            this.button63_1_1.Text = "Credit Bill Add/Less FAT Update Between Date";
             this.button63_1_1.Click += new System.EventHandler(this.button63_Click_1);
             // 
             // button65
@@ -276,7 +266,7 @@ namespace GstBilling.DatabaseTools
             this.button65.Name = "button65";
             this.button65.Size = new System.Drawing.Size(150, 40);
             this.button65.TabIndex = 22;
-            this.button65.Text = "button65";
+            this.button65.Text = "Direct Debit Note Export To XML";
             this.button65.Click += new System.EventHandler(this.button65_Click);
             // 
             // button64
@@ -284,23 +274,15 @@ namespace GstBilling.DatabaseTools
             this.button64.Name = "button64";
             this.button64.Size = new System.Drawing.Size(150, 40);
             this.button64.TabIndex = 23;
-            this.button64.Text = "button64";
+            this.button64.Text = "Direct Debit Note Import From XML";
             this.button64.Click += new System.EventHandler(this.button64_Click);
-            // 
-            // button66
-            // 
-            this.button66.Name = "button66";
-            this.button66.Size = new System.Drawing.Size(150, 40);
-            this.button66.TabIndex = 24;
-            this.button66.Text = "button66";
-            this.button66.Click += new System.EventHandler(this.button66_Click);
             // 
             // button54
             // 
             this.button54.Name = "button54";
             this.button54.Size = new System.Drawing.Size(150, 40);
             this.button54.TabIndex = 25;
-            this.button54.Text = "button54";
+            this.button54.Text = "RPT Wrong Calculation";
             this.button54.Click += new System.EventHandler(this.button54_Click);
             // 
             // button67
@@ -308,7 +290,7 @@ namespace GstBilling.DatabaseTools
             this.button67.Name = "button67";
             this.button67.Size = new System.Drawing.Size(150, 40);
             this.button67.TabIndex = 26;
-            this.button67.Text = "button67";
+            this.button67.Text = "Update FAT Year By Date";
             this.button67.Click += new System.EventHandler(this.button67_Click);
             // 
             // button69
@@ -316,7 +298,7 @@ namespace GstBilling.DatabaseTools
             this.button69.Name = "button69";
             this.button69.Size = new System.Drawing.Size(150, 40);
             this.button69.TabIndex = 27;
-            this.button69.Text = "button69";
+            this.button69.Text = "Sundry Debtors Export To XML";
             this.button69.Click += new System.EventHandler(this.button69_Click);
             // 
             // button68
@@ -324,7 +306,7 @@ namespace GstBilling.DatabaseTools
             this.button68.Name = "button68";
             this.button68.Size = new System.Drawing.Size(150, 40);
             this.button68.TabIndex = 28;
-            this.button68.Text = "button68";
+            this.button68.Text = "Sundry Debtors Import From XML";
             this.button68.Click += new System.EventHandler(this.button68_Click);
             // 
             // button71
@@ -332,7 +314,7 @@ namespace GstBilling.DatabaseTools
             this.button71.Name = "button71";
             this.button71.Size = new System.Drawing.Size(150, 40);
             this.button71.TabIndex = 29;
-            this.button71.Text = "button71";
+            this.button71.Text = "Product Master Export To XML";
             this.button71.Click += new System.EventHandler(this.button71_Click);
             // 
             // button70
@@ -340,7 +322,7 @@ namespace GstBilling.DatabaseTools
             this.button70.Name = "button70";
             this.button70.Size = new System.Drawing.Size(150, 40);
             this.button70.TabIndex = 30;
-            this.button70.Text = "button70";
+            this.button70.Text = "Product Master Import From XML";
             this.button70.Click += new System.EventHandler(this.button70_Click);
             // 
             // button73
@@ -348,7 +330,7 @@ namespace GstBilling.DatabaseTools
             this.button73.Name = "button73";
             this.button73.Size = new System.Drawing.Size(150, 40);
             this.button73.TabIndex = 31;
-            this.button73.Text = "button73";
+            this.button73.Text = "Sundry Creditors Export To XML";
             this.button73.Click += new System.EventHandler(this.button73_Click);
             // 
             // button72
@@ -356,7 +338,7 @@ namespace GstBilling.DatabaseTools
             this.button72.Name = "button72";
             this.button72.Size = new System.Drawing.Size(150, 40);
             this.button72.TabIndex = 32;
-            this.button72.Text = "button72";
+            this.button72.Text = "Sundry Creditors Import From XML";
             this.button72.Click += new System.EventHandler(this.button72_Click);
             // 
             // button74
@@ -364,7 +346,7 @@ namespace GstBilling.DatabaseTools
             this.button74.Name = "button74";
             this.button74.Size = new System.Drawing.Size(150, 40);
             this.button74.TabIndex = 33;
-            this.button74.Text = "button74";
+            this.button74.Text = "Update Blank Party State";
             this.button74.Click += new System.EventHandler(this.button74_Click);
             // 
             // button75
@@ -372,7 +354,7 @@ namespace GstBilling.DatabaseTools
             this.button75.Name = "button75";
             this.button75.Size = new System.Drawing.Size(150, 40);
             this.button75.TabIndex = 34;
-            this.button75.Text = "button75";
+            this.button75.Text = "Purchase Return More Than Paid Amount";
             this.button75.Click += new System.EventHandler(this.button75_Click);
             // 
             // button76
@@ -380,7 +362,7 @@ namespace GstBilling.DatabaseTools
             this.button76.Name = "button76";
             this.button76.Size = new System.Drawing.Size(150, 40);
             this.button76.TabIndex = 35;
-            this.button76.Text = "button76";
+            this.button76.Text = "Update Purchase Paid Amount By Return";
             this.button76.Click += new System.EventHandler(this.button76_Click);
             // 
             // button77
@@ -388,7 +370,7 @@ namespace GstBilling.DatabaseTools
             this.button77.Name = "button77";
             this.button77.Size = new System.Drawing.Size(150, 40);
             this.button77.TabIndex = 36;
-            this.button77.Text = "button77";
+            this.button77.Text = "d-Base RPT23 Export To XML";
             this.button77.Click += new System.EventHandler(this.button77_Click);
             // 
             // button78
@@ -396,7 +378,7 @@ namespace GstBilling.DatabaseTools
             this.button78.Name = "button78";
             this.button78.Size = new System.Drawing.Size(150, 40);
             this.button78.TabIndex = 37;
-            this.button78.Text = "button78";
+            this.button78.Text = "Update RPT Discount From XML";
             this.button78.Click += new System.EventHandler(this.button78_Click);
             // 
             // button79
@@ -404,7 +386,7 @@ namespace GstBilling.DatabaseTools
             this.button79.Name = "button79";
             this.button79.Size = new System.Drawing.Size(150, 40);
             this.button79.TabIndex = 38;
-            this.button79.Text = "button79";
+            this.button79.Text = "Update Memo FAT Bill No.";
             this.button79.Click += new System.EventHandler(this.button79_Click);
             // 
             // button80
@@ -412,7 +394,7 @@ namespace GstBilling.DatabaseTools
             this.button80.Name = "button80";
             this.button80.Size = new System.Drawing.Size(150, 40);
             this.button80.TabIndex = 39;
-            this.button80.Text = "button80";
+            this.button80.Text = "Purchase Invoice Export To DBF";
             this.button80.Click += new System.EventHandler(this.button80_Click);
             // 
             // button81
@@ -420,7 +402,7 @@ namespace GstBilling.DatabaseTools
             this.button81.Name = "button81";
             this.button81.Size = new System.Drawing.Size(150, 40);
             this.button81.TabIndex = 40;
-            this.button81.Text = "button81";
+            this.button81.Text = "Opening Balance From Opening Bills";
             this.button81.Click += new System.EventHandler(this.button81_Click);
             // 
             // button82
@@ -428,7 +410,7 @@ namespace GstBilling.DatabaseTools
             this.button82.Name = "button82";
             this.button82.Size = new System.Drawing.Size(150, 40);
             this.button82.TabIndex = 41;
-            this.button82.Text = "button82";
+            this.button82.Text = "Update PPT Trade Rate From SPT";
             this.button82.Click += new System.EventHandler(this.button82_Click);
             // 
             // button83
@@ -436,7 +418,7 @@ namespace GstBilling.DatabaseTools
             this.button83.Name = "button83";
             this.button83.Size = new System.Drawing.Size(150, 40);
             this.button83.TabIndex = 42;
-            this.button83.Text = "button83";
+            this.button83.Text = "SPT Export To XML (Old Code)";
             this.button83.Click += new System.EventHandler(this.button83_Click);
             // 
             // button84
@@ -444,7 +426,7 @@ namespace GstBilling.DatabaseTools
             this.button84.Name = "button84";
             this.button84.Size = new System.Drawing.Size(150, 40);
             this.button84.TabIndex = 43;
-            this.button84.Text = "button84";
+            this.button84.Text = "SPT Import From XML (Old Code)";
             this.button84.Click += new System.EventHandler(this.button84_Click);
             // 
             // button85
@@ -452,7 +434,7 @@ namespace GstBilling.DatabaseTools
             this.button85.Name = "button85";
             this.button85.Size = new System.Drawing.Size(150, 40);
             this.button85.TabIndex = 44;
-            this.button85.Text = "button85";
+            this.button85.Text = "Create SBT From SPT";
             this.button85.Click += new System.EventHandler(this.button85_Click);
             // 
             // button86
@@ -460,7 +442,7 @@ namespace GstBilling.DatabaseTools
             this.button86.Name = "button86";
             this.button86.Size = new System.Drawing.Size(150, 40);
             this.button86.TabIndex = 45;
-            this.button86.Text = "button86";
+            this.button86.Text = "Update PPT Deal From SPT";
             this.button86.Click += new System.EventHandler(this.button86_Click);
             // 
             // button87
@@ -468,7 +450,7 @@ namespace GstBilling.DatabaseTools
             this.button87.Name = "button87";
             this.button87.Size = new System.Drawing.Size(150, 40);
             this.button87.TabIndex = 46;
-            this.button87.Text = "button87";
+            this.button87.Text = "Update SPT Blank GST Rate From PPT";
             this.button87.Click += new System.EventHandler(this.button87_Click);
             // 
             // button88
@@ -476,7 +458,7 @@ namespace GstBilling.DatabaseTools
             this.button88.Name = "button88";
             this.button88.Size = new System.Drawing.Size(150, 40);
             this.button88.TabIndex = 47;
-            this.button88.Text = "button88";
+            this.button88.Text = "Update SBT GST From SPT";
             this.button88.Click += new System.EventHandler(this.button88_Click);
             // 
             // button89
@@ -484,7 +466,7 @@ namespace GstBilling.DatabaseTools
             this.button89.Name = "button89";
             this.button89.Size = new System.Drawing.Size(150, 40);
             this.button89.TabIndex = 48;
-            this.button89.Text = "button89";
+            this.button89.Text = "Product Name Salt To Salt Master";
             this.button89.Click += new System.EventHandler(this.button89_Click);
             // 
             // button90
@@ -492,7 +474,7 @@ namespace GstBilling.DatabaseTools
             this.button90.Name = "button90";
             this.button90.Size = new System.Drawing.Size(150, 40);
             this.button90.TabIndex = 49;
-            this.button90.Text = "button90";
+            this.button90.Text = "Purchase Product Company Mismatch";
             this.button90.Click += new System.EventHandler(this.button90_Click);
             // 
             // button91
@@ -500,7 +482,7 @@ namespace GstBilling.DatabaseTools
             this.button91.Name = "button91";
             this.button91.Size = new System.Drawing.Size(150, 40);
             this.button91.TabIndex = 50;
-            this.button91.Text = "button91";
+            this.button91.Text = "Sale Cess Mismatch";
             this.button91.Click += new System.EventHandler(this.button91_Click);
             // 
             // button92
@@ -508,7 +490,7 @@ namespace GstBilling.DatabaseTools
             this.button92.Name = "button92";
             this.button92.Size = new System.Drawing.Size(150, 40);
             this.button92.TabIndex = 51;
-            this.button92.Text = "button92";
+            this.button92.Text = "Update Self Breakage Blank Supplier";
             this.button92.Click += new System.EventHandler(this.button92_Click);
             // 
             // button93
@@ -516,7 +498,7 @@ namespace GstBilling.DatabaseTools
             this.button93.Name = "button93";
             this.button93.Size = new System.Drawing.Size(150, 40);
             this.button93.TabIndex = 52;
-            this.button93.Text = "button93";
+            this.button93.Text = "Fresh Goods Return RPT Not Found";
             this.button93.Click += new System.EventHandler(this.button93_Click);
             // 
             // button94
@@ -524,7 +506,7 @@ namespace GstBilling.DatabaseTools
             this.button94.Name = "button94";
             this.button94.Size = new System.Drawing.Size(150, 40);
             this.button94.TabIndex = 53;
-            this.button94.Text = "button94";
+            this.button94.Text = "RPT Without Credit Note Export To XML";
             this.button94.Click += new System.EventHandler(this.button94_Click);
             // 
             // button95
@@ -532,7 +514,7 @@ namespace GstBilling.DatabaseTools
             this.button95.Name = "button95";
             this.button95.Size = new System.Drawing.Size(150, 40);
             this.button95.TabIndex = 54;
-            this.button95.Text = "button95";
+            this.button95.Text = "Update RPT Date/No. From XML";
             this.button95.Click += new System.EventHandler(this.button95_Click);
             // 
             // button96
@@ -540,7 +522,7 @@ namespace GstBilling.DatabaseTools
             this.button96.Name = "button96";
             this.button96.Size = new System.Drawing.Size(150, 40);
             this.button96.TabIndex = 55;
-            this.button96.Text = "button96";
+            this.button96.Text = "Excel View";
             this.button96.Click += new System.EventHandler(this.button96_Click);
             // 
             // button97
@@ -548,7 +530,7 @@ namespace GstBilling.DatabaseTools
             this.button97.Name = "button97";
             this.button97.Size = new System.Drawing.Size(150, 40);
             this.button97.TabIndex = 56;
-            this.button97.Text = "button97";
+            this.button97.Text = "Delete Purchase Without Item";
             this.button97.Click += new System.EventHandler(this.button97_Click);
             // 
             // button98
@@ -556,7 +538,7 @@ namespace GstBilling.DatabaseTools
             this.button98.Name = "button98";
             this.button98.Size = new System.Drawing.Size(150, 40);
             this.button98.TabIndex = 57;
-            this.button98.Text = "button98";
+            this.button98.Text = "Product Export To d-Base PMS25";
             this.button98.Click += new System.EventHandler(this.button98_Click);
             // 
             // button99
@@ -564,7 +546,7 @@ namespace GstBilling.DatabaseTools
             this.button99.Name = "button99";
             this.button99.Size = new System.Drawing.Size(150, 40);
             this.button99.TabIndex = 58;
-            this.button99.Text = "button99";
+            this.button99.Text = "SQL To DBF";
             this.button99.Click += new System.EventHandler(this.button99_Click);
             // 
             // button100
@@ -572,7 +554,7 @@ namespace GstBilling.DatabaseTools
             this.button100.Name = "button100";
             this.button100.Size = new System.Drawing.Size(150, 40);
             this.button100.TabIndex = 59;
-            this.button100.Text = "button100";
+            this.button100.Text = "Create Credit Note Adjustment FAT";
             this.button100.Click += new System.EventHandler(this.button100_Click);
             // 
             // button101
@@ -580,7 +562,7 @@ namespace GstBilling.DatabaseTools
             this.button101.Name = "button101";
             this.button101.Size = new System.Drawing.Size(150, 40);
             this.button101.TabIndex = 60;
-            this.button101.Text = "button101";
+            this.button101.Text = "Product Master From Other Server";
             this.button101.Click += new System.EventHandler(this.button101_Click);
             // 
             // button102
@@ -588,7 +570,7 @@ namespace GstBilling.DatabaseTools
             this.button102.Name = "button102";
             this.button102.Size = new System.Drawing.Size(150, 40);
             this.button102.TabIndex = 61;
-            this.button102.Text = "button102";
+            this.button102.Text = "Delete PPT Not Found In SPT";
             this.button102.Click += new System.EventHandler(this.button102_Click);
             // 
             // dtFatDate
@@ -649,11 +631,9 @@ namespace GstBilling.DatabaseTools
             this.pnlButtons.Controls.Add(this.button60);
             this.pnlButtons.Controls.Add(this.button61);
             this.pnlButtons.Controls.Add(this.button62);
-            this.pnlButtons.Controls.Add(this.button63);
             this.pnlButtons.Controls.Add(this.button63_1_1);
             this.pnlButtons.Controls.Add(this.button65);
             this.pnlButtons.Controls.Add(this.button64);
-            this.pnlButtons.Controls.Add(this.button66);
             this.pnlButtons.Controls.Add(this.button54);
             this.pnlButtons.Controls.Add(this.button67);
             this.pnlButtons.Controls.Add(this.button69);
@@ -722,11 +702,9 @@ namespace GstBilling.DatabaseTools
         private System.Windows.Forms.Button button60;
         private System.Windows.Forms.Button button61;
         private System.Windows.Forms.Button button62;
-        private System.Windows.Forms.Button button63;
         private System.Windows.Forms.Button button63_1_1;
         private System.Windows.Forms.Button button65;
         private System.Windows.Forms.Button button64;
-        private System.Windows.Forms.Button button66;
         private System.Windows.Forms.Button button54;
         private System.Windows.Forms.Button button67;
         private System.Windows.Forms.Button button69;
