@@ -47,6 +47,7 @@ namespace GstBilling.Entry
             this.lblGst = new System.Windows.Forms.Label();
             this.lblTotalNarr = new System.Windows.Forms.Label();
             this.lblTotal = new System.Windows.Forms.Label();
+            this.btnPrint = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.gridMain)).BeginInit();
@@ -196,6 +197,14 @@ namespace GstBilling.Entry
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Text = "0.00";
             // 
+            // btnPrint
+            // 
+            this.btnPrint.Location = new System.Drawing.Point(615, 420);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(90, 28);
+            this.btnPrint.TabIndex = 18;
+            this.btnPrint.Text = "&Print";
+            // 
             // btnSave
             // 
             this.btnSave.Location = new System.Drawing.Point(710, 420);
@@ -211,6 +220,7 @@ namespace GstBilling.Entry
             this.btnClose.Size = new System.Drawing.Size(90, 28);
             this.btnClose.TabIndex = 20;
             this.btnClose.Text = "&Close";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             this.gridMain.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridMain_CellEndEdit);
@@ -240,6 +250,7 @@ namespace GstBilling.Entry
             this.Controls.Add(this.lblGst);
             this.Controls.Add(this.lblTotalNarr);
             this.Controls.Add(this.lblTotal);
+            this.Controls.Add(this.btnPrint);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
             this.Font = new System.Drawing.Font("Verdana", 9.75F);
@@ -273,6 +284,7 @@ namespace GstBilling.Entry
         private System.Windows.Forms.Label lblGst;
         private System.Windows.Forms.Label lblTotalNarr;
         private System.Windows.Forms.Label lblTotal;
+        private System.Windows.Forms.Button btnPrint;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClose;
     }

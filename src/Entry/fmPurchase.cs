@@ -11,8 +11,8 @@ namespace GstBilling.Entry
     /// <summary>
     /// Purchase invoice (local or IGST, normal or distribution): the bill is kept in PIT with its
     /// taxable value and tax by GST rate, each item line becomes a stock batch in PPT (a new
-    /// F_RECSTO holding the quantity and the free quantity), and the supplier is credited and
-    /// the purchase and tax accounts debited in FAT.
+    /// F_RECSTO holding the quantity and the free quantity), and the purchase and tax accounts
+    /// are debited in FAT, the supplier credited for a credit bill. Print prints the bill last saved.
     /// </summary>
     public partial class fmPurchase : Form
     {
@@ -20,6 +20,7 @@ namespace GstBilling.Entry
         private char F_EXUP;
         private bool IsIgst;
         private DataTable dtProduct;
+        private int PIT_ID;
         private static readonly decimal[] RATES = { 5, 12, 18, 28 };
 
         public fmPurchase(char _F_BILLTYPE, char _F_EXUP)
@@ -68,6 +69,7 @@ namespace GstBilling.Entry
             gridMain.Columns.Add("srate", "Sale Rate");
             gridMain.Columns.Add("disc", "Disc%");
             gridMain.Columns.Add("gst", "GST%");
+            gridMain.Columns.Add("hsn", "HSN");
             gridMain.Columns.Add("taxable", "Taxable");
             gridMain.Columns.Add("tax", "GST");
             gridMain.Columns.Add("amt", "Amount");
@@ -110,7 +112,7 @@ namespace GstBilling.Entry
                 objPms.ID = Convert.ToInt32(row.Cells["pmsid"].Value);
                 objPms.GetPMSDetailByID();
                 row.Cells["mrp"].Value = objPms.F_MRP;
-                row.Cells["srate"].Value = objPms.F_STRATE;
+                row.Cells["srate"].Value = objPms.F_TRADE;
                 row.Cells["gst"].Value = objPms.F_IGST;
             }
             rowCalculation(row, IsIgst);
@@ -243,6 +245,7 @@ namespace GstBilling.Entry
                 if (!row.IsNewRow) objPit.F_TQTY += cellValue(row, "qnt");
             }
             objPit.SavePIT();
+            PIT_ID = objPit.ID;
 
             int sNo = 0;
             foreach (DataGridViewRow row in gridMain.Rows)
@@ -258,8 +261,10 @@ namespace GstBilling.Entry
         }
 
         /// <summary>
-        /// One stock batch for the line: a new F_RECSTO whose stock is the quantity (P_QNT, none taken yet) and
-        /// the free quantity (F_BQNT13).
+        /// One stock batch for the line, filled as the purchase imports fill theirs: a new F_RECSTO whose
+        /// stock (P_QNT) is the quantity and the free quantity, the deal "quantity+free" in F_PDEAL; the
+        /// purchase rate in F_STRATE, the sale rate in F_TRADE, the net rate (amount with tax over the
+        /// stock) in F_QNT.
         /// </summary>
         private void savePptLine(DataGridViewRow row, PIT objPit, int sNo)
         {
@@ -281,18 +286,19 @@ namespace GstBilling.Entry
             objPpt.F_MFD = objPms.F_MFD;
             objPpt.BAT_NO = Convert.ToString(row.Cells["batch"].Value);
             objPpt.F_EXPDT = Convert.ToString(row.Cells["exp"].Value);
-            objPpt.PUR_QNT = qnt;
-            objPpt.P_QNT = qnt;
-            objPpt.F_PDEAL = free == 0 ? "" : free.ToString("0.##");
+            objPpt.PUR_QNT = qnt + free;
+            objPpt.P_QNT = qnt + free;
+            objPpt.F_PDEAL = free == 0 ? "" : qnt.ToString("0.##") + "+" + free.ToString("0.##");
             objPpt.F_QNT13 = 0;
-            objPpt.F_BQNT13 = free;
-            objPpt.F_TRADE = cellValue(row, "rate");
+            objPpt.F_BQNT13 = 0;
+            objPpt.F_TRADE = cellValue(row, "srate");
             objPpt.F_CTRADE = cellValue(row, "rate");
             objPpt.F_MRP = cellValue(row, "mrp");
-            objPpt.F_STRATE = cellValue(row, "srate");
+            objPpt.F_STRATE = cellValue(row, "rate");
             objPpt.F_DISC_BEF = cellValue(row, "disc");
             objPpt.F_RECSTO = objPpt.getNextRecsto();
-            objPpt.F_UNIT = 1;
+            objPpt.F_UNIT = objPpt.F_BOX = objPpt.F_CASE = 1;
+            objPpt.F_HSN = Convert.ToString(row.Cells["hsn"].Value);
             objPpt.F_WHATREP = 'N';
             objPpt.F_DATE = objPit.INV_DATE;
             objPpt.F_RECDT = objPit.F_RECDT;
@@ -314,6 +320,7 @@ namespace GstBilling.Entry
             }
             objPpt.F_GSTAMT = tax;
             objPpt.AMOUNT = taxable + tax;
+            objPpt.F_QNT = objPpt.AMOUNT / objPpt.P_QNT;
             objPpt.SavePPT();
         }
 
@@ -329,7 +336,10 @@ namespace GstBilling.Entry
             objFat.F_COMP = objPit.F_STTYPE;
             objFat.REF_NO = clsFatStaticMember.REF_NO_PURCHASE;
             objFat.ENTRY = objPit.F_CACR == clsPitEntryMember.F_CACR_CASH ? clsFatStaticMember.CASH_PURCHASE : clsFatStaticMember.CREDIT_PURCHASE;
-            saveFatRow(objFat, objPit.AMS_ID, 'C', objPit.INV_TOT_AM, "By Purchase Inv. No. " + objPit.INVOICE_NO);
+            if (objPit.F_CACR != clsPitEntryMember.F_CACR_CASH)
+            {
+                saveFatRow(objFat, objPit.AMS_ID, 'C', objPit.INV_TOT_AM, "By Purchase Inv. No. " + objPit.INVOICE_NO);
+            }
 
             string to = "To Purchase Inv. No. " + objPit.INVOICE_NO;
             saveFatRow(objFat, clsAmsStaticMember.GST_0_Percent_PURCHASE_Ac, 'D', -exempt, to);
@@ -365,6 +375,14 @@ namespace GstBilling.Entry
             objFat.AMOUNT = AMOUNT;
             objFat.PARTICULAR = PARTICULAR;
             objFat.SaveFAT();
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            if (PIT_ID != 0)
+            {
+                new Printing.Entry.clsPurchasePrint().printToPrinter(PIT_ID, 12, 1);
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)
