@@ -15,14 +15,22 @@ namespace GstBilling.Tests
         [Fact]
         public void RequiredFileScreenListsTheMissingFiles()
         {
-            using (Setting.fmRequiredFile fm = new Setting.fmRequiredFile())
+            // The build puts each file beside the program; one taken away is missing.
+            StartTests.FilesBesideProgram();
+            File.Move(clsFileNames.GSTR1_BLANK_FILE, clsFileNames.GSTR1_BLANK_FILE + ".away");
+            try
             {
-                fm.Show();
-                ListBox lst = (ListBox)fm.Controls.Find("lstFiles", true)[0];
-                Assert.Equal(clsFileNames.getMissingFileCount(), lst.Items.Count);
-                Assert.Contains(clsFileNames.GSTR1_BLANK_FILE, lst.Items.Cast<string>());
-                foreach (string file in lst.Items)
-                    Assert.False(File.Exists(file));
+                using (Setting.fmRequiredFile fm = new Setting.fmRequiredFile())
+                {
+                    fm.Show();
+                    ListBox lst = (ListBox)fm.Controls.Find("lstFiles", true)[0];
+                    Assert.Equal(1, clsFileNames.getMissingFileCount());
+                    Assert.Equal(new[] { clsFileNames.GSTR1_BLANK_FILE }, lst.Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                File.Move(clsFileNames.GSTR1_BLANK_FILE + ".away", clsFileNames.GSTR1_BLANK_FILE);
             }
         }
 

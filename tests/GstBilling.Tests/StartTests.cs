@@ -71,6 +71,16 @@ namespace GstBilling.Tests
             Assert.Equal(Db, clsConMember.db);
         }
 
+        // Program looks for its files beside itself (Application.StartupPath), which under the test
+        // host is the host's folder: clsFileNames is pointed at the test assembly's folder, where the
+        // build puts them beside GstBilling.exe as it does beside the program.
+        internal static void FilesBesideProgram()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            foreach (FieldInfo f in typeof(clsFileNames).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)))
+                f.SetValue(null, ((string)f.GetValue(null)).Replace(Application.StartupPath, dir));
+        }
+
         // The company database, then ADMIN's login through fmStartup with today's backup taken:
         // the main window it opens.
         internal static fmMdi LogIn()
@@ -87,6 +97,10 @@ namespace GstBilling.Tests
         public void StartupLogsInAndOpensTheMainWindowWhoseMenusOpenScreens()
         {
             MakeCompanyDatabase();
+            // Every file that Program checks stands beside it, so it opens fmStartup, not
+            // fmRequiredFile.
+            FilesBesideProgram();
+            Assert.Equal(0, clsFileNames.getMissingFileCount());
             // Today's backup counts as taken, so the main window's daily backup worker shows no
             // message box of its own thread.
             Properties.Settings.Default.DailyAutoBackupDate = DateTime.Now.Date;
