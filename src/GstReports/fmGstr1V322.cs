@@ -35,10 +35,12 @@ namespace GstBilling.GstReports
         private DataGridView gridDoc;
         private Panel pnlFoot;
         private Button btnJson;
+        private Button btnExcel;
         private Button btnClose;
         private UserCustomControl.ucFormHeaderPanel pnlTitle;
         private UserCustomControl.ucFirmSelectSingle pnlFirmList;
         private ucJsonlExportOption_V322 pnlJson;
+        private ucExcelExportOption_V322 pnlExcel;
         private char? F_STTYPE;
         private int BNAME_ID;
 
@@ -55,6 +57,7 @@ namespace GstBilling.GstReports
             this.tabMain = new TabControl();
             this.pnlFoot = new Panel();
             this.btnJson = new Button();
+            this.btnExcel = new Button();
             this.btnClose = new Button();
             this.panel1.SuspendLayout();
             this.pnlFoot.SuspendLayout();
@@ -133,10 +136,11 @@ namespace GstBilling.GstReports
             this.pnlFoot.BackColor = Color.FromArgb(192, 255, 255);
             this.pnlFoot.BorderStyle = BorderStyle.FixedSingle;
             this.pnlFoot.Controls.Add(this.btnJson);
+            this.pnlFoot.Controls.Add(this.btnExcel);
             this.pnlFoot.Controls.Add(this.btnClose);
-            this.pnlFoot.Location = new Point(367, 592);
+            this.pnlFoot.Location = new Point(298, 592);
             this.pnlFoot.Name = "pnlFoot";
-            this.pnlFoot.Size = new Size(282, 42);
+            this.pnlFoot.Size = new Size(420, 42);
             this.pnlFoot.TabIndex = 2;
             this.btnJson.BackColor = Color.Gold;
             this.btnJson.FlatStyle = FlatStyle.Flat;
@@ -147,12 +151,21 @@ namespace GstBilling.GstReports
             this.btnJson.Text = "Make Json";
             this.btnJson.UseVisualStyleBackColor = false;
             this.btnJson.Click += new EventHandler(this.btnJson_Click);
+            this.btnExcel.BackColor = Color.Gold;
+            this.btnExcel.FlatStyle = FlatStyle.Flat;
+            this.btnExcel.Location = new Point(166, 4);
+            this.btnExcel.Name = "btnExcel";
+            this.btnExcel.Size = new Size(117, 32);
+            this.btnExcel.TabIndex = 1;
+            this.btnExcel.Text = "Make Excel";
+            this.btnExcel.UseVisualStyleBackColor = false;
+            this.btnExcel.Click += new EventHandler(this.btnExcel_Click);
             this.btnClose.BackColor = Color.Gold;
             this.btnClose.FlatStyle = FlatStyle.Flat;
-            this.btnClose.Location = new Point(166, 4);
+            this.btnClose.Location = new Point(305, 4);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(87, 32);
-            this.btnClose.TabIndex = 1;
+            this.btnClose.TabIndex = 2;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
@@ -224,6 +237,13 @@ namespace GstBilling.GstReports
             pnlJson.Hide();
             pnlJson.BtnJsonExport.Click += BtnJsonExport_Click;
             pnlJson.BtnJsonClose.Click += (s, e) => pnlJson.Hide();
+
+            pnlExcel = new ucExcelExportOption_V322();
+            pnlExcel.Location = new Point((Width - pnlExcel.Width) / 2, (Height - pnlExcel.Height) / 2);
+            this.Controls.Add(pnlExcel);
+            pnlExcel.Hide();
+            pnlExcel.BtnExport.Click += BtnExcelExport_Click;
+            pnlExcel.BtnClose.Click += (s, e) => pnlExcel.Hide();
         }
 
         private void pnlFirmList_onItemSelect(object sender, EventArgs e)
@@ -293,6 +313,28 @@ namespace GstBilling.GstReports
             }
         }
 
+        private void btnExcel_Click(object sender, EventArgs e)
+        {
+            pnlExcel.Show();
+            pnlExcel.BringToFront();
+        }
+
+        /// <summary>
+        /// A copy of the blank GSTR-1 workbook with the ticked sections' rows in their sheets.
+        /// </summary>
+        private void BtnExcelExport_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = clsFileFilter.ExcelFile;
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                File.Copy(clsFileNames.GSTR1_BLANK_FILE_V322, sfd.FileName, true);
+                new clsGstr1ExcelWrite(sfd.FileName).invoke(gridB2B, gridB2CS, gridCDNR, gridCDNUR, gridExemp, gridHsnB2b, gridDoc, gridHsnB2c);
+                pnlExcel.Hide();
+                MessageBox.Show("Excel Created Successfully.", "GSTR-1", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
         /// <summary>
         /// The header line, then each ticked section with rows, each section's own outer braces
         /// dropped so that all sit in the one object.
@@ -349,6 +391,10 @@ namespace GstBilling.GstReports
                 if (pnlJson.Visible)
                 {
                     pnlJson.Hide();
+                }
+                else if (pnlExcel.Visible)
+                {
+                    pnlExcel.Hide();
                 }
                 else
                 {

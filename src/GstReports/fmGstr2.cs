@@ -13,7 +13,7 @@ namespace GstBilling.GstReports
     /// <summary>
     /// GSTR-2: the inward supplies (purchases) of the chosen firm and period in one grid a section
     /// (B2B, B2BUR, EXEMP, HSN), and the return's JSON file made of the sections ticked in the JSON
-    /// export panel.
+    /// export panel; its Excel workbook holds all four.
     /// </summary>
     public class fmGstr2 : Form
     {
@@ -31,6 +31,7 @@ namespace GstBilling.GstReports
         private DataGridView gridHsn;
         private Panel pnlFoot;
         private Button btnJson;
+        private Button btnExcel;
         private Button btnClose;
         private UserCustomControl.ucFormHeaderPanel pnlTitle;
         private UserCustomControl.ucFirmSelectSingle pnlFirmList;
@@ -50,6 +51,7 @@ namespace GstBilling.GstReports
             this.tabMain = new TabControl();
             this.pnlFoot = new Panel();
             this.btnJson = new Button();
+            this.btnExcel = new Button();
             this.btnClose = new Button();
             this.panel1.SuspendLayout();
             this.pnlFoot.SuspendLayout();
@@ -118,10 +120,11 @@ namespace GstBilling.GstReports
             this.pnlFoot.BackColor = Color.FromArgb(192, 255, 255);
             this.pnlFoot.BorderStyle = BorderStyle.FixedSingle;
             this.pnlFoot.Controls.Add(this.btnJson);
+            this.pnlFoot.Controls.Add(this.btnExcel);
             this.pnlFoot.Controls.Add(this.btnClose);
-            this.pnlFoot.Location = new Point(367, 592);
+            this.pnlFoot.Location = new Point(298, 592);
             this.pnlFoot.Name = "pnlFoot";
-            this.pnlFoot.Size = new Size(282, 42);
+            this.pnlFoot.Size = new Size(420, 42);
             this.pnlFoot.TabIndex = 2;
             this.btnJson.BackColor = Color.Gold;
             this.btnJson.FlatStyle = FlatStyle.Flat;
@@ -132,12 +135,21 @@ namespace GstBilling.GstReports
             this.btnJson.Text = "Make Json";
             this.btnJson.UseVisualStyleBackColor = false;
             this.btnJson.Click += new EventHandler(this.btnJson_Click);
+            this.btnExcel.BackColor = Color.Gold;
+            this.btnExcel.FlatStyle = FlatStyle.Flat;
+            this.btnExcel.Location = new Point(166, 4);
+            this.btnExcel.Name = "btnExcel";
+            this.btnExcel.Size = new Size(117, 32);
+            this.btnExcel.TabIndex = 1;
+            this.btnExcel.Text = "Make Excel";
+            this.btnExcel.UseVisualStyleBackColor = false;
+            this.btnExcel.Click += new EventHandler(this.btnExcel_Click);
             this.btnClose.BackColor = Color.Gold;
             this.btnClose.FlatStyle = FlatStyle.Flat;
-            this.btnClose.Location = new Point(166, 4);
+            this.btnClose.Location = new Point(305, 4);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(87, 32);
-            this.btnClose.TabIndex = 1;
+            this.btnClose.TabIndex = 2;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
@@ -264,6 +276,22 @@ namespace GstBilling.GstReports
                 File.WriteAllText(sfd.FileName, getJson());
                 pnlJson.Hide();
                 MessageBox.Show("Json Created Successfully.", "GSTR-2", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// A copy of the blank GSTR-2 workbook with the rows of every section in their sheets.
+        /// </summary>
+        private void btnExcel_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = clsFileFilter.ExcelFile;
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                File.Copy(clsFileNames.GSTR2_BLANK_FILE, sfd.FileName, true);
+                clsGstReportStaticMember.IsB2b_GSTR2_EXL = clsGstReportStaticMember.IsB2bur_GSTR2_EXL = clsGstReportStaticMember.IsExemp_GSTR2_EXL = clsGstReportStaticMember.IsHsn_GSTR2_EXL = true;
+                new clsGstr2ExcelWrite(sfd.FileName).invoke(clsDataTableWork.getObjectArrayFromGrid(gridB2B), clsDataTableWork.getObjectArrayFromGrid(gridB2BUR), clsDataTableWork.getObjectArrayFromGrid(gridExemp), clsDataTableWork.getObjectArrayFromGrid(gridHsn));
+                MessageBox.Show("Excel Created Successfully.", "GSTR-2", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

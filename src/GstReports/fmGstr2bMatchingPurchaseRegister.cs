@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using GstBilling.AppClass;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace GstBilling.GstReports
 {
@@ -519,6 +520,15 @@ namespace GstBilling.GstReports
                     saveFileDlg.Filter = clsFileFilter.ExcelFile;
                     if (saveFileDlg.ShowDialog() == DialogResult.OK)
                     {
+                        Excel.Application xlApp = new Excel.ApplicationClass();
+                        Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlApp.Workbooks.Add(Type.Missing).Worksheets.get_Item(1);
+                        for (int col = 0; col < gridMain.Columns.Count; col++)
+                        {
+                            xlWorkSheet.Cells[1, col + 1].Value2 = gridMain.Columns[col].HeaderText;
+                        }
+                        xlWorkSheet.get_Range(xlWorkSheet.Cells[2, 1], xlWorkSheet.Cells[gridMain.Rows.Count + 1, gridMain.Columns.Count]).Value2 = clsDataTableWork.getObjectArrayFromGrid(gridMain);
+                        xlApp.ActiveWorkbook.SaveCopyAs(saveFileDlg.FileName);
+                        xlApp.Quit();
                         DialogResult dlgRes = MessageBox.Show("Excel Created Successfully. Want To See?", "Gov Excel", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (dlgRes == DialogResult.Yes)
                         {

@@ -1,6 +1,7 @@
 // Stand-in for Excel's interop assembly (Microsoft.Office.Interop.Excel): no registry serves it and
 // Excel can't run here. Only the types and members that the program calls. The cells are kept in
-// memory in a ClosedXML workbook, which reads the .xlsx file on Open and writes it on SaveCopyAs.
+// memory in a ClosedXML workbook, which reads the .xlsx file on Open (or starts empty on Add) and
+// writes it on SaveCopyAs.
 using System;
 using System.Collections.Generic;
 using ClosedXML.Excel;
@@ -46,6 +47,17 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password, object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable, object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
         {
             Workbook book = new Workbook(new XLWorkbook(Filename));
+            books.Add(book);
+            application.ActiveWorkbook = book;
+            return book;
+        }
+
+        // A new workbook of one sheet, as Excel makes it.
+        public Workbook Add(object Template)
+        {
+            XLWorkbook xl = new XLWorkbook();
+            xl.Worksheets.Add("Sheet1");
+            Workbook book = new Workbook(xl);
             books.Add(book);
             application.ActiveWorkbook = book;
             return book;
