@@ -14,7 +14,7 @@ namespace GstBilling.DayBook
 {
     /// <summary>
     /// Day Book > Purchase Return Register: the debit notes (purchase returns) of a period, local
-    /// or inter-state, one row a note with its amount split by GST rate
+    /// or inter-state, a date row then one row a note with its amount split by GST rate
     /// (clsPurchaseReturnRegisterExt); printed through clsPurchaseReturnRegisterDetailPrint.
     /// </summary>
     public class fmPurchaseReturnRegister : Form
@@ -185,8 +185,9 @@ namespace GstBilling.DayBook
         }
 
         /// <summary>
-        /// One row a debit note (purchase return) of the period, local or inter-state as chosen, its
-        /// amount split by GST rate into the taxable value and the tax; a total row at the end.
+        /// A row with each day's date, then one row a debit note (purchase return) of that day, local
+        /// or inter-state as chosen, its amount split by GST rate into the taxable value and the
+        /// tax; a total row at the end.
         /// </summary>
         void fillGrid()
         {
@@ -202,11 +203,16 @@ namespace GstBilling.DayBook
             new SqlDataAdapter(cmd).Fill(dt);
             string[] rates = { "5", "12", "18", "28" };
             string[] halves = { "2.5", "6", "9", "14" };
+            string date = "";
             foreach (DataRow dr in dt.Rows)
             {
+                if (date != Convert.ToDateTime(dr["F_DATE"]).ToString("dd/MM/yyyy"))
+                {
+                    date = Convert.ToDateTime(dr["F_DATE"]).ToString("dd/MM/yyyy");
+                    gridMain.Rows[gridMain.Rows.Add()].Cells["date"].Value = date;
+                }
                 gridMain.Rows.Add();
                 DataGridViewRow row = gridMain.Rows[gridMain.Rows.Count - 1];
-                row.Cells["date"].Value = Convert.ToDateTime(dr["F_DATE"]).ToString("dd/MM/yyyy");
                 row.Cells["pname"].Value = dr["ADR"];
                 row.Cells["gstNo"].Value = dr["A_GSTIN"];
                 row.Cells["billNo"].Value = dr["BILL_NO"];

@@ -153,6 +153,14 @@ namespace GstBilling.Tests
             return fm.Controls.Cast<Control>().Where(c => c.GetType().Name == "ucMessageBox").SelectMany(c => c.Controls.OfType<Label>()).Select(l => l.Text).ToList();
         }
 
+        // The text the screen's print class builds from what the screen hands it (12 inch).
+        private static string PrintText(Form fm)
+        {
+            fm.GetType().GetMethod("setValueToPrintClass", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { 12 });
+            object print = fm.GetType().GetField("objPrint", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+            return print.GetType().GetMethod("genratePrn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(print, null).ToString();
+        }
+
         private static void SetDates(Form fm, DateTime from, DateTime to)
         {
             Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = from;
@@ -230,6 +238,9 @@ namespace GstBilling.Tests
             Assert.Equal(40m, note.Cells["sale12"].Value);
             Assert.Equal(2.40m, note.Cells["cgst6"].Value);
             Assert.Equal(44.80m, Rows(ret, "pname", "Total").Single().Cells["billAmt"].Value);
+            // Its day's row comes first, as the print reads them: the print holds the note.
+            Assert.Equal(note.Index - 1, Rows(ret, "date", "25/05/2025").Single().Index);
+            Assert.Contains("RAM MEDICALS, MAIN ROAD", PrintText(ret));
             // The inter-state register leaves it out.
             Find<ComboBox>(ret, "cmbType").SelectedIndex = 1;
             PressShow(ret);
