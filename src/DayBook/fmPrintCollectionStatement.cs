@@ -171,6 +171,7 @@ namespace GstBilling.DayBook
 
         void setValueToPrintClass(int paperSize)
         {
+            objPrint.BNAME_ID = BNAME_ID;
             objPrint.PAPER_SIZE = paperSize;
             objPrint.STDT = dtStdt.Value;
             objPrint.ENDDT = dtEndDt.Value;

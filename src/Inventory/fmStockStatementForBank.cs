@@ -70,6 +70,8 @@ namespace GstBilling.Inventory
 
         void setValueToPrintClass(int paperSize)
         {
+            objPrint.BNAME_ID = BNAME_ID;
+            objPrint.PAPER_SIZE = paperSize;
             objPrint.STDT = dtStdt.Value;
             objPrint.ENDDT = dtEndDt.Value;
             objPrint.COMPANY = txtCompany.Text;

@@ -517,6 +517,13 @@ namespace GstBilling.Tests
             Assert.Equal(20, bill.Cells["dueDt"].Value);
             Assert.Equal("64.00", Rows(fm, "billNo", "Total").Single().Cells["balance"].Value);
 
+            // The collection statement of May prints the bill under the firm's name.
+            DayBook.fmPrintCollectionStatement collection = Show<DayBook.fmPrintCollectionStatement>();
+            SetDates(collection, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(collection);
+            Assert.Equal("64.00", Rows(collection, "billNo", "1").Single().Cells["balance"].Value);
+            Assert.Contains("MY FIRM", PrintText(collection));
+
             // On 30 May the bill is 20 days old: its balance stands under 16-30 days; on 15 May
             // under 0-7.
             DayBook.fmDetailAgeingAnalysisOfDebtors ageing = Show<DayBook.fmDetailAgeingAnalysisOfDebtors>();
@@ -602,6 +609,11 @@ namespace GstBilling.Tests
                 Assert.Equal("SALES & STOCK STATEMENT FOR THE PERIOD FROM 01/05/2025 TO 31/05/2025", sheet.Cell(3, 1).GetString());
             }
             File.Delete(file);
+
+            // Its 6 inch print: the firm's name on a 6 inch page.
+            string print = fm.GetType().GetMethod("genratePrn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { 6 }).ToString();
+            Assert.Contains(Printing.clsDotMatrixCommand.page6, print);
+            Assert.Contains("MY FIRM", print);
         }
 
         [Fact]
