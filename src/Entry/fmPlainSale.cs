@@ -83,7 +83,12 @@ namespace GstBilling.Entry
             }
             foreach (DataRow dr in dt.Rows)
             {
-                gridMain.Rows.Add(dr["BILL_NO"], dr["PNAME"], Convert.ToDecimal(dr["BIL_TOT_AM"]).ToString("0.00"), dr["AMS_ID"], dr["ID"]);
+                DataGridViewRow row = gridMain.Rows[gridMain.Rows.Add()];
+                row.Cells["billNo"].Value = dr["BILL_NO"];
+                row.Cells["partyName"].Value = dr["PNAME"];
+                row.Cells["billAmt"].Value = Convert.ToDecimal(dr["BIL_TOT_AM"]).ToString("0.00");
+                row.Cells["amsid"].Value = dr["AMS_ID"];
+                row.Cells["sbtid"].Value = dr["ID"];
             }
         }
 
