@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
@@ -230,9 +231,9 @@ namespace GstBilling.Inventory
         }
 
         /// <summary>
-        /// The ledger rows in the order clsProductLedgerExt builds them: opening, purchases, sale
-        /// returns, sales, free issues, replacements, breakage, purchase returns and branch
-        /// transfers, then the running closing and the total row.
+        /// The ledger rows clsProductLedgerExt builds: opening, then the purchases, sale returns,
+        /// sales, free issues, replacements, breakage, purchase returns and branch transfers in date
+        /// order, then the running closing and the total row.
         /// </summary>
         protected virtual void fillGrid()
         {
@@ -252,8 +253,23 @@ namespace GstBilling.Inventory
             objExt.fillSelfBreakage(gridMain);
             objExt.fillPurchaseReturn(gridMain);
             objExt.fillBranchTrnfer(gridMain);
+            orderByDate();
             objExt.fillClosing(gridMain);
             objExt.fillTotal(gridMain);
+        }
+
+        /// <summary>
+        /// Puts the movement rows (all but the opening row) in date order, a day's rows in the order
+        /// they were added, so the running closing follows the days.
+        /// </summary>
+        protected void orderByDate()
+        {
+            DataGridViewRow[] rows = gridMain.Rows.Cast<DataGridViewRow>().Skip(1).OrderBy(r => (DateTime)r.Cells["date"].Value).ToArray();
+            foreach (DataGridViewRow row in rows)
+            {
+                gridMain.Rows.Remove(row);
+            }
+            gridMain.Rows.AddRange(rows);
         }
 
         protected virtual void gridColumn()

@@ -49,6 +49,7 @@ namespace GstBilling.Inventory
             objExt.fillSelfBreakage(gridMain);
             objExt.fillPurchaseReturn(gridMain);
             objExt.fillBranchTrnfer(gridMain);
+            orderByDate();
             objExt.fillClosing(gridMain);
             objExt.fillTotal(gridMain);
         }

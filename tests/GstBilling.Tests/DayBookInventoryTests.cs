@@ -705,6 +705,20 @@ namespace GstBilling.Tests
                 Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "Opening Balance");
             }
             File.Delete(file);
+
+            // 5 more bought on 15 May: the lines run by date, the closing after each.
+            PPT ppt = new PPT
+            {
+                M_ID = 1, PMS_ID = pmsId, AMS_ID = partyId, P_NAME = "CROCIN", P_PACKING = "15 TAB", BAT_NO = "B2", F_EXPDT = "12/26",
+                P_QNT = 5, F_MRP = 30, F_TRADE = 25, F_CGSTRATE = 6, F_SGSTRATE = 6, F_MFD = "GSK",
+                F_RECSTO = 2, F_STTYPE = 'F', F_CACR = ' ', F_NORMAL = 'N', F_WHATREP = ' ', F_EXUP = 'U', F_DATE = new DateTime(2025, 5, 15), F_RECDT = new DateTime(2025, 5, 15)
+            };
+            Assert.True(ppt.SavePPT() > 0);
+            SetDates(fm, new DateTime(2025, 4, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            List<DataGridViewRow> lines = Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["date"].Value != null).ToList();
+            Assert.Equal(new[] { "PR", "SA", "PR" }, lines.Select(r => r.Cells["typ"].Value.ToString()));
+            Assert.Equal(new[] { 10m, 6m, 11m }, lines.Select(r => Convert.ToDecimal(r.Cells["closeQnt"].Value)));
         }
 
         [Fact]
