@@ -663,13 +663,21 @@ namespace GstBilling.Tests
             PressShow(fm);
             Assert.Empty(Rows(fm, "batch", "B1"));
 
-            // The batch's position: 10 bought, 3 sold from it, 10 still on its stock count.
+            // The batch's position: 10 bought, 3 sold from it (and 1 free, taken off its stock
+            // count as the sale takes it), 6 left.
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=4");
             fmBatchWiseStockPosition batches = Show<fmBatchWiseStockPosition>();
             Find<CustomControl.MaskedDate>(batches, "dtStdt").Value = new DateTime(2025, 5, 31);
             PressShow(batches);
             DataGridViewRow batch = Rows(batches, "Batch No.", "B1").Single();
             Assert.Equal("10.0", batch.Cells["Purchase Qnt"].Value);
             Assert.Equal("3.0", batch.Cells["Sale Qnt"].Value);
+            Assert.Equal("6.0", batch.Cells["Stock"].Value);
+            // On 5 May, before the sale, the 10 were all there.
+            Find<CustomControl.MaskedDate>(batches, "dtStdt").Value = new DateTime(2025, 5, 5);
+            PressShow(batches);
+            batch = Rows(batches, "Batch No.", "B1").Single();
+            Assert.Equal("0.0", batch.Cells["Sale Qnt"].Value);
             Assert.Equal("10.0", batch.Cells["Stock"].Value);
         }
 
