@@ -132,7 +132,7 @@ namespace GstBilling.Entry
                 objFat.F_CONTROL = objPit.ID;
                 objFat.F_BILLNO = objPit.INVOICE_NO;
                 objFat.F_BDATE = objPit.INV_DATE.Date;
-                objFat.PARTICULAR = "To Cheque No. " + chequeNo + " Ag.Inv." + objPit.INVOICE_NO;
+                objFat.PARTICULAR = "To Cheq." + chequeNo + " Ag.Inv." + objPit.INVOICE_NO;
                 objFat.SaveFAT();
 
                 objPit.F_PDAMT = paid;
