@@ -38,42 +38,42 @@ namespace GstBilling.GstReports.E_Invoice
                     // placeholders stay intact for the next selected row.
                     sb.Append(clsEinvStaticMember.sbEInv);
                     sb = sb.Replace("SUDB2B", "B2B");
-                    sb = sb.Replace("MELDERIX_DOC_TYPE", "DBN");
+                    sb = sb.Replace("SUD_DOC_TYPE", "DBN");
 
                     // Append Header Part
                     sb = sb.Replace("SUDDOCNO", dbtObj.BILL_NO.ToString());
                     sb = sb.Replace("SUDDOCDT", dbtObj.F_DATE.ToString("dd/MM/yyyy"));
-                    sb = sb.Replace("MELDERIX_SGSTIN", MemoryTable.clsBnameMemory.N_GSTIN);
+                    sb = sb.Replace("SUD_SGSTIN", MemoryTable.clsBnameMemory.N_GSTIN);
                     // Commas are removed from text values before they go into the JSON.
-                    sb = sb.Replace("MELDERIX_SLGNAME", MemoryTable.clsBnameMemory.N_NAME.Replace(",", ""));
+                    sb = sb.Replace("SUD_SLGNAME", MemoryTable.clsBnameMemory.N_NAME.Replace(",", ""));
                     string N_ADD = MemoryTable.clsBnameMemory.N_ADD.Replace(",", "");
                     N_ADD = N_ADD.Replace("\"", "");
-                    sb = sb.Replace("MELDERIX_SADR1", N_ADD);
-                    sb = sb.Replace("MELDERIX_SLOC", MemoryTable.clsBnameMemory.N_CITY);
-                    sb = sb.Replace("MELDERIX_SPIN", MemoryTable.clsBnameMemory.N_PIN);
+                    sb = sb.Replace("SUD_SADR1", N_ADD);
+                    sb = sb.Replace("SUD_SLOC", MemoryTable.clsBnameMemory.N_CITY);
+                    sb = sb.Replace("SUD_SPIN", MemoryTable.clsBnameMemory.N_PIN);
                     // The state code comes from a lookup on the stored state id rather than from
                     // the id itself.
-                    sb = sb.Replace("MELDERIX_SSTCD", AppClass.clsStaticMember.getStateCodeById(MemoryTable.clsBnameMemory.N_STATCD).ToString());
+                    sb = sb.Replace("SUD_SSTCD", AppClass.clsStaticMember.getStateCodeById(MemoryTable.clsBnameMemory.N_STATCD).ToString());
 
                     // Append Buyer Part
                     MemoryTable.clsAmsMemory.getDetailById(dbtObj.AMS_ID.Value);
                     // These values come from clsAmsMemory, so they are only right after the
                     // getDetailById call just above.
-                    sb = sb.Replace("MELDERIX_BGSTIN", MemoryTable.clsAmsMemory.A_GSTIN);
-                    sb = sb.Replace("MELDERIX_BLGNAME", MemoryTable.clsAmsMemory.A_NAME.Replace(",", ""));
-                    sb = sb.Replace("MELDERIX_BPOS", AppClass.clsStaticMember.getStateCodeById(MemoryTable.clsAmsMemory.STATE_CD).ToString());
+                    sb = sb.Replace("SUD_BGSTIN", MemoryTable.clsAmsMemory.A_GSTIN);
+                    sb = sb.Replace("SUD_BLGNAME", MemoryTable.clsAmsMemory.A_NAME.Replace(",", ""));
+                    sb = sb.Replace("SUD_BPOS", AppClass.clsStaticMember.getStateCodeById(MemoryTable.clsAmsMemory.STATE_CD).ToString());
                     string A_ADR = MemoryTable.clsAmsMemory.A_ADR.Replace(",", "");
                     A_ADR = A_ADR.Replace("\"", "");
                     A_ADR = A_ADR.Replace("'", "");
                     // Backslashes are doubled so the address still reads as a valid JSON string.
                     A_ADR = A_ADR.Replace("\\", "\\\\");
-                    sb = sb.Replace("MELDERIX_BADR1", A_ADR);
-                    sb  = sb.Replace("MELDERIX_BLOC", MemoryTable.clsAmsMemory.A_CITY.Replace(",", ""));
-                    sb = sb.Replace("MELDERIX_BPIN", MemoryTable.clsAmsMemory.A_PIN);
-                    sb = sb.Replace("MELDERIX_BSTCD", AppClass.clsStaticMember.getStateCodeById(MemoryTable.clsAmsMemory.STATE_CD).ToString());
+                    sb = sb.Replace("SUD_BADR1", A_ADR);
+                    sb  = sb.Replace("SUD_BLOC", MemoryTable.clsAmsMemory.A_CITY.Replace(",", ""));
+                    sb = sb.Replace("SUD_BPIN", MemoryTable.clsAmsMemory.A_PIN);
+                    sb = sb.Replace("SUD_BSTCD", AppClass.clsStaticMember.getStateCodeById(MemoryTable.clsAmsMemory.STATE_CD).ToString());
 
                     //// Product Part------------------------------------------------------
-                    sb.Replace("MELDERIX_ITMS", getProductJson(dbtObj.ID,dbtObj.BILL_NO).ToString());
+                    sb.Replace("SUD_ITMS", getProductJson(dbtObj.ID,dbtObj.BILL_NO).ToString());
 
                     // Value Details Part
                     string valDetails = GstBilling.Properties.Resources.EINV_VALUE_DETAILS.ToString();
@@ -85,20 +85,20 @@ namespace GstBilling.GstReports.E_Invoice
                     decimal totCgst = dbtObj.F_CGST5 + dbtObj.F_CGST12 + dbtObj.F_CGST18 + dbtObj.F_CGST28;
                     decimal totIGst = dbtObj.F_IGST5 + dbtObj.F_IGST12 + dbtObj.F_IGST18 + dbtObj.F_IGST28;
 
-                    valDetails = valDetails.Replace("MELDERIX_TOT_TAXVAL", totTaxableValue.ToString("0.00"));
-                    valDetails = valDetails.Replace("MELDERIX_CGST", totCgst.ToString("0.00"));
+                    valDetails = valDetails.Replace("SUD_TOT_TAXVAL", totTaxableValue.ToString("0.00"));
+                    valDetails = valDetails.Replace("SUD_CGST", totCgst.ToString("0.00"));
                     // SGST is filled from the CGST total, so both fields always carry the same
                     // amount.
-                    valDetails = valDetails.Replace("MELDERIX_SGST", totCgst.ToString("0.00"));
-                    valDetails = valDetails.Replace("MELDERIX_IGST", totIGst.ToString("0.00"));
-                    valDetails = valDetails.Replace("MELDERIX_DISC", "0.00");
-                    valDetails = valDetails.Replace("MELDERIX_OTH_CHRG", "0.00");
-                    valDetails = valDetails.Replace("MELDERIX_ROUND", "0.00");
+                    valDetails = valDetails.Replace("SUD_SGST", totCgst.ToString("0.00"));
+                    valDetails = valDetails.Replace("SUD_IGST", totIGst.ToString("0.00"));
+                    valDetails = valDetails.Replace("SUD_DISC", "0.00");
+                    valDetails = valDetails.Replace("SUD_OTH_CHRG", "0.00");
+                    valDetails = valDetails.Replace("SUD_ROUND", "0.00");
                     // Unlike the other totals, this value uses the default decimal format, not
                     // "0.00".
-                    valDetails = valDetails.Replace("MELDERIX_INVVAL", dbtObj.INV_TOT_AM.ToString());
+                    valDetails = valDetails.Replace("SUD_INVVAL", dbtObj.INV_TOT_AM.ToString());
 
-                    sb = sb.Replace("MELDERIX_VALDTLS", valDetails);
+                    sb = sb.Replace("SUD_VALDTLS", valDetails);
 
                     // A comma goes before every document except the first, which keeps the array
                     // well-formed.
@@ -152,13 +152,13 @@ namespace GstBilling.GstReports.E_Invoice
                     StringBuilder sbJson = new StringBuilder();
                     sbJson.Append(clsEinvStaticMember.sbEInvProductJson);
 
-                    sbJson = sbJson.Replace("MELDERIX_SLNO", (i + 1).ToString());
+                    sbJson = sbJson.Replace("SUD_SLNO", (i + 1).ToString());
                     string prdName = dr["P_NAME"].ToString().Replace(",", "");
                     prdName = prdName.Replace("\"", "");
                     prdName = prdName.Replace("\\", "\\\\");
-                    sbJson = sbJson.Replace("MELDERIX_PRDDESC", prdName);
-                    sbJson = sbJson.Replace("MELDERIX_HSN", dr["F_HSN"].ToString().Replace(",", ""));
-                    sbJson = sbJson.Replace("MELDERIX_QNT", Convert.ToDecimal(dr["S_QNT"]).ToString("0.0"));
+                    sbJson = sbJson.Replace("SUD_PRDDESC", prdName);
+                    sbJson = sbJson.Replace("SUD_HSN", dr["F_HSN"].ToString().Replace(",", ""));
+                    sbJson = sbJson.Replace("SUD_QNT", Convert.ToDecimal(dr["S_QNT"]).ToString("0.0"));
                     int FreeQnt;
                     // If parsing fails, FreeQnt stays 0 and the free quantity is written as 0.
                     Int32.TryParse( dr["F_QNT"].ToString(),out FreeQnt);
@@ -168,21 +168,21 @@ namespace GstBilling.GstReports.E_Invoice
                     decimal disAmt = Convert.ToDecimal(dr["F_DIS_BEF"]) / 100 * amt;
                     disAmt = 0;
 
-                    sbJson = sbJson.Replace("MELDERIX_FREE", FreeQnt.ToString());
-                    sbJson = sbJson.Replace("MELDERIX_BAG", "PCS");
+                    sbJson = sbJson.Replace("SUD_FREE", FreeQnt.ToString());
+                    sbJson = sbJson.Replace("SUD_BAG", "PCS");
 
-                    sbJson = sbJson.Replace("MELDERIX_UNIT_PRICE",Convert.ToDecimal( dr["F_STRATE"]).ToString("0.00"));
-                    sbJson = sbJson.Replace("MELDERIX_DISC", disAmt.ToString("0.00"));
+                    sbJson = sbJson.Replace("SUD_UNIT_PRICE",Convert.ToDecimal( dr["F_STRATE"]).ToString("0.00"));
+                    sbJson = sbJson.Replace("SUD_DISC", disAmt.ToString("0.00"));
 
                     // Gst Details
                     string amtTot = (Convert.ToDecimal(dr["F_CGSTAMT"]) + Convert.ToDecimal(dr["F_IGSTAMT"])).ToString("0.00");
-                    sbJson = sbJson.Replace("MELDERIX_TOTAMT",amtTot);
-                    sbJson = sbJson.Replace("MELDERIX_TAXVAL",amtTot);
-                    sbJson = sbJson.Replace("MELDERIX_GSTRATE",dr["F_IGSTRATE"].ToString());
-                    sbJson = sbJson.Replace("MELDERIX_IGSTAMT",dr["F_IGST"].ToString());
-                    sbJson = sbJson.Replace("MELDERIX_CGSTAMT", dr["F_CGST"].ToString());
-                    sbJson = sbJson.Replace("MELDERIX_SGSTAMT", dr["F_SGST"].ToString());
-                    sbJson = sbJson.Replace("MELDERIX_TOT_ITEM_VAL", dr["AMOUNT"].ToString());
+                    sbJson = sbJson.Replace("SUD_TOTAMT",amtTot);
+                    sbJson = sbJson.Replace("SUD_TAXVAL",amtTot);
+                    sbJson = sbJson.Replace("SUD_GSTRATE",dr["F_IGSTRATE"].ToString());
+                    sbJson = sbJson.Replace("SUD_IGSTAMT",dr["F_IGST"].ToString());
+                    sbJson = sbJson.Replace("SUD_CGSTAMT", dr["F_CGST"].ToString());
+                    sbJson = sbJson.Replace("SUD_SGSTAMT", dr["F_SGST"].ToString());
+                    sbJson = sbJson.Replace("SUD_TOT_ITEM_VAL", dr["AMOUNT"].ToString());
 
                     // Appne Batch Is Enable
                     if (dr["BAT_NO"] != DBNull.Value )
@@ -195,19 +195,19 @@ namespace GstBilling.GstReports.E_Invoice
                             sbBatJson.Append(clsEinvStaticMember.sbEInvBatchJson);
                             sbBatJson.Replace("SUB_BATNO", dr["BAT_NO"].ToString());
                             DateTime expiryDt = AppClass.clsStringFormating.getExpiryDone(dr["F_EXPDT"].ToString());
-                            sbBatJson.Replace("MELDERIX_EXPDT", expiryDt.ToString("dd/MM/yyyy"));
+                            sbBatJson.Replace("SUD_EXPDT", expiryDt.ToString("dd/MM/yyyy"));
                             // The warranty date is set to the same date as the expiry.
-                            sbBatJson.Replace("MELDERIX_WARRANTY", expiryDt.ToString("dd/MM/yyyy"));
-                            sbJson = sbJson.Replace("MELDERIX_BAT_ROOT", sbBatJson.ToString());
+                            sbBatJson.Replace("SUD_WARRANTY", expiryDt.ToString("dd/MM/yyyy"));
+                            sbJson = sbJson.Replace("SUD_BAT_ROOT", sbBatJson.ToString());
                         }
                         else
                         {
-                            sbJson = sbJson.Replace("MELDERIX_BAT_ROOT", "null");
+                            sbJson = sbJson.Replace("SUD_BAT_ROOT", "null");
                         }
                     }
                     else
                     {
-                        sbJson = sbJson.Replace("MELDERIX_BAT_ROOT", "null");
+                        sbJson = sbJson.Replace("SUD_BAT_ROOT", "null");
                     }
                     
                     if (i != 0)
