@@ -32,8 +32,10 @@ namespace GstBilling.Converter {
                             dr = dt.NewRow();
                             for (int i = 1; i < currentLine1.Length; i++) {
                                 // Extra or unconvertible fields are dropped silently, so a row
-                                // with more values than columns still loads partially.
-                                try { dr[i - 1] = currentLine1[i]; } catch { }
+                                // with more values than columns still loads partially. A date
+                                // column takes dd/MM/yyyy day first.
+                                DateTime date;
+                                try { dr[i - 1] = dt.Columns[i - 1].DataType == typeof(DateTime) && DateTime.TryParseExact(currentLine1[i], "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out date) ? (object)date : currentLine1[i]; } catch { }
                             }
                             dt.Rows.Add(dr);
                         } else if (line1[0] == 'H') {

@@ -6,7 +6,8 @@ namespace GstBilling.Converter
 {
     /// <summary>
     /// Writes the sheet that clsCsvToExcel lays out: header lines, one caption row, the data rows
-    /// and the footer lines, then saves the .xlsx file (through ClosedXML).
+    /// and the footer lines, then saves the .xlsx file (through ClosedXML). Text is set as text
+    /// (SetValue), so ClosedXML does not read "8-15" or "03/27" as a date.
     /// </summary>
     class clsCsvToExcelExtension
     {
@@ -24,7 +25,7 @@ namespace GstBilling.Converter
         {
             for (int i = 0; i < hList.Count; i++)
             {
-                sheet.Cell(i + 1, 1).Value = hList[i];
+                sheet.Cell(i + 1, 1).SetValue(hList[i]);
                 if (colCount > 1)
                 {
                     sheet.Range(i + 1, 1, i + 1, colCount).Merge();
@@ -38,7 +39,7 @@ namespace GstBilling.Converter
         {
             for (int c = 0; c < dt.Columns.Count; c++)
             {
-                sheet.Cell(headerCount + 1, c + 1).Value = dt.Columns[c].ColumnName;
+                sheet.Cell(headerCount + 1, c + 1).SetValue(dt.Columns[c].ColumnName);
                 sheet.Cell(headerCount + 1, c + 1).Style.Font.Bold = true;
             }
         }
@@ -47,7 +48,7 @@ namespace GstBilling.Converter
         {
             for (int i = 0; i < fList.Count; i++)
             {
-                sheet.Cell(dataLastRow + i, 1).Value = fList[i];
+                sheet.Cell(dataLastRow + i, 1).SetValue(fList[i]);
                 sheet.Cell(dataLastRow + i, 1).Style.Font.Bold = true;
             }
         }
@@ -69,7 +70,7 @@ namespace GstBilling.Converter
                     }
                     else
                     {
-                        cell.Value = value == null || value is System.DBNull ? "" : value.ToString();
+                        cell.SetValue(value == null || value is System.DBNull ? "" : value is System.DateTime ? value : value.ToString());
                     }
                 }
             }

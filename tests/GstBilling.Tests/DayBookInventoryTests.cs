@@ -534,6 +534,14 @@ namespace GstBilling.Tests
             Find<CustomControl.MaskedDate>(ageing, "dtStdt").Value = new DateTime(2025, 5, 15);
             PressShow(ageing);
             Assert.Equal("64.00", Rows(ageing, "billNo", "1").Single().Cells["day1"].Value);
+            // Its Excel file keeps the age headings as text.
+            string file = Path.Combine(Path.GetTempPath(), "ageing-" + Guid.NewGuid() + ".xlsx");
+            ageing.saveCsv(file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                Assert.Single(book.Worksheet(1).CellsUsed(), c => c.GetString().Trim() == "8-15" && c.DataType == ClosedXML.Excel.XLDataType.Text);
+            }
+            File.Delete(file);
 
             // The supplier's credit invoice is not paid yet.
             DayBook.fmUnclearedBillsOfCreditor creditor = Show<DayBook.fmUnclearedBillsOfCreditor>();
@@ -885,6 +893,14 @@ namespace GstBilling.Tests
             Assert.Equal(25m, Convert.ToDecimal(line.Cells["rate"].Value));
             Assert.Equal(1m, Convert.ToDecimal(line.Cells["free"].Value));
             Assert.Equal(1m, Convert.ToDecimal(Rows(deal, "pname", "Total").Single().Cells["free"].Value));
+            // Its Excel export (as its Excel button writes it) dates the bill 10 May.
+            string file = Path.Combine(Path.GetTempPath(), "deal-" + Guid.NewGuid() + ".xlsx");
+            clsSaveFiles.saveExcel(new CSV.Inventory.clsSoldDealDetailCsv { BNAME_ID = 1, STDT = new DateTime(2025, 5, 1), ENDDT = new DateTime(2025, 5, 31), dtData = clsDataTableWork.GetDataTableFromGrid(Find<DataGridView>(deal, "gridMain")) }.genrateCsv(), file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                Assert.Equal(Day, book.Worksheet(1).CellsUsed().Single(c => c.DataType == ClosedXML.Excel.XLDataType.DateTime).GetDateTime());
+            }
+            File.Delete(file);
 
             // 5% off the 3 at 25: 3.75.
             clsQueryClass.ExcuteQuery("UPDATE SPT SET F_DISC=5");
