@@ -153,6 +153,14 @@ namespace GstBilling.Tests
             return fm.Controls.Cast<Control>().Where(c => c.GetType().Name == "ucMessageBox").SelectMany(c => c.Controls.OfType<Label>()).Select(l => l.Text).ToList();
         }
 
+        // The text the screen's print class builds from what the screen hands it (12 inch).
+        private static string PrintText(Form fm)
+        {
+            fm.GetType().GetMethod("setValueToPrintClass", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { 12 });
+            object print = fm.GetType().GetField("objPrint", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+            return print.GetType().GetMethod("genratePrn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(print, null).ToString();
+        }
+
         private static void SetDates(Form fm, DateTime from, DateTime to)
         {
             Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = from;
@@ -230,6 +238,9 @@ namespace GstBilling.Tests
             Assert.Equal(40m, note.Cells["sale12"].Value);
             Assert.Equal(2.40m, note.Cells["cgst6"].Value);
             Assert.Equal(44.80m, Rows(ret, "pname", "Total").Single().Cells["billAmt"].Value);
+            // Its day's row comes first, as the print reads them: the print holds the note.
+            Assert.Equal(note.Index - 1, Rows(ret, "date", "25/05/2025").Single().Index);
+            Assert.Contains("RAM MEDICALS, MAIN ROAD", PrintText(ret));
             // The inter-state register leaves it out.
             Find<ComboBox>(ret, "cmbType").SelectedIndex = 1;
             PressShow(ret);
@@ -506,6 +517,13 @@ namespace GstBilling.Tests
             Assert.Equal(20, bill.Cells["dueDt"].Value);
             Assert.Equal("64.00", Rows(fm, "billNo", "Total").Single().Cells["balance"].Value);
 
+            // The collection statement of May prints the bill under the firm's name.
+            DayBook.fmPrintCollectionStatement collection = Show<DayBook.fmPrintCollectionStatement>();
+            SetDates(collection, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(collection);
+            Assert.Equal("64.00", Rows(collection, "billNo", "1").Single().Cells["balance"].Value);
+            Assert.Contains("MY FIRM", PrintText(collection));
+
             // On 30 May the bill is 20 days old: its balance stands under 16-30 days; on 15 May
             // under 0-7.
             DayBook.fmDetailAgeingAnalysisOfDebtors ageing = Show<DayBook.fmDetailAgeingAnalysisOfDebtors>();
@@ -516,6 +534,14 @@ namespace GstBilling.Tests
             Find<CustomControl.MaskedDate>(ageing, "dtStdt").Value = new DateTime(2025, 5, 15);
             PressShow(ageing);
             Assert.Equal("64.00", Rows(ageing, "billNo", "1").Single().Cells["day1"].Value);
+            // Its Excel file keeps the age headings as text.
+            string file = Path.Combine(Path.GetTempPath(), "ageing-" + Guid.NewGuid() + ".xlsx");
+            ageing.saveCsv(file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                Assert.Single(book.Worksheet(1).CellsUsed(), c => c.GetString().Trim() == "8-15" && c.DataType == ClosedXML.Excel.XLDataType.Text);
+            }
+            File.Delete(file);
 
             // The supplier's credit invoice is not paid yet.
             DayBook.fmUnclearedBillsOfCreditor creditor = Show<DayBook.fmUnclearedBillsOfCreditor>();
@@ -591,6 +617,11 @@ namespace GstBilling.Tests
                 Assert.Equal("SALES & STOCK STATEMENT FOR THE PERIOD FROM 01/05/2025 TO 31/05/2025", sheet.Cell(3, 1).GetString());
             }
             File.Delete(file);
+
+            // Its 6 inch print: the firm's name on a 6 inch page.
+            string print = fm.GetType().GetMethod("genratePrn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { 6 }).ToString();
+            Assert.Contains(Printing.clsDotMatrixCommand.page6, print);
+            Assert.Contains("MY FIRM", print);
         }
 
         [Fact]
@@ -640,13 +671,21 @@ namespace GstBilling.Tests
             PressShow(fm);
             Assert.Empty(Rows(fm, "batch", "B1"));
 
-            // The batch's position: 10 bought, 3 sold from it, 10 still on its stock count.
+            // The batch's position: 10 bought, 3 sold from it (and 1 free, taken off its stock
+            // count as the sale takes it), 6 left.
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_QNT13=4");
             fmBatchWiseStockPosition batches = Show<fmBatchWiseStockPosition>();
             Find<CustomControl.MaskedDate>(batches, "dtStdt").Value = new DateTime(2025, 5, 31);
             PressShow(batches);
             DataGridViewRow batch = Rows(batches, "Batch No.", "B1").Single();
             Assert.Equal("10.0", batch.Cells["Purchase Qnt"].Value);
             Assert.Equal("3.0", batch.Cells["Sale Qnt"].Value);
+            Assert.Equal("6.0", batch.Cells["Stock"].Value);
+            // On 5 May, before the sale, the 10 were all there.
+            Find<CustomControl.MaskedDate>(batches, "dtStdt").Value = new DateTime(2025, 5, 5);
+            PressShow(batches);
+            batch = Rows(batches, "Batch No.", "B1").Single();
+            Assert.Equal("0.0", batch.Cells["Sale Qnt"].Value);
             Assert.Equal("10.0", batch.Cells["Stock"].Value);
         }
 
@@ -682,6 +721,20 @@ namespace GstBilling.Tests
                 Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "Opening Balance");
             }
             File.Delete(file);
+
+            // 5 more bought on 15 May: the lines run by date, the closing after each.
+            PPT ppt = new PPT
+            {
+                M_ID = 1, PMS_ID = pmsId, AMS_ID = partyId, P_NAME = "CROCIN", P_PACKING = "15 TAB", BAT_NO = "B2", F_EXPDT = "12/26",
+                P_QNT = 5, F_MRP = 30, F_TRADE = 25, F_CGSTRATE = 6, F_SGSTRATE = 6, F_MFD = "GSK",
+                F_RECSTO = 2, F_STTYPE = 'F', F_CACR = ' ', F_NORMAL = 'N', F_WHATREP = ' ', F_EXUP = 'U', F_DATE = new DateTime(2025, 5, 15), F_RECDT = new DateTime(2025, 5, 15)
+            };
+            Assert.True(ppt.SavePPT() > 0);
+            SetDates(fm, new DateTime(2025, 4, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            List<DataGridViewRow> lines = Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["date"].Value != null).ToList();
+            Assert.Equal(new[] { "PR", "SA", "PR" }, lines.Select(r => r.Cells["typ"].Value.ToString()));
+            Assert.Equal(new[] { 10m, 6m, 11m }, lines.Select(r => Convert.ToDecimal(r.Cells["closeQnt"].Value)));
         }
 
         [Fact]
@@ -840,6 +893,14 @@ namespace GstBilling.Tests
             Assert.Equal(25m, Convert.ToDecimal(line.Cells["rate"].Value));
             Assert.Equal(1m, Convert.ToDecimal(line.Cells["free"].Value));
             Assert.Equal(1m, Convert.ToDecimal(Rows(deal, "pname", "Total").Single().Cells["free"].Value));
+            // Its Excel export (as its Excel button writes it) dates the bill 10 May.
+            string file = Path.Combine(Path.GetTempPath(), "deal-" + Guid.NewGuid() + ".xlsx");
+            clsSaveFiles.saveExcel(new CSV.Inventory.clsSoldDealDetailCsv { BNAME_ID = 1, STDT = new DateTime(2025, 5, 1), ENDDT = new DateTime(2025, 5, 31), dtData = clsDataTableWork.GetDataTableFromGrid(Find<DataGridView>(deal, "gridMain")) }.genrateCsv(), file);
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                Assert.Equal(Day, book.Worksheet(1).CellsUsed().Single(c => c.DataType == ClosedXML.Excel.XLDataType.DateTime).GetDateTime());
+            }
+            File.Delete(file);
 
             // 5% off the 3 at 25: 3.75.
             clsQueryClass.ExcuteQuery("UPDATE SPT SET F_DISC=5");
