@@ -89,6 +89,8 @@ namespace GstBilling.Inventory
             pnlExport.BtnPdf.Click += new EventHandler(BtnPdf_Click);
             pnlReportBtn.BtnShow.Click += new EventHandler(BtnShow_Click);
             pnlReportBtn.BtnClose.Click += new EventHandler(BtnClose_Click);
+            pnlReportBtn.BtnPrint.Click += new EventHandler(BtnPrint_Click);
+            pnlReportBtn.BtnExport.Click += new EventHandler(BtnExport_Click);
         }
         private void BtnExport_Click(object sender, EventArgs e)
         {
@@ -107,9 +109,10 @@ namespace GstBilling.Inventory
                 objPrint.BNAME_ID = BNAME_ID;
                 // PDF output always uses the 12 inch layout, whatever size was last printed.
                 objPrint.PAPER_SIZE = 12;
+                objPrint.STDT = dtEndDate;
                 // Print and both exports take their rows from the grid, so they hold exactly what
                 // the last Show displayed after filtering.
-                objPrint.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
+                objPrint.dtData = getGridData();
                 clsSaveFiles.savePdf(objPrint.genratePrn(), savefile.FileName);
                 pnlExport.Hide();
                 cmbMonthly.Focus();
@@ -124,7 +127,8 @@ namespace GstBilling.Inventory
                 clsUptoDateStockPositionCsv objCsv = new clsUptoDateStockPositionCsv();
                 objCsv.COMPANY = txtCompany.Text;
                 objCsv.BNAME_ID = BNAME_ID;
-                objCsv.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
+                objCsv.STDT = dtEndDate;
+                objCsv.dtData = getGridData();
                 clsSaveFiles.saveExcel(objCsv.genrateCsv(), savefile.FileName);
                 pnlExport.Hide();
                 cmbMonthly.Focus();
@@ -184,13 +188,31 @@ namespace GstBilling.Inventory
         {
             clsUptoDateStockPositionPrint objPrint = new clsUptoDateStockPositionPrint();
             DataTable dtWork = new DataTable();
-            dtWork = clsDataTableWork.GetDataTableFromGrid(gridMain);
+            dtWork = getGridData();
+            objPrint.STDT = dtEndDate;
             objPrint.COMPANY = txtCompany.Text;
             objPrint.BNAME_ID = BNAME_ID;
             objPrint.PAPER_SIZE = paperSize;
             objPrint.dtData = dtWork;
             objPrint.printToPrinter();
 
+        }
+
+        /// <summary>
+        /// The grid's rows with the columns the print and CSV classes read, as the up to date
+        /// stock position gives them: op is the opening plus the receipt, sale the issue, and
+        /// brk is 0 (the breakage is already off the receipt here).
+        /// </summary>
+        private DataTable getGridData()
+        {
+            DataTable dt = clsDataTableWork.GetDataTableFromGrid(gridMain);
+            dt.Columns.Add("sale", typeof(string), "issue");
+            dt.Columns.Add("brk", typeof(string), "'0.0'");
+            foreach (DataRow dr in dt.Rows)
+            {
+                dr["op"] = (Convert.ToDecimal(dr["op"]) + Convert.ToDecimal(dr["rec"])).ToString("0.0");
+            }
+            return dt;
         }
         /// <summary>
         /// The column names given here are the keys fillGrid uses to fill cells.

@@ -27,6 +27,8 @@ namespace GstBilling.Tests
         // A Yes/No question of the screen and the answer the test gives it.
         private string question;
         private DialogResult answerToQuestion;
+        // The file name the next file dialog is given.
+        private string pickFile;
         private int pmsId;
         private int partyId;
         private SBT sbt;
@@ -43,6 +45,14 @@ namespace GstBilling.Tests
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
                         f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes
                             : question != null && messages.Last().Contains(question) ? answerToQuestion : DialogResult.OK;
+                    }
+                    else if (f.GetType().Name == "DialogForm" && pickFile != null)
+                    {
+                        // The save-file dialog: the file name typed in and Save pressed.
+                        object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = pickFile;
+                        pickFile = null;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                     }
                 }
             };
@@ -151,6 +161,47 @@ namespace GstBilling.Tests
         private static List<string> Notices(Form fm)
         {
             return fm.Controls.Cast<Control>().Where(c => c.GetType().Name == "ucMessageBox").SelectMany(c => c.Controls.OfType<Label>()).Select(l => l.Text).ToList();
+        }
+
+        // The rows of the workbook that an Excel button writes to the file picked in its dialog,
+        // each row's cell texts joined by "|".
+        private List<string> ExcelRows(Button excel)
+        {
+            string file = pickFile = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid() + ".xlsx");
+            excel.PerformClick();
+            Application.DoEvents();
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                List<string> rows = book.Worksheet(1).RowsUsed().Select(r => string.Join("|", r.CellsUsed().Select(c => c.GetString()))).ToList();
+                File.Delete(file);
+                return rows;
+            }
+        }
+
+        // Whether a page printed (to the PDF printer, files in ~/PDF) since the given time holds
+        // all the given texts, waiting for it; spaces and control codes aside, as the page's text
+        // comes out spaced by how Mono's laser page draws it, with the printer codes it holds.
+        private static bool Printed(DateTime since, params string[] texts)
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            for (int i = 0; i < 150; i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                foreach (string f in Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0])
+                {
+                    if (File.GetLastWriteTime(f) < since)
+                        continue;
+                    var psi = new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+                    using (var p = System.Diagnostics.Process.Start(psi))
+                    {
+                        string page = string.Concat(p.StandardOutput.ReadToEnd().Where(c => !char.IsWhiteSpace(c) && !char.IsControl(c)));
+                        p.WaitForExit();
+                        if (texts.All(page.Contains))
+                            return true;
+                    }
+                }
+            }
+            return false;
         }
 
         private static void SetDates(Form fm, DateTime from, DateTime to)
@@ -567,6 +618,26 @@ namespace GstBilling.Tests
             Assert.Equal("10.0", row.Cells["rec"].Value);
             Assert.Equal("4.0", row.Cells["issue"].Value);
             Assert.Equal("6.0", row.Cells["close"].Value);
+        }
+
+        [Fact]
+        public void UptoMonthlyStockPositionExportsAndPrintsTheMonthsRows()
+        {
+            // May: 10 received, 4 issued (3 and 1 free), 6 left.
+            clsStaticMember.ASSESMENT_YEAR = "2025-2026";
+            fmUptoDateStockPositionMonthly fm = Show<fmUptoDateStockPositionMonthly>();
+            Find<ComboBox>(fm, "cmbMonthly").SelectedIndex = 4;
+            PressShow(fm);
+            UserCustomControl.ucReportButton buttons = Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn");
+            buttons.BtnExport.PerformClick();
+            List<string> rows = ExcelRows(fm.Controls.OfType<UcCommon.ucExport>().Single().BtnExcel);
+            Assert.Contains("UPTO DATE STOCK POSITION AS ON 31/05/2025", rows);
+            Assert.Contains("1|CROCIN|15 TAB|10|4|0|6", rows);
+
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            buttons.BtnPrint.PerformClick();
+            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn12Inch.PerformClick();
+            Assert.True(Printed(start, "UPTODATESTOCKPOSITION", "1CROCIN15TAB"));
         }
 
         [Fact]
