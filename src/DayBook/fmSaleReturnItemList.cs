@@ -93,6 +93,8 @@ namespace GstBilling.DayBook
             
             pnlReportBtn.BtnShow.Click += new System.EventHandler(this.BtnShow_Click);
             pnlReportBtn.BtnClose.Click += new System.EventHandler(this.BtnClose_Click);
+            pnlReportBtn.BtnPrint.Click += new System.EventHandler(this.BtnPrint_Click);
+            pnlReportBtn.BtnExport.Click += new System.EventHandler(this.BtnExport_Click);
         }
         
         
@@ -112,17 +114,9 @@ namespace GstBilling.DayBook
             if (fd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
-                Printing.DayBook.clsPrintCollectionStatementPrint oPrint = new GstBilling.Printing.DayBook.clsPrintCollectionStatementPrint();
-                oPrint.STDT = dtStdt.Value;
-                oPrint.ENDDT = dtEndDt.Value;
-                oPrint.BNAME_ID = BNAME_ID;
-                // PDF output always uses the 12-inch layout, whatever width was chosen for
-                // printing.
-                oPrint.PAPER_SIZE = 12;
                 // Output is built from the rows now in the grid, not from a fresh query, so it
                 // reflects the last Show, header rows included.
-                oPrint.dtData = AppClass.clsDataTableWork.GetDataTableFromGrid(gridMain);
-                AppClass.clsSaveFiles.savePdf(oPrint.genratePrn(), fd.FileName);
+                AppClass.clsSaveFiles.savePdf(GridClass.clsGridExt.getReportPrn(gridMain, reportTitle(), ""), fd.FileName);
                 this.pnlExport.Hide();
             }           
         }
@@ -134,12 +128,7 @@ namespace GstBilling.DayBook
             if (fd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
-                CSV.DayBook.clsPrintCollectionStatementCsv oPrint = new GstBilling.CSV.DayBook.clsPrintCollectionStatementCsv();
-                oPrint.STDT = dtStdt.Value;
-                oPrint.ENDDT = dtEndDt.Value;
-                oPrint.BNAME_ID = BNAME_ID;
-                oPrint.dtData = AppClass.clsDataTableWork.GetDataTableFromGrid(gridMain);
-                AppClass.clsSaveFiles.saveExcel(oPrint.genrateCsv(), fd.FileName);                
+                AppClass.clsSaveFiles.saveExcel(GridClass.clsGridExt.getReportCsv(gridMain, reportTitle(), ""), fd.FileName);
                 this.pnlExport.Hide();
                 this.dtStdt.Focus();
             }
@@ -176,14 +165,17 @@ namespace GstBilling.DayBook
         
         void printBill(int paperSize)
         {
-            Printing.DayBook.clsPrintCollectionStatementPrint oPrint = new Printing.DayBook.clsPrintCollectionStatementPrint();
-            oPrint.STDT = dtStdt.Value;
-            oPrint.ENDDT = dtEndDt.Value;
-            oPrint.BNAME_ID = BNAME_ID;
-            oPrint.PAPER_SIZE = paperSize;
-            // Uses the grid as it stands, so printing before Show sends an empty table.
-            oPrint.dtData = AppClass.clsDataTableWork.GetDataTableFromGrid(gridMain);
-            oPrint.printToPrinter();        
+            // Prints the grid as it stands (the grid printer lays out the page whatever the size).
+            DGVPrinterHelper.DGVPrinter printer = new DGVPrinterHelper.DGVPrinter();
+            printer.Title = reportTitle();
+            printer.PageNumbers = true;
+            printer.PorportionalColumns = true;
+            printer.PrintDataGridView(gridMain);
+        }
+
+        string reportTitle()
+        {
+            return "Sale Return Item List From " + dtStdt.Value.ToString("dd/MM/yyyy") + " To " + dtEndDt.Value.ToString("dd/MM/yyyy");
         }
         
         void BtnClose_Click(object sender,EventArgs e)

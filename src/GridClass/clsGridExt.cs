@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -6,7 +8,7 @@ namespace GstBilling.GridClass
 {
     /// <summary>
     /// Row helpers for DataGridView: copy a row's values, put them back, clear a row, and the
-    /// grid as CSV text.
+    /// grid as CSV text, and a report grid as the Excel and PDF exports take it.
     /// </summary>
     class clsGridExt
     {
@@ -68,6 +70,54 @@ namespace GstBilling.GridClass
                 }
                 sb.AppendLine();
             }
+            return sb;
+        }
+
+        /// <summary>
+        /// A report grid's visible columns and rows as the tagged lines clsSaveFiles.saveExcel
+        /// takes: the title (H), the column texts (T, C), an R line a row, and the footer (F).
+        /// </summary>
+        internal static StringBuilder getReportCsv(DataGridView grid, string title, string footer)
+        {
+            List<DataGridViewColumn> cols = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("H," + title);
+            sb.AppendLine("T" + string.Concat(cols.Select(c => ",C")));
+            sb.AppendLine("C," + string.Join(",", cols.Select(c => c.HeaderText.Replace(",", " "))));
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                sb.AppendLine("R," + string.Join(",", cols.Select(c => Convert.ToString(row.Cells[c.Index].FormattedValue).Replace(",", " "))));
+            }
+            sb.AppendLine("F," + footer);
+            return sb;
+        }
+
+        /// <summary>
+        /// The same as printer text for clsSaveFiles.savePdf: the title, the column texts over a
+        /// rule, then a line a row, each cell padded to its column's widest text (to the left in
+        /// right-aligned columns), and the footer.
+        /// </summary>
+        internal static StringBuilder getReportPrn(DataGridView grid, string title, string footer)
+        {
+            List<DataGridViewColumn> cols = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            List<string[]> lines = new List<string[]>();
+            lines.Add(cols.Select(c => c.HeaderText).ToArray());
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                lines.Add(cols.Select(c => Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            }
+            int[] width = cols.Select((c, i) => lines.Max(l => l[i].Length)).ToArray();
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine(title);
+            for (int n = 0; n < lines.Count; n++)
+            {
+                sb.AppendLine(string.Join(" ", lines[n].Select((t, i) => cols[i].DefaultCellStyle.Alignment == DataGridViewContentAlignment.MiddleRight ? t.PadLeft(width[i]) : t.PadRight(width[i]))));
+                if (n == 0 || n == lines.Count - 1)
+                {
+                    sb.AppendLine("".PadLeft(width.Sum() + width.Length - 1, '─'));
+                }
+            }
+            sb.AppendLine(footer);
             return sb;
         }
 

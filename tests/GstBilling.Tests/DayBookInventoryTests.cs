@@ -506,6 +506,24 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void SaleReturnItemListExportsItsLines()
+        {
+            new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = Day, F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_REPLACEMENT, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            }.SaveSPT();
+            DayBook.fmSaleReturnItemList fm = Show<DayBook.fmSaleReturnItemList>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
+            List<string> rows = ExcelRows(fm.Controls.OfType<UcCommon.ucExport>().Single().BtnExcel);
+            Assert.Contains(rows, r => r.StartsWith("Sale Return Item List From "));
+            Assert.Contains("RAM MEDICALS  MAIN ROAD", rows);
+            Assert.Contains(rows, r => r.StartsWith("1|10/05/2025") && r.EndsWith("|CROCIN|15 TAB|B1|2"));
+        }
+
+        [Fact]
         public void ListLedgerBookDetailsRunsThePartysBalanceFromWhatWasWrittenToTheLedger()
         {
             // 250 paid to the party on 20 May, written to its ledger.
