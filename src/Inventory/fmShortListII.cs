@@ -167,6 +167,13 @@ namespace GstBilling.Inventory
 
 		private void BtnExcel_Click(object sender, EventArgs e)
 		{
+			SaveFileDialog sfd = new SaveFileDialog();
+			sfd.Filter = "Excel File (.xlsx)|*.xlsx";
+			if (sfd.ShowDialog() == DialogResult.OK) {
+				clsSaveFiles.saveExcel(clsGridExt.getReportCsv(gridMain, ucHeader.LblTitle.Text + " As On " + DateTime.Now.ToString("dd/MM/yyyy"), "Estimated Amount :----> " + lblTotal.Text), sfd.FileName);
+				pnlSavePrint.Hide();
+				clearTxt();
+			}
 		}
 		private void BtnPrintPnlPrintTwo_Click(object sender, EventArgs e)
 		{

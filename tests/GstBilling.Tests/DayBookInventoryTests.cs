@@ -1108,6 +1108,27 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ShortListIIExcelHoldsTheListAndItsEstimate()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_STRATE=21");
+            fmShortListII fm = Show<fmShortListII>();
+            Find<CheckBox>(fm, "chkSaleOnly").Checked = false;
+            Find<CheckBox>(fm, "chkPurchaseDetail").Checked = true;
+            // The 3 sold in the last 3000 days, for 12000 days of stock: 2 to order at 21.
+            Find<TextBox>(fm, "txtSaleDay").Text = "3000";
+            Find<TextBox>(fm, "txtStockDays").Text = "12000";
+            Find<TextBox>(fm, "txtMfd").Text = "GSK";
+            fm.GetType().GetMethod("txtMfd_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            Find<Button>(fm, "btnSave").PerformClick();
+            List<string> rows = ExcelRows(fm.Controls.OfType<UserCustomControl.ucOrderPrintPnl>().Single().BtnExcel);
+            Assert.Contains("Short List II As On " + DateTime.Now.ToString("dd/MM/yyyy"), rows);
+            Assert.Contains(rows, r => r.StartsWith("True|CROCIN|15 TAB|10|2|") && r.Contains("|42|"));
+            Assert.Contains("Estimated Amount :----> 42.00", rows);
+            // The setting saved goes back to how it was.
+            Find<CheckBox>(fm, "chkPurchaseDetail").Checked = false;
+        }
+
+        [Fact]
         public void CreditNoteDetail2ListsEachNoteWithItsTaxLocalOrInterState()
         {
             // Credit note 5 of 22 May for 2 returned from bill 1: 50 taxable at 6% + 6%.
