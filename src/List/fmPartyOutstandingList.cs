@@ -90,14 +90,32 @@ namespace GstBilling.List
             pnlExport.BtnExcel.Focus();
         }
 
+        /// <summary>
+        /// The PDF and Excel files hold the grid and grand total as last shown; nothing is queried
+        /// again.
+        /// </summary>
         private void BtnPdf_Click(object sender, EventArgs e)
         {
-
+            SaveFileDialog sf = new SaveFileDialog();
+            sf.Filter = "PDF File (.PDF)|*.PDF";
+            if (sf.ShowDialog() == DialogResult.OK)
+            {
+                clsSaveFiles.savePdf(GridClass.clsGridExt.getReportPrn(gridMain, ucHeader.LblTitle.Text, "Grand Total : " + lblGrand.Text), sf.FileName);
+                pnlExport.Hide();
+                dtStdt.Focus();
+            }
         }
 
         private void BtnExcel_Click(object sender, EventArgs e)
         {
-
+            SaveFileDialog sf = new SaveFileDialog();
+            sf.Filter = "Excel File (.xlsx)|*.xlsx";
+            if (sf.ShowDialog() == DialogResult.OK)
+            {
+                clsSaveFiles.saveExcel(GridClass.clsGridExt.getReportCsv(gridMain, ucHeader.LblTitle.Text, "Grand Total : " + lblGrand.Text), sf.FileName);
+                pnlExport.Hide();
+                dtStdt.Focus();
+            }
         }
 
         private void BtnPrint_Click(object sender, EventArgs e)
@@ -128,9 +146,17 @@ namespace GstBilling.List
             dtStdt.Focus();
         }
 
+        /// <summary>
+        /// Prints the grid as it stands; the grid printer lays out the page whatever the size.
+        /// </summary>
         private void printBill(int paperSize)
         {
-
+            DGVPrinterHelper.DGVPrinter printer = new DGVPrinterHelper.DGVPrinter();
+            printer.Title = ucHeader.LblTitle.Text;
+            printer.SubTitle = "Grand Total : " + lblGrand.Text;
+            printer.PageNumbers = true;
+            printer.PorportionalColumns = true;
+            printer.PrintDataGridView(gridMain);
         }
 
         private void pnlPartyList_onItemSelect(object sender, EventArgs e)

@@ -564,6 +564,20 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PartyOutstandingListExportsItsBillsAndTotal()
+        {
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -300, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day, PARTICULAR = "" }.SaveFTA();
+            List.fmPartyOutstandingList fm = Show<List.fmPartyOutstandingList>();
+            PressShow(fm);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
+            List<string> rows = ExcelRows(fm.Controls.OfType<UcCommon.ucExport>().Single().BtnExcel);
+            Assert.Contains("Party Outstanding List", rows);
+            Assert.Contains(rows, r => r.StartsWith("RAM MEDICALS  MAIN ROAD|5|10/05/2025") && r.EndsWith("|300|0|300"));
+            Assert.Contains("Party Total|300", rows);
+            Assert.Contains("Grand Total : 300.00", rows);
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
