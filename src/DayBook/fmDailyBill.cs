@@ -41,12 +41,34 @@ namespace GstBilling.DayBook
             pnlTitle.LblTitle.Text = "Print Daily Bills";
             pnlReportBtn.BtnShow.Click += new EventHandler(BtnShow_Click);
             pnlReportBtn.BtnClose.Click += new EventHandler(BtnClose_Click);
+            pnlReportBtn.BtnPrint.Click += new EventHandler(BtnPrint_Click);
         }
         #endregion
 
         private void BtnClose_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+        /// <summary>
+        /// Prints each ticked bill as the sale screen prints a saved bill (one copy, 12 inch) and
+        /// adds it to the bill's print count, then lists the bills again with their counts.
+        /// </summary>
+        private void BtnPrint_Click(object sender, EventArgs e)
+        {
+            SBT objSbt = new SBT();
+            objSbt.M_ID = clsStaticMember.M_ID;
+            foreach (DataGridViewRow row in gridMain.Rows)
+            {
+                if (Convert.ToBoolean(row.Cells["chk"].Value))
+                {
+                    objSbt.BILL_NO = row.Cells["billNo"].Value.ToString();
+                    objSbt.getSbtIdByBillNo();
+                    new Printing.clsSalePrint().printToPrinter(objSbt.ID, 12, 1, 0);
+                    objSbt.F_NOPR = 1;
+                    objSbt.updateNoOfPrint();
+                }
+            }
+            fillGrid();
         }
         private void BtnShow_Click(object sender, EventArgs e)
         {

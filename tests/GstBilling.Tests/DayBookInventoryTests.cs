@@ -870,6 +870,27 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PrintDailyBillsPrintsEachTickedBillAndCountsThePrint()
+        {
+            // The bill and print settings the main window loads, which the sale print reads.
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillBsetStaticMember();
+            Setting.clsUpdateDatabase.makePrintStyleIfNotExits();
+            load.fillSalePrintSetting();
+            load.fillPrinterAll();
+            DayBook.fmDailyBill fm = new DayBook.fmDailyBill(true);
+            forms.Add(fm);
+            fm.Show();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
+            PressShow(fm);
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            Assert.Equal(1, Convert.ToInt32(Rows(fm, "billNo", "1").Single().Cells["printCount"].Value));
+            // The heading (cut short on Mono's page) and the bill's line.
+            Assert.True(Printed(start, "GSTTAXINVOICE(", "1CROCIN15TABB1"));
+        }
+
+        [Fact]
         public void DailyBillsPartyWiseListsThePartysBillsOfThePeriod()
         {
             DayBook.fmDailyBillPartyWise fm = Show<DayBook.fmDailyBillPartyWise>();
