@@ -975,6 +975,21 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void SoldDiscountDetailPrintsTheProductItsBillsAndTheTotal()
+        {
+            // 5% off the 3 at 25: 3.75.
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET F_DISC=5");
+            fmSoldDiscountDetail fm = Show<fmSoldDiscountDetail>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn12Inch.PerformClick();
+            // The product's heading, its bill and the total line.
+            Assert.True(Printed(start, "SOLDDISCOUNT", "From:01/05/2025To31/05/2025", "ProductName:CROCIN", "RAMMEDICALS,MAINROAD", "Total"));
+        }
+
+        [Fact]
         public void SpecialValuationMakesUpTheAmountAskedAtTheLandingRate()
         {
             fmSpecialValuation fm = Show<fmSpecialValuation>();

@@ -78,7 +78,7 @@ namespace GstBilling.Printing.Inventory
             StringBuilder print = new StringBuilder();
             print.Append(cpi12_on + bold_on);
             print.AppendLine("───────────────────────────────────────────────────────────────────────────────────────────────");
-            print.AppendLine("  Date    │ Bill │ Party Name                                  │Sale │ Deal  │   Rate   │  Free");
+            print.AppendLine("  Date    │ Bill │ Party Name                    │Sale │Dis.1│Dis.2│  Rate  │Dis.Amt.1│Dis.Amt.2");
             print.AppendLine("───────────────────────────────────────────────────────────────────────────────────────────────");
             print.Append(bold_off);
             return print;
@@ -213,19 +213,19 @@ namespace GstBilling.Printing.Inventory
                 }
 
 
-                // Row kind is set by the data. An empty "free" marks a product heading, where
-                // "sale" holds the packing. An empty "date" with a "free" value marks a total row.
-                // Anything else is a detail line.
-                if (string.IsNullOrEmpty(dr["free"].ToString()))
+                // Row kind is set by the data. An empty "rate" marks a product heading, where
+                // "sale" holds the packing. "Total" in "rate" marks a total row. Anything else is a
+                // detail line.
+                if (string.IsNullOrEmpty(dr["rate"].ToString()))
                 {
                     printString.AppendLine(bold_on + "Product Name : " + dr["pname"].ToString() + "       Packing : " + dr["sale"].ToString() + bold_off);
                     nol = nol + 1;
                 }
-                else if (string.IsNullOrEmpty(dr["date"].ToString()) && ! string.IsNullOrEmpty(dr["free"].ToString()))
+                else if (dr["rate"].ToString() == "Total")
                 {
-                    // The total is right-aligned in 11 characters after an 85-wide label, so it
-                    // ends at column 96 under the Free column.
-                    string strTotal = "   Total  │".PadRight(85,' ') + dr["free"].ToString().PadLeft(11,' ');
+                    // The two discount totals are right-aligned in 9 characters after a 77-wide
+                    // label, so they end at column 96 under the Dis.Amt. columns.
+                    string strTotal = "   Total  │".PadRight(77,' ') + dr["disAmt1"].ToString().PadLeft(9,' ') + "│" + dr["disAmt2"].ToString().PadLeft(9,' ');
                     printString.AppendLine("───────────────────────────────────────────────────────────────────────────────────────────────");
                     printString.AppendLine(strTotal);
                     printString.AppendLine("───────────────────────────────────────────────────────────────────────────────────────────────");
@@ -233,16 +233,18 @@ namespace GstBilling.Printing.Inventory
                 }
                 else
                 {
-                    // Field widths 10/6/45/5/7/10/7 plus six separators make 96 characters,
+                    // Field widths 10/6/31/5/5/5/8/9/9 plus eight separators make 96 characters,
                     // matching the header width; each value is cut to fit.
                     strData = 
                     AppClass.clsStringFormating.removeIfMoreThanLength(dr["date"].ToString(),10, "L")
                     + "│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["billNo"].ToString(), 6, "L")
-                    + "│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["pname"].ToString(), 45, "L")
+                    + "│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["pname"].ToString(), 31, "L")
                     + "│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["sale"].ToString(), 5, "R")
-                    +"│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["deal"].ToString(),7, "R")
-                    +"│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["rate"].ToString(), 10, "R")
-                    + "│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["free"].ToString(), 7, "R");
+                    +"│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["dis1"].ToString(),5, "R")
+                    +"│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["dis2"].ToString(),5, "R")
+                    +"│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["rate"].ToString(), 8, "R")
+                    + "│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["disAmt1"].ToString(), 9, "R")
+                    + "│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["disAmt2"].ToString(), 9, "R");
                     printString.AppendLine(strData);
                     nol = nol + 1;
                 }
