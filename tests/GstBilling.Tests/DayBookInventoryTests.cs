@@ -27,6 +27,8 @@ namespace GstBilling.Tests
         // A Yes/No question of the screen and the answer the test gives it.
         private string question;
         private DialogResult answerToQuestion;
+        // The file name the next file dialog is given.
+        private string pickFile;
         private int pmsId;
         private int partyId;
         private SBT sbt;
@@ -43,6 +45,14 @@ namespace GstBilling.Tests
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
                         f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes
                             : question != null && messages.Last().Contains(question) ? answerToQuestion : DialogResult.OK;
+                    }
+                    else if (f.GetType().Name == "DialogForm" && pickFile != null)
+                    {
+                        // The save-file dialog: the file name typed in and Save pressed.
+                        object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = pickFile;
+                        pickFile = null;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                     }
                 }
             };
@@ -159,6 +169,47 @@ namespace GstBilling.Tests
             fm.GetType().GetMethod("setValueToPrintClass", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { 12 });
             object print = fm.GetType().GetField("objPrint", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
             return print.GetType().GetMethod("genratePrn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(print, null).ToString();
+        }
+
+        // The rows of the workbook that an Excel button writes to the file picked in its dialog,
+        // each row's cell texts joined by "|".
+        private List<string> ExcelRows(Button excel)
+        {
+            string file = pickFile = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid() + ".xlsx");
+            excel.PerformClick();
+            Application.DoEvents();
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                List<string> rows = book.Worksheet(1).RowsUsed().Select(r => string.Join("|", r.CellsUsed().Select(c => c.GetString()))).ToList();
+                File.Delete(file);
+                return rows;
+            }
+        }
+
+        // Whether a page printed (to the PDF printer, files in ~/PDF) since the given time holds
+        // all the given texts, waiting for it; spaces and control codes aside, as the page's text
+        // comes out spaced by how Mono's laser page draws it, with the printer codes it holds.
+        private static bool Printed(DateTime since, params string[] texts)
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            for (int i = 0; i < 150; i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                foreach (string f in Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0])
+                {
+                    if (File.GetLastWriteTime(f) < since)
+                        continue;
+                    var psi = new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+                    using (var p = System.Diagnostics.Process.Start(psi))
+                    {
+                        string page = string.Concat(p.StandardOutput.ReadToEnd().Where(c => !char.IsWhiteSpace(c) && !char.IsControl(c)));
+                        p.WaitForExit();
+                        if (texts.All(page.Contains))
+                            return true;
+                    }
+                }
+            }
+            return false;
         }
 
         private static void SetDates(Form fm, DateTime from, DateTime to)
@@ -466,6 +517,24 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void SaleReturnItemListExportsItsLines()
+        {
+            new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = Day, F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_REPLACEMENT, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            }.SaveSPT();
+            DayBook.fmSaleReturnItemList fm = Show<DayBook.fmSaleReturnItemList>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
+            List<string> rows = ExcelRows(fm.Controls.OfType<UcCommon.ucExport>().Single().BtnExcel);
+            Assert.Contains(rows, r => r.StartsWith("Sale Return Item List From "));
+            Assert.Contains("RAM MEDICALS  MAIN ROAD", rows);
+            Assert.Contains(rows, r => r.StartsWith("1|10/05/2025") && r.EndsWith("|CROCIN|15 TAB|B1|2"));
+        }
+
+        [Fact]
         public void ListLedgerBookDetailsRunsThePartysBalanceFromWhatWasWrittenToTheLedger()
         {
             // 250 paid to the party on 20 May, written to its ledger.
@@ -503,6 +572,20 @@ namespace GstBilling.Tests
             Assert.Equal(100m, Convert.ToDecimal(bill.Cells["paidAmt"].Value));
             Assert.Equal(200m, Convert.ToDecimal(bill.Cells["bal"].Value));
             Assert.Equal("200.00", Find<Label>(fm, "lblGrand").Text);
+        }
+
+        [Fact]
+        public void PartyOutstandingListExportsItsBillsAndTotal()
+        {
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -300, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day, PARTICULAR = "" }.SaveFTA();
+            List.fmPartyOutstandingList fm = Show<List.fmPartyOutstandingList>();
+            PressShow(fm);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
+            List<string> rows = ExcelRows(fm.Controls.OfType<UcCommon.ucExport>().Single().BtnExcel);
+            Assert.Contains("Party Outstanding List", rows);
+            Assert.Contains(rows, r => r.StartsWith("RAM MEDICALS  MAIN ROAD|5|10/05/2025") && r.EndsWith("|300|0|300"));
+            Assert.Contains("Party Total|300", rows);
+            Assert.Contains("Grand Total : 300.00", rows);
         }
 
         [Fact]
@@ -593,6 +676,26 @@ namespace GstBilling.Tests
             Assert.Equal("10.0", row.Cells["rec"].Value);
             Assert.Equal("4.0", row.Cells["issue"].Value);
             Assert.Equal("6.0", row.Cells["close"].Value);
+        }
+
+        [Fact]
+        public void UptoMonthlyStockPositionExportsAndPrintsTheMonthsRows()
+        {
+            // May: 10 received, 4 issued (3 and 1 free), 6 left.
+            clsStaticMember.ASSESMENT_YEAR = "2025-2026";
+            fmUptoDateStockPositionMonthly fm = Show<fmUptoDateStockPositionMonthly>();
+            Find<ComboBox>(fm, "cmbMonthly").SelectedIndex = 4;
+            PressShow(fm);
+            UserCustomControl.ucReportButton buttons = Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn");
+            buttons.BtnExport.PerformClick();
+            List<string> rows = ExcelRows(fm.Controls.OfType<UcCommon.ucExport>().Single().BtnExcel);
+            Assert.Contains("UPTO DATE STOCK POSITION AS ON 31/05/2025", rows);
+            Assert.Contains("1|CROCIN|15 TAB|10|4|0|6", rows);
+
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            buttons.BtnPrint.PerformClick();
+            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn12Inch.PerformClick();
+            Assert.True(Printed(start, "UPTODATESTOCKPOSITION", "1CROCIN15TAB"));
         }
 
         [Fact]
@@ -820,6 +923,27 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PrintDailyBillsPrintsEachTickedBillAndCountsThePrint()
+        {
+            // The bill and print settings the main window loads, which the sale print reads.
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillBsetStaticMember();
+            Setting.clsUpdateDatabase.makePrintStyleIfNotExits();
+            load.fillSalePrintSetting();
+            load.fillPrinterAll();
+            DayBook.fmDailyBill fm = new DayBook.fmDailyBill(true);
+            forms.Add(fm);
+            fm.Show();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
+            PressShow(fm);
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            Assert.Equal(1, Convert.ToInt32(Rows(fm, "billNo", "1").Single().Cells["printCount"].Value));
+            // The heading (cut short on Mono's page) and the bill's line.
+            Assert.True(Printed(start, "GSTTAXINVOICE(", "1CROCIN15TABB1"));
+        }
+
+        [Fact]
         public void DailyBillsPartyWiseListsThePartysBillsOfThePeriod()
         {
             DayBook.fmDailyBillPartyWise fm = Show<DayBook.fmDailyBillPartyWise>();
@@ -909,6 +1033,21 @@ namespace GstBilling.Tests
             PressShow(discount);
             Assert.Equal(3.75m, Convert.ToDecimal(Rows(discount, "billNo", "1").Single().Cells["disAmt1"].Value));
             Assert.Equal(3.75m, Convert.ToDecimal(Rows(discount, "rate", "Total").Single().Cells["disAmt1"].Value));
+        }
+
+        [Fact]
+        public void SoldDiscountDetailPrintsTheProductItsBillsAndTheTotal()
+        {
+            // 5% off the 3 at 25: 3.75.
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET F_DISC=5");
+            fmSoldDiscountDetail fm = Show<fmSoldDiscountDetail>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn12Inch.PerformClick();
+            // The product's heading, its bill and the total line.
+            Assert.True(Printed(start, "SOLDDISCOUNT", "From:01/05/2025To31/05/2025", "ProductName:CROCIN", "RAMMEDICALS,MAINROAD", "Total"));
         }
 
         [Fact]
@@ -1077,6 +1216,27 @@ namespace GstBilling.Tests
             Find<CheckBox>(fm, "chkSaleOnly").Checked = false;
             Find<CheckBox>(fm, "chkPurchaseDetail").Checked = false;
             Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void ShortListIIExcelHoldsTheListAndItsEstimate()
+        {
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_STRATE=21");
+            fmShortListII fm = Show<fmShortListII>();
+            Find<CheckBox>(fm, "chkSaleOnly").Checked = false;
+            Find<CheckBox>(fm, "chkPurchaseDetail").Checked = true;
+            // The 3 sold in the last 3000 days, for 12000 days of stock: 2 to order at 21.
+            Find<TextBox>(fm, "txtSaleDay").Text = "3000";
+            Find<TextBox>(fm, "txtStockDays").Text = "12000";
+            Find<TextBox>(fm, "txtMfd").Text = "GSK";
+            fm.GetType().GetMethod("txtMfd_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            Find<Button>(fm, "btnSave").PerformClick();
+            List<string> rows = ExcelRows(fm.Controls.OfType<UserCustomControl.ucOrderPrintPnl>().Single().BtnExcel);
+            Assert.Contains("Short List II As On " + DateTime.Now.ToString("dd/MM/yyyy"), rows);
+            Assert.Contains(rows, r => r.StartsWith("True|CROCIN|15 TAB|10|2|") && r.Contains("|42|"));
+            Assert.Contains("Estimated Amount :----> 42.00", rows);
+            // The setting saved goes back to how it was.
+            Find<CheckBox>(fm, "chkPurchaseDetail").Checked = false;
         }
 
         [Fact]
