@@ -328,6 +328,12 @@ namespace System.Data.SqlClient
         }
 
         /// <summary>
+        /// PostgreSQL's text can't hold the NUL character that SQL Server keeps (a char field left
+        /// at '\0'), so a NUL goes in as this noncharacter and SqlDataReader gives it back as NUL.
+        /// </summary>
+        internal const char Nul = '\uFFFF';
+
+        /// <summary>
         /// Strings go untyped, so that PostgreSQL reads them as the column or operator wants, as
         /// SQL Server converts them.
         /// </summary>
@@ -352,6 +358,10 @@ namespace System.Data.SqlClient
             if (v is char)
             {
                 v = v.ToString();
+            }
+            if (v is string)
+            {
+                v = ((string)v).Replace('\0', Nul);
             }
             if (v is Enum)
             {

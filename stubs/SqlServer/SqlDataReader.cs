@@ -1,7 +1,7 @@
 // SQL Server replacement on PostgreSQL: SqlDataReader over Npgsql's reader. It shows what SQL
 // Server would: column names as the query or the schema wrote them where PostgreSQL folded them, COUNT and
-// other bigint results as int, and it skips the empty results of INSERT/UPDATE/DELETE as SQL
-// Server gives none.
+// other bigint results as int, a NUL character as SqlParameter stored it, and it skips the empty
+// results of INSERT/UPDATE/DELETE as SQL Server gives none.
 using System;
 using System.Collections;
 using System.Data;
@@ -182,6 +182,10 @@ namespace System.Data.SqlClient
                 {
                     return (int)l;
                 }
+            }
+            if (v is string)
+            {
+                return ((string)v).Replace(SqlParameter.Nul, '\0');
             }
             return v;
         }

@@ -225,6 +225,22 @@ GO";
         }
 
         [Fact]
+        public void NulCharacterIsSavedAndReadBackAsSqlServerKeepsIt()
+        {
+            // A char field left at '\0' and a NUL inside a string, as SQL Server keeps them; a
+            // refused row would show its error in a message box.
+            using (var boxes = new MessageBoxWatch())
+            {
+                Assert.Equal(1, new BAL { F_HEADS = "A\0B", F_SHEDULE = 3, F_FLLON = '\0' }.SaveBAL());
+                Assert.Empty(boxes.Texts);
+            }
+            var read = new BAL { ID = (int)new BAL().SelectAllBAL().Rows[0]["ID"] };
+            read.GetBALDetailByID();
+            Assert.Equal("A\0B", read.F_HEADS);
+            Assert.Equal('\0', read.F_FLLON);
+        }
+
+        [Fact]
         public void YearDatabasesAreListedByName()
         {
             foreach (string db in new[] { "MAIN_2097_98", "MAIN_2098_99" })
