@@ -15,7 +15,8 @@ namespace GstBilling.Tests
         [Fact]
         public void CreateDbMakesACompanyDatabaseThatTheUpdateScriptsRunOn()
         {
-            const string db = "GSTTEST_SCRIPTS";
+            // A year database as the program names them.
+            const string db = "MAIN_2025_2026";
             Exception error = null;
             bool done = false;
             // createDb and the table classes show any error in a message box that waits for a
@@ -57,7 +58,8 @@ namespace GstBilling.Tests
             var load = new clsMdiLoad();
             load.fillMic();
             clsStaticMember.M_ID = clsStaticMember.getMaxMid();
-            Assert.Equal("2026-2027", clsStaticMember.getAssesmentYear(clsStaticMember.M_ID));
+            Assert.Equal("2025-2026", clsStaticMember.getAssesmentYear(clsStaticMember.M_ID));
+            Assert.Equal(new DateTime(2025, 4, 1), clsStaticMember.getAssesmentStDt(clsStaticMember.M_ID));
             load.fillPrinterByMid();
             load.fillBsetStaticMember();
             MemoryTable.clsPrinterStaticMember.getDetailByBnameId(1);
@@ -70,6 +72,11 @@ namespace GstBilling.Tests
             var ams = new AMS { ID = 60004 };
             ams.GetAMSDetailByID();
             Assert.Equal("ROUNDING OFF A/C", ams.A_NAME);
+            // Each under the head the trading and profit and loss accounts read.
+            Assert.Equal(clsStaticMember.getBalIdByGlCode(clsBalStaticMember.PROFIT_AND_LOSS_AC), ams.BAL_ID);
+            ams = new AMS { ID = 60026 };
+            ams.GetAMSDetailByID();
+            Assert.Equal(clsStaticMember.getBalIdByGlCode(clsBalStaticMember.TRADING_AC), ams.BAL_ID);
 
             // The update scripts, each run twice: every change in them is guarded.
             var server = clsConMgrSmo.GetServer();
