@@ -9,8 +9,8 @@ namespace GstBilling.Reports
 {
     /// <summary>
     /// Trial balance of the entries between two dates: one line a ledger, the sundry debtors and
-    /// creditors as one line each, a negative balance on the debit side and a positive one on the
-    /// credit side.
+    /// creditors as one line each, then the cash, a negative balance on the debit side and a
+    /// positive one on the credit side.
     /// </summary>
     public partial class fmTrailBalanceBetweenDate : Form
     {
@@ -177,6 +177,11 @@ namespace GstBilling.Reports
             {
                 clsDebitCreditList.addRow(gridMain, dr["ADR"].ToString(), dr["AMOUNT"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["AMOUNT"]));
             }
+            // The cash that moved in the period: the cash in hand at its end less that before it.
+            objExt.F_DATE = dtStdt.Value.Date.AddDays(-1);
+            decimal cashBefore = objExt.getTotalAmountCashBookWork();
+            objExt.F_DATE = dtEndDt.Value.Date;
+            clsDebitCreditList.addRow(gridMain, "Cash In Hand", cashBefore - objExt.getTotalAmountCashBookWork());
             showTotal();
         }
 

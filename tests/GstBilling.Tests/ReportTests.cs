@@ -124,15 +124,13 @@ namespace GstBilling.Tests
                 new clsMdiLoad().fillBal();
                 int sd = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC);
                 int sc = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS);
-                int sales = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SALES_AC);
-                int purchase = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.PURCHASE_AC);
                 clsQueryClass.ExcuteQuery("INSERT INTO AMS(ID,M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,IS_ACT) VALUES(70001,1," + sd + ",'ALPHA STORES','MAIN ROAD','AGRA','1')");
                 clsQueryClass.ExcuteQuery("INSERT INTO AMS(ID,M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,IS_ACT) VALUES(70002,1," + sc + ",'BETA PHARMA','MG ROAD','DELHI','1')");
-                clsQueryClass.ExcuteQuery("INSERT INTO AMS(ID,M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,IS_ACT) VALUES(70003,1," + sales + ",'SALES GST 12%','','','1')");
-                clsQueryClass.ExcuteQuery("INSERT INTO AMS(ID,M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,IS_ACT) VALUES(70004,1," + purchase + ",'PURCHASE GST 12%','','','1')");
-                // A credit sale of 1180 to ALPHA and a purchase of 500 from BETA: a negative
-                // amount is a debit.
-                foreach (string v in new[] { "70001,-1180,'S'", "70003,1180,'S'", "70002,500,'P'", "70004,-500,'P'" })
+                // Posted to the script's fixed accounts as the sale and purchase screens post
+                // them, a negative amount a debit: a credit sale of 1180 to ALPHA (1000 at 18%:
+                // 60026 and the CGST and SGST 9% accounts 60021, 60030), a purchase of 560 from
+                // BETA (500 at 12%: 60012, 60020, 60029) and a cash sale of 100 at 0% (60023).
+                foreach (string v in new[] { "70001,-1180,'RS'", "60026,1000,'RS'", "60021,90,'RS'", "60030,90,'RS'", "70002,560,'RP'", "60012,-500,'RP'", "60020,-30,'RP'", "60029,-30,'RP'", "60023,100,'CS'" })
                     clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT,ENTRY,F_DATE,F_COMP) VALUES(1," + v + ",'20260510','F')");
                 // The bill: two items of two products, with the profit the sale saved.
                 clsQueryClass.ExcuteQuery("INSERT INTO PMS(P_NAME,P_PACKING,F_MFD,F_ORMFD,F_STRATE,F_TRADE,F_MRP) VALUES('ZINCOVIT','15 TAB','APEX','APEX',90,100,120)");
@@ -178,17 +176,19 @@ namespace GstBilling.Tests
                 Find<CustomControl.MaskedDate>(fm, "dtDate").Value = new DateTime(2027, 3, 31);
                 Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnShow.PerformClick();
 
+                // The parties, the trading and tax accounts each on a line, and the cash.
                 DataGridView grid = Find<DataGridView>(fm, "gridMain");
-                Assert.Equal(new[] { "Sundry Debtors", "Sundry Creditors", "PURCHASE GST 12%, ", "SALES GST 12%, " }, Column(grid, "particular"));
-                Assert.Equal(new[] { "1180.00", "", "500.00", "" }, Column(grid, "db"));
-                Assert.Equal(new[] { "", "500.00", "", "1180.00" }, Column(grid, "cr"));
-                Assert.Equal("1680.00", Find<Label>(fm, "lblDebit").Text);
-                Assert.Equal("1680.00", Find<Label>(fm, "lblCredit").Text);
+                Assert.Equal(new[] { "Sundry Debtors", "Sundry Creditors" }, Column(grid, "particular").Take(2));
+                Assert.Equal(new[] { "CGST 6% (12%) A/C,  30.00/", "CGST 9% (18%) A/C,  /90.00", "CGST+SGST 12% PURCHASE A/C,  500.00/", "CGST+SGST 18% SALE A/C,  /1000.00",
+                    "Cash In Hand 100.00/", "GST 0% SALE A/C,  /100.00", "SGST 6% (12%) A/C,  30.00/", "SGST 9% (18%) A/C,  /90.00", "Sundry Creditors /560.00", "Sundry Debtors 1180.00/" },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["particular"].Value + " " + r.Cells["db"].Value + "/" + r.Cells["cr"].Value).OrderBy(l => l, StringComparer.Ordinal));
+                Assert.Equal("1840.00", Find<Label>(fm, "lblDebit").Text);
+                Assert.Equal("1840.00", Find<Label>(fm, "lblCredit").Text);
 
                 fm.setDataToPrintClass(8);
                 string prn = fm.objPrint.genratePrn().ToString();
                 Assert.Contains("Trial Balance As On 31/03/2027", prn);
-                Assert.Contains("TOTAL".PadRight(54) + "1680.00".PadLeft(15) + "1680.00".PadLeft(15), prn);
+                Assert.Contains("TOTAL".PadRight(54) + "1840.00".PadLeft(15) + "1840.00".PadLeft(15), prn);
             }
         }
 
