@@ -66,12 +66,10 @@ namespace GstBilling.Entry
             objCashBook.ENTRY = clsFatStaticMember.CASH_BOOK;
             DataTable dt = objCashBook.getAllCashBookEntry();
             gridMain.DataSource = dt;
-            decimal dayTotal = 0;
-            foreach (DataRow dr in dt.Rows)
-            {
-                dayTotal += dr["AMOUNT"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["AMOUNT"]);
-            }
-            lblClosing.Text = (opening + dayTotal).ToString("0.00");
+            // The closing is the next day's opening: the day's cash sales, realisations and
+            // payments count as well as its cash-book rows.
+            objCashBook.F_DATE = DtDate.Value.Date.AddDays(1);
+            lblClosing.Text = objCashBook.getTotalAmountCashBookWork().ToString("0.00");
         }
 
         private void btnSave_Click(object sender, EventArgs e)
