@@ -75,14 +75,15 @@ namespace GstBilling.GridClass
 
         /// <summary>
         /// A report grid's visible columns and rows as the tagged lines clsSaveFiles.saveExcel
-        /// takes: the title (H), the column texts (T, C), an R line a row, and the footer (F).
+        /// takes: the title (H), the column types (T: N where the column is right-aligned, else
+        /// C) and texts (C), an R line a row, and the footer (F).
         /// </summary>
         internal static StringBuilder getReportCsv(DataGridView grid, string title, string footer)
         {
             List<DataGridViewColumn> cols = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("H," + title);
-            sb.AppendLine("T" + string.Concat(cols.Select(c => ",C")));
+            sb.AppendLine("T" + string.Concat(cols.Select(c => c.DefaultCellStyle.Alignment == DataGridViewContentAlignment.MiddleRight ? ",N" : ",C")));
             sb.AppendLine("C," + string.Join(",", cols.Select(c => c.HeaderText.Replace(",", " "))));
             foreach (DataGridViewRow row in grid.Rows)
             {
