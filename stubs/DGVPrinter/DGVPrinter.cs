@@ -1,6 +1,8 @@
 // Replacement for the DGVPrinter grid-printing library (namespace DGVPrinterHelper), which no
 // package registry serves: the members the program calls. PrintDataGridView asks for a printer
 // and prints the grid's visible columns and rows under the title and subtitle, page by page.
+// Text is drawn at a point, clipped by its cell: Mono drops text drawn into a layout rectangle
+// on printer pages.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -55,20 +57,19 @@ namespace DGVPrinterHelper
             Rectangle m = e.MarginBounds;
             float y = m.Top;
             pageNo++;
-            StringFormat center = new StringFormat { Alignment = StringAlignment.Center };
             Font font = grid.DefaultCellStyle.Font ?? grid.Font;
             if (PageNumbers && PageNumberInHeader)
             {
-                g.DrawString("Page " + pageNo, font, Brushes.Black, m.Right, y, new StringFormat { Alignment = StringAlignment.Far });
+                DrawText(g, "Page " + pageNo, font, new RectangleF(m.Left, y, m.Width, font.GetHeight(g)), StringAlignment.Far);
             }
             foreach (string line in new[] { Title, SubTitle })
             {
                 if (!string.IsNullOrEmpty(line))
                 {
                     Font f = line == Title ? TitleFont : SubTitleFont;
-                    SizeF size = g.MeasureString(line, f, m.Width, center);
-                    g.DrawString(line, f, Brushes.Black, new RectangleF(m.Left, y, m.Width, size.Height), center);
-                    y += size.Height;
+                    float h = g.MeasureString(line, f).Height;
+                    DrawText(g, line, f, new RectangleF(m.Left, y, m.Width, h), StringAlignment.Center);
+                    y += h;
                 }
             }
             y += 4;
@@ -92,7 +93,7 @@ namespace DGVPrinterHelper
             }
             if (PageNumbers && !PageNumberInHeader)
             {
-                g.DrawString("Page " + pageNo, font, Brushes.Black, new RectangleF(m.Left, m.Bottom, m.Width, rowHeight), center);
+                DrawText(g, "Page " + pageNo, font, new RectangleF(m.Left, m.Bottom, m.Width, rowHeight), StringAlignment.Center);
             }
             e.HasMorePages = nextRow < grid.Rows.Count;
         }
@@ -104,15 +105,25 @@ namespace DGVPrinterHelper
                 float w = c.Width * scale;
                 RectangleF cell = new RectangleF(x, y, w, h);
                 g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                StringFormat sf = new StringFormat { Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap, LineAlignment = StringAlignment.Center };
                 DataGridViewContentAlignment a = c.DefaultCellStyle.Alignment;
-                if (a == DataGridViewContentAlignment.MiddleRight || a == DataGridViewContentAlignment.TopRight || a == DataGridViewContentAlignment.BottomRight)
-                {
-                    sf.Alignment = StringAlignment.Far;
-                }
-                g.DrawString(text(c), font, Brushes.Black, cell, sf);
+                bool right = a == DataGridViewContentAlignment.MiddleRight || a == DataGridViewContentAlignment.TopRight || a == DataGridViewContentAlignment.BottomRight;
+                DrawText(g, text(c), font, cell, right ? StringAlignment.Far : StringAlignment.Near);
                 x += w;
             }
+        }
+
+        // The text at the left, middle or right of the box, centred up and down, clipped by the
+        // box. It is drawn at a point under a scale of 72/100: on printer pages Mono places and
+        // sizes text as if the page's hundredths of an inch were points (lines it draws right).
+        void DrawText(Graphics g, string s, Font font, RectangleF box, StringAlignment align)
+        {
+            SizeF size = g.MeasureString(s, font);
+            float x = align == StringAlignment.Near ? box.X : align == StringAlignment.Far ? box.Right - size.Width : box.X + (box.Width - size.Width) / 2;
+            g.SetClip(box);
+            g.ScaleTransform(0.72f, 0.72f);
+            g.DrawString(s, font, Brushes.Black, x, box.Y + (box.Height - size.Height) / 2);
+            g.ResetTransform();
+            g.ResetClip();
         }
     }
 }
