@@ -18,7 +18,7 @@ namespace GstBilling.AppClass
         /// </summary>
         internal static string getFirstWithoutWindowsDrive()
         {
-            string winDrive=Path.GetPathRoot(Environment.SystemDirectory);
+            string winDrive=Path.GetPathRoot(Environment.SystemDirectory == "" ? "/" : Environment.SystemDirectory);
             string[] drives = Directory.GetLogicalDrives();
             foreach (var item in drives)
             {
@@ -35,7 +35,7 @@ namespace GstBilling.AppClass
         /// </summary>
         internal static string getFirstWithoutWindowsDrive_AvlableMb(double sizeRequire)
         {
-            string winDrive = Path.GetPathRoot(Environment.SystemDirectory);
+            string winDrive = Path.GetPathRoot(Environment.SystemDirectory == "" ? "/" : Environment.SystemDirectory);
             string[] drives = Directory.GetLogicalDrives();
             foreach (var item in drives)
             {

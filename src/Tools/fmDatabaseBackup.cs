@@ -50,7 +50,7 @@ namespace GstBilling.Tools
       }
       else
       {
-        string str1 = Path.GetPathRoot(Environment.SystemDirectory);
+        string str1 = Path.GetPathRoot(Environment.SystemDirectory == "" ? "/" : Environment.SystemDirectory);
         FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
         if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
           return;
@@ -240,7 +240,7 @@ namespace GstBilling.Tools
       }
       else
       {
-        string str = Path.GetPathRoot(Environment.SystemDirectory);
+        string str = Path.GetPathRoot(Environment.SystemDirectory == "" ? "/" : Environment.SystemDirectory);
         FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
         if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
           return;
