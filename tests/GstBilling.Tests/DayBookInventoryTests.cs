@@ -27,6 +27,8 @@ namespace GstBilling.Tests
         // A Yes/No question of the screen and the answer the test gives it.
         private string question;
         private DialogResult answerToQuestion;
+        // The file the next save-file dialog saves to.
+        private string saveFile;
         private int pmsId;
         private int partyId;
         private SBT sbt;
@@ -43,6 +45,14 @@ namespace GstBilling.Tests
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
                         f.DialogResult = messages.Last().Contains("Are You Sure") ? DialogResult.Yes
                             : question != null && messages.Last().Contains(question) ? answerToQuestion : DialogResult.OK;
+                    }
+                    else if (f.GetType().Name == "DialogForm" && saveFile != null)
+                    {
+                        // The save-file dialog: the file name typed in and Save pressed.
+                        object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = saveFile;
+                        saveFile = null;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                     }
                 }
             };
@@ -567,6 +577,22 @@ namespace GstBilling.Tests
             Assert.Equal("10.0", row.Cells["rec"].Value);
             Assert.Equal("4.0", row.Cells["issue"].Value);
             Assert.Equal("6.0", row.Cells["close"].Value);
+        }
+
+        [Fact]
+        public void StockStatementPdfExportWritesItsRows()
+        {
+            fmStockStatement fm = Show<fmStockStatement>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            string file = Path.Combine(Path.GetTempPath(), "stock-" + Guid.NewGuid() + ".pdf");
+            saveFile = file;
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
+            fm.Controls.OfType<UcCommon.ucExport>().Single().BtnPdf.PerformClick();
+            string text = ReportTests.PdfText(file);
+            File.Delete(file);
+            Assert.Contains("CROCIN", text);
+            Assert.Contains("120.00", text);
         }
 
         [Fact]

@@ -64,33 +64,47 @@ namespace GstBilling.Tests
         [Fact]
         public void LaserPrintPrintsToTheVirtualPdfPrinter()
         {
-            // scripts/printer.sh sets up CUPS with the cups-pdf printer as the default; a page
-            // printed there lands as a PDF file in ~/PDF.
-            string dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             DateTime start = DateTime.Now.AddSeconds(-2);
             StringBuilder sb = new StringBuilder();
             sb.AppendLine(clsDotMatrixCommand.bold_on + "PRINTED FIRM" + clsDotMatrixCommand.bold_off);
             sb.AppendLine("Trial Balance 4321.00");
             PrintDocument pd = new laserPrint().PrintToLaser(sb, false);
             pd.Print();
-            string text = "";
-            for (int i = 0; i < 150 && !text.Contains("Trial Balance 4321.00"); i++)
-            {
-                System.Threading.Thread.Sleep(200);
-                foreach (string f in System.IO.Directory.Exists(dir) ? System.IO.Directory.GetFiles(dir, "*.pdf") : new string[0])
-                {
-                    if (System.IO.File.GetLastWriteTime(f) < start)
-                        continue;
-                    var psi = new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
-                    using (var p = System.Diagnostics.Process.Start(psi))
-                    {
-                        text += p.StandardOutput.ReadToEnd();
-                        p.WaitForExit();
-                    }
-                }
-            }
+            string text = Printed(start, "Trial Balance 4321.00");
             Assert.Contains("PRINTED FIRM", text);
             Assert.Contains("Trial Balance 4321.00", text);
+        }
+
+        // The text of the pages printed since start (waiting up to 30 s for one holding wanted):
+        // scripts/printer.sh sets up CUPS with the cups-pdf printer as the default; a page
+        // printed there lands as a PDF file in ~/PDF.
+        internal static string Printed(DateTime start, string wanted)
+        {
+            string dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            string text = "";
+            for (int i = 0; i < 150 && !text.Contains(wanted); i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                text = "";
+                foreach (string f in System.IO.Directory.Exists(dir) ? System.IO.Directory.GetFiles(dir, "*.pdf") : new string[0])
+                {
+                    if (System.IO.File.GetLastWriteTime(f) >= start)
+                        text += PdfText(f);
+                }
+            }
+            return text;
+        }
+
+        // A PDF file's text, as pdftotext reads it.
+        internal static string PdfText(string file)
+        {
+            var psi = new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = System.Diagnostics.Process.Start(psi))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text;
+            }
         }
     }
 
