@@ -199,14 +199,9 @@ namespace GstBilling.Tests
                 {
                     if (File.GetLastWriteTime(f) < since)
                         continue;
-                    var psi = new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
-                    using (var p = System.Diagnostics.Process.Start(psi))
-                    {
-                        string page = string.Concat(p.StandardOutput.ReadToEnd().Where(c => !char.IsWhiteSpace(c) && !char.IsControl(c)));
-                        p.WaitForExit();
-                        if (texts.All(page.Contains))
-                            return true;
-                    }
+                    string page = string.Concat(ReportTests.PdfText(f).Where(c => !char.IsWhiteSpace(c) && !char.IsControl(c)));
+                    if (texts.All(page.Contains))
+                        return true;
                 }
             }
             return false;
@@ -696,6 +691,22 @@ namespace GstBilling.Tests
             buttons.BtnPrint.PerformClick();
             fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn12Inch.PerformClick();
             Assert.True(Printed(start, "UPTODATESTOCKPOSITION", "1CROCIN15TAB"));
+        }
+
+        [Fact]
+        public void StockStatementPdfExportWritesItsRows()
+        {
+            fmStockStatement fm = Show<fmStockStatement>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            string file = Path.Combine(Path.GetTempPath(), "stock-" + Guid.NewGuid() + ".pdf");
+            pickFile = file;
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
+            fm.Controls.OfType<UcCommon.ucExport>().Single().BtnPdf.PerformClick();
+            string text = ReportTests.PdfText(file);
+            File.Delete(file);
+            Assert.Contains("CROCIN", text);
+            Assert.Contains("120.00", text);
         }
 
         [Fact]
