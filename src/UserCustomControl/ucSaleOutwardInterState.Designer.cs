@@ -355,8 +355,7 @@ namespace GstBilling.UserCustomControl
             // 
             // ucSaleOutwardInterState
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.txtCompany);
@@ -389,6 +388,7 @@ namespace GstBilling.UserCustomControl
             this.Controls.Add(this.lblCapQantity);
             this.Controls.Add(this.txtExemputedPurchase);
             this.Controls.Add(this.lblCapExemputedPurchase);
+            this.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.Name = "ucSaleOutwardInterState";
             this.Size = new System.Drawing.Size(480, 218);
             this.ResumeLayout(false);

@@ -109,6 +109,11 @@ namespace GstBilling.Tests
             ucSaleOutwardIntraState pnl = (ucSaleOutwardIntraState)fm.Controls.Find("pnlLocal", true).Single();
             foreach (string box in new[] { "txtSgst2", "txtSgst6", "txtSgst9", "txtSgst14", "txtHSN", "txtRemark" })
                 Assert.True(shown(pnl.Controls[box]) && pnl.Controls[box].Focus(), box);
+            // Inter-state: the IGST panel in its place.
+            ((CheckBox)fm.Controls.Find("chkIgst", true).Single()).Checked = true;
+            Control igst = fm.Controls.Find("pnlIgst", true).Single();
+            foreach (string box in new[] { "txtIgst28", "txtHSN", "txtRemark" })
+                Assert.True(shown(igst.Controls[box]) && igst.Controls[box].Focus(), box);
         }
 
         // The screen the main window's menu item of that name opens.
