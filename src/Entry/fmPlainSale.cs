@@ -22,6 +22,11 @@ namespace GstBilling.Entry
         private char CASH_CRDT;
         private string REF_NO;
         private clsPlainSaleExt objExt = new clsPlainSaleExt();
+        /// <summary>
+        /// The account the bill's exempt and taxable amounts are credited to (SBT.F_ACD), taken by
+        /// outward services; a plain sale has none and credits them to the sale accounts.
+        /// </summary>
+        protected ComboBox cmbAccount;
 
         public fmPlainSale()
             : this("Plain Sale Entry", clsSbtEntryMember.F_BILLTYPE_PLAIN_LOCAL, clsSbtEntryMember.F_BILLTYPE_PLAIN_IGST, clsSbtEntryMember.CASH_CRDT_CREDIT, clsFatStaticMember.REF_NO_PLAIN_SALE)
@@ -72,7 +77,7 @@ namespace GstBilling.Entry
             DataTable dt = new DataTable();
             using (System.Data.SqlClient.SqlConnection con = clsConMgr.GetConnecion())
             {
-                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("SELECT SBT.ID, SBT.BILL_NO, SBT.BIL_TOT_AM, SBT.AMS_ID, AMS.A_NAME + ', ' + AMS.A_ADR AS PNAME FROM SBT INNER JOIN AMS ON SBT.AMS_ID = AMS.ID " +
+                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("SELECT SBT.ID, SBT.BILL_NO, SBT.BIL_TOT_AM, SBT.AMS_ID, AMS.A_NAME + ', ' + AMS.A_ADR AS PNAME, SBT.F_ACD, AC.A_NAME + ', ' + AC.A_ADR AS ACNAME FROM SBT INNER JOIN AMS ON SBT.AMS_ID = AMS.ID LEFT JOIN AMS AC ON SBT.F_ACD = AC.ID " +
                     "WHERE SBT.M_ID=@M_ID AND SBT.F_DATE=@F_DATE AND (SBT.F_BILLTYPE=@F_BILLTYPE_LOCAL OR SBT.F_BILLTYPE=@F_BILLTYPE_IGST) ORDER BY SBT.ID", con);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
                 cmd.Parameters.AddWithValue("@F_DATE", dtDate.Value.Date);
@@ -89,6 +94,11 @@ namespace GstBilling.Entry
                 row.Cells["billAmt"].Value = Convert.ToDecimal(dr["BIL_TOT_AM"]).ToString("0.00");
                 row.Cells["amsid"].Value = dr["AMS_ID"];
                 row.Cells["sbtid"].Value = dr["ID"];
+                if (cmbAccount != null)
+                {
+                    row.Cells["accountOf"].Value = dr["ACNAME"];
+                    row.Cells["acid"].Value = dr["F_ACD"];
+                }
             }
         }
 
@@ -180,6 +190,7 @@ namespace GstBilling.Entry
             objSbt.F_HSN = hsn;
             objSbt.F_REMARK = remark;
             objSbt.F_COMPANY = company;
+            objSbt.F_ACD = cmbAccount == null ? 0 : Convert.ToInt32(cmbAccount.SelectedValue);
             objSbt.F_TIME = DateTime.Now;
             if (IsIgst)
             {
@@ -209,7 +220,16 @@ namespace GstBilling.Entry
             objFat.ENTRY = CASH_CRDT == clsSbtEntryMember.CASH_CRDT_CASH ? clsFatStaticMember.CASH_SALE : clsFatStaticMember.CREDIT_SALE;
             saveFatRow(objFat, objAms.ID, 'D', -total, "To Sale Bill No. " + billNo);
             string by = "By Sale Bill No. " + billNo;
-            saveFatRow(objFat, clsAmsStaticMember.GST_0_Percent_SALE_Ac, 'C', exempt, by);
+            if (objSbt.F_ACD != 0)
+            {
+                // One credit of the exempt and taxable amounts to the bill's account, as the
+                // outward services import posts it.
+                saveFatRow(objFat, objSbt.F_ACD, 'C', exempt + taxable[0] + taxable[1] + taxable[2] + taxable[3], by);
+            }
+            else
+            {
+                saveFatRow(objFat, clsAmsStaticMember.GST_0_Percent_SALE_Ac, 'C', exempt, by);
+            }
             saveFatRow(objFat, clsAmsStaticMember.Rounding_Off_Ac, adjust >= 0 ? 'C' : 'D', adjust, by);
             int[] saleAc = IsIgst
                 ? new[] { clsAmsStaticMember.IGST_5Percent_SALE_Ac, clsAmsStaticMember.IGST_12Percent_SALE_Ac, clsAmsStaticMember.IGST_18Percent_SALE_Ac, clsAmsStaticMember.IGST_28Percent_SALE_Ac }
@@ -219,7 +239,10 @@ namespace GstBilling.Entry
             int[] sgstAc = { clsAmsStaticMember.SGST_2Point5Percent_5Percent_Ac, clsAmsStaticMember.SGST_6Percent_12Percent_Ac, clsAmsStaticMember.SGST_9Percent_18Percent_Ac, clsAmsStaticMember.SGST_14Percent_28Percent_Ac };
             for (int i = 0; i < 4; i++)
             {
-                saveFatRow(objFat, saleAc[i], 'C', taxable[i], by);
+                if (objSbt.F_ACD == 0)
+                {
+                    saveFatRow(objFat, saleAc[i], 'C', taxable[i], by);
+                }
                 saveFatRow(objFat, igstAc[i], 'C', igst[i], by);
                 saveFatRow(objFat, cgstAc[i], 'C', cgst[i], by);
                 saveFatRow(objFat, sgstAc[i], 'C', sgst[i], by);
@@ -252,7 +275,8 @@ namespace GstBilling.Entry
     }
 
     /// <summary>
-    /// Outward services/others: a plain bill with the outward services bill types.
+    /// Outward services/others: a plain bill with the outward services bill types, booked to the
+    /// account it takes.
     /// </summary>
     public class fmOutwardServices : fmPlainSale
     {
@@ -261,6 +285,31 @@ namespace GstBilling.Entry
         public fmOutwardServices()
             : base("Outward Services/Others", clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_LOCAL, clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_IGST, clsSbtEntryMember.CASH_CRDT_CREDIT, clsFatStaticMember.REF_NO_OUTWARD_SRV)
         {
+            // The account row goes under the party's, from all parties as Inward Services/Others
+            // takes its account; the amounts, the list and the buttons move down by it.
+            foreach (Control ctr in Controls)
+            {
+                if (ctr.Top >= 80)
+                {
+                    ctr.Top += 33;
+                }
+            }
+            ClientSize = new System.Drawing.Size(ClientSize.Width, ClientSize.Height + 33);
+            Label lblAccount = new Label();
+            lblAccount.AutoSize = true;
+            lblAccount.Location = new System.Drawing.Point(12, 81);
+            lblAccount.Text = "Account :";
+            cmbAccount = new ComboBox();
+            cmbAccount.Location = new System.Drawing.Point(110, 78);
+            cmbAccount.Name = "cmbAccount";
+            cmbAccount.Size = new System.Drawing.Size(330, 24);
+            cmbAccount.TabIndex = 8;
+            cmbAccount.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbAccount.DisplayMember = "A_NAME";
+            cmbAccount.ValueMember = "ID";
+            cmbAccount.DataSource = new AMS().getSearchPartyWhitoutSearch(PARTY_TYPE.ALL_PARTY);
+            Controls.Add(lblAccount);
+            Controls.Add(cmbAccount);
         }
 
         protected override void gridColumn(DataGridView grid)
