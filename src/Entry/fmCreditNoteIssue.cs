@@ -48,6 +48,19 @@ namespace GstBilling.Entry
                 MessageBox.Show("No Goods Return Found For This Return No.", "Credit Note", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            // As the goods-return screen asks before it offers a note: a return whose lines
+            // already carry a note number gets no second one.
+            RPT objRpt = new RPT();
+            objRpt.AMS_ID = Convert.ToInt32(gridMain.Rows[0].Cells["AMS_ID"].Value);
+            objRpt.F_ENTRY = clsRptEntryMember.F_ENTRY_GOODS_RETURN_FROM_PARTY_SALE_BASE;
+            objRpt.BNAME_ID = Convert.ToInt32(cmbFirm.SelectedValue);
+            objRpt.M_ID = clsStaticMember.M_ID;
+            objRpt.F_RPTNO = txtRptNo.Text.Trim();
+            if (objRpt.coutCnOfRpt() != 0)
+            {
+                MessageBox.Show("Credit Note Of This Return No. Is Already Issued.", "Credit Note", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             clsDirectCN objCn = new clsDirectCN();
             objCn.RPT_F_RPTNO = txtRptNo.Text.Trim();
             objCn.RPT_F_DATE = dtDate.Value.Date;
