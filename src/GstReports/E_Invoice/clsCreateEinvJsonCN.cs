@@ -182,9 +182,9 @@ namespace GstBilling.GstReports.E_Invoice
                         sbProd = sbProd.Replace("SUD_TOTAMT", taxableAmt);
                         sbProd = sbProd.Replace("SUD_TAXVAL", taxableAmt);
 
-                        // objRpt.F_STHCHAR is not set in this method, so the value decides the
-                        // branch as left by the earlier query or call.
-                        if (objRpt.F_STHCHAR == clsRptEntryMember.F_STHCHAR_IGST)
+                        // A line with an IGST amount is an inter-state one: its rate is the IGST
+                        // rate, else the CGST and SGST rates together.
+                        if (Convert.ToDecimal(dr["F_IGST"]) != 0)
                         {
                             sbProd = sbProd.Replace("SUD_GSTRATE", dr["F_IGSTRATE"].ToString());
                         }
