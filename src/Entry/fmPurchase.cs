@@ -105,11 +105,18 @@ namespace GstBilling.Entry
         private void gridMain_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewRow row = gridMain.Rows[e.RowIndex];
+            if (Type.GetType("Mono.Runtime") != null && row.IsNewRow)
+            {
+                // Mono reads the new row's cells empty until the grid has ended its edit, after this
+                // event: the line is taken up once it has.
+                BeginInvoke(new DataGridViewCellEventHandler(gridMain_CellEndEdit), sender, e);
+                return;
+            }
             if (gridMain.Columns[e.ColumnIndex].Name == "pmsid" && row.Cells["pmsid"].Value != null)
             {
                 // A picked product brings its MRP, sale rate and GST rate as defaults.
                 PMS objPms = new PMS();
-                objPms.ID = Convert.ToInt32(row.Cells["pmsid"].Value);
+                objPms.ID = getPmsId(row);
                 objPms.GetPMSDetailByID();
                 row.Cells["mrp"].Value = objPms.F_MRP;
                 row.Cells["srate"].Value = objPms.F_TRADE;
@@ -117,6 +124,21 @@ namespace GstBilling.Entry
             }
             rowCalculation(row, IsIgst);
             showTotal();
+        }
+
+        /// <summary>
+        /// The line's product. Under Mono the product list's cell keeps the picked product's shown
+        /// name as its value where .NET keeps its ID (and a cell holding an ID refuses the next
+        /// pick), so there the ID is that of the first product of that name, as .NET's cell takes it.
+        /// </summary>
+        private int getPmsId(DataGridViewRow row)
+        {
+            object value = row.Cells["pmsid"].Value;
+            if (Type.GetType("Mono.Runtime") != null && value is string)
+            {
+                value = dtProduct.Select("P_NAME = '" + ((string)value).Replace("'", "''") + "'")[0]["ID"];
+            }
+            return Convert.ToInt32(value);
         }
 
         protected virtual char getF_CACR()
@@ -269,7 +291,7 @@ namespace GstBilling.Entry
         private void savePptLine(DataGridViewRow row, PIT objPit, int sNo)
         {
             PMS objPms = new PMS();
-            objPms.ID = Convert.ToInt32(row.Cells["pmsid"].Value);
+            objPms.ID = getPmsId(row);
             objPms.GetPMSDetailByID();
             decimal qnt = cellValue(row, "qnt"), free = cellValue(row, "free"), gst = cellValue(row, "gst");
             decimal taxable = cellValue(row, "taxable"), tax = cellValue(row, "tax");
