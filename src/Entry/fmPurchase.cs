@@ -285,8 +285,8 @@ namespace GstBilling.Entry
         /// <summary>
         /// One stock batch for the line, filled as the purchase imports fill theirs: a new F_RECSTO whose
         /// stock (P_QNT) is the quantity and the free quantity, the deal "quantity+free" in F_PDEAL; the
-        /// purchase rate in F_STRATE, the sale rate in F_TRADE, the net rate (amount with tax over the
-        /// stock) in F_QNT.
+        /// purchase rate in F_STRATE, the sale rate in F_TRADE and F_CTRADE (the distribution rate), the
+        /// net rate (amount with tax over the stock) in F_QNT.
         /// </summary>
         private void savePptLine(DataGridViewRow row, PIT objPit, int sNo)
         {
@@ -314,7 +314,7 @@ namespace GstBilling.Entry
             objPpt.F_QNT13 = 0;
             objPpt.F_BQNT13 = 0;
             objPpt.F_TRADE = cellValue(row, "srate");
-            objPpt.F_CTRADE = cellValue(row, "rate");
+            objPpt.F_CTRADE = cellValue(row, "srate");
             objPpt.F_MRP = cellValue(row, "mrp");
             objPpt.F_STRATE = cellValue(row, "rate");
             objPpt.F_DISC_BEF = cellValue(row, "disc");
