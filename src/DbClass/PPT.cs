@@ -679,12 +679,13 @@ namespace GstBilling.DbClass
         }
 
         /// <summary>
-        /// Landing rate (net rate with its GST) of each batch received on or before F_RECDT.
+        /// Landing rate (the net rate F_QNT, its GST included) of each batch received on or before
+        /// F_RECDT.
         /// </summary>
         internal DataTable getLanding_ByDate()
         {
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = "SELECT PMS_ID, F_STTYPE, (F_QNT+(F_QNT*(F_CGSTRATE+F_SGSTRATE+F_IGSTRATE)/100)) AS LANDING FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT AND P_QNT>0" + sttypeFilter(cmd);
+            cmd.CommandText = "SELECT PMS_ID, F_STTYPE, F_QNT AS LANDING FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT AND P_QNT>0" + sttypeFilter(cmd);
             cmd.Connection = con;
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT.Date);
@@ -692,12 +693,13 @@ namespace GstBilling.DbClass
         }
 
         /// <summary>
-        /// Net rate before tax of each batch received on or before F_RECDT.
+        /// Rate without tax (the net rate F_QNT less its own GST) of each batch received on or
+        /// before F_RECDT.
         /// </summary>
         internal DataTable getWithoutTax_ByDate()
         {
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = "SELECT PMS_ID, F_STTYPE, F_QNT AS WTX FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT AND P_QNT>0" + sttypeFilter(cmd);
+            cmd.CommandText = "SELECT PMS_ID, F_STTYPE, (F_QNT*100/(100+F_CGSTRATE+F_SGSTRATE+F_IGSTRATE)) AS WTX FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT AND P_QNT>0" + sttypeFilter(cmd);
             cmd.Connection = con;
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT.Date);

@@ -80,8 +80,8 @@ namespace GstBilling.Tests
             load.fillFirmMainNameIdOnlyAllFirm();
             load.fillAmsFixIDList();
 
-            // A product bought at a net rate of 20 (12% GST: landing 22.40), 10 on 2 May, and a
-            // party that buys 3 of it (and 1 free) on 10 May.
+            // A product bought at a net rate of 22.40, its 12% GST included (landing 22.40, 20
+            // without tax), 10 on 2 May, and a party that buys 3 of it (and 1 free) on 10 May.
             PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 };
             Assert.Equal(1, pms.SavePMS());
             pmsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='CROCIN'");
@@ -91,7 +91,7 @@ namespace GstBilling.Tests
             PPT ppt = new PPT
             {
                 M_ID = 1, PMS_ID = pmsId, AMS_ID = partyId, P_NAME = "CROCIN", P_PACKING = "15 TAB", BAT_NO = "B1", F_EXPDT = "12/26",
-                P_QNT = 10, F_QNT = 20, F_MRP = 30, F_TRADE = 25, F_CGSTRATE = 6, F_SGSTRATE = 6, F_MFD = "GSK",
+                P_QNT = 10, F_QNT = 22.40m, F_MRP = 30, F_TRADE = 25, F_CGSTRATE = 6, F_SGSTRATE = 6, F_MFD = "GSK",
                 F_RECSTO = 1, F_STTYPE = 'F', F_CACR = ' ', F_NORMAL = 'N', F_WHATREP = ' ', F_EXUP = 'U', F_DATE = new DateTime(2025, 5, 2), F_RECDT = new DateTime(2025, 5, 2)
             };
             Assert.True(ppt.SavePPT() > 0);
@@ -747,7 +747,7 @@ namespace GstBilling.Tests
             // 6 in stock and 3 sold in the last 30 days: not short.
             Assert.Empty(Rows(fm, "pname", "CROCIN"));
 
-            // 5 more sold on 20 May: 1 left against 8 sold, so 7 to order at 20.
+            // 5 more sold on 20 May: 1 left against 8 sold, so 7 to order at 22.40.
             SPT spt = new SPT
             {
                 M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 5, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = new DateTime(2025, 5, 20), F_RECSTO = 1,
@@ -759,7 +759,7 @@ namespace GstBilling.Tests
             Assert.Equal("1.0", row.Cells["clstock"].Value);
             Assert.Equal("8.0", row.Cells["sale"].Value);
             Assert.Equal("7", row.Cells["ordqnt"].Value);
-            Assert.Equal("140.00", row.Cells["amt"].Value);
+            Assert.Equal("156.80", row.Cells["amt"].Value);
 
             // Printing saves the list as an F10 order, once, and prints that order.
             int ordNo = fm.saveOrder();
@@ -779,7 +779,7 @@ namespace GstBilling.Tests
             DataGridViewRow row = Rows(fm, "batch", "B1").Single();
             Assert.Equal("12/26", row.Cells["exp"].Value);
             Assert.Equal("10.0", row.Cells["stock"].Value);
-            Assert.Equal("200.00", row.Cells["value"].Value);
+            Assert.Equal("224.00", row.Cells["value"].Value);
 
             Find<CustomControl.MaskedDate>(fm, "dtStdt").Value = new DateTime(2026, 6, 1);
             PressShow(fm);
@@ -983,7 +983,7 @@ namespace GstBilling.Tests
             Assert.Equal(134.40m, Convert.ToDecimal(row.Cells["value"].Value));
             Assert.Equal("134.40", Rows(fm, "rate", "Grand Total").Single().Cells["value"].Value);
 
-            // At net rate, and before the sale: all 10 at 20.
+            // Without tax, and before the sale: all 10 at 20.
             Find<ComboBox>(fm, "cmbValuation").SelectedIndex = 1;
             Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day.AddDays(-1);
             PressShow(fm);
@@ -1127,7 +1127,7 @@ namespace GstBilling.Tests
             }.SaveSPT();
 
             // This supplier's products only: 1 left against 8 sold in the 30 days, so 7 to order at
-            // the last purchase rate of 20.
+            // the last purchase rate of 22.40.
             question = "This Supplier Only?";
             answerToQuestion = DialogResult.Yes;
             fmOrderMaking fm = Show<fmOrderMaking>();
@@ -1138,15 +1138,15 @@ namespace GstBilling.Tests
             DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
             Assert.Equal("8.0", row.Cells["sale"].Value);
             Assert.Equal("1.0", row.Cells["clstock"].Value);
-            Assert.Equal("20.00", row.Cells["rate"].Value);
+            Assert.Equal("22.40", row.Cells["rate"].Value);
             Assert.Equal(7m, Convert.ToDecimal(row.Cells["ordqnt"].Value));
             Assert.Empty(Rows(fm, "pname", "DOLO"));
-            Assert.Equal("140.00", Find<Label>(fm, "lblTotal").Text);
+            Assert.Equal("156.80", Find<Label>(fm, "lblTotal").Text);
 
             Find<Button>(fm, "btnSave").PerformClick();
             DataRow saved = clsQueryClass.getDataTable("SELECT * FROM ORD").Rows.Cast<DataRow>().Single();
             Assert.Equal(7m, Convert.ToDecimal(saved["F_QTY"]));
-            Assert.Equal(20m, Convert.ToDecimal(saved["F_RATE"]));
+            Assert.Equal(22.40m, Convert.ToDecimal(saved["F_RATE"]));
             Assert.Equal(supplier, Convert.ToInt32(saved["AMS_ID"]));
             Assert.Equal(30, Convert.ToInt32(saved["F_DAYS"]));
             // Its Excel export (what the Excel button writes to the file chosen).
