@@ -184,20 +184,22 @@ namespace GstBilling.Inventory
 
         /// <summary>
         /// Every batch received up to the date that still holds stock on it (of the company when
-        /// given): what was bought, sold from it and returned to the supplier up to the date, and
-        /// what is left: today's stock with what was sold (and its free) or returned after the date
-        /// put back.
+        /// given): what was bought, sold from it (goods taken back on a sale bill, its 'R' lines,
+        /// aside) and returned to the supplier up to the date, and what is left: today's stock
+        /// with what was sold (and its free) or returned after the date put back and what was
+        /// taken back after it taken off.
         /// </summary>
         void fillGrid()
         {
             gridColumn();
             SqlCommand cmd = new SqlCommand("SELECT * FROM (SELECT PPT.P_NAME, PPT.P_PACKING, PPT.BAT_NO, PPT.F_EXPDT, PPT.F_MRP, PPT.F_TRADE, PPT.P_QNT, PPT.F_RECDT, " +
-                "(SELECT SUM(SPT.S_QNT) FROM SPT WHERE SPT.F_RECSTO=PPT.F_RECSTO AND SPT.F_DATE<=@F_RECDT) AS SALE_QNT, (SELECT SUM(DPT.P_QNT) FROM DPT WHERE DPT.F_RECSTO=PPT.F_RECSTO AND DPT.F_DATE<=@F_RECDT) AS RET_QNT, " +
-                "(PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13+ISNULL((SELECT SUM(SPT.S_QNT+CASE WHEN SPT.F_QNT<>'' AND SPT.F_QNT NOT LIKE '%[^0-9]%' THEN CAST(SPT.F_QNT AS INT) ELSE 0 END) FROM SPT WHERE SPT.F_RECSTO=PPT.F_RECSTO AND SPT.F_DATE>@F_RECDT),0)+ISNULL((SELECT SUM(DPT.P_QNT) FROM DPT WHERE DPT.F_RECSTO=PPT.F_RECSTO AND DPT.F_DATE>@F_RECDT),0)) AS STOCK " +
+                "(SELECT SUM(SPT.S_QNT) FROM SPT WHERE SPT.F_RECSTO=PPT.F_RECSTO AND SPT.F_DATE<=@F_RECDT AND SPT.F_WHATTODO<>@F_WHATTODO) AS SALE_QNT, (SELECT SUM(DPT.P_QNT) FROM DPT WHERE DPT.F_RECSTO=PPT.F_RECSTO AND DPT.F_DATE<=@F_RECDT) AS RET_QNT, " +
+                "(PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13+ISNULL((SELECT SUM((CASE WHEN SPT.F_WHATTODO=@F_WHATTODO THEN -1 ELSE 1 END)*(SPT.S_QNT+CASE WHEN SPT.F_QNT<>'' AND SPT.F_QNT NOT LIKE '%[^0-9]%' THEN CAST(SPT.F_QNT AS INT) ELSE 0 END)) FROM SPT WHERE SPT.F_RECSTO=PPT.F_RECSTO AND SPT.F_DATE>@F_RECDT),0)+ISNULL((SELECT SUM(DPT.P_QNT) FROM DPT WHERE DPT.F_RECSTO=PPT.F_RECSTO AND DPT.F_DATE>@F_RECDT),0)) AS STOCK " +
                 "FROM PPT WHERE PPT.M_ID=@M_ID AND PPT.F_RECDT<=@F_RECDT" +
                 (F_STTYPE != null ? " AND PPT.F_STTYPE=@F_STTYPE" : "") + (txtCompany.Text != "" ? " AND PPT.F_MFD=@F_MFD" : "") + ") B WHERE B.STOCK<>0 ORDER BY B.P_NAME, B.F_RECDT", clsConMgr.GetConnecion());
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_RECDT", dtStdt.Value.Date);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", EntryStaticMember.clsSptEntryMember.F_WHATTODO_REPLACEMENT);
             cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.GetValueOrDefault());
             cmd.Parameters.AddWithValue("@F_MFD", txtCompany.Text);
             DataTable dt = new DataTable();

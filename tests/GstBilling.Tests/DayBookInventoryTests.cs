@@ -801,6 +801,21 @@ namespace GstBilling.Tests
             batch = Rows(batches, "Batch No.", "B1").Single();
             Assert.Equal("0.0", batch.Cells["Sale Qnt"].Value);
             Assert.Equal("10.0", batch.Cells["Stock"].Value);
+
+            // 2 taken back on a bill of 20 May (a goods-return line, back in the batch's stock):
+            // no sale, and on 15 May, before it, the batch held 6.
+            new SPT
+            {
+                M_ID = 1, SBT_ID = sbt.ID, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, F_QNT = "", F_RATE = 25, F_MRP = 30, F_DATE = new DateTime(2025, 5, 20), F_RECSTO = 1,
+                F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_REPLACEMENT, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = "1"
+            }.SaveSPT();
+            clsQueryClass.ExcuteQuery("UPDATE PPT SET F_BQNT13=2");
+            Find<CustomControl.MaskedDate>(batches, "dtStdt").Value = new DateTime(2025, 5, 31);
+            PressShow(batches);
+            Assert.Equal("3.0", Rows(batches, "Batch No.", "B1").Single().Cells["Sale Qnt"].Value);
+            Find<CustomControl.MaskedDate>(batches, "dtStdt").Value = new DateTime(2025, 5, 15);
+            PressShow(batches);
+            Assert.Equal("6.0", Rows(batches, "Batch No.", "B1").Single().Cells["Stock"].Value);
         }
 
         [Fact]
