@@ -163,6 +163,19 @@ namespace GstBilling.Inventory
             // by fillGrid.
             objPrint.lblGrandTota = gridMain.Rows[gridMain.Rows.Count - 1].Cells["value"].Value.ToString();
             objPrint.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
+            // The footer's per-rate totals, of the rows fillGrid showed.
+            objPrint.lbl0Val = gstTotalOf(0);
+            objPrint.lbl5Val = gstTotalOf(5);
+            objPrint.lbl12Val = gstTotalOf(12);
+            objPrint.lbl18Val = gstTotalOf(18);
+            objPrint.lbl28Val = gstTotalOf(28);
+        }
+
+        Dictionary<decimal, decimal> gstTotal = new Dictionary<decimal, decimal>();
+
+        string gstTotalOf(decimal gst)
+        {
+            return (gstTotal.ContainsKey(gst) ? gstTotal[gst] : 0).ToString("0.00");
         }
 
         private void BtnClose_Click(object sender, EventArgs e)
@@ -329,6 +342,7 @@ namespace GstBilling.Inventory
             objExt.dtDpt = objDpt.getAllPQNT_ByDate();
 
             gridMain.Rows.Clear();
+            gstTotal.Clear();
             DataTable dtResult = null;
             // An empty company box leaves F_MFD as it is on objPpt.
             if (!string.IsNullOrEmpty(txtCompany.Text))
@@ -409,6 +423,8 @@ namespace GstBilling.Inventory
                         // For example, a quantity of 12.5 at a rate of 40.00 gives a value of
                         // 500.00.
                         dgvR.Cells["value"].Value = rate * cloasingQnt;
+                        decimal gst = Convert.ToDecimal(itm["GSTRATE"]);
+                        gstTotal[gst] = (gstTotal.ContainsKey(gst) ? gstTotal[gst] : 0) + rate * cloasingQnt;
 
                     }
 

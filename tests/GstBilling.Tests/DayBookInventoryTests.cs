@@ -1014,6 +1014,23 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void OpeningValuationPdfTotalsEachGstRate()
+        {
+            // A year opening on 1 June opens with the 6 left on 31 May, at 22.40 (12% GST).
+            clsStaticMember.STDT = new DateTime(2025, 6, 1);
+            fmOpeingValuation fm = Show<fmOpeingValuation>();
+            PressShow(fm);
+            string file = pickFile = Path.Combine(Path.GetTempPath(), "opening-" + Guid.NewGuid() + ".pdf");
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
+            fm.Controls.OfType<UcCommon.ucExport>().Single().BtnPdf.PerformClick();
+            string text = string.Concat(ReportTests.PdfText(file).Where(c => !char.IsWhiteSpace(c)));
+            File.Delete(file);
+            Assert.Contains("CROCIN", text);
+            Assert.Contains("TotalValue12%:134.40", text);
+            Assert.Contains("TotalValue5%:0.00", text);
+        }
+
+        [Fact]
         public void PartyCompanyWiseSaleWithValueSumsEachPartysSaleWithOrWithoutGst()
         {
             clsQueryClass.ExcuteQuery("UPDATE SPT SET AMOUNT=84, F_CGSTAMT=75");
