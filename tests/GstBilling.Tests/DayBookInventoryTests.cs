@@ -1016,9 +1016,11 @@ namespace GstBilling.Tests
         [Fact]
         public void OpeningValuationPdfTotalsEachGstRate()
         {
-            // A year opening on 1 June opens with the 6 left on 31 May, at 22.40 (12% GST).
+            // A year opening on 1 June opens with the 6 left on 31 May, at 20 without tax (12%
+            // GST).
             clsStaticMember.STDT = new DateTime(2025, 6, 1);
             fmOpeingValuation fm = Show<fmOpeingValuation>();
+            Find<ComboBox>(fm, "cmbValuation").SelectedIndex = 1;
             PressShow(fm);
             string file = pickFile = Path.Combine(Path.GetTempPath(), "opening-" + Guid.NewGuid() + ".pdf");
             Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
@@ -1026,7 +1028,7 @@ namespace GstBilling.Tests
             string text = string.Concat(ReportTests.PdfText(file).Where(c => !char.IsWhiteSpace(c)));
             File.Delete(file);
             Assert.Contains("CROCIN", text);
-            Assert.Contains("TotalValue12%:134.40", text);
+            Assert.Contains("TotalValue12%:120.00", text);
             Assert.Contains("TotalValue5%:0.00", text);
         }
 
