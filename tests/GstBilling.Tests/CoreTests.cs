@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GstBilling.AppClass;
 using Xunit;
@@ -152,6 +153,41 @@ namespace GstBilling.Tests
                 Assert.Equal(newest, DbClass.clsConMember.db);
                 Assert.Contains(newest, lblStatus.Text);
             }
+        }
+
+        [Fact]
+        public void SavedSettingComesBackAtTheNextStart()
+        {
+            AppDomain program = AppDomain.CreateDomain("GstBilling", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                program.DoCallBack(saveThemeAndReadItAgain);
+                Assert.Equal("2", program.GetData("theme"));
+            }
+            finally
+            {
+                AppDomain.Unload(program);
+            }
+        }
+
+        private static void saveThemeAndReadItAgain()
+        {
+            Properties.Settings settings = programSettings();
+            settings.mdiLeftRightTheme = "2";
+            settings.Save();
+            AppDomain.CurrentDomain.SetData("theme", programSettings().mdiLeftRightTheme);
+        }
+
+        // Mono reads and writes the settings over the entry program's .config, the test host's:
+        // they are read and written over the program's own (app.config), as when it runs.
+        private static Properties.Settings programSettings()
+        {
+            Properties.Settings settings = new Properties.Settings();
+            object provider = typeof(System.Configuration.LocalFileSettingsProvider).GetField("impl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(settings.Providers["LocalFileSettingsProvider"]);
+            provider.GetType().GetMethod("CreateExeMap", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(provider, null);
+            object files = provider.GetType().GetField("exeMapCurrent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(provider);
+            files.GetType().GetProperty("ExeConfigFilename").SetValue(files, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GstBilling.exe.config"));
+            return settings;
         }
 
         [Fact]
