@@ -1854,6 +1854,19 @@ namespace GstBilling
                 foreach (System.Data.DataRow dr in objMenu.SelectAllByEmpAndTyp().Rows)
                     showMenuItem(mainMenuStrip.Items, dr["MENU_NME"].ToString(), !Convert.ToBoolean(dr["IS_HIDE"]));
             }
+            // The modules Application Settings switches off are hidden from every user.
+            if (!clsStaticMember.IS_SLF_BRKG)
+                selfBreakageToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_UNSALEBLE)
+                unSalableGoodsRetrunFromPartySaleBaseToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_PLN_PURCHASE)
+                palinPurchaseSaleEntryToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_PLN_SALE)
+                plainSaleEntryToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_PLN_CN)
+                plainCreditNoteToDebtorToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_PLN_DN)
+                plainDebitNoteToDebtorToolStripMenuItem.Visible = false;
 
             // The main menu picture chosen through the year label's menu, if its file is still
             // there.

@@ -107,6 +107,12 @@ namespace GstBilling
                 clsStaticMember.IS_PUR_PDEAL = objAppSet.IS_PUR_PDEAL;
                 clsStaticMember.IS_PUR_SDEAL = objAppSet.IS_PUR_SDEAL;
                 clsStaticMember.IS_SALE_DEAL = objAppSet.IS_SALE_DEAL;
+                clsStaticMember.IS_SLF_BRKG = objAppSet.IS_SLF_BRKG;
+                clsStaticMember.IS_UNSALEBLE = objAppSet.IS_UNSALEBLE;
+                clsStaticMember.IS_PLN_PURCHASE = objAppSet.IS_PLN_PURCHASE;
+                clsStaticMember.IS_PLN_SALE = objAppSet.IS_PLN_SALE;
+                clsStaticMember.IS_PLN_CN = objAppSet.IS_PLN_CN;
+                clsStaticMember.IS_PLN_DN = objAppSet.IS_PLN_DN;
             }
         }
 

@@ -56,6 +56,7 @@ namespace GstBilling.AppClass
         public static string APP_TYPE = "";
         public static int? DEFLT_FIRM;
         public static bool IS_SALE_GSTRATE = true, IS_PUR_PDEAL = true, IS_PUR_SDEAL = true, IS_SALE_DEAL = true;
+        public static bool IS_SLF_BRKG = true, IS_UNSALEBLE = true, IS_PLN_PURCHASE = true, IS_PLN_SALE = true, IS_PLN_CN = true, IS_PLN_DN = true;
         //Printer and environment settings, kept by clsPrinterStaticMember
         public static int QNT_POINT { get { return MemoryTable.clsPrinterStaticMember.QNT_POINT; } }
         public static int AMT_POINT { get { return MemoryTable.clsPrinterStaticMember.AMT_POINT; } }

@@ -136,5 +136,27 @@ namespace GstBilling.Tests
             TabControl tabs = mdi.Controls.OfType<TabControl>().Single();
             Assert.Equal(1, tabs.TabCount);
         }
+
+        [Fact]
+        public void ModuleSwitchedOffInApplicationSettingsLeavesTheMenu()
+        {
+            MakeCompanyDatabase();
+            // Self Breakage unticked on Special Management > Application Settings.
+            using (Setting.fmApplicationSetting set = new Setting.fmApplicationSetting())
+            {
+                set.Show();
+                ((CheckBox)set.Controls.Find("chkSlfBrkg", true)[0]).Checked = false;
+                ((Button)set.Controls.Find("btnSave", true)[0]).PerformClick();
+            }
+            Properties.Settings.Default.DailyAutoBackupDate = DateTime.Now.Date;
+            fmStartup fm = new fmStartup();
+            fm.Show();
+            ((Button)fm.Controls.Find("btnLogin", true)[0]).PerformClick();
+
+            // At the login its Voucher item is hidden, the next module's not.
+            ToolStripItemCollection voucher = ((ToolStripMenuItem)Application.OpenForms.OfType<fmMdi>().Single().MdiMenuStrip.Items[1]).DropDownItems;
+            Assert.False(voucher["selfBreakageToolStripMenuItem"].Available);
+            Assert.True(voucher["unSalableGoodsRetrunFromPartySaleBaseToolStripMenuItem"].Available);
+        }
     }
 }
