@@ -678,6 +678,7 @@ namespace GstBilling
                 {
                     GstBilling.Properties.Settings.Default.mdiImageFullName = IsSaved;
                     GstBilling.Properties.Settings.Default.Save();
+                    this.BackgroundImage = System.Drawing.Image.FromStream(System.IO.File.OpenRead(IsSaved));
                 }
                 else
                 {
@@ -1869,10 +1870,11 @@ namespace GstBilling
                 plainDebitNoteToDebtorToolStripMenuItem.Visible = false;
 
             // The main menu picture chosen through the year label's menu, if its file is still
-            // there.
+            // there; read through a file stream, which maps the saved path (backslashes) under
+            // MONO_IOMAP as File.Exists does.
             string mdiImage = GstBilling.Properties.Settings.Default.mdiImageFullName;
             if (!String.IsNullOrEmpty(mdiImage) && System.IO.File.Exists(mdiImage))
-                this.BackgroundImage = System.Drawing.Image.FromFile(mdiImage);
+                this.BackgroundImage = System.Drawing.Image.FromStream(System.IO.File.OpenRead(mdiImage));
             changeLeftRightTheme();
 
             bgWorkerTime.DoWork += new System.ComponentModel.DoWorkEventHandler(bgWorkerTime_DoWork);

@@ -256,6 +256,36 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void MainMenuPictureIsShownWhenChosenAndAfterTheNextLogin()
+        {
+            string picture = Path.Combine(Path.GetTempPath(), "mdi_picture_login.jpg");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(6, 4))
+                bmp.Save(picture, System.Drawing.Imaging.ImageFormat.Jpeg);
+            pickFile = picture;
+            ContextMenuStrip menu = (ContextMenuStrip)mdi.GetType().GetField("contxtMdi", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mdi);
+            menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "changeMainMenuPictureToolStripMenuItem").PerformClick();
+            fmMdi next = null;
+            try
+            {
+                Assert.Equal(6, mdi.BackgroundImage.Width);
+
+                // Logged in again, the main window shows it and goes on with its start (the theme).
+                Application.RemoveMessageFilter(mdi);
+                mdi.Dispose();
+                next = StartTests.LogIn();
+                Assert.Equal(6, next.BackgroundImage.Width);
+                Assert.NotNull(((Panel)next.GetType().GetField("mdiLeftPnl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(next)).BackgroundImage);
+            }
+            finally
+            {
+                if (next != null)
+                    Application.RemoveMessageFilter(next);
+                File.Delete(Properties.Settings.Default.mdiImageFullName);
+                Properties.Settings.Default.mdiImageFullName = "";
+            }
+        }
+
+        [Fact]
         public void ClosingWaitsForTheSaleScreensAndAsksFirst()
         {
             // A sale screen open keeps the window, with no question.
