@@ -678,6 +678,7 @@ namespace GstBilling
                 {
                     GstBilling.Properties.Settings.Default.mdiImageFullName = IsSaved;
                     GstBilling.Properties.Settings.Default.Save();
+                    this.BackgroundImage = System.Drawing.Image.FromStream(System.IO.File.OpenRead(IsSaved));
                 }
                 else
                 {
@@ -1854,12 +1855,26 @@ namespace GstBilling
                 foreach (System.Data.DataRow dr in objMenu.SelectAllByEmpAndTyp().Rows)
                     showMenuItem(mainMenuStrip.Items, dr["MENU_NME"].ToString(), !Convert.ToBoolean(dr["IS_HIDE"]));
             }
+            // The modules Application Settings switches off are hidden from every user.
+            if (!clsStaticMember.IS_SLF_BRKG)
+                selfBreakageToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_UNSALEBLE)
+                unSalableGoodsRetrunFromPartySaleBaseToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_PLN_PURCHASE)
+                palinPurchaseSaleEntryToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_PLN_SALE)
+                plainSaleEntryToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_PLN_CN)
+                plainCreditNoteToDebtorToolStripMenuItem.Visible = false;
+            if (!clsStaticMember.IS_PLN_DN)
+                plainDebitNoteToDebtorToolStripMenuItem.Visible = false;
 
             // The main menu picture chosen through the year label's menu, if its file is still
-            // there.
+            // there; read through a file stream, which maps the saved path (backslashes) under
+            // MONO_IOMAP as File.Exists does.
             string mdiImage = GstBilling.Properties.Settings.Default.mdiImageFullName;
             if (!String.IsNullOrEmpty(mdiImage) && System.IO.File.Exists(mdiImage))
-                this.BackgroundImage = System.Drawing.Image.FromFile(mdiImage);
+                this.BackgroundImage = System.Drawing.Image.FromStream(System.IO.File.OpenRead(mdiImage));
             changeLeftRightTheme();
 
             bgWorkerTime.DoWork += new System.ComponentModel.DoWorkEventHandler(bgWorkerTime_DoWork);
