@@ -568,9 +568,25 @@ namespace System.Data.SqlClient
             return "-h " + SqlConnection.HostOf(source) + " -p " + SqlConnection.Port + " -U postgres -d \"" + pgDb.Replace("\"", "\\\"") + "\"";
         }
 
+        /// <summary>
+        /// A device file's path here: its backslashes are slashes, save that a folder "X\" that
+        /// Mono's Directory.CreateDirectory made with the backslash in its name (a relative path)
+        /// is that folder, where Windows made "X".
+        /// </summary>
+        private static string DevicePath(string file)
+        {
+            string path = file.Replace('\\', '/');
+            string folder = file.Substring(0, file.LastIndexOf('\\') + 1);
+            if (folder.Length > 0 && !Directory.Exists(Path.GetDirectoryName(path)) && Directory.Exists(folder))
+            {
+                path = folder + "/" + file.Substring(folder.Length);
+            }
+            return path;
+        }
+
         internal static void Backup(string source, string db, string file)
         {
-            Run("pg_dump", Target(source, SqlConnection.PgName(db)) + " -Fc -f \"" + file.Replace('\\', '/') + "\"");
+            Run("pg_dump", Target(source, SqlConnection.PgName(db)) + " -Fc -f \"" + DevicePath(file) + "\"");
         }
 
         /// <summary>Makes the database anew from a pg_dump file; an existing one goes only with replace.</summary>
@@ -594,7 +610,7 @@ namespace System.Data.SqlClient
             }
             TSqlDefinitions.Forget(name);
             SqlConnection.CreateDatabase(source, name);
-            Run("pg_restore", Target(source, name) + " --no-owner \"" + file.Replace('\\', '/') + "\"");
+            Run("pg_restore", Target(source, name) + " --no-owner \"" + DevicePath(file) + "\"");
         }
     }
 }

@@ -288,5 +288,30 @@ namespace GstBilling.Tests
             Assert.False(mdi.Visible);
             Assert.True(Properties.Settings.Default.IsNormalShutdown);
         }
+
+        [Fact]
+        public void HelpExitWritesTheClosingBackup()
+        {
+            // Yes to Help > Exit backs the working database up into the backup folder of the first
+            // drive other than the Windows one; with one drive, as here, of the working folder,
+            // which is a folder of the test's own (Mono makes that folder with the backslash
+            // in its name, and a build of the checkout would find it).
+            string work = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "gstbilling_closing_backup")).FullName);
+            try
+            {
+                item("exitToolStripMenuItem").PerformClick();
+                for (int i = 0; i < 5; i++)
+                    Application.DoEvents();
+                Assert.Contains("Are You Sure Want To Close Application?", messages.Single());
+                string folder = clsPath.getFirstWithoutWindowsDrive() + clsStaticMember.backupFolderName + "\\";
+                string made = Directory.GetFiles(folder).Single(f => f.EndsWith(clsFileNames.getAutoBackupFileNameFull()));
+                File.Delete(made);
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(work);
+            }
+        }
     }
 }
