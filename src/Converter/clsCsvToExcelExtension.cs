@@ -7,7 +7,8 @@ namespace GstBilling.Converter
     /// <summary>
     /// Writes the sheet that clsCsvToExcel lays out: header lines, one caption row, the data rows
     /// and the footer lines, then saves the .xlsx file (through ClosedXML). Text is set as text
-    /// (SetValue), so ClosedXML does not read "8-15" or "03/27" as a date.
+    /// (SetValue), so ClosedXML does not read "8-15" or "03/27" as a date; the CSV's leading
+    /// apostrophe, which marks text for Excel, is left out.
     /// </summary>
     class clsCsvToExcelExtension
     {
@@ -70,7 +71,9 @@ namespace GstBilling.Converter
                     }
                     else
                     {
-                        cell.SetValue(value == null || value is System.DBNull ? "" : value is System.DateTime ? value : value.ToString());
+                        // A leading apostrophe marks the text as text, as Excel takes it, and is not shown.
+                        string text = System.Convert.ToString(value);
+                        cell.SetValue(value is System.DateTime ? value : text.StartsWith("'") ? text.Substring(1) : text);
                     }
                 }
             }

@@ -254,6 +254,9 @@ namespace GstBilling.Tests
             Assert.Equal("date", Rows(cash, "billNo", "15/05/2025").Single().Cells["ctrl"].Value);
             Assert.Equal("30.00", Rows(cash, "billNo", "1").Single().Cells["amt"].Value);
             Assert.Equal("30.00", Rows(cash, "pname", "Day Total").Single().Cells["amt"].Value);
+            // Its Excel file shows the day as Excel shows the text the CSV marks with a quote.
+            Find<UserCustomControl.ucReportButton>(cash, "pnlReportBtn").BtnExport.PerformClick();
+            Assert.Contains("15/05/2025", ExcelRows(cash.Controls.OfType<UcCommon.ucExport>().Single().BtnExcel));
 
             // 2 returned by the party on 20 May.
             RPT rpt = new RPT
