@@ -33,9 +33,9 @@ namespace GstBilling.Converter {
                             for (int i = 1; i < currentLine1.Length; i++) {
                                 // Extra or unconvertible fields are dropped silently, so a row
                                 // with more values than columns still loads partially. A date
-                                // column takes dd/MM/yyyy day first.
+                                // column takes dd/MM/yyyy, with or without its time, day first.
                                 DateTime date;
-                                try { dr[i - 1] = dt.Columns[i - 1].DataType == typeof(DateTime) && DateTime.TryParseExact(currentLine1[i], "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out date) ? (object)date : currentLine1[i]; } catch { }
+                                try { dr[i - 1] = dt.Columns[i - 1].DataType == typeof(DateTime) && DateTime.TryParseExact(currentLine1[i], new[] { "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss" }, null, System.Globalization.DateTimeStyles.None, out date) ? (object)date : currentLine1[i]; } catch { }
                             }
                             dt.Rows.Add(dr);
                         } else if (line1[0] == 'H') {

@@ -852,6 +852,23 @@ namespace GstBilling.Tests
             List<DataGridViewRow> lines = Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["date"].Value != null).ToList();
             Assert.Equal(new[] { "PR", "SA", "PR" }, lines.Select(r => r.Cells["typ"].Value.ToString()));
             Assert.Equal(new[] { 10m, 6m, 11m }, lines.Select(r => Convert.ToDecimal(r.Cells["closeQnt"].Value)));
+            // In the culture the program sets at its start (en-GB, with "/"), its Excel file takes
+            // the dates, written with their time, day first: the sale's 10 May.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB") { DateTimeFormat = new System.Globalization.DateTimeFormatInfo { DateSeparator = "/" } };
+            try
+            {
+                fm.saveCsv(file);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.DataType == ClosedXML.Excel.XLDataType.DateTime && c.GetDateTime() == Day);
+            }
+            File.Delete(file);
         }
 
         [Fact]
