@@ -82,7 +82,12 @@ namespace GstBilling.Converter
         internal void CloseExcl()
         {
             sheet.Columns().AdjustToContents();
-            book.SaveAs(fileName);
+            // Written under the name given, whatever its extension, as Excel's SaveAs does (List Of
+            // Account asks for .xml); ClosedXML's SaveAs of a file name takes .xlsx and the like only.
+            using (System.IO.FileStream stream = System.IO.File.Create(fileName))
+            {
+                book.SaveAs(stream);
+            }
             book.Dispose();
         }
     }

@@ -270,6 +270,28 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void ListOfAccountExcelWritesTheXmlFileNamedInItsDialog()
+        {
+            // Its save dialog asks for an XML file: the workbook is written under that name.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "accounts-" + Guid.NewGuid() + ".xml");
+            using (var boxes = new MessageBoxWatch { PickFile = file })
+            using (var fm = new Listing.fmListOfAccount())
+            {
+                fm.Show();
+                Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnShow.PerformClick();
+                Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnExport.PerformClick();
+                fm.Controls.OfType<UcCommon.ucExport>().Single().BtnExcel.PerformClick();
+                Assert.Empty(boxes.Texts);
+            }
+            using (var stream = System.IO.File.OpenRead(file))
+            using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+            {
+                Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.GetString() == "ALPHA STORES");
+            }
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
         public void WriteToLedgerSavesAPaymentAsADebitOfTheParty()
         {
             using (var fm = new List.fmWriteToLedger())
