@@ -300,6 +300,7 @@ namespace GstBilling.Tests
             Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "gstbilling_closing_backup")).FullName);
             try
             {
+                EntryStaticMember.clsMdiStatic.SALE_OPEN_CNT = 0;
                 item("exitToolStripMenuItem").PerformClick();
                 for (int i = 0; i < 5; i++)
                     Application.DoEvents();
