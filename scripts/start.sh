@@ -9,5 +9,7 @@ export MONO_IOMAP=all
 scripts/postgres.sh start
 scripts/printer.sh
 dotnet build GstBilling.csproj -v q -nologo
-exe=bin/Debug/net48/GstBilling.exe
-if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi
+# From the program's own folder, as Windows starts it: the folders it makes beside it (the closing
+# backup's) stay out of the sources.
+cd bin/Debug/net48
+if [ -n "${DISPLAY:-}" ]; then mono GstBilling.exe; else xvfb-run -a mono GstBilling.exe; fi
