@@ -302,6 +302,11 @@ namespace GstBilling.Printing
             int i = 0;
             int lineChange = 0;
             Graphics g = e.Graphics;
+            // Under Mono the watermark takes the 72/100 scale the text takes (see drawString).
+            if (IsMono)
+            {
+                g.ScaleTransform(0.72f, 0.72f);
+            }
             // The watermark firm is chosen from the third line, which in the header above is the
             // firm name; fewer than three lines throws here.
             if (fileAr[2].Contains("SAMPLE WHOLESALE CO"))
@@ -407,6 +412,34 @@ namespace GstBilling.Printing
             }
         }
         float _y = 11.2f;
+        static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
+        /// Draws as g.DrawString(text, font, brush, rect, format) on Windows. Mono places and sizes
+        /// printer text as if the page's hundredths of an inch were points (its lines it draws
+        /// right), so there the text takes a further 72/100 scale, as the grid printer's does; and
+        /// Mono spaces the letters by the matrix's height scale instead of its width, so each one is
+        /// drawn at its own place, the font's advance (measured unscaled) after the one before. The
+        /// transform is then reset, so that the next piece is measured unscaled as on Windows.
+        /// </summary>
+        private static void drawString(Graphics g, string text, Font font, Brush brush, RectangleF rect, StringFormat format)
+        {
+            if (!IsMono)
+            {
+                g.DrawString(text, font, brush, rect, format);
+                return;
+            }
+            Matrix matrix = g.Transform;
+            g.ResetTransform();
+            float advance = g.MeasureString(text, font, PointF.Empty, format).Width / text.Length;
+            g.Transform = matrix;
+            g.ScaleTransform(0.72f, 0.72f, MatrixOrder.Append);
+            for (int i = 0; i < text.Length; i++)
+            {
+                g.DrawString(text[i].ToString(), font, brush, rect.X + i * advance, rect.Y, format);
+            }
+            g.ResetTransform();
+        }
         
         bool isBlack = false, isBlue = false, isMaroon = false, isOrangeRed = false, IsFirmA = false, IsFirmB = false, IsFirmC = false;
         int j = 0, yChangeNewLine = 0, style = 0, lCount = 0;
@@ -576,7 +609,7 @@ namespace GstBilling.Printing
                         g.RotateTransform(45f, MatrixOrder.Prepend);
                         g.TranslateTransform(100f, 100f, MatrixOrder.Append);
                         g.Transform = matrix;
-                        g.DrawString(text, font, brush, rect, format);
+                        drawString(g, text, font, brush, rect, format);
                         isDoubleWidth = false;
                     }
                     else if (isMidOn)
@@ -601,7 +634,7 @@ namespace GstBilling.Printing
                         g.RotateTransform(45f, MatrixOrder.Prepend);
                         g.TranslateTransform(100f, 100f, MatrixOrder.Append);
                         g.Transform = matrix;
-                        g.DrawString(text, font, brush, rect, format);
+                        drawString(g, text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
                         float num4 = rectangle.Width; ;
                         // X advances by twice the measured width plus the halved X, to leave room
@@ -628,7 +661,7 @@ namespace GstBilling.Printing
                         g.RotateTransform(45f, MatrixOrder.Prepend);
                         g.TranslateTransform(100f, 100f, MatrixOrder.Append);
                         g.Transform = matrix;
-                        g.DrawString(text, font, brush, rect, format);
+                        drawString(g, text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
                         float num4 = rectangle.Width;
                         rect.X += (float)num4;
@@ -643,7 +676,7 @@ namespace GstBilling.Printing
                         g.RotateTransform(45f, MatrixOrder.Prepend);
                         g.TranslateTransform(100f, 100f, MatrixOrder.Append);
                         g.Transform = matrix;
-                        g.DrawString(text, font, brush, rect, format);
+                        drawString(g, text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
                         float num4 = rectangle.Width;
                         // X moves by 0.85 of the measured width to match the condensed horizontal
@@ -666,7 +699,7 @@ namespace GstBilling.Printing
                         g.RotateTransform(45f, MatrixOrder.Prepend);
                         g.TranslateTransform(100f, 100f, MatrixOrder.Append);
                         g.Transform = matrix;
-                        g.DrawString(text, font, brush, rect, format);
+                        drawString(g, text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
                         float num4 = rectangle.Width;
                         rect.X += (float)num4;

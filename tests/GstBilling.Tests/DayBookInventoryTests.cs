@@ -187,8 +187,8 @@ namespace GstBilling.Tests
         }
 
         // Whether a page printed (to the PDF printer, files in ~/PDF) since the given time holds
-        // all the given texts, waiting for it; spaces and control codes aside, as the page's text
-        // comes out spaced by how Mono's laser page draws it, with the printer codes it holds.
+        // all the given texts, waiting for it; spaces and control codes aside, as pdftotext lays
+        // the page's text out by its columns, with the printer codes it holds.
         private static bool Printed(DateTime since, params string[] texts)
         {
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
@@ -950,8 +950,8 @@ namespace GstBilling.Tests
             DateTime start = DateTime.Now.AddSeconds(-2);
             Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
             Assert.Equal(1, Convert.ToInt32(Rows(fm, "billNo", "1").Single().Cells["printCount"].Value));
-            // The heading (cut short on Mono's page) and the bill's line.
-            Assert.True(Printed(start, "GSTTAXINVOICE(", "1CROCIN15TABB1"));
+            // The heading and the bill's line.
+            Assert.True(Printed(start, "GSTTAXINVOICE(CREDIT)", "1CROCIN15TABB1"));
         }
 
         [Fact]
