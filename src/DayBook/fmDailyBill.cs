@@ -21,6 +21,7 @@ namespace GstBilling.DayBook
         /// fixed when the form is built and is never changed afterwards.
         /// </summary>
         private bool IsDateBase;
+        GstBilling.UcCommon.ucPaperSize pnlPaperSize;
         #endregion
 
         #region constractor
@@ -42,6 +43,13 @@ namespace GstBilling.DayBook
             pnlReportBtn.BtnShow.Click += new EventHandler(BtnShow_Click);
             pnlReportBtn.BtnClose.Click += new EventHandler(BtnClose_Click);
             pnlReportBtn.BtnPrint.Click += new EventHandler(BtnPrint_Click);
+            pnlPaperSize = new GstBilling.UcCommon.ucPaperSize();
+            pnlPaperSize.Location = new Point((this.Width - pnlPaperSize.Width) / 2, (this.Height - pnlPaperSize.Height) / 2);
+            this.Controls.Add(pnlPaperSize);
+            pnlPaperSize.Hide();
+            pnlPaperSize.Btn6Inch.Click += (s, e) => printBills(6);
+            pnlPaperSize.Btn8Inch.Click += (s, e) => printBills(8);
+            pnlPaperSize.Btn12Inch.Click += (s, e) => printBills(12);
         }
         #endregion
 
@@ -50,11 +58,30 @@ namespace GstBilling.DayBook
             this.Close();
         }
         /// <summary>
-        /// Prints each ticked bill as the sale screen prints a saved bill (one copy, 12 inch) and
-        /// adds it to the bill's print count, then lists the bills again with their counts.
+        /// The paper size as the sale screen takes it: the bill settings' size, or asked when that
+        /// is 0.
         /// </summary>
         private void BtnPrint_Click(object sender, EventArgs e)
         {
+            if (MemoryTable.clsBsetStaticMember.S_BS == 0)
+            {
+                pnlPaperSize.Show();
+                pnlPaperSize.BringToFront();
+                pnlPaperSize.Btn6Inch.Focus();
+            }
+            else
+            {
+                printBills((Int32)MemoryTable.clsBsetStaticMember.S_BS);
+            }
+        }
+
+        /// <summary>
+        /// Prints each ticked bill (one copy), one after another, and adds it to the bill's print
+        /// count, then lists the bills again with their counts.
+        /// </summary>
+        private void printBills(int paperSize)
+        {
+            pnlPaperSize.Hide();
             SBT objSbt = new SBT();
             objSbt.M_ID = clsStaticMember.M_ID;
             foreach (DataGridViewRow row in gridMain.Rows)
@@ -63,7 +90,7 @@ namespace GstBilling.DayBook
                 {
                     objSbt.BILL_NO = row.Cells["billNo"].Value.ToString();
                     objSbt.getSbtIdByBillNo();
-                    new Printing.clsSalePrint().printToPrinter(objSbt.ID, 12, 1, 0);
+                    new Printing.clsSalePrint().getPrintDocument(objSbt.ID, paperSize).Print();
                     objSbt.F_NOPR = 1;
                     objSbt.updateNoOfPrint();
                 }

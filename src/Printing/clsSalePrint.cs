@@ -107,7 +107,7 @@ namespace GstBilling.Printing
             }
         }
 
-        internal PrintDocument getPrintDocument(int SBT_ID)
+        internal PrintDocument getPrintDocument(int SBT_ID, int pageSize = 12)
         {
                 laserPrint objLaser = new laserPrint();
                    objLaser.IsSale = true;
@@ -119,8 +119,8 @@ namespace GstBilling.Printing
 
             objLaser.PRINT_STYLE = clsStaticMember.getWholeSalePrintStyle(objSBT.BNAME_ID);
 
-            // Always uses page size 12 and no packing slip serial.
-            return objLaser.PrintToLaser(genratePrnSale(SBT_ID,12,0), false);
+            // Page size 12 unless asked, and no packing slip serial.
+            return objLaser.PrintToLaser(genratePrnSale(SBT_ID,pageSize,0), false);
         }
     }
 }

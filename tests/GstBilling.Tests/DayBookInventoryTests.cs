@@ -71,6 +71,7 @@ namespace GstBilling.Tests
             clsQueryClass.ExcuteQuery("UPDATE BNAME SET N_DLVALID='20301231', R_DLVALID='20301231'");
             clsStaticMember.M_ID = 1;
             clsStaticMember.STDT = new DateTime(2025, 4, 1);
+            clsStaticMember.ENDDT = new DateTime(2026, 3, 31);
             clsStaticMember.STATE_CODE = 9;
             clsMdiLoad load = new clsMdiLoad();
             load.fillStateList();
@@ -949,9 +950,42 @@ namespace GstBilling.Tests
             PressShow(fm);
             DateTime start = DateTime.Now.AddSeconds(-2);
             Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn12Inch.PerformClick();
             Assert.Equal(1, Convert.ToInt32(Rows(fm, "billNo", "1").Single().Cells["printCount"].Value));
             // The heading and the bill's line.
             Assert.True(Printed(start, "GSTTAXINVOICE(CREDIT)", "1CROCIN15TABB1"));
+        }
+
+        [Fact]
+        public void PrintDailyBillsPrintsTheTickedBillsOneAfterAnother()
+        {
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillBsetStaticMember();
+            Setting.clsUpdateDatabase.makePrintStyleIfNotExits();
+            load.fillSalePrintSetting();
+            load.fillPrinterAll();
+            // Three bills of a line each on the next day, all ticked as listed, printed on 8 inch
+            // paper: a page each.
+            foreach (string no in new[] { "P00041", "P00042", "P00043" })
+            {
+                int id = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = no, F_DATE = Day.AddDays(1), CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = 'N', DBTCDT_ADDLESS = ' ', F_CANCEL = false, BIL_TOT_AM = 28 }.SaveSBT();
+                new SPT
+                {
+                    M_ID = 1, SBT_ID = id, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 1, F_QNT = "0", F_RATE = 25, F_MRP = 30, F_DATE = Day.AddDays(1), F_RECSTO = 1,
+                    F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = no
+                }.SaveSPT();
+            }
+            DayBook.fmDailyBill fm = new DayBook.fmDailyBill(true);
+            forms.Add(fm);
+            fm.Show();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day.AddDays(1);
+            PressShow(fm);
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn8Inch.PerformClick();
+            Assert.True(Printed(start, "SerialNo:P00041"));
+            Assert.True(Printed(start, "SerialNo:P00042"));
+            Assert.True(Printed(start, "SerialNo:P00043"));
         }
 
         [Fact]
