@@ -142,6 +142,7 @@ namespace GstBilling.DayBook
         {
             if (gridMain.Rows.Count > 0)
             {
+                MemoryTable.clsBnameMemory.getDetailByBnameId(BNAME_ID != 0 ? BNAME_ID : clsStaticMember.getFirmIdOfFirstPakaa());
                 DGVPrinterHelper.DGVPrinter printer = new DGVPrinterHelper.DGVPrinter();
                 printer.Title = MemoryTable.clsBnameMemory.N_NAME;
                 printer.SubTitle = "Print Daily Bills Party Wise From " + dtStdt.Value.ToString("dd/MM/yyyy") + " To " + dtEndDt.Value.ToString("dd/MM/yyyy");

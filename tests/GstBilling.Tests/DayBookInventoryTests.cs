@@ -54,6 +54,11 @@ namespace GstBilling.Tests
                         pickFile = null;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                     }
+                    else if (f.GetType().Name == "DialogForm" && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) is PrintDialog print)
+                    {
+                        // The print dialog: OK pressed, for the default printer.
+                        ((Button)typeof(PrintDialog).GetField("accept_button", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(print)).PerformClick();
+                    }
                 }
             };
             answer.Start();
@@ -299,6 +304,28 @@ namespace GstBilling.Tests
             PressShow(fresh);
             Assert.Equal(44.80m, Convert.ToDecimal(Rows(fresh, "dbno", "D1").Single().Cells["amt"].Value));
             Assert.Equal(44.80m, Convert.ToDecimal(Rows(fresh, "pname", "Day Total").Single().Cells["amt"].Value));
+        }
+
+        [Fact]
+        public void GoodsReturnRegisterPrintsUnderTheFirmsName()
+        {
+            // The firm's name as its master saves it and the main window loads it; 2 returned by
+            // the party on 20 May.
+            clsQueryClass.ExcuteQuery("UPDATE BNAME SET N_NAME='SHIV MEDICOS'");
+            new clsMdiLoad().fillFirmMain();
+            RPT rpt = new RPT
+            {
+                M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 20), F_RPTNO = "R1", PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, AMOUNT = 50, AMS_ID = partyId, F_RECSTO = 1,
+                F_STAT = 'N', F_STHCHAR = 'U', F_REMARK = "", F_PINVNO = "", F_HSN = "", F_ENTRY = clsRptEntryMember.F_ENTRY_GOODS_RETURN_FROM_PARTY_SALE_BASE
+            };
+            rpt.SaveRPT();
+            DayBook.fmGoodsReturnRegister fm = Show<DayBook.fmGoodsReturnRegister>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            // The firm heads the page, over the register's title and its line.
+            Assert.True(Printed(start, "SHIVMEDICOS", "GoodsReturnRegisterFrom01/05/2025To31/05/2025", "R1"));
         }
 
         [Fact]
