@@ -54,6 +54,11 @@ namespace GstBilling.Tests
                         pickFile = null;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                     }
+                    else if (f.GetType().Name == "DialogForm" && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) is PrintDialog print)
+                    {
+                        // The print dialog: OK pressed, for the default printer.
+                        ((Button)typeof(PrintDialog).GetField("accept_button", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(print)).PerformClick();
+                    }
                 }
             };
             answer.Start();
@@ -71,6 +76,7 @@ namespace GstBilling.Tests
             clsQueryClass.ExcuteQuery("UPDATE BNAME SET N_DLVALID='20301231', R_DLVALID='20301231'");
             clsStaticMember.M_ID = 1;
             clsStaticMember.STDT = new DateTime(2025, 4, 1);
+            clsStaticMember.ENDDT = new DateTime(2026, 3, 31);
             clsStaticMember.STATE_CODE = 9;
             clsMdiLoad load = new clsMdiLoad();
             load.fillStateList();
@@ -187,8 +193,8 @@ namespace GstBilling.Tests
         }
 
         // Whether a page printed (to the PDF printer, files in ~/PDF) since the given time holds
-        // all the given texts, waiting for it; spaces and control codes aside, as the page's text
-        // comes out spaced by how Mono's laser page draws it, with the printer codes it holds.
+        // all the given texts, waiting for it; spaces and control codes aside, as pdftotext lays
+        // the page's text out by its columns, with the printer codes it holds.
         private static bool Printed(DateTime since, params string[] texts)
         {
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
@@ -301,6 +307,28 @@ namespace GstBilling.Tests
             PressShow(fresh);
             Assert.Equal(44.80m, Convert.ToDecimal(Rows(fresh, "dbno", "D1").Single().Cells["amt"].Value));
             Assert.Equal(44.80m, Convert.ToDecimal(Rows(fresh, "pname", "Day Total").Single().Cells["amt"].Value));
+        }
+
+        [Fact]
+        public void GoodsReturnRegisterPrintsUnderTheFirmsName()
+        {
+            // The firm's name as its master saves it and the main window loads it; 2 returned by
+            // the party on 20 May.
+            clsQueryClass.ExcuteQuery("UPDATE BNAME SET N_NAME='SHIV MEDICOS'");
+            new clsMdiLoad().fillFirmMain();
+            RPT rpt = new RPT
+            {
+                M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 20), F_RPTNO = "R1", PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 2, AMOUNT = 50, AMS_ID = partyId, F_RECSTO = 1,
+                F_STAT = 'N', F_STHCHAR = 'U', F_REMARK = "", F_PINVNO = "", F_HSN = "", F_ENTRY = clsRptEntryMember.F_ENTRY_GOODS_RETURN_FROM_PARTY_SALE_BASE
+            };
+            rpt.SaveRPT();
+            DayBook.fmGoodsReturnRegister fm = Show<DayBook.fmGoodsReturnRegister>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            // The firm heads the page, over the register's title and its line.
+            Assert.True(Printed(start, "SHIVMEDICOS", "GoodsReturnRegisterFrom01/05/2025To31/05/2025", "R1"));
         }
 
         [Fact]
@@ -984,9 +1012,42 @@ namespace GstBilling.Tests
             PressShow(fm);
             DateTime start = DateTime.Now.AddSeconds(-2);
             Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn12Inch.PerformClick();
             Assert.Equal(1, Convert.ToInt32(Rows(fm, "billNo", "1").Single().Cells["printCount"].Value));
-            // The heading (cut short on Mono's page) and the bill's line.
-            Assert.True(Printed(start, "GSTTAXINVOICE(", "1CROCIN15TABB1"));
+            // The heading and the bill's line.
+            Assert.True(Printed(start, "GSTTAXINVOICE(CREDIT)", "1CROCIN15TABB1"));
+        }
+
+        [Fact]
+        public void PrintDailyBillsPrintsTheTickedBillsOneAfterAnother()
+        {
+            clsMdiLoad load = new clsMdiLoad();
+            load.fillBsetStaticMember();
+            Setting.clsUpdateDatabase.makePrintStyleIfNotExits();
+            load.fillSalePrintSetting();
+            load.fillPrinterAll();
+            // Three bills of a line each on the next day, all ticked as listed, printed on 8 inch
+            // paper: a page each.
+            foreach (string no in new[] { "P00041", "P00042", "P00043" })
+            {
+                int id = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = no, F_DATE = Day.AddDays(1), CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = 'N', DBTCDT_ADDLESS = ' ', F_CANCEL = false, BIL_TOT_AM = 28 }.SaveSBT();
+                new SPT
+                {
+                    M_ID = 1, SBT_ID = id, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 1, F_QNT = "0", F_RATE = 25, F_MRP = 30, F_DATE = Day.AddDays(1), F_RECSTO = 1,
+                    F_STTYPE = 'F', CASH_CRDT = 'R', F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL, F_BILLTYPE = 'N', AMS_ID = partyId, BILL_NO = no
+                }.SaveSPT();
+            }
+            DayBook.fmDailyBill fm = new DayBook.fmDailyBill(true);
+            forms.Add(fm);
+            fm.Show();
+            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day.AddDays(1);
+            PressShow(fm);
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
+            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn8Inch.PerformClick();
+            Assert.True(Printed(start, "SerialNo:P00041"));
+            Assert.True(Printed(start, "SerialNo:P00042"));
+            Assert.True(Printed(start, "SerialNo:P00043"));
         }
 
         [Fact]
