@@ -423,8 +423,7 @@ namespace GstBilling.UserCustomControl
             // 
             // ucPurchaseInwardIntraState
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.txtRemark);
@@ -463,6 +462,7 @@ namespace GstBilling.UserCustomControl
             this.Controls.Add(this.lblCapQantity);
             this.Controls.Add(this.txtExemputedPurchase);
             this.Controls.Add(this.lblCapExemputedPurchase);
+            this.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.Name = "ucPurchaseInwardIntraState";
             this.Size = new System.Drawing.Size(715, 166);
             this.ResumeLayout(false);

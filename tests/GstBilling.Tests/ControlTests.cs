@@ -3,7 +3,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GstBilling.AppClass;
 using GstBilling.CustomControl;
+using GstBilling.DbClass;
 using GstBilling.UserCustomControl;
 using Xunit;
 
@@ -116,6 +118,28 @@ namespace GstBilling.Tests
                 Assert.True(shown(igst.Controls[box]) && igst.Controls[box].Focus(), box);
         }
 
+        [Fact]
+        public void PlainPurchaseAndInwardServicesShowTheirTaxHsnAndRemarkBoxes()
+        {
+            // A supplier with its GSTIN: picking it opens the amounts panel.
+            Form fm = open("palinPurchaseSaleEntryToolStripMenuItem");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,A_DIST,A_AREA,A_DUEDT,A_DL_NO,A_DL_NO2,A_GSTIN,A_OTHRID,A_PH_OFF,A_MOBILE,A_EMAIL,A_PIN,A_RET_DL_NO,A_RET_DL_NO2,A_OPBAL,A_LIMIT,A_FOODLIC,STATE_CD,FIX_ID,IS_TCS,IS_DISTRB,A_PAN,A_PONO,PARTY_TYP,IS_ACT,A_CODE,A_PODT) VALUES(1," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ",'SHYAM DISTRIBUTORS','MAIN ROAD','LUCKNOW','','',0,'','','09AAACS9999B1Z2','','','','','','','',0,0,'',9,0,'0','0','','','','1','','20260401')");
+            fm.Controls.OfType<ucInteraVsInterState>().Single().BtnLocal.PerformClick();
+            pickParty(fm, "txtPartyName");
+            ucPurchaseInwardIntraState pnl = fm.Controls.OfType<ucPurchaseInwardIntraState>().Single();
+            foreach (string box in new[] { "txtSgst2", "txtSgst6", "txtSgst9", "txtSgst14", "txtHSN", "txtRemark" })
+                Assert.True(shown(pnl.Controls[box]) && pnl.Controls[box].Focus(), box);
+            // Inter-state: the IGST panel, whole, after the supplier and the account.
+            fm = open("inwardServicesOthersToolStripMenuItem");
+            fm.Controls.OfType<ucInteraVsInterState>().Single().BtnExup.PerformClick();
+            pickParty(fm, "txtPartyName");
+            pickParty(fm, "txtAccount");
+            Control igst = fm.Controls.OfType<ucPurchaseInwardInterState>().Single();
+            Assert.True(shown(igst));
+            foreach (string box in new[] { "txtIgst28", "txtHSN", "txtRemark" })
+                Assert.True(shown(igst.Controls[box]) && igst.Controls[box].Focus(), box);
+        }
+
         // The screen the main window's menu item of that name opens.
         private Form open(string item)
         {
@@ -135,6 +159,17 @@ namespace GstBilling.Tests
                     return found;
             }
             return null;
+        }
+
+        // The supplier's name typed into the box letter by letter, and its line in the list that
+        // opens picked with Enter.
+        private static void pickParty(Form fm, string box)
+        {
+            foreach (char letter in "SHYAM")
+                fm.Controls.Find(box, true).Single().Text += letter;
+            ListView list = (ListView)fm.Controls.OfType<ucPartyListSimple>().Single(l => l.Visible).Controls["listView1"];
+            list.FocusedItem = list.Items[0];
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new KeyEventArgs(Keys.Return) });
         }
 
         // Visible, and inside each container up to its form.
