@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -105,6 +106,20 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void DeleteMasterScreensShowEachButtonOfTheirStripAndCloseFromIt()
+        {
+            foreach (string item in new[] { "deletePartyMasterToolStripMenuItem", "deleteProductMasterToolStripMenuItem" })
+            {
+                Form fm = open(item);
+                ucShowPanel1 strip = (ucShowPanel1)fm.Controls.Find("pnlShow", true).Single();
+                foreach (Button btn in new[] { strip.BtnShow, strip.BtnRefresh, strip.BtnClose })
+                    Assert.True(shown(btn), item + ": " + btn.Text);
+                strip.BtnClose.PerformClick();
+                Assert.True(fm.IsDisposed, item);
+            }
+        }
+
+        [Fact]
         public void PlainSaleShowsItsTaxHsnAndRemarkBoxes()
         {
             Form fm = open("plainSaleEntryToolStripMenuItem");
@@ -172,12 +187,15 @@ namespace GstBilling.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new KeyEventArgs(Keys.Return) });
         }
 
-        // Visible, and inside each container up to its form.
+        // Visible, and whole inside the client area of each container up to its form (seen on the
+        // screen: a container may run past its own, as Delete Product Master's button strip runs
+        // 2 px below its header panel's border).
         private static bool shown(Control c)
         {
+            Rectangle r = c.Parent.RectangleToScreen(c.Bounds);
             for (; c.Parent != null; c = c.Parent)
             {
-                if (!c.Visible || !c.Parent.ClientRectangle.Contains(c.Bounds))
+                if (!c.Visible || !c.Parent.RectangleToScreen(c.Parent.ClientRectangle).Contains(r))
                     return false;
             }
             return true;
