@@ -1,9 +1,12 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GstBilling.AppClass;
 using GstBilling.CustomControl;
+using GstBilling.DbClass;
 using GstBilling.UserCustomControl;
 using Xunit;
 
@@ -103,6 +106,20 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void DeleteMasterScreensShowEachButtonOfTheirStripAndCloseFromIt()
+        {
+            foreach (string item in new[] { "deletePartyMasterToolStripMenuItem", "deleteProductMasterToolStripMenuItem" })
+            {
+                Form fm = open(item);
+                ucShowPanel1 strip = (ucShowPanel1)fm.Controls.Find("pnlShow", true).Single();
+                foreach (Button btn in new[] { strip.BtnShow, strip.BtnRefresh, strip.BtnClose })
+                    Assert.True(shown(btn), item + ": " + btn.Text);
+                strip.BtnClose.PerformClick();
+                Assert.True(fm.IsDisposed, item);
+            }
+        }
+
+        [Fact]
         public void PlainSaleShowsItsTaxHsnAndRemarkBoxes()
         {
             Form fm = open("plainSaleEntryToolStripMenuItem");
@@ -112,6 +129,28 @@ namespace GstBilling.Tests
             // Inter-state: the IGST panel in its place.
             ((CheckBox)fm.Controls.Find("chkIgst", true).Single()).Checked = true;
             Control igst = fm.Controls.Find("pnlIgst", true).Single();
+            foreach (string box in new[] { "txtIgst28", "txtHSN", "txtRemark" })
+                Assert.True(shown(igst.Controls[box]) && igst.Controls[box].Focus(), box);
+        }
+
+        [Fact]
+        public void PlainPurchaseAndInwardServicesShowTheirTaxHsnAndRemarkBoxes()
+        {
+            // A supplier with its GSTIN: picking it opens the amounts panel.
+            Form fm = open("palinPurchaseSaleEntryToolStripMenuItem");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,A_DIST,A_AREA,A_DUEDT,A_DL_NO,A_DL_NO2,A_GSTIN,A_OTHRID,A_PH_OFF,A_MOBILE,A_EMAIL,A_PIN,A_RET_DL_NO,A_RET_DL_NO2,A_OPBAL,A_LIMIT,A_FOODLIC,STATE_CD,FIX_ID,IS_TCS,IS_DISTRB,A_PAN,A_PONO,PARTY_TYP,IS_ACT,A_CODE,A_PODT) VALUES(1," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ",'SHYAM DISTRIBUTORS','MAIN ROAD','LUCKNOW','','',0,'','','09AAACS9999B1Z2','','','','','','','',0,0,'',9,0,'0','0','','','','1','','20260401')");
+            fm.Controls.OfType<ucInteraVsInterState>().Single().BtnLocal.PerformClick();
+            pickParty(fm, "txtPartyName");
+            ucPurchaseInwardIntraState pnl = fm.Controls.OfType<ucPurchaseInwardIntraState>().Single();
+            foreach (string box in new[] { "txtSgst2", "txtSgst6", "txtSgst9", "txtSgst14", "txtHSN", "txtRemark" })
+                Assert.True(shown(pnl.Controls[box]) && pnl.Controls[box].Focus(), box);
+            // Inter-state: the IGST panel, whole, after the supplier and the account.
+            fm = open("inwardServicesOthersToolStripMenuItem");
+            fm.Controls.OfType<ucInteraVsInterState>().Single().BtnExup.PerformClick();
+            pickParty(fm, "txtPartyName");
+            pickParty(fm, "txtAccount");
+            Control igst = fm.Controls.OfType<ucPurchaseInwardInterState>().Single();
+            Assert.True(shown(igst));
             foreach (string box in new[] { "txtIgst28", "txtHSN", "txtRemark" })
                 Assert.True(shown(igst.Controls[box]) && igst.Controls[box].Focus(), box);
         }
@@ -137,12 +176,26 @@ namespace GstBilling.Tests
             return null;
         }
 
-        // Visible, and inside each container up to its form.
+        // The supplier's name typed into the box letter by letter, and its line in the list that
+        // opens picked with Enter.
+        private static void pickParty(Form fm, string box)
+        {
+            foreach (char letter in "SHYAM")
+                fm.Controls.Find(box, true).Single().Text += letter;
+            ListView list = (ListView)fm.Controls.OfType<ucPartyListSimple>().Single(l => l.Visible).Controls["listView1"];
+            list.FocusedItem = list.Items[0];
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new KeyEventArgs(Keys.Return) });
+        }
+
+        // Visible, and whole inside the client area of each container up to its form (seen on the
+        // screen: a container may run past its own, as Delete Product Master's button strip runs
+        // 2 px below its header panel's border).
         private static bool shown(Control c)
         {
+            Rectangle r = c.Parent.RectangleToScreen(c.Bounds);
             for (; c.Parent != null; c = c.Parent)
             {
-                if (!c.Visible || !c.Parent.ClientRectangle.Contains(c.Bounds))
+                if (!c.Visible || !c.Parent.RectangleToScreen(c.Parent.ClientRectangle).Contains(r))
                     return false;
             }
             return true;
