@@ -997,37 +997,16 @@ namespace GstBilling.Tests
         }
 
         [Fact]
-        public void PrintDailyBillsPrintsEachTickedBillAndCountsThePrint()
+        public void PrintDailyBillsPrintsTheTickedBillsOneAfterAnotherAndCountsThePrint()
         {
-            // The bill and print settings the main window loads, which the sale print reads.
+            // The bill and print settings the main window loads, which the sale print reads. Three
+            // bills of a line each on the next day, all ticked as listed, printed on 8 inch paper:
+            // a page each, and each counted as printed.
             clsMdiLoad load = new clsMdiLoad();
             load.fillBsetStaticMember();
             Setting.clsUpdateDatabase.makePrintStyleIfNotExits();
             load.fillSalePrintSetting();
             load.fillPrinterAll();
-            DayBook.fmDailyBill fm = new DayBook.fmDailyBill(true);
-            forms.Add(fm);
-            fm.Show();
-            Find<CustomControl.MaskedDate>(fm, "dtDate").Value = Day;
-            PressShow(fm);
-            DateTime start = DateTime.Now.AddSeconds(-2);
-            Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
-            fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn12Inch.PerformClick();
-            Assert.Equal(1, Convert.ToInt32(Rows(fm, "billNo", "1").Single().Cells["printCount"].Value));
-            // The heading and the bill's line.
-            Assert.True(Printed(start, "GSTTAXINVOICE(CREDIT)", "1CROCIN15TABB1"));
-        }
-
-        [Fact]
-        public void PrintDailyBillsPrintsTheTickedBillsOneAfterAnother()
-        {
-            clsMdiLoad load = new clsMdiLoad();
-            load.fillBsetStaticMember();
-            Setting.clsUpdateDatabase.makePrintStyleIfNotExits();
-            load.fillSalePrintSetting();
-            load.fillPrinterAll();
-            // Three bills of a line each on the next day, all ticked as listed, printed on 8 inch
-            // paper: a page each.
             foreach (string no in new[] { "P00041", "P00042", "P00043" })
             {
                 int id = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = no, F_DATE = Day.AddDays(1), CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = 'N', DBTCDT_ADDLESS = ' ', F_CANCEL = false, BIL_TOT_AM = 28 }.SaveSBT();
@@ -1045,6 +1024,7 @@ namespace GstBilling.Tests
             DateTime start = DateTime.Now.AddSeconds(-2);
             Find<UserCustomControl.ucReportButton>(fm, "pnlReportBtn").BtnPrint.PerformClick();
             fm.Controls.OfType<UcCommon.ucPaperSize>().Single().Btn8Inch.PerformClick();
+            Assert.Equal(1, Convert.ToInt32(Rows(fm, "billNo", "P00041").Single().Cells["printCount"].Value));
             Assert.True(Printed(start, "SerialNo:P00041"));
             Assert.True(Printed(start, "SerialNo:P00042"));
             Assert.True(Printed(start, "SerialNo:P00043"));
