@@ -275,7 +275,7 @@ namespace GstBilling.Calculations
         #region For DirectCN
         /// <summary>
         /// Works like the ticked version but over every DataTable row. Intra-state rows read the
-        /// half rate from F_CGSTRATE, and inter-state rows read the full rate from igst. A DBNull
+        /// half rate from F_CGSTRATE, and inter-state rows read the full rate from F_IGSTRATE. A DBNull
         /// in any column read makes Convert.ToDecimal throw InvalidCastException.
         /// </summary>
         internal static void getGrandTotal_DirctCN(DataTable dt, bool IsIgst)
@@ -342,22 +342,22 @@ namespace GstBilling.Calculations
                 }
                 else
                 {
-                    if (Convert.ToDecimal(drow["igst"]) == 5)
+                    if (Convert.ToDecimal(drow["F_IGSTRATE"]) == 5)
                     {
                         TaxVal5 = TaxVal5 + Convert.ToDecimal(drow["amtAfterDis1"]);
                         Igst5 = Igst5 + Convert.ToDecimal(drow["amtIgst"]);
                     }
-                    else if (Convert.ToDecimal(drow["igst"]) == 12)
+                    else if (Convert.ToDecimal(drow["F_IGSTRATE"]) == 12)
                     {
                         TaxVal12 = TaxVal12 + Convert.ToDecimal(drow["amtAfterDis1"]);
                         Igst12 = Igst12 + Convert.ToDecimal(drow["amtIgst"]);
                     }
-                    else if (Convert.ToDecimal(drow["igst"]) == 18)
+                    else if (Convert.ToDecimal(drow["F_IGSTRATE"]) == 18)
                     {
                         TaxVal18 = TaxVal18 + Convert.ToDecimal(drow["amtAfterDis1"]);
                         Igst18 = Igst18 + Convert.ToDecimal(drow["amtIgst"]);
                     }
-                    else if (Convert.ToDecimal(drow["igst"]) == 28)
+                    else if (Convert.ToDecimal(drow["F_IGSTRATE"]) == 28)
                     {
                         TaxVal28 = TaxVal28 + Convert.ToDecimal(drow["amtAfterDis1"]);
                         Igst28 = Igst28 + Convert.ToDecimal(drow["amtIgst"]);
