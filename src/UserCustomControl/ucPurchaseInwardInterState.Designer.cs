@@ -271,6 +271,7 @@ namespace GstBilling.UserCustomControl
             // txtAdjest
             // 
             this.txtAdjest.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAdjest.IsNegativeOrPositive = true;
             this.txtAdjest.Location = new System.Drawing.Point(115, 135);
             this.txtAdjest.Name = "txtAdjest";
             this.txtAdjest.Size = new System.Drawing.Size(110, 22);

@@ -178,7 +178,7 @@ namespace GstBilling.Tests
 
         // The supplier's name typed into the box letter by letter, and its line in the list that
         // opens picked with Enter.
-        private static void pickParty(Form fm, string box)
+        internal static void pickParty(Form fm, string box)
         {
             foreach (char letter in "SHYAM")
                 fm.Controls.Find(box, true).Single().Text += letter;
