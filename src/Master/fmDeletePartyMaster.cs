@@ -218,14 +218,11 @@ namespace GstBilling.Master
                     if (clsMasterUsesCount.getPartyCount(this.objExt.ID) == 0)
                     {
                         AMSOldClass.AMS_ID = this.objExt.ID;
-                        int res = AMSOldClass.DeleteAMS_OLD();
+                        AMSOldClass.DeleteAMS_OLD();
 
-                        res += this.objExt.DeleteAMS(false);
-
-                        // A row counts as deleted only when the two delete results add up to
-                        // exactly 2, e.g. 1 + 1. Any other total leaves the row in the grid and
-                        // out of the count.
-                        if (res == 2)
+                        // A row counts as deleted when the party's own row is deleted; only the
+                        // old-data imports make an AMS_OLD row for it.
+                        if (this.objExt.DeleteAMS(false) == 1)
                         {
                             count += 1;
                             l.Add(rw);

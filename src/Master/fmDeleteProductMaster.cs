@@ -88,13 +88,12 @@ namespace GstBilling.Master
 
                         //Delete Old Pms 
                         objoldPms.PMS_ID = objPms.ID;
-                        int isSavedAll = objoldPms.DeletePMS_OLD();
+                        objoldPms.DeletePMS_OLD();
 
-                        isSavedAll += objPms.DeletePMS();
-                        // Both delete calls must together return 2. Otherwise the row stays in the
-                        // grid and is not counted, even though the tax and discount rows are
-                        // already gone.
-                        if (isSavedAll == 2)
+                        // A row counts as deleted when the product's own row is deleted; only the
+                        // old-data imports make a PMS_OLD row for it. Otherwise the row stays in
+                        // the grid and is not counted, though the tax and discount rows are gone.
+                        if (objPms.DeletePMS() == 1)
                         {
                             cntRec += 1;
                             lstRemove.Add(gridRw);

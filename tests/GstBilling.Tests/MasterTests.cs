@@ -267,6 +267,43 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void DeletePartyAndProductMasterDeleteTwoMastersMadeOnTheirScreens()
+        {
+            using (fmPartyMaster fm = new fmPartyMaster())
+            {
+                fm.Show();
+                AddParty(fm, "GUPTA MEDICALS", "", 9);
+                AddParty(fm, "SHARMA AGENCIES", "", 9);
+            }
+            using (fmProductMaster fm = new fmProductMaster())
+            {
+                fm.Show();
+                AddProduct(fm, "AZEE 250", "6 TAB", "12");
+                AddProduct(fm, "AZEE 500", "3 TAB", "12");
+            }
+            using (fmDeletePartyMaster fmParty = new fmDeletePartyMaster())
+            using (fmDeleteProductMaster fmProduct = new fmDeleteProductMaster())
+            {
+                foreach (Form fm in new Form[] { fmParty, fmProduct })
+                {
+                    fm.Show();
+                    // The debtors, then A ticks every row listed.
+                    if (fm == fmParty)
+                        Find<ComboBox>(fm, "cmbType").SelectedIndex = 3;
+                    UserCustomControl.ucShowPanel1 strip = Find<UserCustomControl.ucShowPanel1>(fm, "pnlShow");
+                    strip.BtnShow.PerformClick();
+                    Assert.Equal(2, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                    PressOnRow(fm, 0, Keys.A);
+                    messages.Clear();
+                    strip.BtnRefresh.PerformClick();
+                    Assert.Contains(messages, m => m.Contains("2 : Deleted Successfully"));
+                    Assert.Equal(0, Find<DataGridView>(fm, "gridMain").Rows.Count);
+                }
+            }
+            Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PMS") + clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE A_NAME IN ('GUPTA MEDICALS','SHARMA AGENCIES')"));
+        }
+
+        [Fact]
         public void OpeningStockAndOpeningBalancesAreFilled()
         {
             PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 };
