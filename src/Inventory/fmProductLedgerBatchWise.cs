@@ -74,6 +74,7 @@ namespace GstBilling.Inventory
             // 
             this.pnlHead2.Controls.Add(this.label4);
             this.pnlHead2.Controls.Add(this.txtBatch);
+            this.pnlHead2.Size = new System.Drawing.Size(1010, 74);
             // 
             // label4
             // 
@@ -94,8 +95,13 @@ namespace GstBilling.Inventory
             // 
             // pnlReportBtn
             // 
-            this.pnlReportBtn.Location = new System.Drawing.Point(871, 1);
+            this.pnlReportBtn.Location = new System.Drawing.Point(590, 36);
             this.pnlReportBtn.TabIndex = 4;
+            // 
+            // gridMain
+            // 
+            this.gridMain.Location = new System.Drawing.Point(3, 116);
+            this.gridMain.Size = new System.Drawing.Size(1010, 521);
             // 
             // fmProductLedgerBatchWise
             // 

@@ -84,7 +84,7 @@ namespace GstBilling.Tests
         [Fact]
         public void ReportScreensShowEachButtonOfTheirStripAndCloseFromIt()
         {
-            foreach (string item in new[] { "saleRegisterToolStripMenuItem", "stockStatementNormalToolStripMenuItem", "partyOutstandingListToolStripMenuItem", "valuationAsOnDateToolStripMenuItem1" })
+            foreach (string item in new[] { "saleRegisterToolStripMenuItem", "stockStatementNormalToolStripMenuItem", "partyOutstandingListToolStripMenuItem", "valuationAsOnDateToolStripMenuItem1", "toolStripMenuItem6" })
             {
                 Form fm = open(item);
                 ucReportButton strip = (ucReportButton)fm.Controls.Find("pnlReportBtn", true).Single();
