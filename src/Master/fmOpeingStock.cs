@@ -12,9 +12,9 @@ namespace GstBilling.Master
 {
     /// <summary>
     /// Opeing Stock: the batches in stock when the year starts. Each is a PPT stock row under the
-    /// opening stock account (clsAmsStaticMember.Opening_Stock_Ac), dated the year start, that
-    /// sales take stock from like a purchased batch. Enter or double click modifies a row, Delete
-    /// removes it unless a bill already uses its stock.
+    /// opening stock account (clsAmsStaticMember.Opening_Stock_Ac), dated the day before the year
+    /// start as opening stock is read, that sales take stock from like a purchased batch. Enter or
+    /// double click modifies a row, Delete removes it unless a bill already uses its stock.
     /// </summary>
     public partial class fmOpeingStock : Form
     {
@@ -134,8 +134,8 @@ namespace GstBilling.Master
             objPpt.F_BOX = 1;
             objPpt.F_CASE = 1;
             objPpt.F_UNIT = 1;
-            objPpt.F_DATE = clsStaticMember.STDT;
-            objPpt.F_RECDT = clsStaticMember.STDT;
+            objPpt.F_DATE = clsStaticMember.STDT.AddDays(-1);
+            objPpt.F_RECDT = clsStaticMember.STDT.AddDays(-1);
             objPpt.F_STTYPE = clsStaticMember.getFirmSttype(Convert.ToInt32(cmbFirm.SelectedValue));
             // As the stock import fills an opening batch.
             objPpt.F_WHATREP = ' ';

@@ -293,7 +293,22 @@ namespace GstBilling.Tests
                 Assert.Equal(10m, ppt.P_QNT);
                 Assert.Equal(2m, ppt.F_BQNT13);
                 Assert.Equal(200m, ppt.AMOUNT);
-                Assert.Equal(clsStaticMember.STDT, ppt.F_RECDT);
+                // Dated the day before the year start, it is the opening of Opening Valuation and
+                // of the stock statement.
+                Assert.Equal(clsStaticMember.STDT.AddDays(-1), ppt.F_RECDT);
+                using (Inventory.fmOpeingValuation valuation = new Inventory.fmOpeingValuation())
+                {
+                    valuation.Show();
+                    Find<UserCustomControl.ucReportButton>(valuation, "pnlReportBtn").BtnShow.PerformClick();
+                    Assert.Equal("10.0", Find<DataGridView>(valuation, "gridMain").Rows[RowOf(valuation, "pname", "CROCIN")].Cells["close"].Value);
+                }
+                using (Inventory.fmStockStatement statement = new Inventory.fmStockStatement())
+                {
+                    statement.Show();
+                    Find<CustomControl.MaskedDate>(statement, "dtStdt").Value = Find<CustomControl.MaskedDate>(statement, "dtEndDt").Value = clsStaticMember.STDT;
+                    Find<UserCustomControl.ucReportButton>(statement, "pnlReportBtn").BtnShow.PerformClick();
+                    Assert.Equal("10.0", Find<DataGridView>(statement, "gridMain").Rows[RowOf(statement, "pname", "CROCIN")].Cells["op"].Value);
+                }
 
                 PressOnRow(fm, 0, Keys.Delete);
                 Assert.Equal(0, Find<DataGridView>(fm, "gridMain").Rows.Count);
