@@ -699,7 +699,7 @@ namespace GstBilling.DbClass
         internal DataTable getWithoutTax_ByDate()
         {
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = "SELECT PMS_ID, F_STTYPE, (F_QNT*100/(100+F_CGSTRATE+F_SGSTRATE+F_IGSTRATE)) AS WTX FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT AND P_QNT>0" + sttypeFilter(cmd);
+            cmd.CommandText = "SELECT PMS_ID, F_STTYPE, (F_QNT*100/(100+CASE WHEN F_IGSTRATE<>0 THEN F_IGSTRATE ELSE F_CGSTRATE+F_SGSTRATE END)) AS WTX FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT AND P_QNT>0" + sttypeFilter(cmd);
             cmd.Connection = con;
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT.Date);
@@ -712,7 +712,7 @@ namespace GstBilling.DbClass
         internal DataTable getAllGstRateDistinctByDate()
         {
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = "SELECT DISTINCT PMS_ID, (F_CGSTRATE+F_SGSTRATE+F_IGSTRATE) AS GSTRATE FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT" + sttypeFilter(cmd);
+            cmd.CommandText = "SELECT DISTINCT PMS_ID, (CASE WHEN F_IGSTRATE<>0 THEN F_IGSTRATE ELSE F_CGSTRATE+F_SGSTRATE END) AS GSTRATE FROM PPT WHERE M_ID=@M_ID AND F_RECDT<=@F_RECDT" + sttypeFilter(cmd);
             cmd.Connection = con;
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT.Date);
@@ -748,7 +748,7 @@ namespace GstBilling.DbClass
                 where += " AND PPT.F_DIVISION=@F_DIVISION";
                 cmd.Parameters.AddWithValue("@F_DIVISION", division);
             }
-            cmd.CommandText = "SELECT PPT.PMS_ID, PMS.P_NAME, PMS.P_PACKING, MAX(PPT.F_CGSTRATE+PPT.F_SGSTRATE+PPT.F_IGSTRATE) AS GSTRATE FROM PPT INNER JOIN PMS ON PPT.PMS_ID=PMS.ID " +
+            cmd.CommandText = "SELECT PPT.PMS_ID, PMS.P_NAME, PMS.P_PACKING, MAX(CASE WHEN PPT.F_IGSTRATE<>0 THEN PPT.F_IGSTRATE ELSE PPT.F_CGSTRATE+PPT.F_SGSTRATE END) AS GSTRATE FROM PPT INNER JOIN PMS ON PPT.PMS_ID=PMS.ID " +
                 "WHERE PPT.M_ID=@M_ID AND PPT.F_RECDT<=@F_RECDT" + where + " GROUP BY PPT.PMS_ID, PMS.P_NAME, PMS.P_PACKING ORDER BY GSTRATE, PMS.P_NAME";
             cmd.Connection = con;
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);

@@ -299,8 +299,12 @@ namespace GstBilling.Tests
                 using (Inventory.fmOpeingValuation valuation = new Inventory.fmOpeingValuation())
                 {
                     valuation.Show();
+                    // Without tax: 20 less its GST taken once (IGST 12, or CGST 6 + SGST 6).
+                    Find<ComboBox>(valuation, "cmbValuation").SelectedIndex = 1;
                     Find<UserCustomControl.ucReportButton>(valuation, "pnlReportBtn").BtnShow.PerformClick();
-                    Assert.Equal("10.0", Find<DataGridView>(valuation, "gridMain").Rows[RowOf(valuation, "pname", "CROCIN")].Cells["close"].Value);
+                    DataGridViewRow row = Find<DataGridView>(valuation, "gridMain").Rows[RowOf(valuation, "pname", "CROCIN")];
+                    Assert.Equal("10.0", row.Cells["close"].Value);
+                    Assert.Equal(17.86m, row.Cells["rate"].Value);
                 }
                 using (Inventory.fmStockStatement statement = new Inventory.fmStockStatement())
                 {
