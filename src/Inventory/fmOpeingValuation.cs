@@ -156,6 +156,7 @@ namespace GstBilling.Inventory
         }
         private void setValueToPrintClass(int paperSize)
         {
+            objPrint.STDT = clsStaticMember.STDT.Date.AddDays(-1);
             objPrint.COMPANY = txtCompany.Text;
             objPrint.BNAME_ID = this.BNAME_ID;
             objPrint.PAPER_SIZE = paperSize;

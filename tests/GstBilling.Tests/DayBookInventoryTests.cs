@@ -1088,6 +1088,7 @@ namespace GstBilling.Tests
             fm.Controls.OfType<UcCommon.ucExport>().Single().BtnPdf.PerformClick();
             string text = string.Concat(ReportTests.PdfText(file).Where(c => !char.IsWhiteSpace(c)));
             File.Delete(file);
+            Assert.Contains("ASON31/05/2025", text);
             Assert.Contains("CROCIN", text);
             Assert.Contains("TotalValue12%:120.00", text);
             Assert.Contains("TotalValue5%:0.00", text);
