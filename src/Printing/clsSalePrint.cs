@@ -15,6 +15,7 @@ namespace GstBilling.Printing
     {
 
         int BNAME_ID;
+        static readonly object printLock = new object();
 
         /// <summary>
         /// The print style is looked up from the bill type. A bill type outside these pairs keeps
@@ -84,18 +85,23 @@ namespace GstBilling.Printing
 
                         
 
-                    // Printing runs on a background thread so the form stays responsive. Errors
-                    // raised on that thread are not caught by the catch below, and the print job
-                    // can be cut off if the app exits.
+                    // Printing runs on a background thread so the form stays responsive; the
+                    // threads of a sale's several bills print one after another (under Mono two
+                    // drawing at once lost a page or ended the program). Errors raised on that
+                    // thread are not caught by the catch below, and the print job can be cut off
+                    // if the app exits.
                     Thread printThread = new Thread(() =>
                     {
                         Thread.CurrentThread.Priority = ThreadPriority.Highest;
                         Thread.CurrentThread.IsBackground = true;
 
-                        PrintDocument Printdoc = objLaser.PrintToLaser(sb, false);
-                        // Convert.ToInt16 throws if noOfCopy is above 32767.
-                        Printdoc.PrinterSettings.Copies =Convert.ToInt16( noOfCopy);
-                        Printdoc.Print();
+                        lock (printLock)
+                        {
+                            PrintDocument Printdoc = objLaser.PrintToLaser(sb, false);
+                            // Convert.ToInt16 throws if noOfCopy is above 32767.
+                            Printdoc.PrinterSettings.Copies =Convert.ToInt16( noOfCopy);
+                            Printdoc.Print();
+                        }
                     });
 
                     printThread.Start();

@@ -195,7 +195,7 @@ namespace GstBilling.Tests
         // Whether a page printed (to the PDF printer, files in ~/PDF) since the given time holds
         // all the given texts, waiting for it; spaces and control codes aside, as pdftotext lays
         // the page's text out by its columns, with the printer codes it holds.
-        private static bool Printed(DateTime since, params string[] texts)
+        internal static bool Printed(DateTime since, params string[] texts)
         {
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             for (int i = 0; i < 150; i++)
