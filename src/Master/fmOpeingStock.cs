@@ -124,9 +124,9 @@ namespace GstBilling.Master
             objPpt.F_EXPDT = txtExpiry.Text.Trim();
             objPpt.F_MRP = getDecimal(txtMrp);
             objPpt.F_QNT = getDecimal(txtRate);
-            objPpt.F_TRADE = objPpt.F_QNT;
-            objPpt.F_CTRADE = objPpt.F_QNT;
-            objPpt.F_STRATE = objPms.F_STRATE;
+            objPpt.F_STRATE = objPpt.F_QNT;
+            objPpt.F_TRADE = objPms.F_TRADE;
+            objPpt.F_CTRADE = objPms.F_TRADE;
             objPpt.PUR_QNT = getDecimal(txtQnt);
             objPpt.P_QNT = getDecimal(txtQnt);
             objPpt.F_BQNT13 = getDecimal(txtFree);

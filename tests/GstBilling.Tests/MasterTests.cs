@@ -59,6 +59,7 @@ namespace GstBilling.Tests
 
             clsStaticMember.M_ID = 1;
             clsStaticMember.STDT = new DateTime(2025, 4, 1);
+            clsStaticMember.ENDDT = new DateTime(2026, 3, 31);
             clsStaticMember.STATE_CODE = 9;
             clsMdiLoad load = new clsMdiLoad();
             load.fillStateList();
@@ -306,7 +307,16 @@ namespace GstBilling.Tests
         [Fact]
         public void OpeningStockAndOpeningBalancesAreFilled()
         {
-            PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1 };
+            using (fmPartyMaster fmParty = new fmPartyMaster())
+            {
+                fmParty.Show();
+                // A party the sale screen takes straight to its bill: GSTIN and licences.
+                Find<TextBox>(fmParty, "txtDlNo").Text = "20B/101";
+                Find<TextBox>(fmParty, "txtDlNo2").Text = "21B/101";
+                Assert.Equal(1, AddParty(fmParty, "JAIN DRUG HOUSE", "09AAAPA0001A1Z4", 9));
+            }
+            int amsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='JAIN DRUG HOUSE'");
+            PMS pms = new PMS { M_ID = 1, P_NAME = "CROCIN", P_PACKING = "15 TAB", F_MFD = "GSK", F_ORMFD = "GSK", F_IGST = 12, F_CGST = 6, F_SGST = 6, F_CASE = 1, F_PERBOX = 1, F_PERUNIT = 1, F_STRATE = 18, F_TRADE = 25 };
             Assert.Equal(1, pms.SavePMS());
             int pmsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='CROCIN'");
             using (fmOpeingStock fm = new fmOpeingStock())
@@ -351,17 +361,18 @@ namespace GstBilling.Tests
                     Assert.Equal("10.0", Find<DataGridView>(statement, "gridMain").Rows[RowOf(statement, "pname", "CROCIN")].Cells["op"].Value);
                 }
 
+                // The typed rate is its cost: a sale line picked from it takes the product's Trade.
+                using (Entry.fmSale sale = new Entry.fmSale(clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL, ""))
+                {
+                    int line = SaleTests.OpenAtBatch(sale, amsId, 'R', "CROCIN");
+                    Assert.Equal(25m, Convert.ToDecimal(Find<DataGridView>(sale, "gridMain").Rows[line].Cells["saleRate"].Value));
+                }
+
                 PressOnRow(fm, 0, Keys.Delete);
                 Assert.Equal(0, Find<DataGridView>(fm, "gridMain").Rows.Count);
                 Assert.Equal(0, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM PPT"));
             }
 
-            using (fmPartyMaster fmParty = new fmPartyMaster())
-            {
-                fmParty.Show();
-                Assert.Equal(1, AddParty(fmParty, "JAIN DRUG HOUSE", "", 9));
-            }
-            int amsId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='JAIN DRUG HOUSE'");
             using (fmOpeningBalance fm = new fmOpeningBalance())
             {
                 fm.Show();
