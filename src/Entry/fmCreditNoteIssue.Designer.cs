@@ -30,13 +30,10 @@ namespace GstBilling.Entry
         {
             this.lblFirm = new System.Windows.Forms.Label();
             this.cmbFirm = new System.Windows.Forms.ComboBox();
-            this.lblParty = new System.Windows.Forms.Label();
-            this.cmbParty = new System.Windows.Forms.ComboBox();
             this.lblRptNo = new System.Windows.Forms.Label();
             this.txtRptNo = new System.Windows.Forms.TextBox();
             this.lblDate = new System.Windows.Forms.Label();
             this.dtDate = new System.Windows.Forms.DateTimePicker();
-            this.chkIgst = new System.Windows.Forms.CheckBox();
             this.btnShow = new System.Windows.Forms.Button();
             this.gridMain = new System.Windows.Forms.DataGridView();
             this.btnSave = new System.Windows.Forms.Button();
@@ -58,21 +55,6 @@ namespace GstBilling.Entry
             this.cmbFirm.Size = new System.Drawing.Size(260, 24);
             this.cmbFirm.TabIndex = 1;
             this.cmbFirm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            // 
-            // lblParty
-            // 
-            this.lblParty.AutoSize = true;
-            this.lblParty.Location = new System.Drawing.Point(12, 48);
-            this.lblParty.Name = "lblParty";
-            this.lblParty.Text = "Party :";
-            // 
-            // cmbParty
-            // 
-            this.cmbParty.Location = new System.Drawing.Point(140, 45);
-            this.cmbParty.Name = "cmbParty";
-            this.cmbParty.Size = new System.Drawing.Size(330, 24);
-            this.cmbParty.TabIndex = 3;
-            this.cmbParty.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
             // lblRptNo
             // 
@@ -103,14 +85,6 @@ namespace GstBilling.Entry
             this.dtDate.TabIndex = 7;
             this.dtDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtDate.CustomFormat = "dd/MM/yyyy";
-            // 
-            // chkIgst
-            // 
-            this.chkIgst.Location = new System.Drawing.Point(490, 78);
-            this.chkIgst.Name = "chkIgst";
-            this.chkIgst.Size = new System.Drawing.Size(120, 24);
-            this.chkIgst.TabIndex = 8;
-            this.chkIgst.Text = "IGST";
             // 
             // btnShow
             // 
@@ -158,13 +132,10 @@ namespace GstBilling.Entry
             this.ClientSize = new System.Drawing.Size(790, 445);
             this.Controls.Add(this.lblFirm);
             this.Controls.Add(this.cmbFirm);
-            this.Controls.Add(this.lblParty);
-            this.Controls.Add(this.cmbParty);
             this.Controls.Add(this.lblRptNo);
             this.Controls.Add(this.txtRptNo);
             this.Controls.Add(this.lblDate);
             this.Controls.Add(this.dtDate);
-            this.Controls.Add(this.chkIgst);
             this.Controls.Add(this.btnShow);
             this.Controls.Add(this.gridMain);
             this.Controls.Add(this.btnSave);
@@ -183,13 +154,10 @@ namespace GstBilling.Entry
 
         private System.Windows.Forms.Label lblFirm;
         private System.Windows.Forms.ComboBox cmbFirm;
-        private System.Windows.Forms.Label lblParty;
-        private System.Windows.Forms.ComboBox cmbParty;
         private System.Windows.Forms.Label lblRptNo;
         private System.Windows.Forms.TextBox txtRptNo;
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.DateTimePicker dtDate;
-        private System.Windows.Forms.CheckBox chkIgst;
         private System.Windows.Forms.Button btnShow;
         private System.Windows.Forms.DataGridView gridMain;
         private System.Windows.Forms.Button btnSave;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
-using GstBilling.EntryStaticMember;
 
 namespace GstBilling.Entry
 {
@@ -24,9 +23,6 @@ namespace GstBilling.Entry
             cmbFirm.DisplayMember = "N_NAME";
             cmbFirm.ValueMember = "ID";
             cmbFirm.DataSource = clsStaticMember.dtFirmMain;
-            cmbParty.DisplayMember = "A_NAME";
-            cmbParty.ValueMember = "ID";
-            cmbParty.DataSource = new AMS().getSearchPartyWhitoutSearch(PARTY_TYPE.ALL_DEBTOR);
             dtDate.Value = DateTime.Now.Date;
         }
 
@@ -64,8 +60,15 @@ namespace GstBilling.Entry
             clsDirectCN objCn = new clsDirectCN();
             objCn.RPT_F_RPTNO = txtRptNo.Text.Trim();
             objCn.RPT_F_DATE = dtDate.Value.Date;
-            objCn.IsIgst = chkIgst.Checked;
-            objCn.AMS_ID = Convert.ToInt32(cmbParty.SelectedValue);
+            // The note is the return's: its party, and IGST when its rows carry an IGST rate.
+            foreach (DataGridViewRow gr in gridMain.Rows)
+            {
+                if (Convert.ToDecimal(gr.Cells["F_IGSTRATE"].Value) != 0)
+                {
+                    objCn.IsIgst = true;
+                }
+            }
+            objCn.AMS_ID = objRpt.AMS_ID.Value;
             objCn.BNAME_ID = Convert.ToInt32(cmbFirm.SelectedValue);
             RBT objRbt = objCn.createCN();
             DbClass.FatEntry.clsCreditNoteFat.deleteFat(objRbt);

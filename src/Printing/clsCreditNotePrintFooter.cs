@@ -29,6 +29,8 @@ namespace GstBilling.Printing
             // Any printer code other than 'D' is treated as laser, so an unknown or unset code
             // gets the laser widths.
             this.IS_LASER = this.IS_LASER = clsPrinterStaticMember.F_PRINTER == 'D' ? false : true;
+            // As the body's columns take it: an inter-state note gets the IGST lines.
+            this.IS_IGST = objRbt.F_EXUP == EntryExupStaticMember.clsRbtEntryMember.F_EXUP_CREDIT_NOTE_IGST;
 
             // This is the taxable value only, summed across all slabs of both CGST/SGST and IGST.
             // The exempt amount and the tax itself are excluded, so it can be less than the grand
