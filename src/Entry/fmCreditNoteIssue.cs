@@ -60,14 +60,11 @@ namespace GstBilling.Entry
             clsDirectCN objCn = new clsDirectCN();
             objCn.RPT_F_RPTNO = txtRptNo.Text.Trim();
             objCn.RPT_F_DATE = dtDate.Value.Date;
-            // The note is the return's: its party, and IGST when its rows carry an IGST rate.
-            foreach (DataGridViewRow gr in gridMain.Rows)
-            {
-                if (Convert.ToDecimal(gr.Cells["F_IGSTRATE"].Value) != 0)
-                {
-                    objCn.IsIgst = true;
-                }
-            }
+            // The note is the return's: its party, and IGST when the return was saved as IGST.
+            RPT objFirst = new RPT();
+            objFirst.ID = Convert.ToInt32(gridMain.Rows[0].Cells["ID"].Value);
+            objFirst.GetRPTDetailByID();
+            objCn.IsIgst = objFirst.F_STHCHAR == clsRptEntryMember.F_STHCHAR_IGST;
             objCn.AMS_ID = objRpt.AMS_ID.Value;
             objCn.BNAME_ID = Convert.ToInt32(cmbFirm.SelectedValue);
             RBT objRbt = objCn.createCN();
