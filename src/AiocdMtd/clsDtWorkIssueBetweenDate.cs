@@ -119,18 +119,20 @@ namespace GstBilling.AiocdMtd
         {
             try
             {
-                // Only deal texts made of letters, digits and spaces are summed, which screens out
-                // values like "1+1".
+                // Only deal texts made of letters, digits and spaces that also read as a number
+                // are summed, which screens out values like "1+1".
                 Regex rg = new Regex(@"^[a-zA-Z0-9 ]*$");
-                // The single & evaluates every condition, so F_QNT is tested even on cancelled
-                // rows. A null F_QNT throws in IsMatch.
+                double parsed;
+                // The && stops at the first failed condition, so F_QNT is tested only on rows
+                // that pass the earlier filters.
                 return (from y in dt.AsEnumerable()
                         where y.Field<int>("PMS_ID") == P_CODE
-                         & y.Field<string>("F_WHATTODO") != "R"
-                         & y.Field<DateTime>("F_DATE") >= stdt
-                         & y.Field<DateTime>("F_DATE") <= enddt
-                         & !y.Field<bool>("F_CANCEL")
-                         & rg.IsMatch(y.Field<string>("F_QNT"))
+                         && y.Field<string>("F_WHATTODO") != "R"
+                         && y.Field<DateTime>("F_DATE") >= stdt
+                         && y.Field<DateTime>("F_DATE") <= enddt
+                         && !y.Field<bool>("F_CANCEL")
+                         && rg.IsMatch(y.Field<string>("F_QNT"))
+                         && double.TryParse(y.Field<string>("F_QNT"), out parsed)
                         select Convert.ToDouble(y.Field<string>("F_QNT"))).Sum();
             }
             catch(Exception)
