@@ -19,6 +19,9 @@ namespace GstBilling.AppClass
         public static string GetNumberAsWords(decimal number)
         {
             StringBuilder words = new StringBuilder();
+            // Rounded to whole rupees first, as the formatting below rounds, so 9999999.60 is
+            // worded as one crore.
+            number = Math.Round(number, MidpointRounding.AwayFromZero);
 
             //Create crores
             if (number > 9999999)
