@@ -26,9 +26,8 @@ namespace GstBilling.AppClass
                 try { return DateTime.Parse(str, new CultureInfo("en-GB"), DateTimeStyles.AdjustToUniversal); }
                 catch
                 {
-                    // The month-first parser falls back to the warning variant
-                    // getDateFormStr_British, so a string that fails here can still raise a
-                    // message box.
+                    // The month-first parser retries day-first parsing and then warns, so a
+                    // string that fails here can still raise a message box.
                     return getDateFormStr_American(str);
                 }
             }
@@ -63,8 +62,8 @@ namespace GstBilling.AppClass
         #endregion
         #region getDateFormStr_American
         /// <summary>
-        /// Month-first parser. It falls back to the day-first parser on failure, and that one falls
-        /// back here again, so text neither parser accepts can bounce between the two.
+        /// Month-first parser. It retries day-first parsing on failure, and text neither format
+        /// accepts shows a warning and gives the current date.
         /// </summary>
         internal static DateTime getDateFormStr_American(string str)
         {
@@ -83,7 +82,16 @@ namespace GstBilling.AppClass
                 try { return DateTime.Parse(str, new CultureInfo("en-US"), DateTimeStyles.AdjustToUniversal); }
                 catch
                 {
-                    return getDateFormStr_British(str);
+                    try { return DateTime.ParseExact(str, (str.Length == 10) ? "dd/MM/yyyy" : "dd/MM/yyyy hh:mm:ss", System.Globalization.CultureInfo.InvariantCulture); }
+                    catch
+                    {
+                        try { return DateTime.Parse(str, new CultureInfo("en-GB"), DateTimeStyles.AdjustToUniversal); }
+                        catch
+                        {
+                            MessageBox.Show(str + "-Wrong Date Format, Taking Current Date.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return System.DateTime.Now;
+                        }
+                    }
                 }
             }
         }
