@@ -248,10 +248,10 @@ namespace GstBilling.AppClass
                 if (c.Equals(' '))
                     continue;
 
-                return String.IsNullOrEmpty(returnValue) ? 0 : Convert.ToDouble(returnValue);
+                return String.IsNullOrEmpty(returnValue.Trim('.')) ? 0 : Convert.ToDouble(returnValue);
             }
 
-            if (!String.IsNullOrEmpty(returnValue))
+            if (!String.IsNullOrEmpty(returnValue.Trim('.')))
                 return Convert.ToDouble(returnValue);
 
             return 0;
