@@ -61,9 +61,14 @@ namespace GstBilling.AppClass
                     {
                         obj.F_RECSTO = Convert.ToInt32(dr["recsto"]);
                         // Adding sales records passes the quantity negated, so SpsStockUpdateLess,
-                        // which passes it unchanged, reverses this call.
-                        obj.F_QNT13 = -Convert.ToDecimal(dr["qnt"]);
-                        obj.updateStockNF();
+                        // which passes it unchanged, reverses this call. A quantity that is not a
+                        // number (a row left blank) moves no stock, and the loop goes on.
+                        decimal Qnt;
+                        if (Decimal.TryParse(dr["qnt"].ToString(), out Qnt))
+                        {
+                            obj.F_QNT13 = -Qnt;
+                            obj.updateStockNF();
+                        }
 
                         // The deal column holds the free quantity; DBNull becomes an empty string
                         // so the parse below fails and the row adds no free stock.
@@ -105,8 +110,12 @@ namespace GstBilling.AppClass
                         obj.F_RECSTO = Convert.ToInt32(dr["recsto"]);
                         // This is the mirror of SpsStockUpdateAdd: the same quantities are applied
                         // with the opposite sign.
-                        obj.F_QNT13 = Convert.ToDecimal(dr["qnt"]);
-                        obj.updateStockNF();
+                        decimal Qnt;
+                        if (Decimal.TryParse(dr["qnt"].ToString(), out Qnt))
+                        {
+                            obj.F_QNT13 = Qnt;
+                            obj.updateStockNF();
+                        }
                         string NotNumber = dt.Rows[i]["deal"] == DBNull.Value ? "" : dt.Rows[i]["deal"].ToString();
 
                         int Number;
