@@ -29,11 +29,13 @@ namespace GstBilling.AppClass
                 pro.CreateNoWindow = true;
 
                 Process p = Process.Start(pro);
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
                 // Throws if the process has already exited. The catch then swallows the error, but
                 // WaitForExit is skipped.
                 p.PriorityClass = ProcessPriorityClass.High;
-                // Output is redirected but never read, so a large amount of output could fill the
-                // pipe and stall the wait.
+                // Output is redirected and drained asynchronously, so a large amount of output
+                // cannot fill the pipe and stall the wait.
                 if (IsWait)
                 {
                     p.WaitForExit();
@@ -57,6 +59,8 @@ namespace GstBilling.AppClass
                 pro.CreateNoWindow = true;
 
                 Process p = Process.Start(pro);
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
                 p.WaitForExit();
             }
             catch
