@@ -79,7 +79,11 @@ namespace GstBilling.AutoUpdateApp
         //This code returns a string of the response May not be suitable for binary export.
         public string GetString()
         {
-            // Response is null after a failure with no HTTP reply, and this line then throws.
+            // Response is null after a failure with no HTTP reply, so there is nothing to decode.
+            if (Response == null)
+            {
+                return string.Empty;
+            }
             System.Text.Encoding enc = string.IsNullOrEmpty(Response.ContentEncoding) ?
                          System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding(Response.ContentEncoding);
 
