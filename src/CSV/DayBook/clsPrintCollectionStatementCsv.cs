@@ -130,9 +130,9 @@ namespace GstBilling.CSV.DayBook
                 else
                 {
                     // Rows with no name and no complete bill, such as subtotals, leave the date
-                    // blank and always omit the Remark and Due Days columns, so under those
-                    // layouts they hold fewer fields than the header.
-                    str = "," + _Row["billNo"].ToString() + ",," + _Row["billAmt"].ToString() + "," + _Row["pdAmt"].ToString() + "," + _Row["balance"].ToString() + "," + _Row["payment"].ToString();
+                    // blank and leave any Remark and Due Days columns empty, so they hold the
+                    // same fields as the header.
+                    str = "," + _Row["billNo"].ToString() + ",," + _Row["billAmt"].ToString() + "," + _Row["pdAmt"].ToString() + "," + _Row["balance"].ToString() + (IsRemark ? "," : "") + (IsDue ? "," : "") + "," + _Row["payment"].ToString();
                     _StrBold.AppendLine("R," + str);
                 }
             }
