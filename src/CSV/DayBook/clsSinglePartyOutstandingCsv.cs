@@ -161,10 +161,12 @@ namespace GstBilling.CSV.DayBook
                 else
                 {
                     // A row with no bill date (or no bill number) keeps the date column empty and
-                    // writes neither remark nor due days, so in the IsDue or IsRemark layouts it
-                    // has fewer fields than the columns.
+                    // writes remark and due days only when their columns are shown, so it has as
+                    // many fields as the columns.
                     strTemp = "," + dr["billNo"].ToString() + ",," + dr["billAmt"].ToString() +
-                            "," + dr["pdAmt"].ToString() + "," + dr["balance"].ToString() + "," + dr["payment"].ToString();
+                            "," + dr["pdAmt"].ToString() + "," + dr["balance"].ToString() +
+                            (IsRemark ? "," + dr["remark"].ToString().Replace(",", " ") : "") +
+                            (IsDue ? "," + dr["dueDt"].ToString() : "") + "," + dr["payment"].ToString();
 
                     StrFinal.AppendLine("R," + strTemp);
                 }
