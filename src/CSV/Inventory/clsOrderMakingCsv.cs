@@ -89,9 +89,9 @@ namespace GstBilling.CSV.Inventory
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 dr = dt.Rows[i];
-                // Fields are joined with commas unquoted, so a comma in a name or packing shifts
-                // later columns.
-                RowValue = (i + 1).ToString() + "," + dr["P_NAME"] + "," + dr["P_PACKING"] + "," + dr["F_MFD"] + "," + dr["F_QTY"];
+                // A comma in a name, packing or company becomes a space, so the columns stay
+                // aligned (the Excel converter splits every line at each comma).
+                RowValue = (i + 1).ToString() + "," + dr["P_NAME"].ToString().Replace(",", " ") + "," + dr["P_PACKING"].ToString().Replace(",", " ") + "," + dr["F_MFD"].ToString().Replace(",", " ") + "," + dr["F_QTY"];
                 sb.AppendLine( "R,"+RowValue);
 
             }
