@@ -61,9 +61,9 @@ namespace GstBilling.CSV.Listing
             {
                 dr = dtData.Rows[i];
                 if (!IsOtherDetail)
-                { csvrow = dr["sl"].ToString() + "," + dr["pname"].ToString() + "," + dr["pck"].ToString() + "," + dr["mfd"].ToString(); }
+                { csvrow = dr["sl"].ToString() + "," + dr["pname"].ToString().Replace(",", " ") + "," + dr["pck"].ToString().Replace(",", " ") + "," + dr["mfd"].ToString().Replace(",", " "); }
                 else
-                { csvrow = dr["sl"].ToString() + "," + dr["pname"].ToString() + "," + dr["pck"].ToString() + "," + dr["mfd"].ToString() + "," + dr["stRate"].ToString() + "," + dr["trade"].ToString() + "," + dr["dtrade"].ToString() + "," + dr["mrp"].ToString(); }
+                { csvrow = dr["sl"].ToString() + "," + dr["pname"].ToString().Replace(",", " ") + "," + dr["pck"].ToString().Replace(",", " ") + "," + dr["mfd"].ToString().Replace(",", " ") + "," + dr["stRate"].ToString() + "," + dr["trade"].ToString() + "," + dr["dtrade"].ToString() + "," + dr["mrp"].ToString(); }
                 csvBuilder.AppendLine("R," + csvrow);
             }
             return csvBuilder;
