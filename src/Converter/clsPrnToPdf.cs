@@ -135,8 +135,8 @@ namespace GstBilling.Converter
 
         }
         /// <summary>
-        /// Reads the whole print file into memory, then writes one PDF; any exception is swallowed,
-        /// so a failed run leaves no message and may leave a partial PDF.
+        /// Reads the whole print file into memory, then writes one PDF; any exception is passed on
+        /// to the caller, and a failed run may leave a partial PDF.
         /// </summary>
         internal void startConvert(string _prnFileName, string _pdfFileName)
         {
@@ -172,6 +172,7 @@ namespace GstBilling.Converter
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -377,6 +378,11 @@ namespace GstBilling.Converter
                 {
                     
                     rect.X = 15;
+                    if (Yconst - _y < doc.Bottom)
+                    {
+                        doc.NewPage();
+                        _y = 12;
+                    }
                     rect.Y = Yconst - _y;
                     _y += 9.2f;
                 }
@@ -388,6 +394,11 @@ namespace GstBilling.Converter
                     if (rect.X > 590)
                     {
                         rect.X = 15;
+                        if (Yconst - _y < doc.Bottom)
+                        {
+                            doc.NewPage();
+                            _y = 12;
+                        }
                         rect.Y = Yconst - _y;
                         _y += 9.2f;
                     }
