@@ -56,6 +56,7 @@ namespace GstBilling.CustomControl
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            base.OnKeyPress(e);
             if (_isNegativeOrPositve)
             {
                 reg = new System.Text.RegularExpressions.Regex(@"^(\+|\-)?\d+[.]?\d*$");
