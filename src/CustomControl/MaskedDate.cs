@@ -195,7 +195,7 @@ namespace GstBilling.CustomControl
                     {
                         dayUser = DateTime.Now.Day;
                     }
-                    else if (dayUser > days)
+                    if (dayUser > days)
                     {
                         dayUser = days;
                     }
