@@ -299,7 +299,7 @@ namespace GstBilling
                     F_HANDCH = Convert.ToDecimal(rdr[12]);
                     BAT_NO = rdr[13].ToString();
                     AMS_ID = Convert.ToInt32(rdr[14]);
-                    // Only this date and the one at ordinal 38 keep NULL as null. The other dates
+                    // This date and those at ordinals 28 and 38 keep NULL as null. The other dates
                     // are converted directly.
                     F_RECDT = (rdr[15] != System.DBNull.Value) ? (DateTime?)Convert.ToDateTime(rdr[15]) : null;
                     F_ADD = Convert.ToDecimal(rdr[16]);
@@ -320,7 +320,7 @@ namespace GstBilling
                     F_QNT = Convert.ToDecimal(rdr[25]);
                     F_RECSTO = Convert.ToInt32(rdr[26]);
                     F_INVOICE = rdr[27].ToString();
-                    F_INVDT = Convert.ToDateTime(rdr[28]);
+                    F_INVDT = (rdr[28] != System.DBNull.Value) ? (DateTime?)Convert.ToDateTime(rdr[28]) : null;
                     F_CANCEL = Convert.ToBoolean(rdr[29]);
                     // A NULL here loads as an empty string rather than null. When this object is
                     // saved again, SaveDPT and ModifyDPT then write an empty string, not DBNull.
@@ -328,8 +328,8 @@ namespace GstBilling
                     F_CSTRATE = Convert.ToDecimal(rdr[31]);
                     // A NULL here loads as 'N'.
                     F_WHATREP = (rdr[32] == System.DBNull.Value) ? 'N' : rdr[32].ToString()[0];
-                    F_NORMAL = rdr[33].ToString()[0];
-                    F_BILLTYPE = rdr[34].ToString()[0];
+                    F_NORMAL = (rdr[33] == System.DBNull.Value) ? (char?)null : rdr[33].ToString()[0];
+                    F_BILLTYPE = (rdr[34] == System.DBNull.Value) ? (char?)null : rdr[34].ToString()[0];
                     F_REC_PIT = Convert.ToInt32(rdr[35]);
                     F_ADJQTY = Convert.ToInt32(rdr[36]);
                     F_ADJNO = Convert.ToInt32(rdr[37]);
