@@ -92,6 +92,16 @@ namespace GstBilling.DataExport
                 con.Open();
                 
             
+                try
+                {
+                    cmd.CommandText = "drop table " + fileName;
+                    cmd.ExecuteNonQuery();
+                }
+                catch (System.Data.OleDb.OleDbException)
+                {
+                    // No earlier table to replace.
+                }
+
                 cmd.CommandText = createTableQuery;
                 cmd.ExecuteNonQuery();
 
