@@ -208,8 +208,8 @@ namespace GstBilling.DataImport.Vayapar
                    
                     DataTable dt = AppClass.clsExcelFile.getDataTable(openFileDialog1.FileName, "Export Items$");
 
-                    // One PMS instance is reused for every row, so the tax fields keep the
-                    // previous row's values when no rate branch matches.
+                    // One PMS instance is reused for every row; the tax fields are set to 0
+                    // when no rate branch matches.
                     PMS obpPms = new PMS();
                     if (dt.Rows.Count > 0)
                     {
@@ -254,6 +254,12 @@ namespace GstBilling.DataImport.Vayapar
                                     obpPms.F_CGST = 14;
                                     obpPms.F_SGST = 14;
                                     obpPms.F_IGST = 28;
+                                }
+                                else
+                                {
+                                    obpPms.F_CGST = 0;
+                                    obpPms.F_SGST = 0;
+                                    obpPms.F_IGST = 0;
                                 }
 
                                 // Every imported item gets one per case, box and unit, and no
