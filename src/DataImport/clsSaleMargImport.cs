@@ -5,6 +5,7 @@ using GstBilling.EntryStaticMember;
 using GstBilling.MemoryTable;
 using GstBilling.OldDbaseImport;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -29,6 +30,10 @@ namespace GstBilling.DataImport
         /// left as it was.
         /// </summary>
         SqlConnection con = clsConMgr.GetConnecion();
+        // Highest SPT id before this import's lines are saved.
+        int sptIdBeforeImport = 0;
+        // Ids of the SBT invoices saved by makeSbtFromSpt in this import.
+        HashSet<int> importedSbtIds = new HashSet<int>();
         /// <summary>
         /// Runs on a BackgroundWorker. Progress text goes through a static status string, and
         /// ReportProgress only tells the UI to redraw it. Any exception stops the whole import at
@@ -55,6 +60,7 @@ namespace GstBilling.DataImport
                     // One SPT object serves every row. SaveSPT is called on it once per row, so
                     // every field must be set again on each pass, or a value from the previous row
                     // carries over.
+                    sptIdBeforeImport = executeScalarInt(new SqlCommand("SELECT ISNULL(MAX(ID),0) FROM SPT", con));
                     SPT _SPT = new SPT();
                     int PMS_ID = 0;
                     string Vtype = "";
@@ -274,7 +280,7 @@ namespace GstBilling.DataImport
                 _SBT = new SBT();
                 // One result row per CGST/IGST rate pair of the bill, with the taxable values and
                 // tax amounts summed within each pair.
-                SqlCommand partionalCmd = new SqlCommand("SELECT SUM(AMOUNT) AS AMOUNT,SUM(F_CGSTAMT) AS F_CGSTAMT,SUM(F_CGST) AS F_CGST,SUM(F_IGSTAMT) AS F_IGSTAMT,SUM(F_IGST) AS F_IGST,F_CGSTRATE,F_IGSTRATE FROM SPT WHERE AMS_ID=@AMS_ID AND BILL_NO=@BILL_NO AND F_DATE=@F_DATE GROUP BY F_CGSTRATE,F_IGSTRATE", con);
+                SqlCommand partionalCmd = new SqlCommand("SELECT SUM(AMOUNT) AS AMOUNT,SUM(F_CGSTAMT) AS F_CGSTAMT,SUM(F_CGST) AS F_CGST,SUM(F_IGSTAMT) AS F_IGSTAMT,SUM(F_IGST) AS F_IGST,F_CGSTRATE,F_IGSTRATE FROM SPT WHERE AMS_ID=@AMS_ID AND BILL_NO=@BILL_NO AND F_DATE=@F_DATE AND SBT_ID IS NULL GROUP BY F_CGSTRATE,F_IGSTRATE", con);
                 partionalCmd.Parameters.AddWithValue("@AMS_ID", InvDr["AMS_ID"]);
                 partionalCmd.Parameters.AddWithValue("@BILL_NO", InvDr["BILL_NO"].ToString());
                 partionalCmd.Parameters.AddWithValue("@F_DATE", clsDate.getDateFormStr_British(InvDr["F_DATE"].ToString()).Date);
@@ -430,9 +436,10 @@ namespace GstBilling.DataImport
                     _SBT.F_ROUND = roTotal - total;
                     _SBT.BIL_TOT_AM = roTotal;
                     int SBT_ID = _SBT.SaveSBT();
-                    // Stamps every line of this party, bill and date with the new invoice id, so a
-                    // rerun does not group them again.
-                    SqlCommand updateCmd = new SqlCommand("UPDATE SPT SET SBT_ID=@SBT_ID WHERE AMS_ID=@AMS_ID AND BILL_NO=@BILL_NO AND F_DATE=@F_DATE", con);
+                    importedSbtIds.Add(SBT_ID);
+                    // Stamps every un-invoiced line of this party, bill and date with the new
+                    // invoice id, so a rerun does not group them again.
+                    SqlCommand updateCmd = new SqlCommand("UPDATE SPT SET SBT_ID=@SBT_ID WHERE AMS_ID=@AMS_ID AND BILL_NO=@BILL_NO AND F_DATE=@F_DATE AND SBT_ID IS NULL", con);
                     updateCmd.Parameters.AddWithValue("@SBT_ID", SBT_ID);
                     updateCmd.Parameters.AddWithValue("@AMS_ID", InvDr["AMS_ID"]);
                     updateCmd.Parameters.AddWithValue("@BILL_NO", InvDr["BILL_NO"].ToString());
@@ -463,15 +470,17 @@ namespace GstBilling.DataImport
             return r;
         }
         /// <summary>
-        /// Books every SPT line with a positive quantity against a purchase batch with the same
-        /// product, batch and MRP. The whole quantity must fit in one batch: it is never split
+        /// Books every SPT line of this import with a positive quantity against a purchase batch
+        /// with the same product, batch and MRP. The whole quantity must fit in one batch: it is never split
         /// across batches. A line with no such batch leaves stock and F_RECSTO unchanged.
         /// </summary>
         void adjustStockRecsto()
         {
-            // Reads all SPT lines, not just the ones from this import. Lines already in the table
-            // are booked again on each run.
-            DataTable spt = clsQueryClass.getDataTable("SELECT ID,PMS_ID,BAT_NO,F_MRP,S_QNT FROM SPT WHERE S_QNT>0");
+            // Reads only the SPT lines saved by this import, so lines from earlier runs are not
+            // booked again.
+            SqlCommand sptCmd = new SqlCommand("SELECT ID,PMS_ID,BAT_NO,F_MRP,S_QNT FROM SPT WHERE S_QNT>0 AND ID>@ID", con);
+            sptCmd.Parameters.AddWithValue("@ID", sptIdBeforeImport);
+            DataTable spt = getDataTable(sptCmd);
             for (int i = 0; i < spt.Rows.Count; i++)
             {
                 DataRow r = spt.Rows[i];
@@ -505,8 +514,8 @@ namespace GstBilling.DataImport
             }
         }
         /// <summary>
-        /// Builds FAT ledger rows for every non-cancelled SBT from STDT onward, then inserts them
-        /// all in one adapter update at the end. Reading uses its own connection from clsConMgr.
+        /// Builds FAT ledger rows for the non-cancelled SBT invoices of this import, then inserts
+        /// them all in one adapter update at the end. Reading uses its own connection from clsConMgr.
         /// </summary>
         void fatMemberValSet(BackgroundWorker bg)
         {
@@ -515,7 +524,7 @@ namespace GstBilling.DataImport
                 SBT _SBT = new SBT();
                 _SBT.F_DATE = clsStaticMember.STDT;
                 // The date set here is a filter on the selection. Invoices already posted in
-                // earlier runs are read again as well.
+                // earlier runs are read again as well, and skipped in the loop below.
                 DataTable SbtTable = _SBT.SelectAllSBT_NonCancel();
                 clsSaleBillGenrateMember _clsSaleBillGenrateMember;
                 DataRow R;
@@ -535,6 +544,10 @@ namespace GstBilling.DataImport
                     bg.ReportProgress(0, 0);
                     _clsSaleBillGenrateMember = new clsSaleBillGenrateMember();
                     R = SbtTable.Rows[s];
+                    if (!importedSbtIds.Contains(Convert.ToInt32(R["ID"])))
+                    {
+                        continue;
+                    }
                     BDATE = Convert.ToDateTime(R["F_DATE"]);
                     CashCrTp = R["CASH_CRDT"].ToString();
                     AMS_ID = R["AMS_ID"] == DBNull.Value ? 0 : Convert.ToInt32(R["AMS_ID"]);
