@@ -43,9 +43,8 @@ namespace GstBilling.DataImport
                    // so skipped rows leave no gap.
                    int RSNO = obj1.getNextRecsto();
                    int pmsId = 0;
-                   // The loop starts at row 96255, so earlier rows are skipped and a file with
-                   // fewer rows imports nothing.
-                   for (int i = 96255; i < dtStockFilterDate.Rows.Count; i++)
+                   // The loop walks every filtered row from the first.
+                   for (int i = 0; i < dtStockFilterDate.Rows.Count; i++)
                    {
                        clsMargDataImportStaticMember.StatusStrOfImport = "Stock : " + i.ToString() + "/" + dtStockFilterDate.Rows.Count.ToString();
                        // Progress values are 0; the form reads the text from StatusStrOfImport.
