@@ -158,7 +158,10 @@ namespace GstBilling.DataImport
         private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pnlWait.Hide();
-            MessageBox.Show("Please Restart System For Better Performance.", "Imported Successfully.", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Import Failed.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                MessageBox.Show("Please Restart System For Better Performance.", "Imported Successfully.", MessageBoxButtons.OK, MessageBoxIcon.Information);
             // Reached however the worker ended, so the form never stays disabled.
             this.Enable(true);
         }
@@ -176,7 +179,8 @@ namespace GstBilling.DataImport
             // through the same checks as the Import button.
             if (e.Control && e.KeyCode == clsShortKeys.SaveKey)
             {
-                btnImport_Click(sender, e);
+                if (!bgWorker.IsBusy)
+                    btnImport_Click(sender, e);
                 return;
             }
 
