@@ -105,7 +105,7 @@ namespace GstBilling.DataWork
             DataTable dtProd = getProductBetweenDate(stdt.Date, enddt.Date);
             // Ordering by F_RECSTO decides which PPT row the lookup finds first for a product
             // code.
-            DataTable dtPpt = DbClass.clsQueryClass.getDataTable("SELECT PMS_ID AS P_CODE,F_RECSTO,F_TRADE,F_STRATE,F_MRP,F_HSN,(F_CGSTRATE+F_SGSTRATE+F_IGSTRATE) AS GST FROM PPT ORDER BY F_RECSTO,P_CODE");
+            DataTable dtPpt = DbClass.clsQueryClass.getDataTable("SELECT PMS_ID AS P_CODE,F_RECSTO,F_TRADE,F_STRATE,F_MRP,F_HSN,(F_CGSTRATE+F_SGSTRATE+F_IGSTRATE) AS GST FROM PPT ORDER BY F_RECSTO DESC,P_CODE");
             for (int i = 0; i < dtProd.Rows.Count; i++)
             {
                 DataRow row = dtProd.Rows[i];
