@@ -88,6 +88,10 @@ namespace GstBilling.DataWork
             // Time parts are stripped so BETWEEN covers whole days from the start date to midnight
             // of the end date.
             DataTable dt = getSaleTranscBetweenDate(stdt.Date, enddt.Date);
+            if (!dt.Columns.Contains("TRAN_TYPE"))
+            {
+                return dt;
+            }
             // TRAN_TYPE is widened to two characters so the "SR" and "SO" codes fit in the loaded
             // column.
             dt.Columns["TRAN_TYPE"].MaxLength = 2;
