@@ -236,6 +236,7 @@ namespace GstBilling.DatabaseTools
 			}
 			else
 			{
+				lblPendingTotal.Text = "0.00";
 				this.ShowMessage("No Record Found.");
 			}
 		}
