@@ -370,7 +370,8 @@ namespace GstBilling.DatabaseTools
         {
 
             // The global database is set before the checked-count test. The branch that returns
-            // early leaves it pointing at next year.
+            // early puts it back to what it was before.
+            string dbBefore = DbClass.clsConMember.db;
             DbClass.clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_NEXT;
             PIT objPittDyn = new PIT();
             Int32 TransferedCount = 0;
@@ -378,6 +379,7 @@ namespace GstBilling.DatabaseTools
             if (clsGridCalculation.getCheckedRowCount(gridMain, "Select") == 0)
             {
                 MessageBox.Show("Please Select Invoice First.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DbClass.clsConMember.db = dbBefore;
                 return;
             }
             else
@@ -405,6 +407,7 @@ namespace GstBilling.DatabaseTools
                         // balance stays the same as the balance shown in the grid.
                         objPittDyn.F_LASPDAMT = (objPittDyn.F_PDAMT + objPittDyn.F_LASPDAMT + objPittDyn.F_DISC);
                         objPittDyn.F_PDAMT = 0;
+                        objPittDyn.F_DISC = 0;
                         // The save goes through conNext, the next-year connection opened in
                         // fillGrid, not through the global database name.
                         objPittDyn.SavePIT_DynCon(conNext);
@@ -414,6 +417,7 @@ namespace GstBilling.DatabaseTools
                     }
                 }
                 MessageBox.Show(TransferedCount + "--Invoice Transfered Sucssfully.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                fillGrid();
                 return;
             }
         }
