@@ -79,13 +79,13 @@ namespace GstBilling.DatabaseTools
                             {
                                 if (itemCount == 0)
                                 {
-                                    partyData = partyData + "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'","''") + "'";
+                                    partyData = partyData + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'","''") + "'");
                                     itemCount++;
                                 }
                                 else
                                 {
 
-                                    partyData = partyData + ",'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'";
+                                    partyData = partyData + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                 }
                             }
                         }
@@ -327,7 +327,7 @@ namespace GstBilling.DatabaseTools
                         state_cd = clsStaticMember.STATE_CODE;
                     else if (gstCode.Trim().Length > 2)
                     {
-                        clsStaticMember.getStateIdByCode(Convert.ToInt32(gstCode.Trim().Substring(0, 2)));
+                        state_cd = clsStaticMember.getStateIdByCode(Convert.ToInt32(gstCode.Trim().Substring(0, 2)));
                     }
                     clsQueryClass.ExcuteQuery("UPDATE AMS SET STATE_CD='" + state_cd + "' WHERE ID='" + dt.Rows[i]["ID"].ToString() + "'");
                 }
