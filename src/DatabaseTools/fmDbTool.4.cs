@@ -32,9 +32,10 @@ namespace GstBilling.DatabaseTools
         {
             try
             {
-                var rows = dtSpt.AsEnumerable().Where(r => r.Field<int>("F_RECSTO") == recsto).Select(r => r.Field<int>("F_RECSTO"));
-                // First throws when no SPT row matches, and the catch turns that into 0; a column
-                // that is not int also ends there, so every PPT row would then be deleted.
+                var rows = dtSpt.AsEnumerable().Where(r => r.Field<int?>("F_RECSTO") == recsto).Select(r => r.Field<int>("F_RECSTO"));
+                // First throws when no SPT row matches, and the catch turns that into 0; a null
+                // F_RECSTO matches nothing, and a column that is not int throws a cast error,
+                // which is not caught here.
                 if (rows.First() == 0)
                 {
                     return 0;
@@ -44,7 +45,7 @@ namespace GstBilling.DatabaseTools
                     return rows.First();
                 }
             }
-            catch
+            catch (InvalidOperationException)
             {
                 return 0;
             }
