@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using GstBilling.AppClass;
@@ -215,9 +216,9 @@ namespace GstBilling.DatabaseTools
                 dr = dt.Rows[i1];
                 string VNo = (dr["V_NO"] == DBNull.Value) ? "nullmark0000" : dr["V_NO"].ToString();
                 string ACode = (dr["A_CODE"] == DBNull.Value) ? "nullmark0000" : dr["A_CODE"].ToString();
-                string Particular = (dr["PARTICULAR"] == DBNull.Value) ? "nullmark0000" : dr["PARTICULAR"].ToString();
+                string Particular = (dr["PARTICULAR"] == DBNull.Value) ? "nullmark0000" : dr["PARTICULAR"].ToString().Replace("'", "''");
                 string BDate = (dr["F_BDATE"] == DBNull.Value) ? "nullmark0000" : dr["F_BDATE"].ToString();
-                string BillNo = (dr["F_BILLNO"] == DBNull.Value) ? "nullmark0000" : dr["F_BILLNO"].ToString();
+                string BillNo = (dr["F_BILLNO"] == DBNull.Value) ? "nullmark0000" : dr["F_BILLNO"].ToString().Replace("'", "''");
                 string GID = (dr["GID"] == DBNull.Value) ? "nullmark0000" : dr["GID"].ToString();
                 string ReconC = (dr["F_RECONC"] == DBNull.Value) ? "nullmark0000" : dr["F_RECONC"].ToString();
                 string ReffNo = (dr["REF_NO"] == DBNull.Value) ? "nullmark0000" : dr["REF_NO"].ToString();
@@ -362,9 +363,7 @@ namespace GstBilling.DatabaseTools
                         {
                             if (countRow2 == 0)
                             {
-                                if (dt.Rows[i2].ItemArray[i1].ToString().Length > 9 &&
-                                    dt.Rows[i2].ItemArray[i1].ToString().Contains("-") &&
-                                    dt.Rows[i2].ItemArray[i1].ToString().Contains("T"))
+                                if (isImportDateValue(dt.Rows[i2].ItemArray[i1].ToString()))
                                 {
                                     row = row + "'" + dt.Rows[i2].ItemArray[i1].ToString().Substring(0, 10) + "'";
                                 }
@@ -378,9 +377,7 @@ namespace GstBilling.DatabaseTools
                             }
                             else
                             {
-                                if (dt.Rows[i2].ItemArray[i1].ToString().Length > 9 &&
-                                   dt.Rows[i2].ItemArray[i1].ToString().Contains("-") &&
-                                   dt.Rows[i2].ItemArray[i1].ToString().Contains("T"))
+                                if (isImportDateValue(dt.Rows[i2].ItemArray[i1].ToString()))
                                 {
                                     row = row + ",'" + dt.Rows[i2].ItemArray[i1].ToString().Substring(0, 10) + "'";
                                 }
@@ -406,6 +403,13 @@ namespace GstBilling.DatabaseTools
         private static string quoteImportColumnName(string name)
         {
             return "[" + name.Replace("]", "]]") + "]";
+        }
+
+        private static bool isImportDateValue(string value)
+        {
+            DateTime d;
+            return value.Length > 10 && value[10] == 'T' &&
+                   DateTime.TryParseExact(value.Substring(0, 10), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d);
         }
 
         private void button60_Click(object sender, EventArgs e)
@@ -676,9 +680,7 @@ namespace GstBilling.DatabaseTools
                         {
                             if (countRow2 == 0)
                             {
-                                if (dt.Rows[i2].ItemArray[i1].ToString().Length > 9 &&
-                                    dt.Rows[i2].ItemArray[i1].ToString().Contains("-") &&
-                                    dt.Rows[i2].ItemArray[i1].ToString().Contains("T"))
+                                if (isImportDateValue(dt.Rows[i2].ItemArray[i1].ToString()))
                                 {
                                     row = row + "'" + dt.Rows[i2].ItemArray[i1].ToString().Substring(0, 10) + "'";
                                 }
@@ -692,9 +694,7 @@ namespace GstBilling.DatabaseTools
                             }
                             else
                             {
-                                if (dt.Rows[i2].ItemArray[i1].ToString().Length > 9 &&
-                                    dt.Rows[i2].ItemArray[i1].ToString().Contains("-") &&
-                                    dt.Rows[i2].ItemArray[i1].ToString().Contains("T"))
+                                if (isImportDateValue(dt.Rows[i2].ItemArray[i1].ToString()))
                                 {
                                     row = row + ",'" + dt.Rows[i2].ItemArray[i1].ToString().Substring(0, 10) + "'";
                                 }
