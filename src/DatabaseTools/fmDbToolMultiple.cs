@@ -1151,9 +1151,9 @@ namespace GstBilling.DatabaseTools
 
                 MessageBox.Show("Updated Succssfully.");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MessageBox.Show("Updated Succssfully.");
+                MessageBox.Show("Update Failed: " + ex.Message);
             }
         }
 
