@@ -126,10 +126,10 @@ namespace GstBilling.DatabaseTools
         private void gridDeleteBill_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             string nm = gridDeleteBill.Columns[e.ColumnIndex].Name;
-            if (nm == "Delete")
+            if (nm == "Delete" && e.RowIndex >= 0)
             {
-                // The id is read from the current row before the user is asked to confirm.
-                objSbt.ID = Convert.ToInt32(gridDeleteBill.CurrentRow.Cells["id"].Value);
+                // The id is read from the clicked row before the user is asked to confirm.
+                objSbt.ID = Convert.ToInt32(gridDeleteBill.Rows[e.RowIndex].Cells["id"].Value);
                 DialogResult result = MessageBox.Show("Are You Sure Want To Delete This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result== System.Windows.Forms.DialogResult.Yes)
                 {
