@@ -130,11 +130,11 @@ namespace GstBilling.DatabaseTools
 		private void gridDeleteBill_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
 			String colName = this.gridDeleteBill.Columns[e.ColumnIndex].Name;
-			if (colName == "Delete")
+			if (colName == "Delete" && e.RowIndex >= 0)
 			{
-				// The invoice id comes from the hidden "id" column of the current row. It is read
+				// The invoice id comes from the hidden "id" column of the clicked row. It is read
 				// before the confirmation dialog is shown.
-				int pitId = Convert.ToInt32(this.gridDeleteBill.CurrentRow.Cells["id"].Value);
+				int pitId = Convert.ToInt32(this.gridDeleteBill.Rows[e.RowIndex].Cells["id"].Value);
 				DialogResult dlgResult = MessageBox.Show("Are You Sure Want To Delete This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if (dlgResult == DialogResult.Yes)
 				{
