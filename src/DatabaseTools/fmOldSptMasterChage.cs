@@ -142,9 +142,8 @@ namespace GstBilling.DatabaseTools
         private void btnShow_Click(object sender, EventArgs e)
         {
 
-            // Both accounts must have been picked (non-zero IDs). Clearing the boxes does not
-            // reset objAms or objAms2, so the text checks are what force a fresh entry after an
-            // update.
+            // Both accounts must have been picked (non-zero IDs). The IDs are reset along with
+            // the boxes after an update, so both accounts must be picked again.
             if (txtPartyName.Text.Trim() != "" && txtPartyName2.Text.Trim() != "" && objAms.ID != 0 && objAms2.ID != 0)
             {
                 // Moves only SPT rows whose SBT_ID is null; rows with SBT_ID set stay on the first
@@ -155,6 +154,8 @@ namespace GstBilling.DatabaseTools
                 DbClassExt.clsDbLogExt.saveDbLog(str, "");
                 txtPartyName.Clear();
                 txtPartyName2.Clear();
+                objAms.ID = 0;
+                objAms2.ID = 0;
             }
             else
             {
