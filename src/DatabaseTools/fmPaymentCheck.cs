@@ -254,7 +254,7 @@ namespace GstBilling.DatabaseTools
                         dgvR.Cells["lpdamt"].Value = dR["F_LASPDAMT"];
                         dgvR.Cells["totPay"].Value = (totPay).ToString("0.00");
                         dgvR.Cells["totPayLessLast"].Value = (pdamtTemp).ToString("0.00");
-                        dgvR.Cells["diff"].Value = (totPay - (amt + addLess)).ToString("0.00");
+                        dgvR.Cells["diff"].Value = (totPay - amt).ToString("0.00");
                         dgvR.Cells["addLess"].Value = addLess;
 
                         if (cashpdamt > pdamt)
