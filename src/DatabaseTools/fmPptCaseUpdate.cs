@@ -23,7 +23,7 @@ namespace GstBilling.DatabaseTools
         private void loadPptMfd()
         {   
             // PMS_ID is kept as a hidden column because it is the key the save uses.
-            DataTable dtPptMfd = clsQueryClass.getDataTable("SELECT DISTINCT P_NAME AS [Product Name],P_PACKING AS [Packing],PMS_ID,F_CASE AS [Case Qnt.] FROM PPT ORDER BY P_NAME");
+            DataTable dtPptMfd = clsQueryClass.getDataTable("SELECT DISTINCT P_NAME AS [Product Name],P_PACKING AS [Packing],PMS_ID,F_CASE AS [Case Qnt.] FROM PPT WHERE M_ID='" + clsStaticMember.M_ID + "' ORDER BY P_NAME");
             gridMain.DataSource = dtPptMfd;
 
             gridMain.Columns["Product Name"].Width = 300;
