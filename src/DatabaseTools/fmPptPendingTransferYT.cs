@@ -300,11 +300,11 @@ namespace GstBilling.DatabaseTools
                         // Must run before P_QNT is reduced: AMOUNT uses the original quantity,
                         // e.g. 10 × 25 = 250.
                         objP.AMOUNT = objP.P_QNT * objP.F_QNT;
-                        // Any F_BQNT13 zeroes the quantity outright. Otherwise the remaining
+                        // With F_BQNT13 the remaining quantity is kept. Otherwise the remaining
                         // quantity is kept, floored at zero, e.g. 100 - 30 + 0 = 70.
                         if (objP.F_BQNT13 > 0)
                         {
-                            objP.P_QNT = 0;
+                            objP.P_QNT = (objP.P_QNT - objP.F_QNT13 + objP.F_BQNT13);
                             objP.F_QNT13 = 0;
                             objP.F_BQNT13 = 0;
                         }
@@ -325,6 +325,7 @@ namespace GstBilling.DatabaseTools
 
                 }
                 MessageBox.Show(a + "--Items Transfered Sucssfully.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                fillGrid();
             }
             else
             {
