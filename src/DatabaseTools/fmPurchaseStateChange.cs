@@ -16,6 +16,7 @@ namespace GstBilling.DatabaseTools
         PIT objPit = new PIT();
         PPT objPpt = new PPT();
         FAT objFat = new FAT();
+        int listedTypeIndex = 0;
 
         /// <summary>
         /// The Show and Close buttons live inside pnlReportBtn, so their click handlers are wired
@@ -89,6 +90,7 @@ namespace GstBilling.DatabaseTools
         private void fillGrid()
         {
             gridDeleteBill.Rows.Clear();
+            listedTypeIndex = cmbType.SelectedIndex;
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
             // Style 103 formats dates as dd/mm/yyyy, which matches the pickers' format.
@@ -158,7 +160,7 @@ namespace GstBilling.DatabaseTools
         {
             // The invoice is switched to the type opposite to the filter it was listed under. The
             // PIT header and its PPT rows are updated together so they keep the same F_EXUP.
-            if (cmbType.SelectedIndex == 1) //Change To Local
+            if (listedTypeIndex == 1) //Change To Local
             {
                 clsQueryClass.ExcuteQuery("UPDATE PIT SET F_EXUP='" + clsPitEntryMember.F_EXUP_LOCAL + "' WHERE ID='" + pitId + "'");
                 clsQueryClass.ExcuteQuery("UPDATE PPT SET F_EXUP='" + clsPitEntryMember.F_EXUP_LOCAL + "' WHERE PIT_ID='" + pitId + "'");
