@@ -37,9 +37,9 @@ namespace GstBilling.DatabaseTools
             foreach (System.Data.DataRow dr in dt.Rows)
             {
                 decimal taxableVal = Calculations.clsTaxableValCalByQntRateDealDisc.getTaxableVal(Convert.ToDecimal(dr["S_QNT"]), dr["F_QNT"].ToString(), Convert.ToDecimal(dr["F_DISC"]), Convert.ToDecimal(dr["F_REATE"]));
-                // The comparison rate is CGST plus SGST for every row.
-                decimal rate = Convert.ToDecimal(dr["F_CGSTRATE"]) + Convert.ToDecimal(dr["F_SGSTRATE"]);
-                decimal finalVal = Calculations.clsTaxableValCalByQntRateDealDisc.getFinalValAfterGst(rate, taxableVal);
+                // The comparison rate is CGST plus SGST for local rows and IGST for the others.
+                decimal rate = dr["F_STHCHAR"].ToString()[0] == AppClass.clsRptEntryMember.F_STHCHAR_LOCAL ? Convert.ToDecimal(dr["F_CGSTRATE"]) + Convert.ToDecimal(dr["F_SGSTRATE"]) : Convert.ToDecimal(dr["F_IGSTRATE"]);
+                decimal finalVal = Convert.ToBoolean(dr["F_TAX"]) ? Calculations.clsTaxableValCalByQntRateDealDisc.getFinalValAfterGst(rate, taxableVal) : taxableVal;
                 decimal diff = finalVal - Convert.ToDecimal(dr["AMOUNT"]);
                 // The absolute difference is rounded to 2 places, and rows within 0.90 are
                 // dropped. For example, 1180.00 recomputed against 1179.20 stored gives 0.80 and
