@@ -129,7 +129,7 @@ namespace GstBilling.DatabaseTools
             // Dates are formatted as yyyyMMdd with the invariant culture so the SQL literal does
             // not depend on the user's locale. Style 103 shows the bill date as dd/mm/yyyy, like
             // the pickers. The inner join lists only log rows whose AMS_ID matches an AMS row.
-            DataTable dt = clsQueryClass.getDataTable("SELECT CONVERT(VARCHAR(20), SBT_LOG.F_MOD_DATE,0) AS MODIFY_DATE,MOD_NRR, CONVERT(VARCHAR(10),SBT_LOG.F_DATE,103) AS F_DATE, SBT_LOG.BILL_NO, AMS.A_NAME, SBT_LOG.CASH_CRDT, SBT_LOG.BIL_TOT_AM, SBT_LOG.BIL_TAXABL, SBT_LOG.F_COMP FROM AMS INNER JOIN SBT_LOG ON AMS.ID = SBT_LOG.AMS_ID WHERE F_MOD_DATE BETWEEN '" + dtStdt.Value.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' AND '" + dtEndDt.Value.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'");
+            DataTable dt = clsQueryClass.getDataTable("SELECT CONVERT(VARCHAR(20), SBT_LOG.F_MOD_DATE,0) AS MODIFY_DATE,MOD_NRR, CONVERT(VARCHAR(10),SBT_LOG.F_DATE,103) AS F_DATE, SBT_LOG.BILL_NO, AMS.A_NAME, SBT_LOG.CASH_CRDT, SBT_LOG.BIL_TOT_AM, SBT_LOG.BIL_TAXABL, SBT_LOG.F_COMP FROM AMS INNER JOIN SBT_LOG ON AMS.ID = SBT_LOG.AMS_ID WHERE F_MOD_DATE >= '" + dtStdt.Value.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' AND F_MOD_DATE < '" + dtEndDt.Value.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'");
             // Bind even an empty table so rows from an earlier search are cleared.
             gridMain.DataSource = dt;
             if (dt.Rows.Count == 0)
