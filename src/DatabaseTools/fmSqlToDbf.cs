@@ -108,9 +108,9 @@ namespace GstBilling.DatabaseTools
                             string sqlInsert = "insert into " + fileName + " values(";
 
                             // Every value is sent as quoted, trimmed text whatever the column
-                            // type. DBNull becomes ''.
+                            // type. DBNull becomes NULL.
                             for (int i = 0, loopTo = colList.Count - 1; i <= loopTo; i++)
-                                sqlInsert = sqlInsert + "'" + ReplaceEscape(dr[colList[i].ToString()].ToString()).Trim() + "',";
+                                sqlInsert = sqlInsert + (dr[colList[i].ToString()] == DBNull.Value ? "NULL," : "'" + ReplaceEscape(dr[colList[i].ToString()].ToString()).Trim() + "',");
 
                             sqlInsert = sqlInsert.Substring(0, sqlInsert.Length - 1) + ")";
                             sCmd.CommandText = sqlInsert;
