@@ -82,6 +82,11 @@ namespace GstBilling.DatabaseTools
         {
             int fromID = getSbtIdCheckedRow(gridFrom);
             int toID = getSbtIdCheckedRow(gridTo);
+            if (toID == 0)
+            {
+                MessageBox.Show("Select To Bill.", "Bill Item Transfer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             objSbtFrom.ID = fromID;
             objSbtFrom.GetSBTDetailByID();
             objSbtTo.ID = toID;
