@@ -23,7 +23,7 @@ namespace GstBilling.DatabaseTools
             this.Controls.Add(pnlWait);pnlWait.Hide();
         }
         /// <summary>
-        /// Checks 365 consecutive days from the period start. Each day runs seven queries, one per
+        /// Checks every day of the year from the period start. Each day runs seven queries, one per
         /// voucher type, in the fixed order below. Grid order is therefore by day, then by this
         /// type order, then by F_BILLNO.
         /// </summary>
@@ -36,9 +36,10 @@ namespace GstBilling.DatabaseTools
             // Each Show replaces the previous result instead of appending to it.
             this.gridMain.Rows.Clear();
             DateTime StartDate = AppClass.clsDate.getDateFormStr_British(AppClass.clsStaticMember.STDT.ToString("dd/MM/yyyy"));
-            // Exactly 365 passes, from StartDate through StartDate + 364 days, whatever the year
-            // length.
-            for (int LoopVar = 0; LoopVar < (365); LoopVar++)
+            // One pass per day, from StartDate up to the day before StartDate + 1 year, so a
+            // period that includes 29 February gets 366 passes.
+            int DayCount = (StartDate.AddYears(1) - StartDate).Days;
+            for (int LoopVar = 0; LoopVar < (DayCount); LoopVar++)
             {
                 {
                     var withBlock = this.gridMain;
