@@ -325,7 +325,7 @@ namespace GstBilling.DayBook
                 sb.Append(" AND CHQ.F_BCODE='" + objBank.ID + "'");
             // fillGrid's grouping depends on this ordering. Only cheque entries with a bank code
             // are listed.
-            sb.Append(" AND CHQ.ENTRY='" + clsChqEntryMember.CHEQUE_ENTRY + "' AND F_BCODE IS NOT NULL ORDER BY F_BDATE,F_CONTROL");
+            sb.Append(" AND CHQ.ENTRY='" + clsChqEntryMember.CHEQUE_ENTRY + "' AND F_BCODE IS NOT NULL ORDER BY CHQ.F_BDATE,F_CONTROL");
             DataTable dt = clsQueryClass.getDataTable(sb.ToString());
             // With no rows the grid and grand total are left as they were.
             if (dt.Rows.Count > 0)
