@@ -310,13 +310,13 @@ namespace GstBilling.DayBook
                 // There is one output row per party, bill and credit note. Style 103 turns the
                 // dates into dd/mm/yyyy text, and rows are sorted by GSTIN and then note number,
                 // not by date.
-                sb.Append("SELECT AMS.A_NAME, AMS.A_GSTIN, RPT.F_CRNOTE,CONVERT(VARCHAR(10),RPT.F_CRDATE,103) AS F_CRDATE, RPT.F_INVNO,CONVERT(VARCHAR(10),RPT.F_INVDT,103) AS F_INVDT, SUM(RPT.F_GSTAMT) AS TAXVAL, SUM(RPT.F_IGSTRATE) AS TAXRATE, SUM(RPT.F_IGST) AS F_IGST FROM AMS INNER JOIN RPT ON AMS.ID = RPT.AMS_ID ");
+                sb.Append("SELECT AMS.A_NAME, AMS.A_GSTIN, RPT.F_CRNOTE,CONVERT(VARCHAR(10),RPT.F_CRDATE,103) AS F_CRDATE, RPT.F_INVNO,CONVERT(VARCHAR(10),RPT.F_INVDT,103) AS F_INVDT, SUM(RPT.F_GSTAMT) AS TAXVAL, MAX(RPT.F_IGSTRATE) AS TAXRATE, SUM(RPT.F_IGST) AS F_IGST FROM AMS INNER JOIN RPT ON AMS.ID = RPT.AMS_ID ");
             }
             else
             {
                 // For intra-state, each row's rate is its SGST rate plus its CGST rate, e.g. 9 + 9
                 // gives 18.
-                sb.Append("SELECT AMS.A_NAME, AMS.A_GSTIN, RPT.F_CRNOTE,CONVERT(VARCHAR(10),RPT.F_CRDATE,103) AS F_CRDATE, RPT.F_INVNO,CONVERT(VARCHAR(10),RPT.F_INVDT,103) AS F_INVDT, SUM(RPT.F_GSTAMT) AS TAXVAL, SUM(RPT.F_SGSTRATE + RPT.F_CGSTRATE) AS TAXRATE, SUM(RPT.F_CGST) AS F_CGST,SUM(RPT.F_SGST) AS F_SGST FROM AMS INNER JOIN RPT ON AMS.ID = RPT.AMS_ID ");
+                sb.Append("SELECT AMS.A_NAME, AMS.A_GSTIN, RPT.F_CRNOTE,CONVERT(VARCHAR(10),RPT.F_CRDATE,103) AS F_CRDATE, RPT.F_INVNO,CONVERT(VARCHAR(10),RPT.F_INVDT,103) AS F_INVDT, SUM(RPT.F_GSTAMT) AS TAXVAL, MAX(RPT.F_SGSTRATE + RPT.F_CGSTRATE) AS TAXRATE, SUM(RPT.F_CGST) AS F_CGST,SUM(RPT.F_SGST) AS F_SGST FROM AMS INNER JOIN RPT ON AMS.ID = RPT.AMS_ID ");
             }
             sb.Append(" WHERE F_CRNOTE IS NOT NULL AND ");
             // BETWEEN includes both ends, so choosing the same From and To date gives a single
