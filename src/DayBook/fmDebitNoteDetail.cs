@@ -202,7 +202,7 @@ namespace GstBilling.DayBook
             sb.Append(" AND RBT.M_ID='" + AppClass.clsStaticMember.M_ID + "'");
             // BNAME_ID 0 means no single firm, so notes from every firm under M_ID are listed.
             if (BNAME_ID != 0) { sb.Append(" AND RBT.BNAME_ID='" + BNAME_ID + "'"); }
-            sb.Append(" AND RBT.F_CANCEL=0 AND RBT.F_ENTRY='" + clsRbtEntryMember.F_ENTRY_GOODS_RETURN_TO_SUPPLIER + "' ORDER BY RBT.F_CRNOTE,RBT.F_DATE");
+            sb.Append(" AND RBT.F_CANCEL=0 AND RBT.F_ENTRY='" + clsRbtEntryMember.F_ENTRY_GOODS_RETURN_TO_SUPPLIER + "' ORDER BY RBT.F_DATE,RBT.F_CRNOTE");
             DataTable dt = clsQueryClass.getDataTable(sb.ToString());
             if (dt.Rows.Count > 0)
             {
