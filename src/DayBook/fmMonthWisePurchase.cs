@@ -268,10 +268,11 @@ namespace GstBilling.DayBook
         private void fmMonthlySale_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so Escape reaches this handler even while a child control has
-            // focus.
+            // focus. While the party list is open, the list's or the box's own Escape hides it.
             if (e.KeyCode == Keys.Escape)
             {
-                Close();
+                if (!pnlPartyList.Visible)
+                    Close();
             }
 
         }
