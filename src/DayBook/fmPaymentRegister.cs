@@ -225,6 +225,9 @@ namespace GstBilling.DayBook
             }
             else
             {
+                lblTotalCash.Text = "0.00";
+                lblTotalCheque.Text = "0.00";
+                lblGrandTotal.Text = "0.00";
                 this.ShowMessage("No Record Found."); return;
             }
         }
