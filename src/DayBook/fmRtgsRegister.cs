@@ -364,13 +364,15 @@ namespace GstBilling.DayBook
 
             DataTable dt = clsQueryClass.getDataTable(strbuild.ToString());
 
-            // When no rows are found, the grid and grand total keep the previous result.
+            // When no rows are found, the grid and grand total are cleared.
             if (dt.Rows.Count > 0)
             {
                 fillGrid(dt);
             }
             else
             {
+                gridMain.Rows.Clear();
+                this.lblGrandTotal.Text = 0m.ToString("0.00");
                 this.ShowMessage("No Record Found.");
             }
         }
