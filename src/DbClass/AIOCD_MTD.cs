@@ -83,7 +83,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@IS_SALE", IS_SALE);
                 cmd.Parameters.AddWithValue("@IS_PIN", IS_PIN);
                 cmd.Parameters.AddWithValue("@F_MFD_PC", F_MFD_PC);
-                cmd.Parameters.AddWithValue("@AMS_IDS", AMS_IDS);
+                cmd.Parameters.AddWithValue("@AMS_IDS", (AMS_IDS == null) ? (object)DBNull.Value : AMS_IDS);
                 con.Open();
                 i = cmd.ExecuteNonQuery();
                 con.Close();
