@@ -84,7 +84,7 @@ namespace GstBilling.DbClass
                 scmd.Parameters.AddWithValue("@A_DUEDT",     A_DUEDT);
                 scmd.Parameters.AddWithValue("@A_DL_NO",     A_DL_NO);
                 scmd.Parameters.AddWithValue("@A_DL_NO2",    A_DL_NO2);
-                scmd.Parameters.AddWithValue("@A_DL_VAL",    A_DL_VAL);                
+                scmd.Parameters.AddWithValue("@A_DL_VAL",    (object)A_DL_VAL ?? DBNull.Value);
                 scmd.Parameters.AddWithValue("@A_GSTIN",     A_GSTIN);
                 scmd.Parameters.AddWithValue("@A_OTHRID",    A_OTHRID);
                 scmd.Parameters.AddWithValue("@A_PH_OFF",    A_PH_OFF);
@@ -93,7 +93,7 @@ namespace GstBilling.DbClass
                 scmd.Parameters.AddWithValue("@A_PIN",       A_PIN);
                 scmd.Parameters.AddWithValue("@A_RET_DL_NO", A_RET_DL_NO);
                 scmd.Parameters.AddWithValue("@A_RET_DL_NO2",A_RET_DL_NO2);
-                scmd.Parameters.AddWithValue("@A_RET_DL_VAL",A_RET_DL_VAL);
+                scmd.Parameters.AddWithValue("@A_RET_DL_VAL",(object)A_RET_DL_VAL ?? DBNull.Value);
                 scmd.Parameters.AddWithValue("@A_OPBAL",     A_OPBAL);
                 scmd.Parameters.AddWithValue("@A_LIMIT",     A_LIMIT);
                 scmd.Parameters.AddWithValue("@A_FOODLIC",   A_FOODLIC);
@@ -977,10 +977,9 @@ namespace GstBilling.DbClass
                 // listed once each.
                 SqlCommand scmd = new SqlCommand("SELECT DISTINCT AMS.ID, (AMS.A_NAME+', '+AMS.A_ADR) AS ADR FROM AMS INNER JOIN FAT ON AMS.ID = FAT.A_CODE WHERE FAT.M_ID=@M_ID AND (AMS.BAL_ID!=@CR AND AMS.BAL_ID!=@DR) ", con);
                 scmd.Parameters.AddWithValue("@M_ID", M_ID);
-                // These two values are bound as they are; this method does not pass them through
-                // getBalIdByGlCode.
-                scmd.Parameters.AddWithValue("@CR", clsBalStaticMember.SUNDRY_CREADITORS);
-                scmd.Parameters.AddWithValue("@DR", clsBalStaticMember.SUNDRY_DEBTOR_AC);
+                // These two group ids are resolved from their GL codes through getBalIdByGlCode.
+                scmd.Parameters.AddWithValue("@CR", clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS));
+                scmd.Parameters.AddWithValue("@DR", clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC));
                 con.Open();
                 SqlDataReader rdr = scmd.ExecuteReader();
                 dt.Load(rdr);
