@@ -40,9 +40,9 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("INSERT INTO BAL(F_HEADS,F_SHEDULE,F_FLLON) VALUES(@F_HEADS,@F_SHEDULE,@F_FLLON)", con);
 
                 cmd.Parameters.AddWithValue("@F_HEADS", F_HEADS);
-                // A null int? or char? goes through AddWithValue with no DBNull conversion.
-                cmd.Parameters.AddWithValue("@F_SHEDULE", F_SHEDULE);
-                cmd.Parameters.AddWithValue("@F_FLLON", F_FLLON);
+                // A null int? or char? is passed as DBNull; a char is passed as a one-character string.
+                cmd.Parameters.AddWithValue("@F_SHEDULE", (object)F_SHEDULE ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@F_FLLON", F_FLLON.HasValue ? (object)F_FLLON.Value.ToString() : DBNull.Value);
 
                 con.Open();
                 status = cmd.ExecuteNonQuery();
@@ -69,8 +69,8 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@ID", ID);
                 cmd.Parameters.AddWithValue("@F_HEADS", F_HEADS);
-                cmd.Parameters.AddWithValue("@F_SHEDULE", F_SHEDULE);
-                cmd.Parameters.AddWithValue("@F_FLLON", F_FLLON);
+                cmd.Parameters.AddWithValue("@F_SHEDULE", (object)F_SHEDULE ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@F_FLLON", F_FLLON.HasValue ? (object)F_FLLON.Value.ToString() : DBNull.Value);
 
                 con.Open();
                 status = cmd.ExecuteNonQuery();
