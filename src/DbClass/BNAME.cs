@@ -108,12 +108,12 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@N_STOCK3", N_STOCK3);
                 cmd.Parameters.AddWithValue("@N_STOCK4", N_STOCK4);
                 cmd.Parameters.AddWithValue("@N_JRD", N_JRD);
-                cmd.Parameters.AddWithValue("@N_HEAD", N_HEAD);
+                cmd.Parameters.AddWithValue("@N_HEAD", N_HEAD.ToString());
                 cmd.Parameters.AddWithValue("@N_BRADD", N_BRADD);
                 // A null CRDT goes in as a null object, which AddWithValue does not turn into
                 // DBNull, so set CRDT before saving.
                 cmd.Parameters.AddWithValue("@CRDT", CRDT);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@IS_PAKKA", IS_PAKKA);
                 con.Open();
                 // The cast assumes the ID column is int. If the insert fails, ID keeps its old
@@ -167,7 +167,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@N_STOCK3", N_STOCK3);
                 cmd.Parameters.AddWithValue("@N_STOCK4", N_STOCK4);
                 cmd.Parameters.AddWithValue("@N_JRD", N_JRD);
-                cmd.Parameters.AddWithValue("@N_HEAD", N_HEAD);
+                cmd.Parameters.AddWithValue("@N_HEAD", N_HEAD.ToString());
                 cmd.Parameters.AddWithValue("@N_BRADD", N_BRADD);
                 // Set UPDT before calling; a null value here is not converted to DBNull.
                 cmd.Parameters.AddWithValue("@UPDT", UPDT);
@@ -223,7 +223,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@N_STOCK3", N_STOCK3);
                 cmd.Parameters.AddWithValue("@N_STOCK4", N_STOCK4);
                 cmd.Parameters.AddWithValue("@N_JRD", N_JRD);
-                cmd.Parameters.AddWithValue("@N_HEAD", N_HEAD);
+                cmd.Parameters.AddWithValue("@N_HEAD", N_HEAD.ToString());
                 cmd.Parameters.AddWithValue("@N_BRADD", N_BRADD);
                 cmd.Parameters.AddWithValue("@UPDT", UPDT);
                 con.Open();
