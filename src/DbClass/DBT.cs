@@ -247,9 +247,8 @@ namespace GstBilling.DbClass
                 F_REC_PIT = dr[10] == DBNull.Value ? 0 : (int)dr[10];
                 F_CANCEL = (bool)dr[11];
                 F_GRNO = dr[12] == DBNull.Value ? 0 : (int)dr[12];
-                // A NULL GR date loads as the current time. A later ModifyDBT stores that time in
-                // the row.
-                F_GRDT = dr[13] == DBNull.Value ? DateTime.Now : (DateTime)dr[13];
+                // A NULL GR date loads as null. A later ModifyDBT writes NULL back to the row.
+                F_GRDT = dr[13] == DBNull.Value ? (DateTime?)null : (DateTime)dr[13];
                 F_TRANSP = dr[14].ToString();
                 F_NOOFCASE = dr[15] == DBNull.Value ? 0 : (int)dr[15];
                 F_SGSTAM0 = (decimal)dr[16];
@@ -431,10 +430,10 @@ namespace GstBilling.DbClass
             try
             {
                 // Style 103 formats the date as dd/mm/yyyy text. TAXABLEAMT adds F_SGSTAM0, the
-                // TCSG fields and the IGSTAM fields. GSTAMT adds the CGST, SGST, IGST and IGSTAM
+                // TCSG fields and the IGSTAM fields. GSTAMT adds the CGST, SGST and IGST
                 // fields. For example, F_TCSG18 = 100, F_CGST18 = 9, F_SGST18 = 9 and every other
                 // field 0 give TAXABLEAMT 100 and GSTAMT 18.
-                SqlCommand cmd = new SqlCommand("SELECT (AMS.A_NAME+', '+AMS.A_ADR) AS ADR, AMS.A_GSTIN,DBT.AMS_ID,DBT.ID, DBT.BILL_NO,CONVERT(VARCHAR(10),DBT.F_DATE,103) AS F_DATE, DBT.INV_TOT_AM AS [BIL_TOT_AM],(DBT.F_SGSTAM0+ DBT.F_TCSG5+ DBT.F_TCSG12+ DBT.F_TCSG18+DBT.F_TCSG28 + DBT.F_IGSTAM5+ DBT.F_IGSTAM12+ DBT.F_IGSTAM18+ DBT.F_IGSTAM28) AS TAXABLEAMT, (DBT.F_IGSTAM5+ DBT.F_IGSTAM12+ DBT.F_IGSTAM18+ DBT.F_IGSTAM28+  DBT.F_CGST5+ DBT.F_CGST12+ DBT.F_CGST18+ DBT.F_CGST28+ DBT.F_SGST5+  DBT.F_SGST12+ DBT.F_SGST18+ DBT.F_SGST28+ DBT.F_IGST5+ DBT.F_IGST12+ DBT.F_IGST18+ DBT.F_IGST28) AS GSTAMT,DBT.AMS_ID FROM AMS INNER JOIN DBT ON AMS.ID = DBT.AMS_ID  WHERE DBT.M_ID=@M_ID AND (AMS.A_GSTIN IS NOT NULL AND AMS.A_GSTIN!='') AND DBT.BNAME_ID=@BNAME_ID AND DBT.F_CANCEL=@F_CANCEL AND (DBT.F_DATE BETWEEN @STDT AND @ENDDT) ORDER BY DBT.BILL_NO", con);
+                SqlCommand cmd = new SqlCommand("SELECT (AMS.A_NAME+', '+AMS.A_ADR) AS ADR, AMS.A_GSTIN,DBT.AMS_ID,DBT.ID, DBT.BILL_NO,CONVERT(VARCHAR(10),DBT.F_DATE,103) AS F_DATE, DBT.INV_TOT_AM AS [BIL_TOT_AM],(DBT.F_SGSTAM0+ DBT.F_TCSG5+ DBT.F_TCSG12+ DBT.F_TCSG18+DBT.F_TCSG28 + DBT.F_IGSTAM5+ DBT.F_IGSTAM12+ DBT.F_IGSTAM18+ DBT.F_IGSTAM28) AS TAXABLEAMT, (DBT.F_CGST5+ DBT.F_CGST12+ DBT.F_CGST18+ DBT.F_CGST28+ DBT.F_SGST5+  DBT.F_SGST12+ DBT.F_SGST18+ DBT.F_SGST28+ DBT.F_IGST5+ DBT.F_IGST12+ DBT.F_IGST18+ DBT.F_IGST28) AS GSTAMT,DBT.AMS_ID FROM AMS INNER JOIN DBT ON AMS.ID = DBT.AMS_ID  WHERE DBT.M_ID=@M_ID AND (AMS.A_GSTIN IS NOT NULL AND AMS.A_GSTIN!='') AND DBT.BNAME_ID=@BNAME_ID AND DBT.F_CANCEL=@F_CANCEL AND (DBT.F_DATE BETWEEN @STDT AND @ENDDT) ORDER BY DBT.BILL_NO", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 // Only notes whose cancel flag equals F_CANCEL are returned, so set it as wanted
