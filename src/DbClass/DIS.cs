@@ -60,15 +60,14 @@ namespace GstBilling.DbClass
 
         /// <summary>
         /// Matches the row by every column instead of ID. In SQL a comparison with NULL is never
-        /// true, so a rule whose AMS_ID, PMS_ID or F_MFD is null is never deleted and 0 is
-        /// returned.
+        /// true, so a null AMS_ID, PMS_ID or F_MFD is matched with IS NULL instead.
         /// </summary>
         internal int deleteDIS()
         {
             int retval = 0;
             try
             {
-                SqlCommand cmd = new SqlCommand(@"DELETE FROM DIS WHERE F_MFD=@F_MFD AND IS_SALE=@IS_SALE AND M_ID=@M_ID AND AMS_ID=@AMS_ID AND F_DISC=@F_DISC AND F_DISC2=@F_DISC2 AND F_DISC3=@F_DISC3 AND PMS_ID=@PMS_ID AND ENTRY=@ENTRY", con);
+                SqlCommand cmd = new SqlCommand(@"DELETE FROM DIS WHERE (F_MFD=@F_MFD OR (F_MFD IS NULL AND @F_MFD IS NULL)) AND IS_SALE=@IS_SALE AND M_ID=@M_ID AND (AMS_ID=@AMS_ID OR (AMS_ID IS NULL AND @AMS_ID IS NULL)) AND F_DISC=@F_DISC AND F_DISC2=@F_DISC2 AND F_DISC3=@F_DISC3 AND (PMS_ID=@PMS_ID OR (PMS_ID IS NULL AND @PMS_ID IS NULL)) AND ENTRY=@ENTRY", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID == null ? DBNull.Value : (object)AMS_ID);
                 cmd.Parameters.AddWithValue("@F_DISC", F_DISC);
