@@ -32,7 +32,7 @@ namespace GstBilling.DbClass
 
 				cmd.Parameters.AddWithValue("@F_MFD",F_MFD);
 
-				cmd.Parameters.AddWithValue("@F_SERIAL",F_SERIAL);
+				cmd.Parameters.AddWithValue("@F_SERIAL",(object) F_SERIAL ?? DBNull.Value);
 
 				con.Open();
 
