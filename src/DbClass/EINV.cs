@@ -73,8 +73,8 @@ namespace GstBilling.DbClass
 				cmd.Parameters.AddWithValue("@APL_PASS", APL_PASS);
 				cmd.Parameters.AddWithValue("@APL_GSTIN", APL_GSTIN);
 				cmd.Parameters.AddWithValue("@APL_APP_KEY", APL_APP_KEY);
-				cmd.Parameters.AddWithValue("@APL_AUTH_TOKEN", APL_AUTH_TOKEN);
-				cmd.Parameters.AddWithValue("@APL_SEK", APL_SEK);
+				cmd.Parameters.AddWithValue("@APL_AUTH_TOKEN", (object)APL_AUTH_TOKEN ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@APL_SEK", (object)APL_SEK ?? DBNull.Value);
                 // The token expiry is sent as DBNull when null, the same way as the two dates
                 // above.
                 cmd.Parameters.AddWithValue("@APL_TOKEN_EXP", (APL_TOKEN_EXP == null ? (object)DBNull.Value :APL_TOKEN_EXP));
@@ -212,9 +212,8 @@ namespace GstBilling.DbClass
 				// The column order in the SELECT fixes these indexes; adding or reordering a
 				// column means renumbering every line below.
 				this.BNAME_ID = (int)dr[1];
-				// CRDT is cast directly, so a NULL creation date in the table lands in the catch
-				// block and the remaining fields are left unset.
-				this.CRDT = (DateTime)dr[2];
+				// A NULL creation date in the table loads as null, like MODDT below.
+				this.CRDT = (dr[2] != DBNull.Value ? (DateTime?)dr[2] : null);
 				this.MODDT = (dr[3] != DBNull.Value ? (DateTime?)dr[3] : null);
 				// ToString turns a DBNull text column into an empty string, so the fields loaded
 				// below are never null after a successful read.
