@@ -766,7 +766,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE F_DATE=@F_DATE AND V_NO=@V_NO AND (ENTRY='RS' OR  ENTRY='CS')" + 
-                    " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND F_CONTROL=F_CONTROL AND M_ID=@M_ID AND REF_NO=@REF_NO", con);
+                    " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND F_CONTROL=@F_CONTROL AND M_ID=@M_ID AND REF_NO=@REF_NO", con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
