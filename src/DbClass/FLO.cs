@@ -30,9 +30,8 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO FLO(AMS_ID,F_DATE,F_ACTION,F_REMARK,F_DUEDT,EMP_ID) VALUES(@AMS_ID,@F_DATE,@F_ACTION,@F_REMARK,@F_DUEDT,@EMP_ID)", con);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
-                // F_DATE is passed as it is, so a null date relies on the provider; only F_DUEDT
-                // is mapped to DBNull.
-                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+                // A null F_DATE or F_DUEDT is mapped to DBNull.
+                cmd.Parameters.AddWithValue("@F_DATE", F_DATE.HasValue ? F_DATE : (object)DBNull.Value);
                 cmd.Parameters.AddWithValue("@F_ACTION", F_ACTION);
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
                 cmd.Parameters.AddWithValue("@F_DUEDT", F_DUEDT.HasValue ? F_DUEDT : (object)DBNull.Value);
@@ -57,7 +56,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("UPDATE FLO SET AMS_ID=@AMS_ID,F_DATE=@F_DATE,F_ACTION=@F_ACTION,F_REMARK=@F_REMARK,F_DUEDT=@F_DUEDT,EMP_ID=@EMP_ID WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", ID);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
-                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+                cmd.Parameters.AddWithValue("@F_DATE", F_DATE.HasValue ? F_DATE : (object)DBNull.Value);
                 cmd.Parameters.AddWithValue("@F_ACTION", F_ACTION);
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
                 cmd.Parameters.AddWithValue("@F_DUEDT", F_DUEDT.HasValue ? F_DUEDT : (object)DBNull.Value);
