@@ -37,9 +37,9 @@ namespace GstBilling.DbClass
                 "VALUES(@COMP_CODE,@IMP_PROD_CODE,@PMS_ID,@IMP_PARTY_CODE,@AMS_ID)",con);
                 cmd.Parameters.AddWithValue("@COMP_CODE",COMP_CODE);
                 cmd.Parameters.AddWithValue("@IMP_PROD_CODE",IMP_PROD_CODE);
-                cmd.Parameters.AddWithValue("@PMS_ID",PMS_ID);
+                cmd.Parameters.AddWithValue("@PMS_ID",(object)PMS_ID ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@IMP_PARTY_CODE",IMP_PARTY_CODE);
-                cmd.Parameters.AddWithValue("@AMS_ID",AMS_ID);
+                cmd.Parameters.AddWithValue("@AMS_ID",(object)AMS_ID ?? DBNull.Value);
 
                 con.Open();
                 rows = cmd.ExecuteNonQuery();
@@ -64,9 +64,9 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@ID", ID);
                 cmd.Parameters.AddWithValue("@COMP_CODE", COMP_CODE);
                 cmd.Parameters.AddWithValue("@IMP_PROD_CODE", IMP_PROD_CODE);
-                cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+                cmd.Parameters.AddWithValue("@PMS_ID", (object)PMS_ID ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@IMP_PARTY_CODE", IMP_PARTY_CODE);
-                cmd.Parameters.AddWithValue("@AMS_ID",AMS_ID);
+                cmd.Parameters.AddWithValue("@AMS_ID",(object)AMS_ID ?? DBNull.Value);
 
                 con.Open();
                 rows = cmd.ExecuteNonQuery();
@@ -217,7 +217,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("UPDATE IMPORT SET AMS_ID=@AMS_ID WHERE COMP_CODE=@COMP_CODE AND IMP_PARTY_CODE=@IMP_PARTY_CODE",con);
                 cmd.Parameters.AddWithValue("@COMP_CODE", COMP_CODE);
                 cmd.Parameters.AddWithValue("@IMP_PARTY_CODE", IMP_PARTY_CODE);
-                cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
+                cmd.Parameters.AddWithValue("@AMS_ID", (object)AMS_ID ?? DBNull.Value);
                 con.Open();
                 rows = cmd.ExecuteNonQuery();
                 con.Close(); 
