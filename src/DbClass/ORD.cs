@@ -173,7 +173,7 @@ namespace GstBilling.DbClass
 
         /// <summary>
         /// Loads the header values of an order into this instance from its first line. This query
-        /// does not filter by M_ID.
+        /// also filters by M_ID.
         /// </summary>
         internal void GetORDDetailByOrderNo()
         {
@@ -182,14 +182,15 @@ namespace GstBilling.DbClass
                 SqlCommand cmd;
                 if (BNAME_ID != 0)
                 {
-                    cmd = new SqlCommand("SELECT TOP(1) ID,AMS_ID,F_ORDATE,PMS_ID,F_QTY,F_ORNO,F_ORPART,F_DAYS,F_CANCEL,F_FREE,BNAME_ID,M_ID,F_REMARK,F_RATE,F_TYP FROM ORD WHERE F_ORNO=@F_ORNO AND F_TYP=@F_TYP AND BNAME_ID=@BNAME_ID", con);
+                    cmd = new SqlCommand("SELECT TOP(1) ID,AMS_ID,F_ORDATE,PMS_ID,F_QTY,F_ORNO,F_ORPART,F_DAYS,F_CANCEL,F_FREE,BNAME_ID,M_ID,F_REMARK,F_RATE,F_TYP FROM ORD WHERE F_ORNO=@F_ORNO AND F_TYP=@F_TYP AND BNAME_ID=@BNAME_ID AND M_ID=@M_ID", con);
                 }
                 else
                 {
-                    cmd = new SqlCommand("SELECT TOP(1) ID,AMS_ID,F_ORDATE,PMS_ID,F_QTY,F_ORNO,F_ORPART,F_DAYS,F_CANCEL,F_FREE,BNAME_ID,M_ID,F_REMARK,F_RATE,F_TYP FROM ORD WHERE F_ORNO=@F_ORNO AND F_TYP=@F_TYP AND BNAME_ID IS NULL", con);
+                    cmd = new SqlCommand("SELECT TOP(1) ID,AMS_ID,F_ORDATE,PMS_ID,F_QTY,F_ORNO,F_ORPART,F_DAYS,F_CANCEL,F_FREE,BNAME_ID,M_ID,F_REMARK,F_RATE,F_TYP FROM ORD WHERE F_ORNO=@F_ORNO AND F_TYP=@F_TYP AND BNAME_ID IS NULL AND M_ID=@M_ID", con);
                 }
                 cmd.Parameters.AddWithValue("@F_ORNO", F_ORNO);
                 cmd.Parameters.AddWithValue("@F_TYP", F_TYP);
+                cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 if (BNAME_ID != 0)
                 {
                     cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
@@ -420,7 +421,7 @@ namespace GstBilling.DbClass
 
         /// <summary>
         /// Returns a comma-separated list of the distinct manufacturers of the products in one
-        /// order. M_ID is not part of this filter.
+        /// order. M_ID is part of this filter.
         /// </summary>
         internal string getMfdOfOrder()
         {
@@ -434,13 +435,14 @@ namespace GstBilling.DbClass
                     // a comma, and STUFF(...,1,1,'') removes that first character. For values A
                     // and B the result is "A,B". When nothing matches, the result is NULL, and the
                     // method then returns the empty string it started with.
-                    cmd = new SqlCommand("SELECT STUFF((SELECT  ',' + F_MFD FROM(SELECT DISTINCT PMS.F_MFD FROM PMS INNER JOIN ORD ON PMS.ID = ORD.PMS_ID WHERE F_ORNO=@F_ORNO AND BNAME_ID=@BNAME_ID AND F_TYP=@F_TYP) AS T FOR XML PATH('')),1,1,'') AS [F_MFD]", con);
+                    cmd = new SqlCommand("SELECT STUFF((SELECT  ',' + F_MFD FROM(SELECT DISTINCT PMS.F_MFD FROM PMS INNER JOIN ORD ON PMS.ID = ORD.PMS_ID WHERE F_ORNO=@F_ORNO AND BNAME_ID=@BNAME_ID AND F_TYP=@F_TYP AND ORD.M_ID=@M_ID) AS T FOR XML PATH('')),1,1,'') AS [F_MFD]", con);
                 }
                 else
                 {
-                    cmd = new SqlCommand("SELECT STUFF((SELECT  ',' + F_MFD FROM(SELECT DISTINCT PMS.F_MFD FROM PMS INNER JOIN ORD ON PMS.ID = ORD.PMS_ID WHERE F_ORNO=@F_ORNO AND BNAME_ID IS NULL AND F_TYP=@F_TYP) AS T FOR XML PATH('')),1,1,'') AS [F_MFD]", con);
+                    cmd = new SqlCommand("SELECT STUFF((SELECT  ',' + F_MFD FROM(SELECT DISTINCT PMS.F_MFD FROM PMS INNER JOIN ORD ON PMS.ID = ORD.PMS_ID WHERE F_ORNO=@F_ORNO AND BNAME_ID IS NULL AND F_TYP=@F_TYP AND ORD.M_ID=@M_ID) AS T FOR XML PATH('')),1,1,'') AS [F_MFD]", con);
                 }
                 cmd.Parameters.AddWithValue("@F_ORNO", F_ORNO);
+                cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 if (BNAME_ID != 0)
                 {
                     cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
@@ -477,13 +479,14 @@ namespace GstBilling.DbClass
                 {
                     // The column alias is only a name for the single scalar value and does not
                     // change what ExecuteScalar returns.
-                    cmd = new SqlCommand("SELECT STUFF((SELECT  ',' + P_DIVISION FROM(SELECT DISTINCT PMS.P_DIVISION FROM PMS INNER JOIN ORD ON PMS.ID = ORD.PMS_ID WHERE F_ORNO=@F_ORNO AND BNAME_ID=@BNAME_ID AND F_TYP=@F_TYP) AS T FOR XML PATH('')),1,1,'') AS [F_MFD]", con);
+                    cmd = new SqlCommand("SELECT STUFF((SELECT  ',' + P_DIVISION FROM(SELECT DISTINCT PMS.P_DIVISION FROM PMS INNER JOIN ORD ON PMS.ID = ORD.PMS_ID WHERE F_ORNO=@F_ORNO AND BNAME_ID=@BNAME_ID AND F_TYP=@F_TYP AND ORD.M_ID=@M_ID) AS T FOR XML PATH('')),1,1,'') AS [F_MFD]", con);
                 }
                 else
                 {
-                    cmd = new SqlCommand("SELECT STUFF((SELECT  ',' + P_DIVISION FROM(SELECT DISTINCT PMS.P_DIVISION FROM PMS INNER JOIN ORD ON PMS.ID = ORD.PMS_ID WHERE F_ORNO=@F_ORNO AND BNAME_ID IS NULL AND F_TYP=@F_TYP) AS T FOR XML PATH('')),1,1,'') AS [F_MFD]", con);
+                    cmd = new SqlCommand("SELECT STUFF((SELECT  ',' + P_DIVISION FROM(SELECT DISTINCT PMS.P_DIVISION FROM PMS INNER JOIN ORD ON PMS.ID = ORD.PMS_ID WHERE F_ORNO=@F_ORNO AND BNAME_ID IS NULL AND F_TYP=@F_TYP AND ORD.M_ID=@M_ID) AS T FOR XML PATH('')),1,1,'') AS [F_MFD]", con);
                 }
                 cmd.Parameters.AddWithValue("@F_ORNO", F_ORNO);
+                cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 if (BNAME_ID != 0)
                 {
                     cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
