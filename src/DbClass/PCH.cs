@@ -42,7 +42,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 cmd.Parameters.AddWithValue("@PIT_ID", PIT_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT.ToString());
                 cmd.Parameters.AddWithValue("@F_AMOUNT", F_AMOUNT);
                 cmd.Parameters.AddWithValue("@F_CHQNO", F_CHQNO);
                 // A null BANK_ID is sent as DBNull so the column is stored as NULL; cash payments
@@ -79,7 +79,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 cmd.Parameters.AddWithValue("@PIT_ID", PIT_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT.ToString());
                 cmd.Parameters.AddWithValue("@F_AMOUNT", F_AMOUNT);
                 cmd.Parameters.AddWithValue("@F_CHQNO", F_CHQNO);
                 cmd.Parameters.AddWithValue("@BANK_ID", (BANK_ID == null ? (object)DBNull.Value : BANK_ID));
@@ -158,11 +158,15 @@ namespace GstBilling.DbClass
                 DBT_CDT = dr[6].ToString()[0];
                 F_AMOUNT = (decimal)dr[7];
                 F_CHQNO = dr[8].ToString();
-                // BANK_ID is set only when the column has a value, so a previous value survives
-                // for a cash row.
+                // BANK_ID is set from the column when it has a value and cleared to null for a
+                // cash row.
                 if (dr[9] != DBNull.Value)
                 {
                     BANK_ID = (Int32)dr[9];
+                }
+                else
+                {
+                    BANK_ID = null;
                 }
                 F_DISC = (decimal)dr[10];
                 F_INTE = (decimal)dr[11];
