@@ -144,6 +144,7 @@ namespace GstBilling.DbClass {
                 result = cmd.ExecuteNonQuery();
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return result;
@@ -232,6 +233,7 @@ namespace GstBilling.DbClass {
                 result = cmd.ExecuteNonQuery();
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return result;
@@ -298,6 +300,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -570,6 +573,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -624,19 +628,20 @@ namespace GstBilling.DbClass {
         }
 
         /// <summary>
-        /// Changes only the company of one row. A null F_MFD here is passed as a plain parameter
-        /// value, not as DBNull.
+        /// Changes only the company of one row. A null F_MFD here is passed as DBNull, so the
+        /// company is cleared to NULL.
         /// </summary>
         internal int ModifyMfd() {
             int result = 0;
             try {
                 SqlCommand cmd = new SqlCommand("UPDATE PMS SET F_MFD=@F_MFD WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@F_MFD", this.F_MFD);
+                cmd.Parameters.AddWithValue("@F_MFD", this.F_MFD ?? (object)DBNull.Value);
                 cmd.Parameters.AddWithValue("@ID", this.ID);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return result;
