@@ -19,8 +19,8 @@ namespace GstBilling.DbClass
 
         public int ID;
         /// <summary>
-        /// Nullable so the row can be saved without a product; a null is passed straight to
-        /// AddWithValue, so set it before saving.
+        /// Nullable so the row can be saved without a product; a null is stored as a database
+        /// null.
         /// </summary>
         public int? PMS_ID;
         public bool IS_LCK;
@@ -37,7 +37,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO PMS_LCK(PMS_ID,IS_LCK,F_TYPE,A_RESON,PROVIDER) " +
                 "VALUES(@PMS_ID,@IS_LCK,@F_TYPE,@A_RESON,@PROVIDER)", con);
-                cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+                cmd.Parameters.AddWithValue("@PMS_ID", (object)PMS_ID ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@IS_LCK", IS_LCK);
                 cmd.Parameters.AddWithValue("@F_TYPE",F_TYPE );
                 cmd.Parameters.AddWithValue("@A_RESON",A_RESON );
@@ -70,7 +70,7 @@ namespace GstBilling.DbClass
                 // Only the row whose ID matches changes; with an unknown ID nothing is updated and
                 // 0 is returned.
                 cmd.Parameters.AddWithValue("@ID", ID);
-                cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
+                cmd.Parameters.AddWithValue("@PMS_ID", (object)PMS_ID ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@IS_LCK", IS_LCK);
                 cmd.Parameters.AddWithValue("@F_TYPE", F_TYPE);
                 cmd.Parameters.AddWithValue("@A_RESON", A_RESON);
