@@ -43,15 +43,14 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@HEAD_CHAR", HEAD_CHAR);
                 cmd.Parameters.AddWithValue("@FOOT_CHAR", FOOT_CHAR);
                 cmd.Parameters.AddWithValue("@ITEM_CHAR", ITEM_CHAR);
-                cmd.Parameters.AddWithValue("@INV_INDX", INV_INDX);
-                cmd.Parameters.AddWithValue("@PARTY_CODE_INDX", PARTY_CODE_INDX);
-                cmd.Parameters.AddWithValue("@INV_DT_INDX", INV_DT_INDX);
-                cmd.Parameters.AddWithValue("@REC_DT_INDX", REC_DT_INDX);
+                cmd.Parameters.AddWithValue("@INV_INDX", INV_INDX == null ? (object)DBNull.Value : INV_INDX);
+                cmd.Parameters.AddWithValue("@PARTY_CODE_INDX", PARTY_CODE_INDX == null ? (object)DBNull.Value : PARTY_CODE_INDX);
+                cmd.Parameters.AddWithValue("@INV_DT_INDX", INV_DT_INDX == null ? (object)DBNull.Value : INV_DT_INDX);
+                cmd.Parameters.AddWithValue("@REC_DT_INDX", REC_DT_INDX == null ? (object)DBNull.Value : REC_DT_INDX);
                 cmd.Parameters.AddWithValue("@COL", COL);
                 cmd.Parameters.AddWithValue("@TXT", TXT);
-                // INDX is the only value mapped to DBNull here. The other nullable indexes are
-                // passed as they are, so a null one is sent without a value and the command fails
-                // inside the catch, returning 0.
+                // Each nullable index, INDX included, is mapped to DBNull here, so an unset one
+                // is stored as NULL.
                 cmd.Parameters.AddWithValue("@INDX", INDX ==null ? (object)DBNull.Value : INDX);
                 cmd.Parameters.AddWithValue("@DTFORMAT", DTFORMAT);
                 cmd.Parameters.AddWithValue("@IS_DEAL_QNT", IS_DEAL_QNT);
@@ -84,10 +83,10 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@HEAD_CHAR", HEAD_CHAR);
                 cmd.Parameters.AddWithValue("@FOOT_CHAR", FOOT_CHAR);
                 cmd.Parameters.AddWithValue("@ITEM_CHAR", ITEM_CHAR);
-                cmd.Parameters.AddWithValue("@INV_INDX", INV_INDX);
-                cmd.Parameters.AddWithValue("@PARTY_CODE_INDX", PARTY_CODE_INDX);
-                cmd.Parameters.AddWithValue("@INV_DT_INDX", INV_DT_INDX);
-                cmd.Parameters.AddWithValue("@REC_DT_INDX", REC_DT_INDX);
+                cmd.Parameters.AddWithValue("@INV_INDX", INV_INDX == null ? (object)DBNull.Value : INV_INDX);
+                cmd.Parameters.AddWithValue("@PARTY_CODE_INDX", PARTY_CODE_INDX == null ? (object)DBNull.Value : PARTY_CODE_INDX);
+                cmd.Parameters.AddWithValue("@INV_DT_INDX", INV_DT_INDX == null ? (object)DBNull.Value : INV_DT_INDX);
+                cmd.Parameters.AddWithValue("@REC_DT_INDX", REC_DT_INDX == null ? (object)DBNull.Value : REC_DT_INDX);
                 cmd.Parameters.AddWithValue("@COL", COL);
                 cmd.Parameters.AddWithValue("@TXT", TXT);
                 cmd.Parameters.AddWithValue("@INDX", INDX == null ? (object)DBNull.Value : INDX);
