@@ -408,7 +408,7 @@ namespace GstBilling.DbClass
 
                 F_ENTRY = dr[21].ToString();
                 F_PINVNO = dr[22].ToString();
-                F_PINVDT = (DateTime)dr[23];
+                F_PINVDT = (dr[23] != DBNull.Value) ? (DateTime)dr[23] : (DateTime?)null;
                 F_PRATE = (decimal)dr[24];
                 F_DBNOTE = (dr[25] != DBNull.Value) ? Convert.ToInt32(dr[25]) : (int?)null;
                 // When the column is NULL the field is not cleared, so it keeps whatever value it
