@@ -396,7 +396,7 @@ namespace GstBilling.DbClass
                 // @F_DATE is added here only for the "from this date on" case, because the
                 // single-day branches have already added it. The parameter must be on the command
                 // exactly once, so its placement here and in those branches must change together.
-                if (!IsThisDateOnly)
+                if (!IsDateOrder || !IsThisDateOnly)
                     cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 
                 // The connection is opened only after the command is fully built, so no time is
