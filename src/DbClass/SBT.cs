@@ -136,20 +136,20 @@ namespace GstBilling.DbClass
                 // DBNull.Value and stored as SQL NULL. The cast to object lets both branches of
                 // the conditional share one type.
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID == null ? (object)DBNull.Value : AMS_ID);
-                // char values are bound through AddWithValue's type inference. The target column
+                // char values are bound as one-character strings. The target column
                 // must accept a one-character string.
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
                 cmd.Parameters.AddWithValue("@BIL_TOT_AM", BIL_TOT_AM);
                 cmd.Parameters.AddWithValue("@F_CST", F_CST);
                 cmd.Parameters.AddWithValue("@F_PDAMT", F_PDAMT);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
                 cmd.Parameters.AddWithValue("@F_CRAMT", F_CRAMT);
                 cmd.Parameters.AddWithValue("@F_CBAMT", F_CBAMT);
                 cmd.Parameters.AddWithValue("@F_DBAMT", F_DBAMT);
                 cmd.Parameters.AddWithValue("@F_TNETP", F_TNETP);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_SPAMT", F_SPAMT);
                 cmd.Parameters.AddWithValue("@F_LASPDAMT", F_LASPDAMT);
                 cmd.Parameters.AddWithValue("@F_ROUND", F_ROUND);
