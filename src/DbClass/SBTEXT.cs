@@ -57,9 +57,8 @@ namespace GstBilling.DbClass
 
         cmd.Parameters.AddWithValue("@SBT_ID", SBT_ID);
         cmd.Parameters.AddWithValue("@ACK_NO", ACK_NO);
-        // A null ACK_DATE goes through AddWithValue unconverted, unlike RCDT, which is mapped to
-        // DBNull.
-        cmd.Parameters.AddWithValue("@ACK_DATE", ACK_DATE);
+        // A null ACK_DATE is mapped to DBNull, like RCDT.
+        cmd.Parameters.AddWithValue("@ACK_DATE", ACK_DATE == null ? System.DBNull.Value : (object)ACK_DATE);
         cmd.Parameters.AddWithValue("@IRN", IRN);
         cmd.Parameters.AddWithValue("@EWAY_NO", EWAY_NO);
         cmd.Parameters.AddWithValue("@VEHICLE_NO", VEHICLE_NO);
@@ -111,7 +110,7 @@ namespace GstBilling.DbClass
         SqlCommand cmd = new SqlCommand("UPDATE SBTEXT SET DISPATCH_DET=@DISPATCH_DET,OTHER_DET=@OTHER_DET,BNK_GRNT_DET=@BNK_GRNT_DET,RCNO=@RCNO,RCDT=@RCDT,VENDER_ID=@VENDER_ID,PRD_TYP=@PRD_TYP,EWB_SUB_TYPE=@EWB_SUB_TYPE,EWB_DOC_TYPE=@EWB_DOC_TYPE,EWB_TRNS_MODE=@EWB_TRNS_MODE,EWB_DISTANCE=@EWB_DISTANCE,EWB_TRNS_DOC_NO=@EWB_TRNS_DOC_NO,EWB_TRNS_DATE=@EWB_TRNS_DATE,EWB_TRNS_TXN_TYPE=@EWB_TRNS_TXN_TYPE,EWB_VEHICLE_TYPE=@EWB_VEHICLE_TYPE,PO_NO=@PO_NO,PO_DT=@PO_DT,ACK_NO=@ACK_NO,ACK_DATE=@ACK_DATE,IRN=@IRN,EWAY_NO=@EWAY_NO,VEHICLE_NO=@VEHICLE_NO,GR_NO=@GR_NO,TRNSPORTER_ID=@TRNSPORTER_ID,SHIP_TO_ID=@SHIP_TO_ID WHERE SBT_ID=@SBT_ID", con);
 
         cmd.Parameters.AddWithValue("@ACK_NO", ACK_NO);
-        cmd.Parameters.AddWithValue("@ACK_DATE", ACK_DATE);
+        cmd.Parameters.AddWithValue("@ACK_DATE", ACK_DATE == null ? System.DBNull.Value : (object)ACK_DATE);
         cmd.Parameters.AddWithValue("@IRN", IRN);
         cmd.Parameters.AddWithValue("@EWAY_NO", EWAY_NO);
         cmd.Parameters.AddWithValue("@VEHICLE_NO", VEHICLE_NO);
@@ -218,9 +217,8 @@ namespace GstBilling.DbClass
         ID = (int)dr[0];
         SBT_ID = (int)dr[1];
         ACK_NO = dr[2].ToString();
-        // ACK_DATE is cast straight from the reader, so a NULL there throws and leaves later
-        // fields unchanged.
-        ACK_DATE = (DateTime)dr[3];
+        // A NULL ACK_DATE reads back as null.
+        ACK_DATE = dr[3] != DBNull.Value ? (DateTime)dr[3] : (DateTime?)null;
         IRN = dr[4].ToString();
         EWAY_NO = dr[5].ToString();
         VEHICLE_NO = dr[6].ToString();
