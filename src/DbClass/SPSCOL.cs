@@ -126,7 +126,16 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@ID", this.ID);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
-                dr.Read();
+                if (dr.Read())
+                {
+                    ID = Convert.ToInt32(dr["ID"]);
+                    SPS_ID = dr["SPS_ID"] == DBNull.Value ? (int?)null : Convert.ToInt32(dr["SPS_ID"]);
+                    COL = dr["COL"] as string;
+                    TXT = dr["TXT"] as string;
+                    LENTH = Convert.ToInt32(dr["LENTH"]);
+                    POINT = Convert.ToInt32(dr["POINT"]);
+                    POSITION = dr["POSITION"] == DBNull.Value ? (char?)null : Convert.ToChar(dr["POSITION"]);
+                }
                 con.Close();
             }
             catch
