@@ -95,11 +95,10 @@ namespace GstBilling.DbClass
                 this.CASH_CRDT = dr[15].ToString()[0];
                 this.F_EXPDT = dr[16].ToString();
                 this.F_RECSTO = (int)dr[17];
-                // F_WHATTODO and F_BILLTYPE are nullable, but here they always get a character or
-                // the read throws.
-                this.F_WHATTODO = dr[18].ToString()[0];
+                // F_WHATTODO and F_BILLTYPE are nullable, and a NULL column leaves them null.
+                this.F_WHATTODO = dr[18] == DBNull.Value ? (char?)null : dr[18].ToString()[0];
                 this.F_NETP = (decimal)dr[19];
-                this.F_BILLTYPE = dr[20].ToString()[0];
+                this.F_BILLTYPE = dr[20] == DBNull.Value ? (char?)null : dr[20].ToString()[0];
                 this.F_BOX = dr[21].ToString();
                 this.F_PTR = (decimal)dr[22];
                 this.F_ACD = (int)dr[23];
