@@ -61,13 +61,12 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand scmd = new SqlCommand("INSERT INTO TPT(F_CGST,F_SGST,M_ID,TBT_ID,F_DATE,BILL_NO,PMS_ID,BAT_NO,S_QNT,F_QNT,AMOUNT,F_DISC,F_DISC_2,F_RATE,F_STRATE,F_TRADE,F_MRP,F_STTYPE,F_PDEAL,AMS_ID,F_EXPDT,F_CANCEL,F_RECSTO,F_WHATTODO,F_BILLTYPE,P_DEAL,F_CGSTRATE,F_SGSTRATE,F_CGSTAMT,F_SGSTAMT,F_HSN) VALUES(" + "@F_CGST,@F_SGST,@M_ID,@TBT_ID,@F_DATE,@BILL_NO,@PMS_ID,@BAT_NO,@S_QNT,@F_QNT,@AMOUNT,@F_DISC,@F_DISC_2,@F_RATE,@F_STRATE,@F_TRADE,@F_MRP,@F_STTYPE,@F_PDEAL,@AMS_ID,@F_EXPDT,@F_CANCEL,@F_RECSTO,@F_WHATTODO,@F_BILLTYPE,@P_DEAL,@F_CGSTRATE,@F_SGSTRATE,@F_CGSTAMT,@F_SGSTAMT,@F_HSN)", con);
-                // Nullable fields are passed as they are. A field left null becomes a parameter
-                // whose value is null.
-                scmd.Parameters.AddWithValue("@TBT_ID", TBT_ID);
-                scmd.Parameters.AddWithValue("@F_DATE", F_DATE);
-                scmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
-                scmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
-                scmd.Parameters.AddWithValue("@BAT_NO", BAT_NO);
+                // A nullable field left null is passed as DBNull.
+                scmd.Parameters.AddWithValue("@TBT_ID", (object)TBT_ID ?? DBNull.Value);
+                scmd.Parameters.AddWithValue("@F_DATE", (object)F_DATE ?? DBNull.Value);
+                scmd.Parameters.AddWithValue("@BILL_NO", (object)BILL_NO ?? DBNull.Value);
+                scmd.Parameters.AddWithValue("@PMS_ID", (object)PMS_ID ?? DBNull.Value);
+                scmd.Parameters.AddWithValue("@BAT_NO", (object)BAT_NO ?? DBNull.Value);
                 scmd.Parameters.AddWithValue("@S_QNT", S_QNT);
                 scmd.Parameters.AddWithValue("@F_QNT", F_QNT);
                 scmd.Parameters.AddWithValue("@AMOUNT", AMOUNT);
@@ -77,14 +76,14 @@ namespace GstBilling.DbClass
                 scmd.Parameters.AddWithValue("@F_STRATE", F_STRATE);
                 scmd.Parameters.AddWithValue("@F_TRADE", F_TRADE);
                 scmd.Parameters.AddWithValue("@F_MRP", F_MRP);
-                scmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                scmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 scmd.Parameters.AddWithValue("@F_PDEAL", F_PDEAL);
                 scmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 scmd.Parameters.AddWithValue("@F_EXPDT", F_EXPDT);
                 scmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
                 scmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
-                scmd.Parameters.AddWithValue("@F_WHATTODO", F_WHATTODO);
-                scmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                scmd.Parameters.AddWithValue("@F_WHATTODO", F_WHATTODO.ToString());
+                scmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 scmd.Parameters.AddWithValue("@P_DEAL", P_DEAL);
                 scmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
                 scmd.Parameters.AddWithValue("@F_SGSTRATE", F_SGSTRATE);
@@ -122,11 +121,11 @@ namespace GstBilling.DbClass
             {
                 SqlCommand scmd = new SqlCommand("UPDATE TPT SET F_CGST=@F_CGST,F_SGST=@F_SGST,M_ID=@M_ID,TBT_ID=@TBT_ID,F_DATE=@F_DATE,BILL_NO=@BILL_NO,PMS_ID=@PMS_ID,BAT_NO=@BAT_NO,S_QNT=@S_QNT,F_QNT=@F_QNT,AMOUNT=@AMOUNT,F_DISC=@F_DISC,F_DISC_2=@F_DISC_2,F_RATE=@F_RATE,F_STRATE=@F_STRATE,F_TRADE=@F_TRADE,F_MRP=@F_MRP,F_STTYPE=@F_STTYPE,F_PDEAL=@F_PDEAL,AMS_ID=@AMS_ID,F_EXPDT=@F_EXPDT,F_CANCEL=@F_CANCEL,F_RECSTO=@F_RECSTO,F_WHATTODO=@F_WHATTODO,F_BILLTYPE=@F_BILLTYPE,P_DEAL=@P_DEAL,F_CGSTRATE=@F_CGSTRATE,F_SGSTRATE=@F_SGSTRATE,F_CGSTAMT=@F_CGSTAMT,F_SGSTAMT=@F_SGSTAMT,F_HSN=@F_HSN WHERE ID=@ID", con);
                 scmd.Parameters.AddWithValue("@ID", ID);
-                scmd.Parameters.AddWithValue("@TBT_ID", TBT_ID);
-                scmd.Parameters.AddWithValue("@F_DATE", F_DATE);
-                scmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
-                scmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
-                scmd.Parameters.AddWithValue("@BAT_NO", BAT_NO);
+                scmd.Parameters.AddWithValue("@TBT_ID", (object)TBT_ID ?? DBNull.Value);
+                scmd.Parameters.AddWithValue("@F_DATE", (object)F_DATE ?? DBNull.Value);
+                scmd.Parameters.AddWithValue("@BILL_NO", (object)BILL_NO ?? DBNull.Value);
+                scmd.Parameters.AddWithValue("@PMS_ID", (object)PMS_ID ?? DBNull.Value);
+                scmd.Parameters.AddWithValue("@BAT_NO", (object)BAT_NO ?? DBNull.Value);
                 scmd.Parameters.AddWithValue("@S_QNT", S_QNT);
                 scmd.Parameters.AddWithValue("@F_QNT", F_QNT);
                 scmd.Parameters.AddWithValue("@AMOUNT", AMOUNT);
@@ -136,14 +135,14 @@ namespace GstBilling.DbClass
                 scmd.Parameters.AddWithValue("@F_STRATE", F_STRATE);
                 scmd.Parameters.AddWithValue("@F_TRADE", F_TRADE);
                 scmd.Parameters.AddWithValue("@F_MRP", F_MRP);
-                scmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                scmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 scmd.Parameters.AddWithValue("@F_PDEAL", F_PDEAL);
                 scmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 scmd.Parameters.AddWithValue("@F_EXPDT", F_EXPDT);
                 scmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
                 scmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
-                scmd.Parameters.AddWithValue("@F_WHATTODO", F_WHATTODO);
-                scmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                scmd.Parameters.AddWithValue("@F_WHATTODO", F_WHATTODO.ToString());
+                scmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 scmd.Parameters.AddWithValue("@P_DEAL", P_DEAL);
                 scmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
                 scmd.Parameters.AddWithValue("@F_SGSTRATE", F_SGSTRATE);
@@ -295,14 +294,14 @@ namespace GstBilling.DbClass
                 F_STRATE = (decimal)sdr[12];
                 F_TRADE = (decimal)sdr[13];
                 F_MRP = (decimal)sdr[14];
-                F_STTYPE = (char)sdr[15];
+                F_STTYPE = Convert.ToChar(sdr[15]);
                 F_PDEAL = (string)sdr[16];
                 AMS_ID = (int)sdr[17];
                 F_EXPDT = (string)sdr[18];
                 F_CANCEL = (Boolean)sdr[19];
                 F_RECSTO = (int)sdr[20];
-                F_WHATTODO = (char)sdr[21];
-                F_BILLTYPE = (char)sdr[22];
+                F_WHATTODO = Convert.ToChar(sdr[21]);
+                F_BILLTYPE = Convert.ToChar(sdr[22]);
                 P_DEAL = (string)sdr[23];
                 F_CGSTRATE = (decimal)sdr[24];
                 F_SGSTRATE = (decimal)sdr[25];
@@ -349,14 +348,14 @@ namespace GstBilling.DbClass
                 F_STRATE = (decimal)sdr[12];
                 F_TRADE = (decimal)sdr[13];
                 F_MRP = (decimal)sdr[14];
-                F_STTYPE = (char)sdr[15];
+                F_STTYPE = Convert.ToChar(sdr[15]);
                 F_PDEAL = (string)sdr[16];
                 AMS_ID = (int)sdr[17];
                 F_EXPDT = (string)sdr[18];
                 F_CANCEL = (Boolean)sdr[19];
                 F_RECSTO = (int)sdr[20];
-                F_WHATTODO = (char)sdr[21];
-                F_BILLTYPE = (char)sdr[22];
+                F_WHATTODO = Convert.ToChar(sdr[21]);
+                F_BILLTYPE = Convert.ToChar(sdr[22]);
                 P_DEAL = (string)sdr[23];
                 F_CGSTRATE = (decimal)sdr[24];
                 F_SGSTRATE = (decimal)sdr[25];
@@ -388,7 +387,7 @@ namespace GstBilling.DbClass
                 // example, S_QNT 25 with F_CASE 12 gives 2 cases and 1 unit. NETRATE is AMOUNT
                 // divided by S_QNT, rounded to 2 decimals. Stock is P_QNT minus F_QNT13 plus
                 // F_BQNT13.
-                SqlCommand scmd = new SqlCommand("SELECT TPT.ID, TPT.F_DATE, TPT.TBT_ID, TPT.PMS_ID, TPT.BAT_NO, TPT.S_QNT, TPT.F_QNT, TPT.AMOUNT, TPT.F_DISC, TPT.F_DISC_2, TPT.F_RATE, TPT.F_MRP, TPT.F_STTYPE, TPT.F_EXPDT, TPT.F_RECSTO, TPT.F_WHATTODO, TPT.F_BILLTYPE, TPT.F_HSN, TPT.F_CGSTRATE, TPT.F_CGSTAMT, TPT.F_CGST, TPT.F_SGSTRATE, TPT.F_SGSTAMT, TPT.F_SGST, PPT.P_NAME, PPT.P_PACKING, TBT.BILL_NO,PPT.F_MFD,PPT.F_ORMFD,(PPT.P_QNT - PPT.F_QNT13 + PPT.F_BQNT13) AS Stock,PPT.F_QNT AS PPT_F_QNT,PPT.F_TRADE,CAST(TPT.S_QNT/PPT.F_CASE AS INT)  AS [CASE_QNT] ,CAST( TPT.S_QNT%PPT.F_CASE AS INT) AS [UNIT_QNT],CAST((TPT.AMOUNT/TPT.S_QNT) AS NUMERIC(10,2)) AS NETRATE  FROM TPT INNER JOIN PPT ON TPT.F_RECSTO = PPT.F_RECSTO INNER JOIN TBT ON TPT.TBT_ID = TBT.ID  WHERE TPT.TBT_ID=@TBT_ID ORDER BY TPT.ID", con);
+                SqlCommand scmd = new SqlCommand("SELECT TPT.ID, TPT.F_DATE, TPT.TBT_ID, TPT.PMS_ID, TPT.BAT_NO, TPT.S_QNT, TPT.F_QNT, TPT.AMOUNT, TPT.F_DISC, TPT.F_DISC_2, TPT.F_RATE, TPT.F_MRP, TPT.F_STTYPE, TPT.F_EXPDT, TPT.F_RECSTO, TPT.F_WHATTODO, TPT.F_BILLTYPE, TPT.F_HSN, TPT.F_CGSTRATE, TPT.F_CGSTAMT, TPT.F_CGST, TPT.F_SGSTRATE, TPT.F_SGSTAMT, TPT.F_SGST, PPT.P_NAME, PPT.P_PACKING, TBT.BILL_NO,PPT.F_MFD,PPT.F_ORMFD,(PPT.P_QNT - PPT.F_QNT13 + PPT.F_BQNT13) AS Stock,PPT.F_QNT AS PPT_F_QNT,PPT.F_TRADE,CAST(TPT.S_QNT/NULLIF(PPT.F_CASE,0) AS INT)  AS [CASE_QNT] ,CAST( TPT.S_QNT%NULLIF(PPT.F_CASE,0) AS INT) AS [UNIT_QNT],CAST((TPT.AMOUNT/NULLIF(TPT.S_QNT,0)) AS NUMERIC(10,2)) AS NETRATE  FROM TPT INNER JOIN PPT ON TPT.F_RECSTO = PPT.F_RECSTO INNER JOIN TBT ON TPT.TBT_ID = TBT.ID  WHERE TPT.TBT_ID=@TBT_ID ORDER BY TPT.ID", con);
                 scmd.Parameters.AddWithValue("@TBT_ID", TBT_ID);
                 con.Open();
                 SqlDataReader sdr = scmd.ExecuteReader();
