@@ -26,11 +26,11 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO YT(M_ID_FROM,M_ID_TO,F_ENTRY,UNQ) VALUES(@M_ID_FROM,@M_ID_TO,@F_ENTRY,@UNQ)", con);
                 // A null nullable is boxed to null, and AddWithValue does not turn null into
-                // DBNull, so such a value is never sent as a database null.
-                cmd.Parameters.AddWithValue("@M_ID_FROM", (object)this.M_ID_FROM);
-                cmd.Parameters.AddWithValue("@M_ID_TO", (object)this.M_ID_TO);
-                cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY);
-                cmd.Parameters.AddWithValue("@UNQ", (object)this.UNQ);
+                // DBNull, so such a value is passed as DBNull.Value explicitly.
+                cmd.Parameters.AddWithValue("@M_ID_FROM", (object)this.M_ID_FROM ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@M_ID_TO", (object)this.M_ID_TO ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@UNQ", (object)this.UNQ ?? DBNull.Value);
                 con.Open();
                 iv_chk = cmd.ExecuteNonQuery();
                 con.Close();
@@ -52,10 +52,10 @@ namespace GstBilling.DbClass
                 // returned.
                 SqlCommand cmd = new SqlCommand("UPDATE YT SET M_ID_FROM=@M_ID_FROM,M_ID_TO=@M_ID_TO,F_ENTRY=@F_ENTRY,UNQ=@UNQ WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", (object)this.ID);
-                cmd.Parameters.AddWithValue("@M_ID_FROM", (object)this.M_ID_FROM);
-                cmd.Parameters.AddWithValue("@M_ID_TO", (object)this.M_ID_TO);
-                cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY);
-                cmd.Parameters.AddWithValue("@UNQ", (object)this.UNQ);
+                cmd.Parameters.AddWithValue("@M_ID_FROM", (object)this.M_ID_FROM ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@M_ID_TO", (object)this.M_ID_TO ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@UNQ", (object)this.UNQ ?? DBNull.Value);
                 con.Open();
                 iv_chk = cmd.ExecuteNonQuery();
                 con.Close();
@@ -120,12 +120,11 @@ namespace GstBilling.DbClass
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
-                // The casts to int throw on database nulls, so a row with an empty M_ID_FROM,
-                // M_ID_TO or UNQ cannot be loaded here.
-                this.M_ID_FROM = new Nullable<int>((int)dr[1]);
-                this.M_ID_TO = new Nullable<int>((int)dr[2]);
+                // Database nulls in M_ID_FROM, M_ID_TO or UNQ are read as null.
+                this.M_ID_FROM = dr[1] == DBNull.Value ? (int?)null : (int)dr[1];
+                this.M_ID_TO = dr[2] == DBNull.Value ? (int?)null : (int)dr[2];
                 this.F_ENTRY = dr[3].ToString();
-                this.UNQ = new Nullable<int>((int)dr[4]);
+                this.UNQ = dr[4] == DBNull.Value ? (int?)null : (int)dr[4];
                 con.Close();
             }
             catch (Exception ex)
