@@ -33,6 +33,7 @@ namespace GstBilling.DbClass
             catch (Exception ex)
             {
                 _con.Close();
+                System.Windows.Forms.MessageBox.Show(SqlQuery + "::" + ex.ToString());
             }
             return Sqlreturn;
         }
@@ -40,7 +41,7 @@ namespace GstBilling.DbClass
 
         /// <summary>
         /// The caller owns the connection and must open it first, because this overload never opens
-        /// or closes it. Errors are swallowed silently and 0 is returned.
+        /// or closes it. Errors are shown in a message box and 0 is returned.
         /// </summary>
         internal static int ExcuteQuery(string SqlQuery, SqlConnection _con)
         {
@@ -55,6 +56,7 @@ namespace GstBilling.DbClass
             }
             catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(SqlQuery + "::" + ex.ToString());
             }
 
 
