@@ -21,12 +21,15 @@ namespace GstBilling.DbClassExt
                 // A background thread does not keep the process alive on exit.
                 Thread.CurrentThread.IsBackground = true;
 
-                // The time stamp is taken when the thread runs.
-                objDbLog.F_DATE = DateTime.Now;
-                objDbLog.F_LOG = txtLog;
-                objDbLog.F_TYPE = F_ENTRY;
+                lock (objDbLog)
+                {
+                    // The time stamp is taken when the thread runs.
+                    objDbLog.F_DATE = DateTime.Now;
+                    objDbLog.F_LOG = txtLog;
+                    objDbLog.F_TYPE = F_ENTRY;
 
-                objDbLog.SaveDBLOG();
+                    objDbLog.SaveDBLOG();
+                }
             }).Start();
         }
     }
