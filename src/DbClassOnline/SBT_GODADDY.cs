@@ -41,12 +41,12 @@ namespace GstBilling.DbClassOnline
             {
                 SqlCommand com = new SqlCommand("INSERT INTO SBT(IS_NOTFID,BNAME_ID,F_DATE,BILL_NO,BIL_TOT_AMT,N_GSTIN,SPT,CRDT) output INSERTED.ID VALUES(@IS_NOTFID,@BNAME_ID,@F_DATE,@BILL_NO,@BIL_TOT_AMT,@N_GSTIN,@SPT,@CRDT)", con);
                 com.Parameters.AddWithValue("@BNAME_ID", this.BNAME_ID);
-                com.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                com.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE ?? DBNull.Value);
                 com.Parameters.AddWithValue("@BILL_NO", this.BILL_NO);
                 com.Parameters.AddWithValue("@BIL_TOT_AMT", this.BIL_TOT_AMT);
                 com.Parameters.AddWithValue("@N_GSTIN", this.N_GSTIN );
                 com.Parameters.AddWithValue("@SPT", this.SPT);
-                com.Parameters.AddWithValue("@CRDT", this.CRDT);
+                com.Parameters.AddWithValue("@CRDT", (object)this.CRDT ?? DBNull.Value);
                 com.Parameters.AddWithValue("@IS_NOTFID", this.IS_NOTFID);
                 con.Open();
                 result = (Int32)com.ExecuteScalar();
@@ -167,12 +167,12 @@ namespace GstBilling.DbClassOnline
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
                 this.BNAME_ID = dr[1].ToString();
-                this.F_DATE = (DateTime?)dr[2];
+                this.F_DATE = dr[2] == DBNull.Value ? (DateTime?)null : (DateTime?)dr[2];
                 this.BILL_NO = dr[3].ToString();
                 this.BIL_TOT_AMT = (decimal)dr[4];
                 this.N_GSTIN = dr[5].ToString();
                 this.SPT = dr[6].ToString();
-                this.CRDT = (DateTime?)dr[7];
+                this.CRDT = dr[7] == DBNull.Value ? (DateTime?)null : (DateTime?)dr[7];
                 // A NULL flag is read as false.
                 this.IS_NOTFID = (dr[8] != DBNull.Value && (bool)dr[8]);
                 con.Close();
