@@ -285,6 +285,10 @@ namespace GstBilling.Entry
             {
                 dis1 = Convert.ToDecimal(grid.CurrentRow.Cells["dis1"].Value);
             }
+            if (grid.CurrentRow.Cells["dis2"].Value != null)
+            {
+                dis2 = Convert.ToDecimal(grid.CurrentRow.Cells["dis2"].Value);
+            }
             stRate = Convert.ToDecimal(grid.CurrentRow.Cells["stRate"].Value);
             cgst = Convert.ToDecimal(grid.CurrentRow.Cells["cgst"].Value);
             sgst = Convert.ToDecimal(grid.CurrentRow.Cells["sgst"].Value);
