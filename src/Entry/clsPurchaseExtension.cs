@@ -1310,8 +1310,13 @@ namespace GstBilling.Entry
         /// </summary>
         internal void stockWork(DataGridView gridMain, DataGridViewCellValidatingEventArgs e)
         {
-            // Input that cannot be read as a number throws here. The method has no handler for it.
-            decimal enterd = Convert.ToDecimal(e.FormattedValue.ToString());
+            // Input that cannot be read as a number is rejected, and the cell stays in edit mode.
+            decimal enterd;
+            if (!decimal.TryParse(e.FormattedValue.ToString(), out enterd))
+            {
+                e.Cancel = true;
+                return;
+            }
             decimal fqnt = Convert.ToDecimal(gridMain.CurrentRow.Cells["fqnt13"].Value);
             decimal fbqnt = Convert.ToDecimal(gridMain.CurrentRow.Cells["fbqnt13"].Value);
 
@@ -1449,9 +1454,9 @@ namespace GstBilling.Entry
                         // Imported rows are always normal rows with no stock location.
                         gr.Cells["stockLoc"].Value = "";
 
-                        decimal cgst = dr["cgstRate"] == null ? 0 : Convert.ToDecimal(dr["cgstRate"]);
-                        decimal sgst = dr["sgstRate"] == null ? 0 : Convert.ToDecimal(dr["sgstRate"]);
-                        decimal igst = dr["igstRate"] == null ? 0 : Convert.ToDecimal(dr["igstRate"]);
+                        decimal cgst = (dr["cgstRate"] == null || dr["cgstRate"] == DBNull.Value) ? 0 : Convert.ToDecimal(dr["cgstRate"]);
+                        decimal sgst = (dr["sgstRate"] == null || dr["sgstRate"] == DBNull.Value) ? 0 : Convert.ToDecimal(dr["sgstRate"]);
+                        decimal igst = (dr["igstRate"] == null || dr["igstRate"] == DBNull.Value) ? 0 : Convert.ToDecimal(dr["igstRate"]);
 
                         // Both tax modes get filled so the row works either way. An IGST of 18 is
                         // split into 9 and 9. A CGST of 6 gives an IGST of 12; this is taken from
