@@ -1157,11 +1157,16 @@ namespace GstBilling.Entry
         /// <summary>
         /// Cell validation for quantity. The new quantity may not fall below fqnt13 + fbqnt13. If
         /// it does, the message shows that sum and the edit is kept open. Text that is not numeric
-        /// makes Convert throw.
+        /// is rejected the same way, without a message.
         /// </summary>
         internal void stockWork(System.Windows.Forms.DataGridView gridMain, System.Windows.Forms.DataGridViewCellValidatingEventArgs e)
         {
-            decimal qnt = Convert.ToDecimal(e.FormattedValue.ToString());
+            decimal qnt;
+            if (!decimal.TryParse(e.FormattedValue.ToString(), out qnt))
+            {
+                e.Cancel = true;
+                return;
+            }
 
             decimal tstk = Convert.ToDecimal(gridMain.CurrentRow.Cells["fqnt13"].Value);
             decimal bnostk = Convert.ToDecimal(gridMain.CurrentRow.Cells["fbqnt13"].Value);
