@@ -529,7 +529,7 @@ namespace GstBilling.Entry
                 decimal igst = Convert.ToDecimal(ucProdLstStk.GridSaleItem.CurrentRow.Cells["IGST"].Value);
                 // GST is stored once per product as a CGST or IGST rate, and the missing one is
                 // worked out: IGST = 2 × CGST, and CGST = SGST = IGST / 2. When both are zero, the
-                // local cells keep whatever they held before.
+                // local cells are set to zero.
                 if (IsIgst)
                 {
                     if (igst == 0)
@@ -547,6 +547,11 @@ namespace GstBilling.Entry
                     {
                         gr.Cells["cgst"].Value = igst / 2;
                         gr.Cells["sgst"].Value = igst / 2;
+                    }
+                    else
+                    {
+                        gr.Cells["cgst"].Value = 0;
+                        gr.Cells["sgst"].Value = 0;
                     }
                 }
                 else
@@ -1289,8 +1294,8 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    // With minus stock allowed the user may go on below stock, but no stock change
-                    // is booked and lqnt stays as it was.
+                    // With minus stock allowed the user may go on below stock, and the change is
+                    // booked as usual.
                     if (clsStaticMember.IS_MINUS_STK)
                     {
                         DialogResult dr = MessageBox.Show("Low Stock, Want To Continue?", "Sale", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -1298,6 +1303,13 @@ namespace GstBilling.Entry
                         {
                             gridMain.BeginEdit(true);
                             e.Cancel = true;
+                        }
+                        else
+                        {
+                            decimal @qnt = -qnt_m_recsto + enteredQnt;
+                            objPpt.F_QNT13 = @qnt;
+                            objPpt.updateStockNF();
+                            gridMain.CurrentRow.Cells["lqnt"].Value = (enteredQnt < 0 ? enteredQnt * -1 : enteredQnt);
                         }
                     }
                     else
@@ -1356,9 +1368,8 @@ namespace GstBilling.Entry
             }
             else
             {
-                // For returns the full free count is booked and not the change from lfree, so
-                // editing it again books it again.
-                decimal @qnt = enteredFree;
+                // For returns the change from lfree is booked into replacement stock.
+                decimal @qnt = -qnt_m_recsto + enteredFree;
                 objPpt.F_BQNT13 = @qnt;
                 objPpt.updateStockR();
                 gridMain.CurrentRow.Cells["lfree"].Value = (enteredFree < 0 ? enteredFree * -1 : enteredFree);
@@ -1367,7 +1378,7 @@ namespace GstBilling.Entry
 
         /// <summary>
         /// When an item is replaced on a row, the stock booked for the old item is put back before
-        /// the new one is filled. For issues this uses lqnt; for returns it uses the row quantity.
+        /// the new one is filled. For issues and returns alike this uses lqnt.
         /// </summary>
         private void updateStockOnItemOverrideQantity(DataGridView gridMain)
         {
@@ -1387,7 +1398,7 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    decimal @qnt = enteredQnt;
+                    decimal @qnt = -qnt_m_recsto;
                     objPpt.F_BQNT13 = @qnt;
                     objPpt.updateStockR();
                 }
@@ -1396,7 +1407,7 @@ namespace GstBilling.Entry
 
         private void updateStockOnItemOverrideFeeDeal(DataGridView gridMain)
         {
-            string feeEnteredTypeCast = gridMain.CurrentRow.Cells["deal"].Value == null ? "" : gridMain.CurrentRow.Cells["lqnt"].Value.ToString();
+            string feeEnteredTypeCast = gridMain.CurrentRow.Cells["deal"].Value == null ? "" : gridMain.CurrentRow.Cells["deal"].Value.ToString();
             int number;
             bool result = Int32.TryParse(feeEnteredTypeCast, out number);
             if (result == true)
