@@ -204,9 +204,15 @@ namespace GstBilling.Entry
         /// </summary>
         internal void updateStock(DataGridView gridMain, DataGridViewCellValidatingEventArgs e, ucCurrentStockPnl pnlStock)
         {
-            // A blank or non-numeric entry makes Convert.ToDecimal throw, because the validating
-            // text is converted without a check.
-            decimal qnt = Convert.ToDecimal(e.FormattedValue.ToString());
+            // A blank or non-numeric entry keeps the user in the cell, as no quantity can be read
+            // from it.
+            decimal qnt;
+            if (!decimal.TryParse(e.FormattedValue.ToString(), out qnt))
+            {
+                gridMain.BeginEdit(true);
+                e.Cancel = true;
+                return;
+            }
             decimal ostock = Convert.ToDecimal(gridMain.CurrentRow.Cells["ostock"].Value);
             decimal lastQnt = Convert.ToDecimal(gridMain.CurrentRow.Cells["lqnt"].Value);
 
@@ -266,7 +272,7 @@ namespace GstBilling.Entry
                 // for them.
                 if (gr.Cells["recsto"].Value != null)
                 {
-                    decimal qnt = Convert.ToDecimal(gr.Cells["qnt"].Value);
+                    decimal qnt = Convert.ToDecimal(gr.Cells["lqnt"].Value);
 
                     objPpt.F_RECSTO = Convert.ToInt32(gr.Cells["recsto"].Value);
 
