@@ -769,7 +769,7 @@ namespace GstBilling.Entry
             }
             else
             {
-                objPpt.F_BQNT13 = tCellQnt;
+                objPpt.F_BQNT13 = tCellQnt - tOldQnt;
                 objPpt.updateStockR();
                 gridMain.CurrentRow.Cells["lqnt"].Value = tCellQnt < 0 ? tCellQnt * -1 : tCellQnt;
             }
@@ -850,15 +850,15 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    objPpt.F_BQNT13 = tCellQnt;
+                    objPpt.F_BQNT13 = -tCellQnt;
                     objPpt.updateStockR();
                 }
             }
         }
         private void updateStockOnItemOverrideFeeDeal(DataGridView gridMain)
         {
-            // The null test is on deal, but the value read is lqnt.
-            String value = gridMain.CurrentRow.Cells["deal"].Value == null ? "" : gridMain.CurrentRow.Cells["lqnt"].Value.ToString();
+            // The free quantity is read from deal.
+            String value = gridMain.CurrentRow.Cells["deal"].Value == null ? "" : gridMain.CurrentRow.Cells["deal"].Value.ToString();
             Int32 val;
             bool isV = Int32.TryParse(value, out val);
             if (isV)
@@ -879,7 +879,7 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    objPpt.F_BQNT13 = tCellFree;
+                    objPpt.F_BQNT13 = -tCellFree;
                     objPpt.updateStockR();
                 }
             }
