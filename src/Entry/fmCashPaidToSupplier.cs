@@ -414,18 +414,24 @@ namespace GstBilling.Entry
                 objFat.F_CONTROL = Convert.ToInt32(gridMain.Rows[i].Cells["pch_id"].Value);
                 objFat.ENTRY = clsFatStaticMember.CASH_PAID_SUPPLIER_PAID_AMT;
 
-                // The ledger ids are not stored with the payment, so they are inferred from the
-                // save order in memberValFat: paid entry, then discount debit, then discount
-                // credit, each taking the next id. When the discount debit row is found, for
-                // example with id 120, the paid entry is taken as 119 and the credit as 121.
-                // Changing the save order in memberValFat breaks this lookup.
+                // The ledger ids are not stored with the payment. The paid entry is looked up as
+                // the debit of the paid amount on the party's account, as the discount credit is
+                // on that account too. The discount credit is saved right after the discount
+                // debit in memberValFat, so when the debit row is found, for example with id 120,
+                // the credit is taken as 121. Changing that save order breaks this lookup.
                 if (Convert.ToDecimal(gridMain.Rows[i].Cells["disamt"].Value) > 0)
                 {
                     objFat.A_CODE = clsAmsStaticMember.Purchase_Discount_Ac;
                     objFat.getIdFromFatCashPaidToSupplier();
                     gridMain.Rows[i].Cells["fat_id_c"].Value = (objFat.ID + 1);
                     gridMain.Rows[i].Cells["fat_id_d"].Value = (objFat.ID);
-                    gridMain.Rows[i].Cells["fat_id_paid"].Value = (objFat.ID - 1);
+                    objFat.A_CODE = Convert.ToInt32(gridMain.Rows[i].Cells["ams_id"].Value);
+                    objFat.DBT_CDT = 'D';
+                    objFat.F_COMP = clsStaticMember.getFirmSttype(BNAME_ID);
+                    objFat.F_DATE = dtDate.Value.Date;
+                    objFat.AMOUNT = -Convert.ToDecimal(drPch["F_AMOUNT"]);
+                    objFat.getIdFromFatChequeIssueToSupplier();
+                    gridMain.Rows[i].Cells["fat_id_paid"].Value = (objFat.ID);
                 }
                 else
                 {
