@@ -281,10 +281,11 @@ namespace GstBilling.Entry
 
         private void txtBox_TextChanged(object sender, EventArgs e)
         {
+            if (gridMain.CurrentCell == null || gridMain.CurrentCell.OwningColumn.Name != "yn") { return; }
             string took_bank = ((TextBox)sender).Text;
             if (took_bank.ToUpper() == "Y")
             {
-                // Runs on every keystroke in an edited cell. Y takes the next slip number, one
+                // Runs on every keystroke in the Y/N cell. Y takes the next slip number, one
                 // above what GetMaxValueOfColumn returns for sl: with slips 1, 2 and 3 in use, it
                 // gets 4. Any other text resets the slip to "0".
                 gridMain.CurrentRow.Cells["sl"].Value = GridClass.clsGridCalculation.GetMaxValueOfColumn(gridMain, "sl") + 1;
