@@ -466,6 +466,8 @@ namespace GstBilling.Entry
 
         private void fillSaveBillFromCGB()
         {
+            gridMain.Rows.Clear();
+
             DataTable dt = objCgb.getBillsQuestion();
 
             if (dt.Rows.Count > 0)
