@@ -569,6 +569,8 @@ namespace GstBilling.Entry
                             dtCrDate.Value = objRbt.F_DATE.Date;
                             lblCreditNoteAmt.Text = objRbt.F_TOTAMT.ToString();
 
+                            gridMain.Rows.Clear();
+                            lblAdjustmentAmt.Text = "0.00";
                             objSbt.AMS_ID = objRbt.AMS_ID;
                             DataTable dt = objSbt.getPendingBillList_WithPartyName();
                             fillGrid(dt);
@@ -806,6 +808,11 @@ namespace GstBilling.Entry
                 if (string.IsNullOrEmpty(txtCrNote.Text))
                 {
                     return;
+                }
+
+                if (string.IsNullOrEmpty(Convert.ToString(gridMain.CurrentRow.Cells["adjAmt"].Value)))
+                {
+                    gridMain.CurrentRow.Cells["adjAmt"].Value = 0;
                 }
 
                 decimal adjAmt = clsGridCalculation.ColumnValue(gridMain, "adjAmt");
