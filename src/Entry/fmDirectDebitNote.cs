@@ -290,12 +290,12 @@ namespace GstBilling.Entry
         /// <summary>
         /// Leaving the remark box is where the note is actually written. The transport panel
         /// closes, the lines are saved, then the header, then the print choice appears.
-        /// IsSaveInProcess stops a second Leave from writing the same note twice, and only clearTxt
-        /// resets it.
+        /// IsSaveInProcess stops a second Leave from writing the same note twice, and after a write
+        /// only clearTxt resets it. Moving back with Shift+Tab does not write.
         /// </summary>
         private void TxtRemark_Leave(object sender, EventArgs e)
         {
-            if (!IsSaveInProcess)
+            if (!IsSaveInProcess && (Control.ModifierKeys & Keys.Shift) != Keys.Shift)
             {
                 IsSaveInProcess = true;
                 pnlTrnsportDetail.Hide();
@@ -309,8 +309,10 @@ namespace GstBilling.Entry
             if (e.KeyCode == Keys.Escape)
             {
                 this.Enable(true);
+                IsSaveInProcess = true;
                 pnlTrnsportDetail.Hide();
                 gridMain.Focus();
+                IsSaveInProcess = false;
             }
         }
         /// <summary>
@@ -1833,6 +1835,7 @@ namespace GstBilling.Entry
         private void fmDirectDebitNote_FormClosed(object sender, FormClosedEventArgs e)
         {
             EntryStaticMember.clsMdiStatic.DIRECT_DEBIT_NOTE_OPEN_CNT--;
+            Application.RemoveMessageFilter(this);
         }
 
         protected override void Dispose(bool disposing)
