@@ -771,13 +771,16 @@ namespace GstBilling.Entry
 
         private void gridMain_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // This fires for any cell in the row, including quantity after an edit. A ticked row
+            // This fires for any cell in the row, including quantity after an edit. Ticking a row
             // moves the cursor to its quantity cell and opens it for editing.
             if (Convert.ToBoolean(gridMain.Rows[e.RowIndex].Cells["chk"].Value))
             {
                 gridMain.Rows[e.RowIndex].DefaultCellStyle.BackColor = clsColor.GridCheckedRow;
-                gridMain.CurrentCell = gridMain.Rows[e.RowIndex].Cells["qnt"];
-                gridMain.BeginEdit(true);
+                if (gridMain.Columns[e.ColumnIndex].Name == "chk")
+                {
+                    gridMain.CurrentCell = gridMain.Rows[e.RowIndex].Cells["qnt"];
+                    gridMain.BeginEdit(true);
+                }
             }
             else
             {
