@@ -244,7 +244,7 @@ namespace GstBilling.Entry
         /// </summary>
         private void deleteFat()
         {
-            this.objFat.F_DATE = new DateTime?(this.objPit.INV_DATE.Date);
+            this.objFat.F_DATE = new DateTime?(this.objPit.F_RECDT.Date);
             this.objFat.V_NO = new int?(this.objPit.AMS_ID);
             this.objFat.F_COMP = new char?(this.objPit.F_STTYPE);
             if ((this.objPit.F_CACR == 'R') && this.objPit.F_CACR.HasValue)
@@ -714,7 +714,10 @@ namespace GstBilling.Entry
         {
             if (e.Control && (e.KeyCode == AppClass.clsShortKeys.SaveKey))
             {
-                this.BtnSave_Click(sender, e);
+                if (this.ucSavePanel11.Visible)
+                {
+                    this.BtnSave_Click(sender, e);
+                }
             }
             else if (e.Control && (e.KeyCode == AppClass.clsShortKeys.RestKey))
             {
