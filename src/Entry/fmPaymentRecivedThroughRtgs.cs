@@ -1049,6 +1049,8 @@ namespace GstBilling.Entry
             this.txtRefNo.Clear();
             this.txtBank.Clear();
             this.gridMain.Rows.Clear();
+            fat_id_d = 0;
+            IsSave = true;
             txtRefNo.Focus();
         }
         private void btnShow_Click(object sender, EventArgs e)
@@ -1441,6 +1443,7 @@ namespace GstBilling.Entry
                     objFat.F_ENDDT = REC_DT_MOD.Date;
                     objFat.REF_NO = clsFatStaticMember.REF_NO_RTGS_PAID;
                     objFat.ModifyDateRtgs();
+                    REC_DT_MOD = recDt.Value.Date;
                 }
             }
             else
