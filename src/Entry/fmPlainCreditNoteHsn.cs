@@ -255,6 +255,7 @@ namespace GstBilling.Entry
         private void BtnClose_Click(object sender, EventArgs e)
         {
             pnlModify.Hide();
+            this.Enable();
             txtCrNote.Focus();
         }
 
@@ -335,7 +336,7 @@ namespace GstBilling.Entry
 
         /// <summary>
         /// Loading the party also loads its pending bills. fillGridFreshBill appends and skips
-        /// bills already listed, but it does not clear rows left from an earlier selection.
+        /// bills already listed, so the fresh rows left from an earlier party are removed first.
         /// </summary>
         private void pnlPartyList_onItemSelect(object sender, EventArgs e)
         {
@@ -347,7 +348,15 @@ namespace GstBilling.Entry
             objSbtPaid.BNAME_ID = BNAME_ID;
             objSbtPaid.M_ID = AppClass.clsStaticMember.M_ID;
             objSbtPaid.AMS_ID = objAms.ID;
+            for (int i = gridMain.Rows.Count - 1; i >= 0; i--)
+            {
+                if (gridMain.Rows[i].Cells["prevPaid"].Value == null)
+                {
+                    gridMain.Rows.RemoveAt(i);
+                }
+            }
             fillGridFreshBill(objSbtPaid.getPendingBillList_WithPartyName());
+            lblTotAdjAmt.Text = GridClass.clsGridCalculation.ColumnValue(gridMain, "adjAmt").ToString("0.00");
             txtAccount.Focus();
         }
 
@@ -880,6 +889,7 @@ namespace GstBilling.Entry
             this.Enable();
             pnlPaperSize.Hide();
             pnlPrint.Hide();
+            txtCrNote.Enabled = true;
             txtCrNote.Focus();
             txtCrNote.Clear();
             txtPartyName.Clear();
@@ -1368,7 +1378,7 @@ namespace GstBilling.Entry
         {
             if (keyData == Keys.Tab)
             {
-                if (gridMain.CurrentRow != null)
+                if (gridMain.CurrentRow != null && gridMain.ContainsFocus)
                     if (gridMain.CurrentRow.ReadOnly == true)
                     {
                         gridMain.CurrentCell = gridMain.CurrentRow.Cells["adjAmt"];
