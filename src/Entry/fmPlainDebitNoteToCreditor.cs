@@ -507,6 +507,10 @@ namespace GstBilling.Entry
             txtNarration.Clear();
             txtAmt.Clear();
             txtBillNo.Clear();
+            objAms.ID = 0;
+            objAccount.ID = 0;
+            objPit.ID = 0;
+            MODIFY_PDAMT = 0;
             IsSave = true;
             IsSaveInProcess = false;
             setNextCrNo();
