@@ -71,6 +71,10 @@ namespace GstBilling.Entry
  
         private void BtnDelete_Click(object sender, EventArgs e)
         {
+            if (gridQuestion.CurrentRow == null)
+            {
+                return;
+            }
             objSbt.ID = Convert.ToInt32(gridQuestion.CurrentRow.Cells["ID"].Value);
             DialogResult dltResult = MessageBox.Show("Are You Sure Want To Delete This Bill?", "Confirm", MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
             if (dltResult == DialogResult.Yes)
@@ -87,6 +91,10 @@ namespace GstBilling.Entry
         /// </summary>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            if (gridQuestion.CurrentRow == null)
+            {
+                return;
+            }
             objSbt.ID = Convert.ToInt32(gridQuestion.CurrentRow.Cells["ID"].Value);
             DialogResult dltResult = MessageBox.Show("Are You Sure Want To Cancel This Bill?", "Confirm", MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
             if (dltResult == DialogResult.Yes)
