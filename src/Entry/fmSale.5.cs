@@ -142,7 +142,7 @@ namespace GstBilling.Entry
                 {
                     DialogResult drPendingRegularPayment = MessageBox.Show("Party Has Pending Payment. Want To Continue?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                    if (drPendingRegularPayment == DialogResult.Yes)
+                    if (drPendingRegularPayment == DialogResult.Yes && IsStateCodeMatched())
                     {
                         if (MemoryTable.clsBsetStaticMember.S_SMWS)
                         {
@@ -493,12 +493,12 @@ namespace GstBilling.Entry
                 // Typing B or C in the quantity cell multiplies the quantity already entered by
                 // the row's box or case factor, e.g. 3 then B with PPT_F_BOX 12 gives 36.0. The
                 // letter itself then fails the numeric check below and is not inserted.
-                if (key.ToString().ToUpper() == "B")
+                if (key.ToString().ToUpper() == "B" && txt.Text != "")
                 {
                     decimal F_BOX = Convert.ToDecimal(gridMain.CurrentRow.Cells["PPT_F_BOX"].Value);
                     txt.Text = (Convert.ToDecimal(txt.Text) * F_BOX).ToString("0.0");
                 }
-                else if (key.ToString().ToUpper() == "C")
+                else if (key.ToString().ToUpper() == "C" && txt.Text != "")
                 {
                     decimal F_CASE = Convert.ToDecimal(gridMain.CurrentRow.Cells["PPT_F_CASE"].Value);
                     txt.Text = (Convert.ToDecimal(txt.Text) * F_CASE).ToString("0.0");
@@ -666,9 +666,9 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    // The null test reads the igst cell while the value converted is cgst. A
-                    // DBNull in cgst with a non-null igst still reaches Convert.ToDecimal.
-                    decimal cgstAfter = gridMain.Rows[e.RowIndex].Cells["igst"].Value == DBNull.Value ? (decimal)0.00 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["cgst"].Value);
+                    // The null test reads the same cgst cell that is converted, so a DBNull in
+                    // cgst counts as zero.
+                    decimal cgstAfter = gridMain.Rows[e.RowIndex].Cells["cgst"].Value == DBNull.Value ? (decimal)0.00 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["cgst"].Value);
                     if (cgstCellEnterValue != cgstAfter)
                     {
                         gridMain.Enable(false);
