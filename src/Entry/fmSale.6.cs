@@ -113,7 +113,7 @@ namespace GstBilling.Entry
 
                     // The flag takes the first character in upper case. Any value other than N, R
                     // or F, or a missing cell, is stored as N.
-                    FINSURELOACALLY = row.Cells["nrf"].Value == null ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
+                    FINSURELOACALLY = (row.Cells["nrf"].Value == null || row.Cells["nrf"].Value.ToString() == "") ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
                     switch (FINSURELOACALLY)
                     {
                         case 'N':
