@@ -345,9 +345,8 @@ namespace GstBilling.Entry
                         pnlProfitTotal.Show();
                         pnlProfitTotal.BringToFront();
                         pnlProfitTotal.fillDetails();
-                        // The profit grid's current cell is set from a cell of gridMain, not of
-                        // the profit grid.
-                        pnlProfitTotal.gridMainProfitDetail.CurrentCell = gridMain.Rows[0].Cells[0];
+                        // The profit grid's current cell is set to its own first cell.
+                        pnlProfitTotal.gridMainProfitDetail.CurrentCell = pnlProfitTotal.gridMainProfitDetail.Rows[0].Cells[0];
                     }
                 }
                 else if (e.Control && e.KeyCode == clsShortKeys.Sale_PreviousSoldProduct)
@@ -596,8 +595,14 @@ namespace GstBilling.Entry
             else if (columnName == "cgst" || columnName == "sgst" || columnName == "igst")
             {
                 // An empty GST cell is allowed. The second argument to IsGstValid tells CGST (0),
-                // SGST (1) and IGST (2) apart. A value that is not a number throws in
-                // Convert.ToDecimal.
+                // SGST (1) and IGST (2) apart. A value that is not a number is refused.
+                decimal gstValue;
+                if (!String.IsNullOrEmpty(e.FormattedValue.ToString()) && !decimal.TryParse(e.FormattedValue.ToString(), out gstValue))
+                {
+                    e.Cancel = true;
+                    this.ShowMessage("Wrong " + columnName.ToUpper() + ".");
+                    return;
+                }
                 if (!String.IsNullOrEmpty(e.FormattedValue.ToString()))
                 {   
                     if(columnName == "cgst")
@@ -641,7 +646,8 @@ namespace GstBilling.Entry
                             {
                                 qnt = Convert.ToDecimal(currentRow.Cells["qnt"].Value);
                             }
-                            if(Convert.ToDecimal(e.FormattedValue) == 0 && qnt > 0)
+                            decimal saleRateValue;
+                            if(!decimal.TryParse(e.FormattedValue.ToString(), out saleRateValue) || (saleRateValue == 0 && qnt > 0))
                             {
                                 e.Cancel = true;
                                 return;
