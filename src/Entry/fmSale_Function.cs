@@ -218,8 +218,9 @@ namespace GstBilling.Entry
 					gridMain.Rows.Add();
 					gridMain.Focus();
 					gridMain.Enable();
-					// The first row is locked against editing.
+					// The first row is locked against editing, unless it is the entry row.
 					gridMain.Rows[0].ReadOnly = true;
+					gridMain.Rows[gridMain.Rows.Count - 1].ReadOnly = false;
 					gridMain.CellValidating += new DataGridViewCellValidatingEventHandler(gridMain_CellValidating);
 				}
 				else
@@ -740,8 +741,9 @@ namespace GstBilling.Entry
 						}
 
 						gridMain.Enable();
-						// The first row is locked against editing.
+						// The first row is locked against editing, unless it is the entry row.
 						gridMain.Rows[0].ReadOnly = true;
+						gridMain.Rows[gridMain.Rows.Count - 1].ReadOnly = false;
 						if (clsStaticMember.AMS_ID_JALNOVIA_RET != null && objAms.ID == clsStaticMember.AMS_ID_JALNOVIA_RET.Value)
 						{
 							// If both options are set, the first column is pname, as in the other
