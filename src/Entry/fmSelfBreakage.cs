@@ -342,6 +342,7 @@ namespace GstBilling.Entry
 
             if (string.IsNullOrEmpty(txtRpt.Text))
             {
+                this.gridMain.CellValidating += new DataGridViewCellValidatingEventHandler(this.gridMain_CellValidating);
                 txtRpt.Focus();
                 return;
             }
@@ -350,6 +351,7 @@ namespace GstBilling.Entry
             if (GstBilling.GridClass.clsGridCalculation.ColumnValue(gridMain, "qnt") == 0 && Convert.ToDecimal(pnlTotalAmount.LblTotalAmount.Text) == 0)
             {
                 MessageBox.Show("Please Fill Product Quantity, Unable To Save.", "Self Breakage", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                this.gridMain.CellValidating += new DataGridViewCellValidatingEventHandler(this.gridMain_CellValidating);
                 gridMain.Focus();
                 return;
             }
@@ -1180,10 +1182,10 @@ namespace GstBilling.Entry
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                // Rows are addressed by the loop index, so this relies on the grid holding no
-                // filled lines before the fill. Auto-fill is only offered in new-entry mode.
-                gridMain.Rows.Add();
-                DataGridViewRow dr = gridMain.Rows[i];
+                // Each line is written to the row just added, after any lines already entered.
+                // Auto-fill is only offered in new-entry mode.
+                int newRowIndex = gridMain.Rows.Add();
+                DataGridViewRow dr = gridMain.Rows[newRowIndex];
 
                 objPpt.ID = Convert.ToInt32(dt.Rows[i]["ID"]);
                 // The lot is read again by its ID and the first row is taken, so the lookup has to
