@@ -1308,20 +1308,21 @@ namespace GstBilling.Entry
                 if (!char.IsControl(e.KeyChar))
                 {
                     char keyChar = e.KeyChar;
+                    decimal typed = 0M;
                     // B multiplies the typed count by the box size in PPT_F_BOX, so 3 with a box
                     // of 10 becomes 30. C does the same with the case size in PPT_F_CASE. The cell
                     // must already hold a number. The letter itself then fails the pattern below
                     // and is suppressed.
-                    if (keyChar.ToString().ToUpper() == "B")
+                    if ((keyChar.ToString().ToUpper() == "B") && decimal.TryParse(box.Text, out typed))
                     {
                         decimal d = Convert.ToDecimal(this.gridMain.CurrentRow.Cells["PPT_F_BOX"].Value);
-                        box.Text = (Convert.ToDecimal(box.Text) * d).ToString();
+                        box.Text = (typed * d).ToString();
                     }
                     keyChar = e.KeyChar;
-                    if (keyChar.ToString().ToUpper() == "C")
+                    if ((keyChar.ToString().ToUpper() == "C") && decimal.TryParse(box.Text, out typed))
                     {
                         decimal d2 = Convert.ToDecimal(this.gridMain.CurrentRow.Cells["PPT_F_CASE"].Value);
-                        box.Text = (Convert.ToDecimal(box.Text) * d2).ToString();
+                        box.Text = (typed * d2).ToString();
                     }
                     if (!regex.IsMatch(box.Text.Insert(box.SelectionStart, e.KeyChar.ToString()) + "1"))
                     {
@@ -1850,6 +1851,7 @@ namespace GstBilling.Entry
             this.dtInvDate.Focus();
             this.gridMain.Enable(true);
             this.pnlPartyMaster.Hide();
+            this.gridMain.CellValidating -= new DataGridViewCellValidatingEventHandler(this.gridMain_CellValidating);
             this.gridMain.CellValidating += new DataGridViewCellValidatingEventHandler(this.gridMain_CellValidating);
             clsDate.setCurrentMasked(this.dtInvDate);
         }
