@@ -791,8 +791,12 @@ namespace GstBilling.Entry
 			if (IsSave) {
 				recalculateAmount();
 			}
-			memberValPpt();
-			memberValRpt();
+			try {
+				memberValPpt();
+				memberValRpt();
+			} catch {
+				return;
+			}
 			clearTxt();
 			GstBilling.AppClass.GuiExtensionMethods.Enable(pnlWantPrint, true);
 			pnlWantPrint.Show();
@@ -1243,7 +1247,11 @@ namespace GstBilling.Entry
 						objRpt.F_HSN = gr.Cells["hsn"].Value == null ? "" : gr.Cells["hsn"].Value.ToString();
 						if (gr.Cells["rptid"].Value == null) {
 							if (objRpt.S_QNT != 0) {
+								// Kept on the row, so a save retried after a failed row does not add it twice.
+								objRpt.ID = 0;
 								objRpt.SaveRPT();
+								if (objRpt.ID != 0)
+									gr.Cells["rptid"].Value = objRpt.ID;
 							}
 						} else {
 							objRpt.ID = Conversions.ToInteger(gr.Cells["rptid"].Value);
@@ -1257,6 +1265,7 @@ namespace GstBilling.Entry
 				}
 			} catch (Exception ex) {
 				MessageBox.Show(ex.ToString());
+				throw;
 			}
 		}
 
@@ -1337,6 +1346,7 @@ namespace GstBilling.Entry
 				}
 			} catch (Exception ex) {
 				MessageBox.Show(ex.ToString());
+				throw;
 			}
 		}
 
