@@ -41,9 +41,8 @@ namespace GstBilling.GridClass
             {
                 for (int r = 0; r < dv.Rows.Count; r++)
                 {
-                    // The filter cell is read without a null check, so a null filter value throws;
-                    // the outer catch then stops the loop and returns the partial sum.
-                    if (dv.Rows[r].Cells[colToSum].Value != null && dv.Rows[r].Cells[colToSum].Value != DBNull.Value && dv.Rows[r].Cells[filterCol].Value.ToString() == filterValue)
+                    // A null filter cell does not match, so that row is left out.
+                    if (dv.Rows[r].Cells[colToSum].Value != null && dv.Rows[r].Cells[colToSum].Value != DBNull.Value && dv.Rows[r].Cells[filterCol].Value != null && dv.Rows[r].Cells[filterCol].Value.ToString() == filterValue)
                     {
                         value = value + Convert.ToDecimal(dv.Rows[r].Cells[colToSum].Value);
                     }
@@ -154,7 +153,7 @@ namespace GstBilling.GridClass
                 for (int r = 0; r < dv.Rows.Count; r++)
                 {
                     // Null or DBNull in the check column reads as false, so that row is left out.
-                    if(Convert.ToBoolean(dv.Rows[r].Cells[chkColumn].Value))
+                    if(dv.Rows[r].Cells[chkColumn].Value != DBNull.Value && Convert.ToBoolean(dv.Rows[r].Cells[chkColumn].Value))
                     if (dv.Rows[r].Cells[sumColumn].Value != null && dv.Rows[r].Cells[sumColumn].Value != DBNull.Value)
                     {
                         value = value + Convert.ToDecimal(dv.Rows[r].Cells[sumColumn].Value);
