@@ -132,7 +132,7 @@ namespace GstBilling.GridClass
                     // The named column must be a checkbox column, or the cast throws.
                     chkCell = (DataGridViewCheckBoxCell)row.Cells[chkCol];
 
-                    if (chkCell.Value != null && (bool)chkCell.Value == true)
+                    if (chkCell.Value != null && chkCell.Value != DBNull.Value && (bool)chkCell.Value == true)
                     {
                         chkCell.Value = false;
                     }
