@@ -13,7 +13,7 @@ namespace GstBilling.GridClass
             foreach (DataGridViewRow row in grid.Rows)
             {
                 // The match is case-sensitive, and the first matching row ends the search.
-                if (row.Cells[colName].Value.ToString().StartsWith(searchPrefix))
+                if (row.Cells[colName].Value != null && row.Cells[colName].Value.ToString().StartsWith(searchPrefix))
                 {
                     row.Selected = true;
                     // Scrolls to the first row in the grid's selection, which is not always the
@@ -30,7 +30,7 @@ namespace GstBilling.GridClass
             {
                 // A case-insensitive prefix match that moves the current cell to the chosen column
                 // on the first matching row.
-                if (row.Cells[colNameSarch].Value.ToString().ToUpper().StartsWith(searchValue.ToUpper()))
+                if (row.Cells[colNameSarch].Value != null && row.Cells[colNameSarch].Value.ToString().ToUpper().StartsWith(searchValue.ToUpper()))
                 {
                     grid.CurrentCell = row.Cells[colNameSelect];
                     grid.FirstDisplayedScrollingRowIndex = grid.CurrentCell.RowIndex;
@@ -44,7 +44,7 @@ namespace GstBilling.GridClass
         {
             foreach (DataGridViewRow row in grid.Rows)
             {
-                if (row.Cells[colNameSarch].Value.ToString().ToUpper().StartsWith(searchValue.ToUpper()))
+                if (row.Cells[colNameSarch].Value != null && row.Cells[colNameSarch].Value.ToString().ToUpper().StartsWith(searchValue.ToUpper()))
                 {
 
                     // Clears other selections so only the matched row stays selected.
