@@ -69,7 +69,7 @@ namespace GstBilling.GstReports.EwayBill
                         sbBillJson = sbBillJson.Replace("SUD_TRADE_NAME", clsBnameMemory.N_NAME.Replace(",", ""));//comma not allowed in json
                         
                         string addtxt = clsBnameMemory.N_ADD.Replace(",", "");
-                        addtxt = addtxt.Replace("\"", "");
+                        addtxt = addtxt.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
                         sbBillJson = sbBillJson.Replace("SUD_TRADE_ADR", addtxt);
                         sbBillJson = sbBillJson.Replace("SUD_FROM_PLACE", clsBnameMemory.N_CITY);
                         sbBillJson = sbBillJson.Replace("SUD_FROM_PIN", clsBnameMemory.N_PIN);
@@ -84,7 +84,7 @@ namespace GstBilling.GstReports.EwayBill
                         sbBillJson = sbBillJson.Replace("SUD_TO_TRADE_NAME", clsAmsMemory.A_NAME.Replace(",", ""));
                         string addtxt1 = clsAmsMemory.A_ADR.Replace(",", "");
                         addtxt1 = addtxt1.Replace("\"", "");
-                        addtxt1 = addtxt1.Replace("'", "");
+                        addtxt1 = addtxt1.Replace("'", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
                         // A second replace of the same token follows; after this one there is
                         // nothing left for it to match.
                         sbBillJson = sbBillJson.Replace("SUD_TO_ADR", addtxt1);
@@ -178,7 +178,7 @@ namespace GstBilling.GstReports.EwayBill
                 sbHeadJson.Append(clsEwayBillStaticMember.sbEWB_HEAD);
                 sbHeadJson.Replace("SUD_EWB_BILLS", sbAllBill.ToString());
                 // Overwrites any existing file of the same name.
-                File.WriteAllText(folderPath + "\\" + objSbt.BILL_NO + "_EWAY.JSON", sbHeadJson.ToString());
+                File.WriteAllText(folderPath + "\\" + string.Join("_", (objSbt.BILL_NO ?? "").Split(Path.GetInvalidFileNameChars())) + "_EWAY.JSON", sbHeadJson.ToString());
             }
 
         /// <summary>
