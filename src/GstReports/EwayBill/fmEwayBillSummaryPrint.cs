@@ -558,6 +558,7 @@ namespace GstBilling.GstReports.EwayBill
       if (this.pnlWantToPrint.Visible)
       {
         this.pnlWantToPrint.Hide();
+        this.gridQuestion.Enable(true);
         this.gridQuestion.Focus();
       }
       else
@@ -592,6 +593,7 @@ namespace GstBilling.GstReports.EwayBill
         this.Enable(false);
         this.pnlProductInBill.Enable(true);
         this.pnlProductInBill.Show();
+        this.pnlProductInBill.BringToFront();
         this.pnlProductInBill.Grid.Focus();
       }
       else if (e.KeyCode == Keys.Tab)
@@ -638,8 +640,10 @@ namespace GstBilling.GstReports.EwayBill
 
     private void txtPartyName_Validating(object sender, CancelEventArgs e)
     {
-      // Focus can leave only when a party is chosen and text is present. With the list open, focus
-      // moves into the list instead.
+      // Unless Escape has dropped the required flag, focus can leave only when a party is chosen
+      // and text is present. With the list open, focus moves into the list instead.
+      if (!this.txtPartyName.IsRequired)
+        return;
       if (this.ucPartyList.Visible)
         this.ucPartyList.Focus();
       else if (this.objAms.ID == 0 && !string.IsNullOrEmpty(this.txtPartyName.Text) && !this.ucPartyList.Visible)
