@@ -14,7 +14,7 @@ namespace GstBilling.GstReports.Gstr2
         {
 
 
-            string b2csMain = @"{""b2cs"":[{";
+            string b2csMain = @"{""b2cs"":[";
             string typ, rt, sply_ty, pos;
             string txval, camt, samt, iamt = "", csam = "";
             string dtl_str = "";
@@ -47,8 +47,7 @@ namespace GstBilling.GstReports.Gstr2
 
 
 
-                if (i != 0)
-                    dtl_str = dtl_str + @",{";
+                dtl_str = dtl_str + (i != 0 ? @",{" : @"{");
                 if (pos == "09")
                 {
                     dtl_str = dtl_str + @"""sply_ty"":""" + sply_ty + @""",""rt"":" + rt + @",""typ"":""" + typ + @""",""pos"":""" + pos + @""",""txval"":" + txval + @",""camt"":" + camt + @",""samt"":" + samt + @",""csamt"":" + csam + @"}";
