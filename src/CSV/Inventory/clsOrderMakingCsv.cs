@@ -37,6 +37,7 @@ namespace GstBilling.CSV.Inventory
             objOrd.F_ORNO = ORD_NO;
             objOrd.F_TYP = F_TYP;
             objOrd.BNAME_ID = BNAME_ID;
+            objOrd.M_ID = AppClass.clsStaticMember.M_ID;
             objOrd.GetORDDetailByOrderNo();
             // A firm id of 0 means an order across several firms, so no firm address is printed.
             if (BNAME_ID != 0)
@@ -82,7 +83,6 @@ namespace GstBilling.CSV.Inventory
             string RowValue = "";
             objOrd.F_ORNO = ORD_NO;
             objOrd.BNAME_ID = BNAME_ID;
-            // M_ID is set only for the row query, not for the header lookup.
             objOrd.M_ID = AppClass.clsStaticMember.M_ID;
             objOrd.F_TYP = F_TYP;
             DataTable dt = objOrd.SelectAllORD_ByOrderNO();
