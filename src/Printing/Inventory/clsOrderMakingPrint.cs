@@ -127,6 +127,7 @@ namespace GstBilling.Printing.Inventory
             objOrd.F_ORNO = ORD_NO;
             objOrd.F_TYP = F_TYP;
             objOrd.BNAME_ID = BNAME_ID;
+            objOrd.M_ID = clsStaticMember.M_ID;
             objOrd.GetORDDetailByOrderNo();
 
             string strPrinterUnitName;
