@@ -12,6 +12,8 @@ namespace GstBilling.Tests
             Assert.Equal("One Crore Twenty Three Lakhs Forty Five Thousands Six Hundred and Seventy Eight",
                 clsAmountInWord.GetNumberAsWords(12345678m));
             Assert.Equal("Two Lakhs", clsAmountInWord.GetNumberAsWords(200000m));
+            // Paise round to the nearest rupee, also up to a crore.
+            Assert.Equal("One Crore", clsAmountInWord.GetNumberAsWords(9999999.60m));
         }
 
         [Fact]
