@@ -106,10 +106,9 @@ namespace GstBilling.AiocdMtd
         internal static decimal get_FQNT_From_spt_Deal_R(DataTable dt, int P_CODE, DateTime date)
         {
         
-            // Only letters, digits and spaces pass. "1.5" or "-2" fail, so that row is left out.
-            // Text with letters passes, the conversion then throws, and the method returns 0.
-            // Example: "10" and "5" sum to 15.
-            Regex rg = new Regex("^[a-zA-Z0-9 ]*$");
+            // Only digits, with spaces around them, pass. "1.5", "-2" or text with letters fail,
+            // so that row is left out. Example: "10" and "5" sum to 15.
+            Regex rg = new Regex("^ *[0-9]+ *$");
 
             try
             {
@@ -133,7 +132,7 @@ namespace GstBilling.AiocdMtd
         internal static decimal get_FQNT_From_spt_Deal(DataTable dt, int P_CODE, DateTime date)
         {
 
-            Regex rg = new Regex("^[a-zA-Z0-9 ]*$");
+            Regex rg = new Regex("^ *[0-9]+ *$");
 
             try
             {
