@@ -84,6 +84,8 @@ namespace GstBilling.AppClass
 
 
                 Process p = Process.Start(pro);
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
                 p.PriorityClass = ProcessPriorityClass.High;
                 p.WaitForExit();
 
