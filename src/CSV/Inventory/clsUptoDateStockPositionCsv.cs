@@ -63,7 +63,7 @@ namespace GstBilling.CSV.Inventory {
                 dr = dtData.Rows[n];
                 // Emits seven fields per row after the R prefix, matching the seven column names
                 // on the C line.
-                singleRow = dr["sl"].ToString() + "," + dr["pname"].ToString() + "," + dr["pack"].ToString() + "," + dr["op"].ToString() + "," + dr["sale"].ToString() + "," + dr["brk"].ToString() + "," + dr["close"].ToString();
+                singleRow = dr["sl"].ToString() + "," + dr["pname"].ToString().Replace(",", " ") + "," + dr["pack"].ToString().Replace(",", " ") + "," + dr["op"].ToString() + "," + dr["sale"].ToString() + "," + dr["brk"].ToString() + "," + dr["close"].ToString();
                 FullData.AppendLine("R," + singleRow);
             }
             return FullData;
