@@ -169,7 +169,7 @@ namespace GstBilling.GridClass
         {
             // No catch here, so a missing column name or a check value that is not boolean throws
             // to the caller.
-            return dv.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells[chkColumn].Value)).Count();
+            return dv.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[chkColumn].Value != DBNull.Value && Convert.ToBoolean(r.Cells[chkColumn].Value)).Count();
         }
 
         internal static decimal ColumnValue_SaleRegister(DataGridView dv, string sumColumn, string okColumn)
