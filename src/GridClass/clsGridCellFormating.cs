@@ -161,7 +161,7 @@ namespace GstBilling.GridClass
                 {
                     chkCell = (DataGridViewCheckBoxCell)row.Cells[chkCol];
 
-                    if (chkCell.Value == null || (bool)chkCell.Value == true)
+                    if (chkCell.Value == null || chkCell.Value == DBNull.Value || (bool)chkCell.Value == true)
                     {
                         chkCell.Value = false;
                     }
