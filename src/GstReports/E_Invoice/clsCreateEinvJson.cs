@@ -48,7 +48,7 @@ namespace GstBilling.GstReports.E_Invoice
           // Commas and double quotes are dropped and backslashes doubled so the address cannot
           // break the surrounding quoted text, e.g. C:\a,"b" becomes C:\\ab.
           string address1 = clsBnameMemory.N_ADD.Replace(",", "");
-          address1 = address1.Replace("\"", "");
+          address1 = address1.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
           address1 = address1.Replace("\\", "\\\\");
           sbRowString = sbRowString.Replace("SUD_SADR1", address1);
           sbRowString = sbRowString.Replace("SUD_SLOC", clsBnameMemory.N_CITY);
@@ -63,7 +63,7 @@ namespace GstBilling.GstReports.E_Invoice
           // always match.
           sbRowString = sbRowString.Replace("SUD_BPOS", AppClass.clsStaticMember.getStateCodeById(clsAmsMemory.STATE_CD).ToString());
           string address2 = clsAmsMemory.A_ADR.Replace(",", "");
-          address2 = address2.Replace("\"", "");
+          address2 = address2.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
           // The buyer address also drops single quotes, which the seller address keeps.
           address2 = address2.Replace("'", "");
           address2 = address2.Replace("\\", "\\\\");
