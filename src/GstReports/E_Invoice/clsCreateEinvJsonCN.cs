@@ -54,7 +54,7 @@ namespace GstBilling.GstReports.E_Invoice
                     sbBillJson = sbBillJson.Replace("SUD_SGSTIN", clsBnameMemory.N_GSTIN);
                     sbBillJson = sbBillJson.Replace("SUD_SLGNAME", clsBnameMemory.N_NAME.Replace(",", "")); //comma not allowed in json
                     string addtxt = clsBnameMemory.N_ADD.Replace(",", "");
-                    addtxt = addtxt.Replace("\"", "");
+                    addtxt = addtxt.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
                     sbBillJson = sbBillJson.Replace("SUD_SADR1", addtxt);
                     sbBillJson = sbBillJson.Replace("SUD_SLOC", clsBnameMemory.N_CITY);
                     sbBillJson = sbBillJson.Replace("SUD_SPIN", clsBnameMemory.N_PIN);
@@ -65,7 +65,7 @@ namespace GstBilling.GstReports.E_Invoice
                     sbBillJson = sbBillJson.Replace("SUD_BLGNAME", clsAmsMemory.A_NAME.Replace(",", ""));
                     sbBillJson = sbBillJson.Replace("SUD_BPOS", clsStaticMember.getStateCodeById(clsAmsMemory.STATE_CD).ToString());
                     string addtxt1 = clsAmsMemory.A_ADR.Replace(",", "");
-                    addtxt1 = addtxt1.Replace("\"", "");
+                    addtxt1 = addtxt1.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
                     addtxt1 = addtxt1.Replace("'", "");
                     // Backslashes are doubled so the address remains valid inside a JSON string;
                     // the seller address gets no such step.
