@@ -47,7 +47,7 @@ namespace GstBilling.GstReports.E_Invoice
                     // Commas are removed from text values before they go into the JSON.
                     sb = sb.Replace("SUD_SLGNAME", MemoryTable.clsBnameMemory.N_NAME.Replace(",", ""));
                     string N_ADD = MemoryTable.clsBnameMemory.N_ADD.Replace(",", "");
-                    N_ADD = N_ADD.Replace("\"", "");
+                    N_ADD = N_ADD.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
                     sb = sb.Replace("SUD_SADR1", N_ADD);
                     sb = sb.Replace("SUD_SLOC", MemoryTable.clsBnameMemory.N_CITY);
                     sb = sb.Replace("SUD_SPIN", MemoryTable.clsBnameMemory.N_PIN);
@@ -63,7 +63,7 @@ namespace GstBilling.GstReports.E_Invoice
                     sb = sb.Replace("SUD_BLGNAME", MemoryTable.clsAmsMemory.A_NAME.Replace(",", ""));
                     sb = sb.Replace("SUD_BPOS", AppClass.clsStaticMember.getStateCodeById(MemoryTable.clsAmsMemory.STATE_CD).ToString());
                     string A_ADR = MemoryTable.clsAmsMemory.A_ADR.Replace(",", "");
-                    A_ADR = A_ADR.Replace("\"", "");
+                    A_ADR = A_ADR.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
                     A_ADR = A_ADR.Replace("'", "");
                     // Backslashes are doubled so the address still reads as a valid JSON string.
                     A_ADR = A_ADR.Replace("\\", "\\\\");
