@@ -44,7 +44,7 @@ namespace GstBilling.GstReports.E_Invoice
             // into JSON string literals.
             SB = SB.Replace("SUD_SLGNAME", MemoryTable.clsBnameMemory.N_NAME.Replace(",",""));
             var adr = MemoryTable.clsBnameMemory.N_ADD.Replace(",", "");
-                  adr = adr.Replace("\"", "");
+                  adr = adr.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
                   // Backslashes are doubled after quotes are removed, so a path like a\b becomes
                   // a\\b inside the JSON string.
                   adr = adr.Replace(@"\", @"\\");
@@ -60,7 +60,7 @@ namespace GstBilling.GstReports.E_Invoice
             // Place of supply and buyer state code both use the party's state.
             SB = SB.Replace("SUD_BPOS", AppClass.clsStaticMember.getStateCodeById(MemoryTable.clsAmsMemory.STATE_CD).ToString());
              var adr0 = MemoryTable.clsAmsMemory.A_ADR.Replace(",", "");
-             adr0 = adr0.Replace("\"", "");
+             adr0 = adr0.Replace("\"", "").Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
              adr0 = adr0.Replace("'", "");
              adr0 = adr0.Replace(@"\", @"\\");
             SB = SB.Replace("SUD_BADR1", adr0);
