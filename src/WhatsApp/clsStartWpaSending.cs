@@ -231,7 +231,7 @@ namespace GstBilling.WhatsApp
                             clsSalePrint p = new clsSalePrint();
                             StringBuilder sb = p.genratePrnSale(Convert.ToInt32(objMsz.TXT), clsStaticMember.PDF_SIZE, 0);
                             string f1 = Path.GetTempPath() + Guid.NewGuid().ToString() + ".PRN";
-                            string f2 = Path.GetTempPath() + objSbt.BILL_NO.ToString() + ".PDF";
+                            string f2 = Path.GetTempPath() + string.Join("_", objSbt.BILL_NO.Split(Path.GetInvalidFileNameChars())) + ".PDF";
                              File.WriteAllText(f1, sb.ToString(), Encoding.Unicode);
                              new clsPrnToPdf().startConvert(f1,f2 );
                              // The attach menu has to be opened first so the file input exists.
