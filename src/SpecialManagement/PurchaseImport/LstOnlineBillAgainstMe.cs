@@ -64,7 +64,7 @@ namespace GstBilling.SpecialManagement.PurchaseImport
                 string ftpFolder = clsPurchaseImportStaticMember.FtpFolderNamePurchaseImport;
                 // The local file is named after the bill number. FileMode.Create below replaces a
                 // file of the same name in that folder.
-                string toLocation = folderPath + @"\" + objSbtGod.BILL_NO + ".csv";
+                string toLocation = folderPath + @"\" + string.Join("_", (objSbtGod.BILL_NO ?? "").Split(Path.GetInvalidFileNameChars())) + ".csv";
 
                  FtpWebRequest request = null;
                  FtpWebResponse response = null;
