@@ -452,6 +452,55 @@ namespace GstBilling.Tests
             }
         }
         [Fact]
+        public void MargSaleImportRunAgainBooksStockAndLedgerOnlyForTheNewBills()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,A_DIST,A_AREA,A_DUEDT,A_DL_NO,A_DL_NO2,A_GSTIN,A_OTHRID,A_PH_OFF,A_MOBILE,A_EMAIL,A_PIN,A_RET_DL_NO,A_RET_DL_NO2,A_OPBAL,A_LIMIT,A_FOODLIC,STATE_CD,FIX_ID,IS_TCS,IS_DISTRB,A_PAN,A_PONO,PARTY_TYP,IS_ACT,A_CODE,A_PODT) VALUES(1," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ",'RAM MEDICALS','MAIN ROAD','LUCKNOW','','',0,'','','','','','','','226001','','',0,0,'',9,0,'0','0','','','','1','','20260401')");
+            int party = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='RAM MEDICALS'");
+            clsQueryClass.ExcuteQuery("INSERT INTO PMS(M_ID,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST) VALUES(1,'CROCIN 500','15 TAB',6,6,12)");
+            int product = clsQueryClass.ExecuteScalerInt("SELECT ID FROM PMS WHERE P_NAME='CROCIN 500'");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS_OLD(AMS_CODE,AMS_ID) VALUES('D001'," + party + ")");
+            clsQueryClass.ExcuteQuery("INSERT INTO PMS_OLD(PMS_CODE,PMS_ID) VALUES('P0101'," + product + ")");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,P_NAME,P_PACKING,BAT_NO,F_MRP,P_QNT,F_QNT13,F_BQNT13,F_RECSTO,F_STTYPE) VALUES(1," + product + ",'CROCIN 500','15 TAB','B1',30,100,0,0,1,'F')");
+            string folder = Path.Combine(Path.GetTempPath(), "gstbilling_tools_marg_sale");
+            Directory.CreateDirectory(folder);
+            string[][] sale = { new[] { "FLG", "C", "1" }, new[] { "CODE", "C", "8" }, new[] { "VCN", "C", "10" }, new[] { "CODEP", "C", "8" }, new[] { "DATE", "D", "8" },
+                new[] { "BATCH", "C", "10" }, new[] { "QTY", "N", "10", "2" }, new[] { "RSM", "C", "5" }, new[] { "DISC1", "N", "6", "2" }, new[] { "DISC2", "N", "6", "2" },
+                new[] { "RATE", "N", "10", "2" }, new[] { "MRP", "N", "10", "2" }, new[] { "EXP", "C", "10" }, new[] { "AMMMOUNT", "N", "12", "2" },
+                new[] { "CGST", "N", "6", "2" }, new[] { "CGSTAMO", "N", "10", "2" }, new[] { "SSTA", "N", "6", "2" }, new[] { "SSTAAMO", "N", "10", "2" } };
+            string[][] head = { new[] { "VCN", "C", "10" }, new[] { "DATE", "D", "8" }, new[] { "CODEP", "C", "8" }, new[] { "FINAL", "N", "12", "2" }, new[] { "CASH", "N", "12", "2" } };
+            Action import = () =>
+            {
+                using (DataImport.fmMargDataImport fm = new DataImport.fmMargDataImport())
+                {
+                    Find<TextBox>(fm, "txtDbfPath").Text = folder;
+                    fm.Show();
+                    Find<CheckBox>(fm, "chkSale").Checked = true;
+                    Find<Button>(fm, "btnImport").PerformClick();
+                    System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)fm.GetType().GetField("bgWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                    DateTime until = DateTime.Now.AddMinutes(1);
+                    while ((worker.IsBusy || !fm.Enabled) && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                    }
+                }
+            };
+
+            // April's file: bill S1 sells 10 of the batch on credit; then May's file: bill S2 sells 5.
+            WriteDbf(Path.Combine(folder, "DIS.DBF"), sale, new object[] { "G", "P0101", "S1", "D001", "20260415", "B1", 10, "", 0, 0, 20, 30, "", 200, 6, 12, 0, 0 });
+            WriteDbf(Path.Combine(folder, "MDIS.DBF"), head, new object[] { "S1", "20260415", "D001", 224, 0 });
+            import();
+            int s1Ledger = clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FAT WHERE F_BILLNO='S1'");
+            Assert.True(s1Ledger > 0, string.Join(" | ", messages));
+            WriteDbf(Path.Combine(folder, "DIS.DBF"), sale, new object[] { "G", "P0101", "S2", "D001", "20260515", "B1", 5, "", 0, 0, 20, 30, "", 100, 6, 6, 0, 0 });
+            WriteDbf(Path.Combine(folder, "MDIS.DBF"), head, new object[] { "S2", "20260515", "D001", 112, 0 });
+            import();
+
+            Assert.Equal(15m, clsQueryClass.ExecuteScalerDecimal("SELECT F_QNT13 FROM PPT WHERE PMS_ID=" + product));
+            Assert.Equal(s1Ledger, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FAT WHERE F_BILLNO='S1'"));
+            Assert.Equal(s1Ledger, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM FAT WHERE F_BILLNO='S2'"));
+            Assert.Equal(new object[] { 224m, 112m }, clsQueryClass.getDataTable("SELECT BIL_TOT_AM FROM SBT ORDER BY BILL_NO").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+        }
+        [Fact]
         public void PartyIsReplacedAndAReturnGivenAnotherParty()
         {
             clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME) VALUES(1,'ZZ OLD PARTY')");
