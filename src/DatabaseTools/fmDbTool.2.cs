@@ -184,13 +184,13 @@ namespace GstBilling.DatabaseTools
                             {
                                 if (itemCount == 0)
                                 {
-                                    partyData = partyData + "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'";
+                                    partyData = partyData + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                     itemCount++;
                                 }
                                 else
                                 {
 
-                                    partyData = partyData + ",'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'";
+                                    partyData = partyData + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                 }
                             }
                         }
@@ -288,13 +288,13 @@ namespace GstBilling.DatabaseTools
                             {
                                 if (itemCount == 0)
                                 {
-                                    partyData = partyData + "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'";
+                                    partyData = partyData + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                     itemCount++;
                                 }
                                 else
                                 {
 
-                                    partyData = partyData + ",'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'";
+                                    partyData = partyData + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                 }
                             }
                         }
