@@ -125,9 +125,9 @@ namespace GstBilling.DatabaseTools
         private void gridDeleteBill_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             string colname = gridDeleteBill.Columns[e.ColumnIndex].Name;
-            if (colname == "change")
+            if (colname == "change" && e.RowIndex >= 0)
             {
-                objSbt.ID = Convert.ToInt32(gridDeleteBill.CurrentRow.Cells["id"].Value);
+                objSbt.ID = Convert.ToInt32(gridDeleteBill.Rows[e.RowIndex].Cells["id"].Value);
 
                 // No is the default button, so Enter leaves the bill unchanged.
                 DialogResult dr = MessageBox.Show("Are You Sure Want To Change Bill Type?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -135,7 +135,7 @@ namespace GstBilling.DatabaseTools
                 {
                     // The new value comes from the grid's shown text, not from a fresh read: a row
                     // shown as Sale gets '0', and any other row gets '1'.
-                    if (gridDeleteBill.CurrentRow.Cells["billType"].Value.ToString() == "Sale")
+                    if (gridDeleteBill.Rows[e.RowIndex].Cells["billType"].Value.ToString() == "Sale")
                     {
                         clsQueryClass.ExcuteQuery("UPDATE SBT SET BIL_TAXABL='0'  WHERE ID='" + objSbt.ID + "'");
                     }

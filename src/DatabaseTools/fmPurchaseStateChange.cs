@@ -141,10 +141,10 @@ namespace GstBilling.DatabaseTools
         private void gridDeleteBill_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             string colname = gridDeleteBill.Columns[e.ColumnIndex].Name;
-            if (colname == "Change")
+            if (colname == "Change" && e.RowIndex >= 0)
             {
                 // The id is read from the hidden column of the clicked row.
-                int pitId = Convert.ToInt32(gridDeleteBill.CurrentRow.Cells["id"].Value);
+                int pitId = Convert.ToInt32(gridDeleteBill.Rows[e.RowIndex].Cells["id"].Value);
 
                 // No is the default button, so pressing Enter does not change the bill.
                 DialogResult dr = MessageBox.Show("Are You Sure Want To Change This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
