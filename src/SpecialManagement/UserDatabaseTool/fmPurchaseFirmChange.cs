@@ -180,9 +180,9 @@ namespace GstBilling.SpecialManagement.UserDatabaseTool
         private void gridDeleteBill_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             String columnName = gridMain.Columns[e.ColumnIndex].Name;
-            if (columnName == "Change")
+            if (columnName == "Change" && e.RowIndex >= 0)
             {
-                Int32 pitId = Convert.ToInt32(gridMain.CurrentRow.Cells["id"].Value);
+                Int32 pitId = Convert.ToInt32(gridMain.Rows[e.RowIndex].Cells["id"].Value);
                 DialogResult dr = MessageBox.Show("Are You Sure Want To Change This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.Yes)
                 {
