@@ -328,7 +328,7 @@ namespace GstBilling.DatabaseTools
         private void btnTransfer_Click(object sender, EventArgs e)
         {
 
-
+            string dbBefore = clsConMember.db;
             clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_NEXT;
 
             int count = 0;
@@ -374,10 +374,11 @@ namespace GstBilling.DatabaseTools
                 clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
 
                 MessageBox.Show(count + "--Invoice Transfered Sucssfully.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Information);
-
+                fillGrid();
             }
             else
             {
+                clsConMember.db = dbBefore;
                 MessageBox.Show("Please Select Invoice First.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
