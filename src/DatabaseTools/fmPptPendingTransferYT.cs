@@ -268,7 +268,8 @@ namespace GstBilling.DatabaseTools
         {
             // Switched to the next database so getNextRecsto numbers from there. Each selected row
             // then switches back to the current database to load its source, so the current
-            // database is left set afterwards, as on the no-selection path.
+            // database is left set afterwards; the no-selection path puts back the one it had.
+            string dbBefore = clsConMember.db;
             clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_NEXT;
             PPT objP = new PPT();
             int a = 0;
@@ -329,7 +330,7 @@ namespace GstBilling.DatabaseTools
             }
             else
             {
-                clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
+                clsConMember.db = dbBefore;
                 MessageBox.Show("Please Select Items First.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
