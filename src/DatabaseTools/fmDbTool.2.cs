@@ -486,7 +486,7 @@ namespace GstBilling.DatabaseTools
                 string str = "insert into " + fileName + " values(";
                 for (int i = 0; i < strArray.Count; i++)
                 {
-                    str = str + "'" + ReplaceEscape(dr[strArray[i].ToString()].ToString()).Trim() + "',";
+                    str = str + (dr[strArray[i].ToString()] == DBNull.Value ? "NULL," : "'" + ReplaceEscape(dr[strArray[i].ToString()].ToString()).Trim() + "',");
                 }
 
                 str = str.Substring(0, str.Length - 1) + ")";
