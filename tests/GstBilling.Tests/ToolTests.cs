@@ -350,6 +350,52 @@ namespace GstBilling.Tests
                 clsQueryClassDynmicConn.ExcuteQuery("DROP DATABASE [" + next + "]", clsConMgr.GetConnecionDynmicPredict("master"));
             }
         }
+        [Fact]
+        public void PendingPurchaseInvoiceAndItsItemAreCarriedIntoTheNextYearOnce()
+        {
+            const string next = "MAIN_2027_2028";
+            clsQueryClassDynmicConn.ExcuteQuery("IF EXISTS (SELECT NAME FROM SYS.DATABASES WHERE NAME = '" + next + "') DROP DATABASE [" + next + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            clsConMgrSmo.GetServer().ConnectionContext.ExecuteNonQuery(Script("GSTBILL_SCRIPT_ONLY.sql").Replace("[" + Db + "]", "[" + next + "]"));
+            try
+            {
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,BAL_ID,A_PODT) VALUES(1,'ZZ CREDITOR'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ",'20260401')");
+                int party = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ CREDITOR'");
+                // A credit invoice of 1000: 300 paid, 200 paid before, 50 discount; its batch of
+                // 100 has 30 taken and 5 given back, so 75 remain.
+                PIT pit = new PIT { M_ID = 1, BNAME_ID = 1, AMS_ID = party, INVOICE_NO = "P-9", INV_DATE = new DateTime(2026, 6, 1), F_RECDT = new DateTime(2026, 6, 1), INV_TOT_AM = 1000, F_PDAMT = 300, F_LASPDAMT = 200, F_DISC = 50, F_CACR = 'R', F_STTYPE = 'F', F_BILLTYPE = clsPitEntryMember.F_BILLTYPE_NORMAL, F_REMARK = "", F_EXPNARR = "", F_EXUP = 'U' };
+                pit.SavePIT();
+                new PPT
+                {
+                    M_ID = 1, PIT_ID = pit.ID, PMS_ID = 5, AMS_ID = party, INVOICE_NO = "P-9", P_NAME = "ZBATCH", P_PACKING = "10 TAB", BAT_NO = "B9", F_EXPDT = "12/28", P_QNT = 100, F_QNT13 = 30, F_BQNT13 = 5,
+                    F_QNT = 2, F_RECSTO = 1, F_STTYPE = 'F', F_CACR = 'R', F_NORMAL = 'N', F_WHATREP = ' ', F_EXUP = 'U', F_DATE = new DateTime(2026, 6, 1), F_RECDT = new DateTime(2026, 6, 1)
+                }.SavePPT();
+
+                // Each screen: Show, A ticks every row, and Transfer is pressed twice.
+                foreach (Form fm in new Form[] { new DatabaseTools.fmCreditorPendingInvoiceTransferYT(), new DatabaseTools.fmPptPendingTransferYT() })
+                {
+                    using (fm)
+                    {
+                        fm.Show();
+                        Find<UserCustomControl.ucShowPanel1>(fm, "pnlShow").BtnShow.PerformClick();
+                        DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                        Assert.Equal("P-9", grid.Rows[0].Cells["invNo"].Value);
+                        Invoke(fm, "gridMain_KeyDown", grid, new KeyEventArgs(Keys.A));
+                        Find<Button>(fm, "btnTransfer").PerformClick();
+                        Find<Button>(fm, "btnTransfer").PerformClick();
+                    }
+                    Assert.Equal(Db, clsConMember.db);
+                }
+                var con = clsConMgr.GetConnecionDynmicPredict(next);
+                DataRow inv = clsQueryClassDynmicConn.getDataTable("SELECT * FROM PIT", con).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "P-9", 0m, 550m, 0m }, new object[] { inv["INVOICE_NO"], inv["F_PDAMT"], inv["F_LASPDAMT"], inv["F_DISC"] });
+                DataRow item = clsQueryClassDynmicConn.getDataTable("SELECT * FROM PPT", con).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "B9", 75m, 0m, 0m }, new object[] { item["BAT_NO"], item["P_QNT"], item["F_QNT13"], item["F_BQNT13"] });
+            }
+            finally
+            {
+                clsQueryClassDynmicConn.ExcuteQuery("DROP DATABASE [" + next + "]", clsConMgr.GetConnecionDynmicPredict("master"));
+            }
+        }
         // A dBase III table: the header, one descriptor a field (name, type C or N, length,
         // decimals), the records (a blank deletion flag, then each value padded to its length).
         private static void WriteDbf(string file, string[][] fields, params object[][] rows)
