@@ -659,5 +659,21 @@ namespace GstBilling.Tests
             }
             Assert.Equal(6m, clsQueryClass.ExecuteScalerDecimal("SELECT F_CGST FROM SPT WHERE BILL_NO='T1'"));
         }
+        [Fact]
+        public void PurchaseRowsWithNoSaleAreDeletedAndSoldOnesKept()
+        {
+            // A sale line with no batch number comes before the sale of batch 901.
+            clsQueryClass.ExcuteQuery("INSERT INTO SPT(M_ID,BILL_NO) VALUES(1,'T0')");
+            clsQueryClass.ExcuteQuery("INSERT INTO SPT(M_ID,BILL_NO,F_RECSTO) VALUES(1,'T1',901)");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,P_NAME,F_RECSTO) VALUES(1,5,'ZSOLD',901)");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,PMS_ID,P_NAME,F_RECSTO) VALUES(1,5,'ZUNSOLD',902)");
+
+            using (DatabaseTools.fmDbTool tool = new DatabaseTools.fmDbTool())
+            {
+                tool.Show();
+                Find<Button>(tool, "button102").PerformClick();
+            }
+            Assert.Equal(new[] { "ZSOLD" }, clsQueryClass.getDataTable("SELECT P_NAME FROM PPT").Rows.Cast<DataRow>().Select(r => r["P_NAME"].ToString()));
+        }
     }
 }
