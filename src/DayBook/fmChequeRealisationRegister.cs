@@ -327,11 +327,15 @@ namespace GstBilling.DayBook
             // are listed.
             sb.Append(" AND CHQ.ENTRY='" + clsChqEntryMember.CHEQUE_ENTRY + "' AND F_BCODE IS NOT NULL ORDER BY CHQ.F_BDATE,F_CONTROL");
             DataTable dt = clsQueryClass.getDataTable(sb.ToString());
-            // With no rows the grid and grand total are left as they were.
+            // With no rows the grid and grand total are cleared.
             if (dt.Rows.Count > 0)
                 fillGrid(dt);
             else
+            {
+                gridMain.Rows.Clear();
+                lblGrandTotal.Text = 0m.ToString("0.00");
                 this.ShowMessage("No Record Found.");
+            }
         }
 
         /// <summary>
