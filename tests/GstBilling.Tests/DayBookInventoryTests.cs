@@ -509,6 +509,33 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void RegistersShownAgainForADayWithNothingClearTheLastDaysRowsAndTotals()
+        {
+            // 100 paid in cash on 25 May, and 40 received through RTGS on 20 May.
+            new FAT { M_ID = 1, A_CODE = partyId, ENTRY = clsFatStaticMember.CASH_PAID_SUPPLIER_PAID_AMT, PARTICULAR = "By Cash", DBT_CDT = 'D', AMOUNT = 100, F_COMP = 'F', F_DATE = new DateTime(2025, 5, 25), F_BILLNO = "P-7" }.SaveFAT();
+            new CHQ
+            {
+                M_ID = 1, BNAME_ID = 1, DATE = new DateTime(2025, 5, 20), SBT_ID = sbt.ID, AMS_ID = partyId, ENTRY = EntryExupStaticMember.clsChqEntryMember.RTGS_ENTRY, DBT_CDT = 'C',
+                REF_NO = "2", F_CHQNO = "UTR9", F_BANK = "", PARTICULAR = "", F_CHQDT = new DateTime(2025, 5, 20), F_BCODE = partyId, F_BDATE = new DateTime(2025, 5, 20), F_CONTROL = 2, AMOUNT = 40
+            }.SaveCHQ();
+            DayBook.fmPaymentRegister payments = Show<DayBook.fmPaymentRegister>();
+            DayBook.fmRtgsRegister rtgs = Show<DayBook.fmRtgsRegister>();
+            foreach (Form fm in new Form[] { payments, rtgs })
+            {
+                SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+                PressShow(fm);
+                Assert.NotEqual(0m, Convert.ToDecimal(Find<Label>(fm, "lblGrandTotal").Text));
+                // June has none: what is printed under the June dates holds no May row or total.
+                SetDates(fm, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30));
+                PressShow(fm);
+                Assert.Contains("No Record Found.", Notices(fm));
+                Assert.Equal(0m, Convert.ToDecimal(Find<Label>(fm, "lblGrandTotal").Text));
+            }
+            Assert.Equal(0m, Convert.ToDecimal(Find<Label>(payments, "lblTotalCash").Text));
+            Assert.Empty(Find<DataGridView>(rtgs, "gridMain").Rows.Cast<DataGridViewRow>());
+        }
+
+        [Fact]
         public void CreditNoteDetailListsTheNotesAdjustedOrNot()
         {
             // A credit note of 50 to the party on 22 May, not adjusted on a bill yet.
@@ -1388,6 +1415,27 @@ namespace GstBilling.Tests
             PressShow(fm);
             Assert.Contains("No Data Found.", Notices(fm));
             Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void CreditNoteDetail2ShowsTheRateOfANoteOfTwoLinesOnce()
+        {
+            // Credit note 6 for two lines returned from bill 1, both at 6% + 6%.
+            foreach (string batch in new[] { "B1", "B2" })
+            {
+                new RPT
+                {
+                    M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 22), F_RPTNO = "R2", PMS_ID = pmsId, BAT_NO = batch, S_QNT = 1, AMOUNT = 28, AMS_ID = partyId, F_RECSTO = 1,
+                    F_STAT = 'N', F_STHCHAR = 'U', F_REMARK = "", F_PINVNO = "", F_HSN = "", F_ENTRY = clsRptEntryMember.F_ENTRY_GOODS_RETURN_FROM_PARTY_SALE_BASE,
+                    F_CRNOTE = 6, F_CRDATE = new DateTime(2025, 5, 22), F_INVNO = "1", F_INVDT = Day, F_GSTAMT = 25, F_CGSTRATE = 6, F_SGSTRATE = 6, F_CGST = 1.5m, F_SGST = 1.5m
+                }.SaveRPT();
+            }
+            DayBook.fmCreditNoteDetail2 fm = Show<DayBook.fmCreditNoteDetail2>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            DataGridViewRow note = Rows(fm, "cn", "6").Single();
+            Assert.Equal(50m, Convert.ToDecimal(note.Cells["taxval"].Value));
+            Assert.Equal(12m, Convert.ToDecimal(note.Cells["gstrate"].Value));
         }
 
         [Fact]
