@@ -299,7 +299,7 @@ namespace GstBilling.Inventory
                     "FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID INNER JOIN AMS ON " +
                     "SBT.AMS_ID = AMS.ID WHERE SBT.M_ID='" + clsStaticMember.M_ID + "' AND (SPT.F_DATE BETWEEN '" + STDT.Date + "' AND '" + ENDDT.Date + "') " +
                     "AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_WHATTODO='" + clsSptEntryMember.F_WHATTODO_NORMAL + "' " +
-                    "AND SBT.F_CANCEL='0' ORDER BY F_DATE");
+                    "AND SBT.F_CANCEL='0' ORDER BY SBT.F_DATE");
             }
             else
             {
@@ -308,7 +308,7 @@ namespace GstBilling.Inventory
                   "FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID INNER JOIN AMS ON " +
                   "SBT.AMS_ID = AMS.ID WHERE SBT.M_ID='" + clsStaticMember.M_ID + "' AND (SPT.F_DATE BETWEEN '" + STDT.Date + "' AND '" + ENDDT.Date + "') " +
                   "AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_WHATTODO='" + clsSptEntryMember.F_WHATTODO_NORMAL + "' " +
-                  "AND SBT.F_CANCEL='0' AND SBT.BNAME_ID='" + BNAME_ID + "' ORDER BY F_DATE");
+                  "AND SBT.F_CANCEL='0' AND SBT.BNAME_ID='" + BNAME_ID + "' ORDER BY SBT.F_DATE");
             }
 
 
@@ -361,7 +361,7 @@ namespace GstBilling.Inventory
                     "FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID INNER JOIN AMS ON " +
                     "SBT.AMS_ID = AMS.ID WHERE SBT.M_ID='" + clsStaticMember.M_ID + "' AND (SPT.F_DATE BETWEEN '" + STDT.Date + "' AND '" + ENDDT.Date + "') " +
                     "AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_WHATTODO='" + clsSptEntryMember.F_WHATTODO_FREE + "' " +
-                    "AND SBT.F_CANCEL='0' ORDER BY F_DATE");
+                    "AND SBT.F_CANCEL='0' ORDER BY SBT.F_DATE");
             }
             else
             {
@@ -370,7 +370,7 @@ namespace GstBilling.Inventory
                    "FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID INNER JOIN AMS ON " +
                    "SBT.AMS_ID = AMS.ID WHERE SBT.M_ID='" + clsStaticMember.M_ID + "' AND (SPT.F_DATE BETWEEN '" + STDT.Date + "' AND '" + ENDDT.Date + "') " +
                    "AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_WHATTODO='" + clsSptEntryMember.F_WHATTODO_FREE + "' " +
-                   "AND SBT.F_CANCEL='0' AND SBT.BNAME_ID='" + BNAME_ID + "' ORDER BY F_DATE");
+                   "AND SBT.F_CANCEL='0' AND SBT.BNAME_ID='" + BNAME_ID + "' ORDER BY SBT.F_DATE");
             }
 
 
@@ -405,7 +405,7 @@ namespace GstBilling.Inventory
                     "FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID INNER JOIN AMS ON " +
                     "SBT.AMS_ID = AMS.ID WHERE SBT.M_ID='" + clsStaticMember.M_ID + "' AND (SPT.F_DATE BETWEEN '" + STDT.Date + "' AND '" + ENDDT.Date + "') " +
                     "AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_WHATTODO='" + clsSptEntryMember.F_WHATTODO_REPLACEMENT + "' " +
-                    "AND SBT.F_CANCEL='0' ORDER BY F_DATE");
+                    "AND SBT.F_CANCEL='0' ORDER BY SBT.F_DATE");
             }
             else
             {
@@ -414,7 +414,7 @@ namespace GstBilling.Inventory
                     "FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID INNER JOIN AMS ON " +
                     "SBT.AMS_ID = AMS.ID WHERE SBT.M_ID='" + clsStaticMember.M_ID + "' AND (SPT.F_DATE BETWEEN '" + STDT.Date + "' AND '" + ENDDT.Date + "') " +
                     "AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_WHATTODO='" + clsSptEntryMember.F_WHATTODO_REPLACEMENT + "' AND SBT.F_CANCEL='0' AND SBT.BNAME_ID='" + BNAME_ID + "' " +
-                    "ORDER BY F_DATE");
+                    "ORDER BY SBT.F_DATE");
             }
 
 
