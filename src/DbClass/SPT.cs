@@ -439,7 +439,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable getLastProductDetail_OfParty()
         {
-            SqlCommand cmd = new SqlCommand("SELECT TOP (1) CONVERT(VARCHAR(10),F_DATE,103) AS F_DATE,F_MRP,F_RATE,F_QNT,F_DISC,F_DISC2,F_SGSTRATE,F_CGSTRATE,BILL_NO FROM SPT WHERE PMS_ID=@PMS_ID AND AMS_ID=@AMS_ID AND M_ID=@M_ID ORDER BY F_DATE DESC,ID DESC", con);
+            SqlCommand cmd = new SqlCommand("SELECT TOP (1) CONVERT(VARCHAR(10),F_DATE,103) AS F_DATE,F_MRP,F_RATE,F_QNT,F_DISC,F_DISC2,F_SGSTRATE,F_CGSTRATE,BILL_NO FROM SPT WHERE PMS_ID=@PMS_ID AND AMS_ID=@AMS_ID AND M_ID=@M_ID ORDER BY SPT.F_DATE DESC,ID DESC", con);
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             cmd.Parameters.AddWithValue("@AMS_ID", (object)AMS_ID ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@M_ID", M_ID);
