@@ -1186,7 +1186,7 @@ namespace GstBilling.DbClass
             DataTable dt = new DataTable();
             try
             {
-                SqlCommand cmd = new SqlCommand("SELECT TOP(5) PIT.INVOICE_NO AS [Bill No.],CONVERT(VARCHAR(10),PIT.INV_DATE,103)  AS [Date], PIT.INV_TOT_AM AS [Bill Amount],'False' AS [Cancel] FROM  PIT INNER JOIN AMS ON PIT.AMS_ID = AMS.ID WHERE PIT.M_ID=@M_ID AND PIT.AMS_ID=@AMS_ID ORDER BY Date DESC", con);
+                SqlCommand cmd = new SqlCommand("SELECT TOP(5) PIT.INVOICE_NO AS [Bill No.],CONVERT(VARCHAR(10),PIT.INV_DATE,103)  AS [Date], PIT.INV_TOT_AM AS [Bill Amount],'False' AS [Cancel] FROM  PIT INNER JOIN AMS ON PIT.AMS_ID = AMS.ID WHERE PIT.M_ID=@M_ID AND PIT.AMS_ID=@AMS_ID ORDER BY PIT.INV_DATE DESC", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);               
                 con.Open();
