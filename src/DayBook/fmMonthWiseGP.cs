@@ -334,9 +334,11 @@ namespace GstBilling.DayBook
 
         private void fmMonthlySale_KeyDown(object sender, KeyEventArgs e)
         {
+            // While the party list is open, the list's or the box's own Escape hides it.
             if (e.KeyCode == Keys.Escape)
             {
-                this.Close();
+                if (!pnlPartyList.Visible)
+                    this.Close();
             }
         }
 
