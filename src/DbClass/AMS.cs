@@ -142,7 +142,7 @@ namespace GstBilling.DbClass
                 scmd.Parameters.AddWithValue("@A_DUEDT",     A_DUEDT);
                 scmd.Parameters.AddWithValue("@A_DL_NO",     A_DL_NO);
                 scmd.Parameters.AddWithValue("@A_DL_NO2",    A_DL_NO2);
-                scmd.Parameters.AddWithValue("@A_DL_VAL",    A_DL_VAL);                
+                scmd.Parameters.AddWithValue("@A_DL_VAL",    (object)A_DL_VAL ?? DBNull.Value);
                 scmd.Parameters.AddWithValue("@A_GSTIN",     A_GSTIN);
                 scmd.Parameters.AddWithValue("@A_OTHRID",    A_OTHRID);
                 scmd.Parameters.AddWithValue("@A_PH_OFF",    A_PH_OFF);
@@ -151,7 +151,7 @@ namespace GstBilling.DbClass
                 scmd.Parameters.AddWithValue("@A_PIN",       A_PIN);
                 scmd.Parameters.AddWithValue("@A_RET_DL_NO", A_RET_DL_NO);
                 scmd.Parameters.AddWithValue("@A_RET_DL_NO2",A_RET_DL_NO2);
-                scmd.Parameters.AddWithValue("@A_RET_DL_VAL",A_RET_DL_VAL);
+                scmd.Parameters.AddWithValue("@A_RET_DL_VAL",(object)A_RET_DL_VAL ?? DBNull.Value);
                 scmd.Parameters.AddWithValue("@A_OPBAL",     A_OPBAL);
                 scmd.Parameters.AddWithValue("@A_LIMIT",     A_LIMIT);
                 scmd.Parameters.AddWithValue("@A_FOODLIC",   A_FOODLIC);
