@@ -73,14 +73,14 @@ namespace GstBilling.DbClass
                 Cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 Cmd.Parameters.AddWithValue("@PARTICULAR", this.PARTICULAR);
-                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT);
+                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT?.ToString());
                 Cmd.Parameters.AddWithValue("@AMOUNT", this.AMOUNT);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@F_BDATE", !this.F_BDATE.HasValue ? DBNull.Value : (object)this.F_BDATE);
                 Cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO != null ? (object)this.F_BILLNO : DBNull.Value);
                 Cmd.Parameters.AddWithValue("@F_CONTROL", !this.F_CONTROL.HasValue ? DBNull.Value : (object)this.F_CONTROL);
                 Cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO != null ? (object)this.REF_NO : DBNull.Value);
-                Cmd.Parameters.AddWithValue("@F_RECONC", !this.F_RECONC.HasValue ? DBNull.Value : (object)this.F_RECONC);
+                Cmd.Parameters.AddWithValue("@F_RECONC", !this.F_RECONC.HasValue ? DBNull.Value : (object)this.F_RECONC.ToString());
                 Cmd.Parameters.AddWithValue("@GID", this.GID != null ? (object)this.GID : DBNull.Value);
                 Cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
 
@@ -115,14 +115,14 @@ namespace GstBilling.DbClass
                 Cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 Cmd.Parameters.AddWithValue("@PARTICULAR", this.PARTICULAR);
-                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT);
+                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT?.ToString());
                 Cmd.Parameters.AddWithValue("@AMOUNT", this.AMOUNT);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@F_BDATE", !this.F_BDATE.HasValue ? DBNull.Value : (object)this.F_BDATE);
                 Cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO != null ? (object)this.F_BILLNO : DBNull.Value);
                 Cmd.Parameters.AddWithValue("@F_CONTROL", !this.F_CONTROL.HasValue ? DBNull.Value : (object)this.F_CONTROL);
                 Cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO != null ? (object)this.REF_NO : DBNull.Value);
-                Cmd.Parameters.AddWithValue("@F_RECONC", !this.F_RECONC.HasValue ? DBNull.Value : (object)this.F_RECONC);
+                Cmd.Parameters.AddWithValue("@F_RECONC", !this.F_RECONC.HasValue ? DBNull.Value : (object)this.F_RECONC.ToString());
                 Cmd.Parameters.AddWithValue("@GID", this.GID != null ? (object)this.GID : DBNull.Value);
                 Cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
 
@@ -154,14 +154,14 @@ namespace GstBilling.DbClass
                 Cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 Cmd.Parameters.AddWithValue("@PARTICULAR", this.PARTICULAR);
-                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT);
+                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT?.ToString());
                 Cmd.Parameters.AddWithValue("@AMOUNT", this.AMOUNT);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@F_BDATE", !this.F_BDATE.HasValue ? DBNull.Value : (object)this.F_BDATE);
                 Cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO != null ? (object)this.F_BILLNO : DBNull.Value);
                 Cmd.Parameters.AddWithValue("@F_CONTROL", !this.F_CONTROL.HasValue ? DBNull.Value : (object)this.F_CONTROL);
                 Cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO != null ? (object)this.REF_NO : DBNull.Value);
-                Cmd.Parameters.AddWithValue("@F_RECONC", !this.F_RECONC.HasValue ? DBNull.Value : (object)this.F_RECONC);
+                Cmd.Parameters.AddWithValue("@F_RECONC", !this.F_RECONC.HasValue ? DBNull.Value : (object)this.F_RECONC.ToString());
                 Cmd.Parameters.AddWithValue("@GID", this.GID != null ? (object)this.GID : DBNull.Value);
                 con.Open();
                 result = Cmd.ExecuteNonQuery();
@@ -186,7 +186,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand Cmd = new SqlCommand("UPDATE FAT SET F_RECONC=" + "@F_RECONC" + " WHERE ID=" + "@ID", con);
                 Cmd.Parameters.AddWithValue("@ID", this.ID);
-                Cmd.Parameters.AddWithValue("@F_RECONC", !this.F_RECONC.HasValue ? DBNull.Value : (object)this.F_RECONC);
+                Cmd.Parameters.AddWithValue("@F_RECONC", !this.F_RECONC.HasValue ? DBNull.Value : (object)this.F_RECONC.ToString());
 
                 con.Open();
                 result = Cmd.ExecuteNonQuery();
@@ -216,7 +216,7 @@ namespace GstBilling.DbClass
                     + " AND REF_NO="+"@REF_NO", con);
                 Cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 Cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 Cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 Cmd.Parameters.AddWithValue("@GID", this.GID);
@@ -250,7 +250,7 @@ namespace GstBilling.DbClass
                 Cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 Cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
                 Cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
                 Cmd.Parameters.AddWithValue("@OLD_VNO", this.V_NO_OLD);
@@ -281,7 +281,7 @@ namespace GstBilling.DbClass
                 Cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 Cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
                 Cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
                 Cmd.Parameters.AddWithValue("@OLD_ACODE", this.A_CODE_OLD);
@@ -384,7 +384,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
-                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
@@ -410,7 +410,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
-                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
@@ -438,8 +438,8 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT);
-                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT?.ToString());
+                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 cmd.Parameters.AddWithValue("@GID", this.GID);
                 con.Open();
@@ -469,7 +469,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
@@ -496,7 +496,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
@@ -528,7 +528,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 con.Open();
@@ -611,7 +611,7 @@ namespace GstBilling.DbClass
                     " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE", con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
@@ -678,7 +678,7 @@ namespace GstBilling.DbClass
                     +" AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
@@ -709,7 +709,7 @@ namespace GstBilling.DbClass
                     +" AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
@@ -739,7 +739,7 @@ namespace GstBilling.DbClass
                     +" AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
@@ -769,7 +769,7 @@ namespace GstBilling.DbClass
                     " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND F_CONTROL=@F_CONTROL AND M_ID=@M_ID AND REF_NO=@REF_NO", con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
@@ -805,7 +805,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_DATE=@F_DATE AND V_NO IS NULL AND (ENTRY='RS' OR  ENTRY='CS')" 
                 +" AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
@@ -839,7 +839,7 @@ namespace GstBilling.DbClass
                     con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
                 cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
@@ -865,7 +865,7 @@ namespace GstBilling.DbClass
                     con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
                 cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
                 cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
@@ -895,7 +895,7 @@ namespace GstBilling.DbClass
                     con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
                 cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
                 cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
@@ -921,7 +921,7 @@ namespace GstBilling.DbClass
                     con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
                 cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
@@ -949,7 +949,7 @@ namespace GstBilling.DbClass
                     con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
                 cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
@@ -977,7 +977,7 @@ namespace GstBilling.DbClass
                     con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
@@ -1043,12 +1043,12 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_COMP=@F_COMP AND F_DATE=@F_DATE AND F_CONTROL=@F_CONTROL AND A_CODE=@A_CODE" +
                     " AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT AND AMOUNT=@AMOUNT",
                     con);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -1075,11 +1075,11 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_COMP=@F_COMP AND F_DATE=@F_DATE AND GID=@GID AND A_CODE=@A_CODE" +
                     " AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT AND AMOUNT=@AMOUNT",
                     con);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
                 cmd.Parameters.AddWithValue("@GID", (object)this.GID);
                 con.Open();
@@ -1110,7 +1110,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -1145,7 +1145,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -1177,12 +1177,12 @@ namespace GstBilling.DbClass
                     " AND A_CODE=@A_CODE AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT",
                     con);
                 cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@GID", (object)this.GID);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -1211,7 +1211,7 @@ namespace GstBilling.DbClass
                     con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
@@ -1247,7 +1247,7 @@ namespace GstBilling.DbClass
                     " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO ",
                     con);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
@@ -1281,9 +1281,9 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE M_ID=@M_ID AND F_COMP=@F_COMP AND " +
                     "ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT AND F_CONTROL=@F_CONTROL AND REF_NO=@REF_NO",con);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
                 cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
                 con.Open();
@@ -1332,7 +1332,7 @@ namespace GstBilling.DbClass
                 SqlCommand Cmd = new SqlCommand("SELECT AMS.A_NAME+', '+AMS.A_ADR AS [NADR], SBT.BILL_NO,CONVERT(VARCHAR(100),SBT.F_DATE,103) AS DT, SBT.BIL_TOT_AM,(SBT.BIL_TOT_AM-SBT.F_PDAMT) AS [BALANCE_AMT],FAT.AMOUNT, FAT.ID AS [FAT_ID], SBT.ID AS [SBT_ID], AMS.ID AS [AMS_ID], SBT.F_COMP FROM FAT INNER JOIN SBT ON FAT.F_CONTROL = SBT.ID INNER JOIN AMS ON SBT.AMS_ID = AMS.ID WHERE FAT.ENTRY=@ENTRY AND FAT.F_DATE=@F_DATE AND FAT.F_COMP=@F_COMP AND REF_NO=@REF_NO", con);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 Cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
                 con.Open();
                 SqlDataReader Reader = Cmd.ExecuteReader();
@@ -1361,7 +1361,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1393,7 +1393,7 @@ namespace GstBilling.DbClass
                 SqlCommand Cmd = new SqlCommand("SELECT DISTINCT REF_NO,SUBSTRING( PARTICULAR, LEN(PARTICULAR) -  CHARINDEX(',',REVERSE(PARTICULAR)) + 2  , LEN(PARTICULAR)) AS [NME] FROM FAT WHERE REF_NO!='CR_DS' AND ENTRY=@ENTRY AND F_DATE=@F_DATE AND F_COMP=@F_COMP AND REF_NO=@REF_NO", con);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 Cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
                 con.Open();
                 SqlDataReader Reader = Cmd.ExecuteReader();
@@ -1443,7 +1443,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand Cmd = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE A_CODE=@A_CODE AND F_COMP=@F_COMP AND M_ID=@M_ID", con);
                 Cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 con.Open();
                 SqlDataReader Reader = Cmd.ExecuteReader();
@@ -1468,8 +1468,8 @@ namespace GstBilling.DbClass
                 // BAL also subtracts F_DISC. For example, 1000 - 400 - 50 = 550. Bills with
                 // several matching FAT rows appear once per row.
                 SqlCommand Cmd = new SqlCommand("SELECT SBT.BILL_NO, CONVERT(VARCHAR(10), SBT.F_DATE, 103) AS F_DATE, SBT.BIL_TOT_AM, (SBT.BIL_TOT_AM - SBT.F_PDAMT - SBT.F_DISC) AS BAL, SBT.ID,(AMS.A_NAME + ', ' + AMS.A_ADR) AS PNAME FROM SBT INNER JOIN  AMS ON SBT.AMS_ID = AMS.ID INNER JOIN FAT ON SBT.ID = FAT.F_CONTROL WHERE FAT.DBT_CDT=@DBT_CDT AND FAT.F_COMP=@F_COMP AND FAT.M_ID=@M_ID AND FAT.ENTRY=@ENTRY AND FAT.REF_NO=@REF_NO ORDER BY SBT.BILL_NO",con);
-                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT?.ToString());
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 Cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
@@ -1496,8 +1496,8 @@ namespace GstBilling.DbClass
                 SqlCommand Cmd = new SqlCommand("SELECT SBT.BILL_NO, CONVERT(VARCHAR(10), SBT.F_DATE, 103) AS F_DATE, SBT.BIL_TOT_AM, SBT.BIL_TOT_AM - SBT.F_PDAMT - SBT.F_DISC AS BAL,"
                 + "SBT.ID,FAT.AMOUNT AS FAT_AMT FROM SBT INNER JOIN FAT ON SBT.ID = FAT.F_CONTROL WHERE FAT.DBT_CDT=@DBT_CDT AND FAT.F_COMP=@F_COMP AND FAT.M_ID=@M_ID AND FAT.ENTRY=@ENTRY AND FAT.REF_NO=@REF_NO ORDER BY SBT.BILL_NO", con);
 
-                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT);
-                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                Cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT?.ToString());
+                Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 Cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 Cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 Cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
@@ -1549,7 +1549,7 @@ namespace GstBilling.DbClass
                 Cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    Cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = Cmd.ExecuteReader();
@@ -1589,7 +1589,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -1629,7 +1629,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand(cmdstr, con);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
@@ -1675,10 +1675,10 @@ namespace GstBilling.DbClass
                 
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", this.DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 cmd.Parameters.AddWithValue("@STDT", this.F_DATE);
@@ -1757,7 +1757,7 @@ namespace GstBilling.DbClass
                     +" AND DBT_CDT="+"@DBT_CDT"+" ORDER BY CAST(F_DATE AS DATETIME) DESC",con);
                 cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
                 cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
-                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
                 dt.Load(Reader);
@@ -1803,7 +1803,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -1850,7 +1850,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -1898,7 +1898,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -1947,7 +1947,7 @@ namespace GstBilling.DbClass
                 
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -1993,7 +1993,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -2033,7 +2033,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -2073,7 +2073,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -2111,7 +2111,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -2157,7 +2157,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID",this.M_ID);
                 if (this.F_COMP != null)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -2186,7 +2186,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
                 cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
                 cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
                 cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
@@ -2212,7 +2212,7 @@ namespace GstBilling.DbClass
                 // lists.
                 SqlCommand cmd = new SqlCommand("SELECT FAT.A_CODE, SUM(FAT.AMOUNT) AS BAL FROM AMS INNER JOIN FAT ON AMS.ID = FAT.A_CODE WHERE FAT.M_ID=@M_ID AND FAT.F_COMP=@F_COMP AND AMS.BAL_ID=@BAL_ID GROUP BY FAT.A_CODE ",con);
                 cmd.Parameters.AddWithValue("@M_ID",this.M_ID);
-                cmd.Parameters.AddWithValue("@F_COMP",this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP",this.F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@BAL_ID",this.BAL_ID);
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
