@@ -72,8 +72,8 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 cmd.Parameters.AddWithValue("@INV_TOT_AM", INV_TOT_AM);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
-                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP?.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT?.ToString());
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
                 cmd.Parameters.AddWithValue("@F_REC_PIT", F_REC_PIT == null ? (object)DBNull.Value : F_REC_PIT);
                 cmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
@@ -136,8 +136,8 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 cmd.Parameters.AddWithValue("@INV_TOT_AM", INV_TOT_AM);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
-                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP?.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT?.ToString());
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
                 cmd.Parameters.AddWithValue("@F_REC_PIT", F_REC_PIT == null ? (object)DBNull.Value : F_REC_PIT);
                 cmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
@@ -293,7 +293,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT);
+                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT?.ToString());
                 con.Open();
                 object obj = cmd.ExecuteScalar();
                 con.Close();
@@ -323,7 +323,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM DBT WHERE F_BILLWHAT=@F_BILLWHAT AND BNAME_ID=@BNAME_ID AND M_ID=@M_ID", con);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT);
+                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT?.ToString());
                 con.Open();
                 // COUNT returns an int, so the direct cast is valid.
                 if ((int)cmd.ExecuteScalar() > 0)
@@ -352,7 +352,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT DISTINCT SUBSTRING(BILL_NO,1,1) AS BILL_NO FROM DBT WHERE BNAME_ID=@BNAME_ID AND M_ID=@M_ID AND F_BILLWHAT=@F_BILLWHAT", con);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT);
+                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT?.ToString());
                 con.Open();
                 r = (string)cmd.ExecuteScalar();
                 con.Close();
@@ -376,7 +376,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
-                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT);
+                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -464,10 +464,10 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT CONVERT(VARCHAR(10),DBT.F_DATE,103) AS F_DATE, DBT.BILL_NO,(AMS.A_NAME+', '+AMS.A_ADR) AS ADR, DBT.INV_TOT_AM FROM AMS INNER JOIN DBT ON AMS.ID = DBT.AMS_ID WHERE DBT.F_EXUP=@F_EXUP AND DBT.M_ID=@M_ID AND DBT.BNAME_ID=@BNAME_ID AND DBT.F_BILLWHAT=@F_BILLWHAT", con);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP?.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT);
+                cmd.Parameters.AddWithValue("@F_BILLWHAT", F_BILLWHAT?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
