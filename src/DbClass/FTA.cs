@@ -102,14 +102,14 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@A_CODE", A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
                 cmd.Parameters.AddWithValue("@PARTICULAR", PARTICULAR);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@AMOUNT", AMOUNT);
-                cmd.Parameters.AddWithValue("@F_COMP", (!(F_COMP.HasValue)) ? (object)DBNull.Value : (object)F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (!(F_COMP.HasValue)) ? (object)DBNull.Value : (object)F_COMP.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", (!(F_BDATE.HasValue)) ? (object)DBNull.Value : F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (F_BILLNO != null) ? (object)F_BILLNO : DBNull.Value);
                 cmd.Parameters.AddWithValue("@F_CONTROL", (!(F_CONTROL.HasValue)) ? (object)DBNull.Value : F_CONTROL);
                 cmd.Parameters.AddWithValue("@REF_NO", (REF_NO != null) ? (object)REF_NO : DBNull.Value);
-                cmd.Parameters.AddWithValue("@F_RECONC", (!(F_RECONC.HasValue)) ? (object)DBNull.Value : (object)F_RECONC);
+                cmd.Parameters.AddWithValue("@F_RECONC", (!(F_RECONC.HasValue)) ? (object)DBNull.Value : (object)F_RECONC.ToString());
                 // M_ID is taken from clsStaticMember, not from the M_ID field, so the row is filed
                 // under the current static value whatever the caller set here.
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
@@ -142,15 +142,15 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@A_CODE", A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
                 cmd.Parameters.AddWithValue("@PARTICULAR", PARTICULAR);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@AMOUNT", AMOUNT);
-                cmd.Parameters.AddWithValue("@F_COMP", (!(F_COMP.HasValue)) ? (object)DBNull.Value : (object)F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", (!(F_COMP.HasValue)) ? (object)DBNull.Value : (object)F_COMP.ToString());
 
                 cmd.Parameters.AddWithValue("@F_BDATE", (!(F_BDATE.HasValue)) ? (object)DBNull.Value : (object)F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", (F_BILLNO != null) ? (object)F_BILLNO : DBNull.Value);
                 cmd.Parameters.AddWithValue("@F_CONTROL", (!(F_CONTROL.HasValue)) ? (object)DBNull.Value : F_CONTROL);
                 cmd.Parameters.AddWithValue("@REF_NO", (REF_NO != null) ? (object)REF_NO : DBNull.Value);
-                cmd.Parameters.AddWithValue("@F_RECONC", (!(F_RECONC.HasValue)) ? (object)DBNull.Value : (object)F_RECONC);
+                cmd.Parameters.AddWithValue("@F_RECONC", (!(F_RECONC.HasValue)) ? (object)DBNull.Value : (object)F_RECONC.ToString());
                 con.Open();
                 i = cmd.ExecuteNonQuery();
                 con.Close();
@@ -175,7 +175,7 @@ namespace GstBilling.DbClass
                 // EDIT RECONC OF ENTRY
                 SqlCommand cmd = new SqlCommand("UPDATE FTA SET F_RECONC=@F_RECONC WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", ID);
-                cmd.Parameters.AddWithValue("@F_RECONC", (!(F_RECONC.HasValue)) ? (object)DBNull.Value : (object)F_RECONC);
+                cmd.Parameters.AddWithValue("@F_RECONC", (!(F_RECONC.HasValue)) ? (object)DBNull.Value : (object)F_RECONC.ToString());
                 con.Open();
                 i = cmd.ExecuteNonQuery();
                 con.Close();
@@ -224,7 +224,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FTA WHERE M_ID=@M_ID AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND F_DATE=@F_DATE", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 con.Open();
                 i = cmd.ExecuteNonQuery();
@@ -358,7 +358,7 @@ namespace GstBilling.DbClass
                 // GET LEVEL ID FROM DATE, F_COMP 
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FTA WHERE F_DATE=@F_DATE AND M_ID=@M_ID AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE", con);
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@F_BDATE", F_BDATE);
                 cmd.Parameters.AddWithValue("@F_BILLNO", F_BILLNO);
                 cmd.Parameters.AddWithValue("@A_CODE", A_CODE);
@@ -427,7 +427,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT AMS.A_NAME+', '+AMS.A_ADR AS [NADR], SBT.BILL_NO,CONVERT(VARCHAR(100),SBT.F_DATE,103) AS DT, SBT.BIL_TOT_AM,(SBT.BIL_TOT_AM-SBT.F_PDAMT) AS [BALANCE_AMT],FTA.AMOUNT, FTA.ID AS [FTA_ID], SBT.ID AS [SBT_ID], AMS.ID AS [AMS_ID], SBT.F_COMP FROM FTA INNER JOIN SBT ON FTA.F_CONTROL = SBT.ID INNER JOIN AMS ON SBT.AMS_ID = AMS.ID WHERE FTA.ENTRY=@ENTRY AND FTA.F_DATE=@F_DATE AND FTA.F_COMP=@F_COMP AND REF_NO=@REF_NO", con);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@REF_NO", REF_NO);
 
                 con.Open();
@@ -458,7 +458,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_CONTROL", F_CONTROL);
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -492,7 +492,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT DISTINCT REF_NO,SUBSTRING( PARTICULAR, LEN(PARTICULAR) -  CHARINDEX(',',REVERSE(PARTICULAR)) + 2  , LEN(PARTICULAR)) AS [NME] FROM FTA WHERE REF_NO!='CR_DS' AND ENTRY=@ENTRY AND F_DATE=@F_DATE AND F_COMP=@F_COMP AND REF_NO=@REF_NO", con);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 cmd.Parameters.AddWithValue("@REF_NO", REF_NO);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -590,7 +590,7 @@ namespace GstBilling.DbClass
                 AddEntryParameters(cmd);
                 if (F_COMP.HasValue)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -628,7 +628,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 if (F_COMP.HasValue)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -667,7 +667,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand(query, con);
                 if (F_COMP.HasValue)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 }
                 cmd.Parameters.AddWithValue("@A_CODE", A_CODE);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
@@ -745,7 +745,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@A_CODE", A_CODE);
                 if (F_COMP.HasValue)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -789,7 +789,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 if (F_COMP.HasValue)
                 {
-                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                    cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
                 }
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -817,8 +817,8 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@A_CODE", A_CODE);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP?.ToString());
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT?.ToString());
                 cmd.Parameters.AddWithValue("@F_BILLNO", F_BILLNO);
                 cmd.Parameters.AddWithValue("@F_BDATE", F_BDATE);
                 con.Open();
