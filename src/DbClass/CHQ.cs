@@ -57,7 +57,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@REF_NO", REF_NO);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
                 cmd.Parameters.AddWithValue("@PARTICULAR", PARTICULAR);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT.ToString());
                 cmd.Parameters.AddWithValue("@F_CHQNO", F_CHQNO);
                 cmd.Parameters.AddWithValue("@F_BANK", F_BANK);
                 cmd.Parameters.AddWithValue("@F_CHQDT", F_CHQDT);
@@ -95,7 +95,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@REF_NO", REF_NO);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
                 cmd.Parameters.AddWithValue("@PARTICULAR", PARTICULAR);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT.ToString());
                 cmd.Parameters.AddWithValue("@F_CHQNO", F_CHQNO);
                 cmd.Parameters.AddWithValue("@F_BANK", F_BANK);
                 cmd.Parameters.AddWithValue("@F_CHQDT", F_CHQDT);
@@ -129,7 +129,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("UPDATE CHQ SET DBT_CDT=@DBT_CDT,F_BCODE=@F_BCODE,F_BDATE=@F_BDATE,F_CONTROL=@F_CONTROL WHERE F_CHQNO=@F_CHQNO AND F_BANK=@F_BANK", con);
                 cmd.Parameters.AddWithValue("@F_CHQNO", F_CHQNO);
                 cmd.Parameters.AddWithValue("@F_BANK", F_BANK);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT.ToString());
                 cmd.Parameters.AddWithValue("@F_BCODE", F_BCODE.HasValue ? F_BCODE : (object)DBNull.Value);
                 cmd.Parameters.AddWithValue("@F_BDATE", F_BDATE.HasValue ? F_BDATE : (object)DBNull.Value);
                 cmd.Parameters.AddWithValue("@F_CONTROL", F_CONTROL.HasValue ? F_CONTROL : (object)DBNull.Value);
@@ -504,7 +504,7 @@ namespace GstBilling.DbClass
                 // Split rows are grouped back into one line per cheque. AMT and DISCOUNT are the
                 // sums across the bills the cheque paid.
                 SqlCommand cmd = new SqlCommand("SELECT CONVERT(VARCHAR(10),CHQ.DATE,103) AS DT, CONVERT(VARCHAR(10),CHQ.F_CHQDT,103) AS CHQDT, CHQ.F_CHQNO, (AMS.A_NAME+', '+AMS.A_ADR) AS NADR, CHQ.REF_NO, CHQ.F_BANK, SUM(CHQ.AMOUNT) AS AMT,SUM(CHQ.F_DISC) AS DISCOUNT FROM CHQ INNER JOIN SBT ON CHQ.SBT_ID = SBT.ID INNER JOIN AMS ON SBT.AMS_ID = AMS.ID WHERE CHQ.DBT_CDT=@DBT_CDT AND CHQ.BNAME_ID=@BNAME_ID AND CHQ.M_ID=@M_ID AND CHQ.ENTRY=@ENTRY GROUP BY CHQ.DATE, CHQ.F_CHQDT, CHQ.F_CHQNO, AMS.A_NAME, AMS.A_ADR, CHQ.REF_NO, CHQ.F_BANK ", con);
-                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT);
+                cmd.Parameters.AddWithValue("@DBT_CDT", DBT_CDT.ToString());
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", ENTRY);
