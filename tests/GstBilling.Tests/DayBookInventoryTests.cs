@@ -1308,6 +1308,26 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void OrderMakingLoadsTheTypedOrderOfTheWorkingYear()
+        {
+            // Each year numbers its orders from 1: the other year's order 1 (M_ID 2, 15 days) was
+            // saved before this year's order 1 (30 days).
+            foreach (int year in new[] { 2, 1 })
+            {
+                new ORD
+                {
+                    M_ID = year, BNAME_ID = 1, F_TYP = EntryStaticMember.clsOrdStaticMember.F_TYP_NORMAL, F_ORNO = 1, AMS_ID = partyId, PMS_ID = pmsId,
+                    F_QTY = 7, F_DAYS = year == 1 ? 30 : 15, F_ORDATE = new DateTime(2025, 5, 30), F_FREE = "", F_REMARK = ""
+                }.SaveORD();
+            }
+            fmOrderMaking fm = Show<fmOrderMaking>();
+            Find<TextBox>(fm, "txtOrderNumber").Text = "1";
+            fm.GetType().GetMethod("txtOrderNumber_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            Assert.Equal("30", Find<TextBox>(fm, "txtDays").Text);
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(*) FROM ORD WHERE M_ID=2"));
+        }
+
+        [Fact]
         public void ShortListIIIndentsWhatTheStockDaysNeedAtTheDaysSaleAndKeepsTheList()
         {
             // The last purchase's rate (F_STRATE) is 21.
