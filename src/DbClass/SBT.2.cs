@@ -26,17 +26,17 @@ namespace GstBilling.DbClass
                 // Nullable reference values are sent as DBNull. A bare null value would leave the
                 // parameter without a value, and the command would fail.
                 cmd2m.Parameters.AddWithValue("@AMS_ID", AMS_ID == null ? DBNull.Value : (object)AMS_ID);
-                cmd2m.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd2m.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
                 cmd2m.Parameters.AddWithValue("@BIL_TOT_AM", BIL_TOT_AM);
                 cmd2m.Parameters.AddWithValue("@F_CST", F_CST);
-                cmd2m.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd2m.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
                 cmd2m.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
-                cmd2m.Parameters.AddWithValue("@F_COMP", F_COMP);
+                cmd2m.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
                 cmd2m.Parameters.AddWithValue("@F_CRAMT", F_CRAMT);
                 cmd2m.Parameters.AddWithValue("@F_CBAMT", F_CBAMT);
                 cmd2m.Parameters.AddWithValue("@F_DBAMT", F_DBAMT);
                 cmd2m.Parameters.AddWithValue("@F_TNETP", F_TNETP);
-                cmd2m.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd2m.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 cmd2m.Parameters.AddWithValue("@F_SPAMT", F_SPAMT);
                 cmd2m.Parameters.AddWithValue("@F_LASPDAMT", F_LASPDAMT);
                 cmd2m.Parameters.AddWithValue("@F_ROUND", F_ROUND);
