@@ -41,7 +41,7 @@ namespace GstBilling.DbClass
                 _cmd.Parameters.AddWithValue("@BIL_TOT_AM", BIL_TOT_AM);
                 _cmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
                 _cmd.Parameters.AddWithValue("@F_NOPR", F_NOPR);
-                _cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                _cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 con.Open();
                 // Stays 0 when the insert fails, because the catch only closes the connection and
                 // shows the error.
@@ -72,7 +72,7 @@ namespace GstBilling.DbClass
                 _cmd.Parameters.AddWithValue("@BIL_TOT_AM", BIL_TOT_AM);
                 _cmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
                 _cmd.Parameters.AddWithValue("@F_NOPR", F_NOPR);
-                _cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                _cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 con.Open();
                 // Number of rows changed; 0 means no row has this ID or the update failed.
                 k = _cmd.ExecuteNonQuery();
