@@ -318,6 +318,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -403,6 +404,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -420,6 +422,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -435,6 +438,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -449,6 +453,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -463,6 +468,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -558,6 +564,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -597,6 +604,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -622,6 +630,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
@@ -660,6 +669,7 @@ namespace GstBilling.DbClass {
                 result = cmd.ExecuteNonQuery();
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return result;
@@ -757,6 +767,7 @@ namespace GstBilling.DbClass {
                 dt.Load(dr);
                 con.Close();
             } catch (Exception ex) {
+                con.Close();
                 MessageBox.Show(ex.ToString());
             }
             return dt;
