@@ -387,6 +387,7 @@ namespace GstBilling.DbClass
              }
              catch (Exception ex)
              {
+                 con.Close();
                  MessageBox.Show(ex.ToString());
              }
              return i;
