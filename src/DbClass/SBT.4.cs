@@ -390,8 +390,8 @@ namespace GstBilling.DbClass
                 // after the branch has built the command. Every branch assigns cmd, so it is
                 // always set by this point.
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
 
                 // @F_DATE is added here only for the "from this date on" case, because the
                 // single-day branches have already added it. The parameter must be on the command
