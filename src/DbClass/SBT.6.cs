@@ -484,7 +484,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX(DATEDIFF(DAY,F_DATE,GETDATE()))  FROM SBT WHERE CASH_CRDT=@CASH_CRDT AND AMS_ID=@AMS_ID AND M_ID=@M_ID AND (F_CANCEL='0') AND (BIL_TOT_AM-F_PDAMT!=0)", con);
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 con.Open();
