@@ -1424,7 +1424,7 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    decimal @qnt = enteredFree;
+                    decimal @qnt = -qnt_m_recsto;
                     objPpt.F_BQNT13 = @qnt;
                     objPpt.updateStockR();
                 }
