@@ -816,7 +816,7 @@ namespace GstBilling.Entry
             }
             else
             {
-                objPpt.F_BQNT13 = tCellFree;
+                objPpt.F_BQNT13 = tCellFree - tOldFree;
                 objPpt.updateStockR();
                 gridMain.CurrentRow.Cells["lfree"].Value = tCellFree < 0 ? tCellFree * -1 : tCellFree;
             }
