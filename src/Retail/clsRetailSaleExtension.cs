@@ -933,11 +933,11 @@ namespace GstBilling.Retail
             {
                 if (clsStaticMember.IS_RET_IN_STRIP == "NO")
                 {
-                    objPpt.F_BQNT13 = iQnt / pptUnit;
+                    objPpt.F_BQNT13 = (-oQnt + iQnt) / pptUnit;
                 }
                 else
                 {
-                    objPpt.F_BQNT13 = iQnt;
+                    objPpt.F_BQNT13 = -oQnt + iQnt;
                 }
                 objPpt.updateStockR();
                 gridMain.CurrentRow.Cells["lqnt"].Value = iQnt < 0 ? iQnt * -1 : iQnt;//last qnt
@@ -990,11 +990,11 @@ namespace GstBilling.Retail
             {
                 if (clsStaticMember.IS_RET_IN_STRIP == "NO")
                 {
-                    objPpt.F_BQNT13 = iQnt / pptUnit;
+                    objPpt.F_BQNT13 = (-oQnt + iQnt) / pptUnit;
                 }
                 else
                 {
-                    objPpt.F_BQNT13 = iQnt;
+                    objPpt.F_BQNT13 = -oQnt + iQnt;
                 }
 
                 objPpt.updateStockR();
@@ -1038,11 +1038,11 @@ namespace GstBilling.Retail
                 {
                     if (clsStaticMember.IS_RET_IN_STRIP == "NO")
                     {
-                        objPpt.F_BQNT13 = iQnt / pptUnit;
+                        objPpt.F_BQNT13 = (-oQnt) / pptUnit;
                     }
                     else
                     {
-                        objPpt.F_BQNT13 = iQnt;
+                        objPpt.F_BQNT13 = -oQnt;
                     }
                     objPpt.updateStockR();
                 }
@@ -1053,7 +1053,7 @@ namespace GstBilling.Retail
         {
             decimal pptUnit = Convert.ToDecimal(gridMain.CurrentRow.Cells["pptUnit"].Value);
             if (pptUnit == 0) { pptUnit = 1; }
-            string value1 = gridMain.CurrentRow.Cells["deal"].Value == null ? "" : gridMain.CurrentRow.Cells["lqnt"].Value.ToString();
+            string value1 = gridMain.CurrentRow.Cells["deal"].Value == null ? "" : gridMain.CurrentRow.Cells["deal"].Value.ToString();
             int qnt; bool is_number = int.TryParse(value1, out qnt);
             if (is_number == true)
             {
@@ -1081,11 +1081,11 @@ namespace GstBilling.Retail
                 {
                     if (clsStaticMember.IS_RET_IN_STRIP == "NO")
                     {
-                        objPpt.F_BQNT13 = iQnt / pptUnit;
+                        objPpt.F_BQNT13 = (-oQnt) / pptUnit;
                     }
                     else
                     {
-                        objPpt.F_BQNT13 = iQnt;
+                        objPpt.F_BQNT13 = -oQnt;
                     }
 
                     objPpt.updateStockR();
