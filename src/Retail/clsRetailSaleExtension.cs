@@ -268,7 +268,7 @@ namespace GstBilling.Retail
                 decimal igst = Convert.ToDecimal(ucProdLstStk.GridSaleItem.CurrentRow.Cells["IGST"].Value);
                 // For an inter-state sale, GST% is the IGST, falling back to twice the CGST when
                 // IGST is 0. For a local sale it is twice the CGST. When CGST is 0 it falls back
-                // to IGST, and if both are 0 the earlier GST% is left unchanged.
+                // to IGST, and if both are 0 GST% is 0.
                 if (IsIgst == true)
                 {
                     if (igst == 0)
@@ -285,6 +285,10 @@ namespace GstBilling.Retail
                     if (igst != 0)
                     {
                         current.Cells["GST%"].Value = igst;
+                    }
+                    else
+                    {
+                        current.Cells["GST%"].Value = 0;
                     }
                 }
                 else
