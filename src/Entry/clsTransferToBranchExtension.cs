@@ -249,14 +249,19 @@ namespace GstBilling.Entry
                 decimal CGST = Convert.ToDecimal(ucProdLstStk.GridSaleItem.CurrentRow.Cells["CGST"].Value);
                 decimal IGST = Convert.ToDecimal(ucProdLstStk.GridSaleItem.CurrentRow.Cells["IGST"].Value);
                 // When the product has no CGST but does have IGST, half the IGST goes to each of
-                // CGST and SGST. Example: IGST 12 gives 6 and 6. If both are 0, the existing cells
-                // are left as they are.
+                // CGST and SGST. Example: IGST 12 gives 6 and 6. If both are 0, so are CGST and
+                // SGST.
                 if (CGST == 0)
                 {
                     if (IGST != 0)
                     {
                         gr.Cells["cgst"].Value = IGST / 2;
                         gr.Cells["sgst"].Value = IGST / 2;
+                    }
+                    else
+                    {
+                        gr.Cells["cgst"].Value = 0;
+                        gr.Cells["sgst"].Value = 0;
                     }
                 }
                 else
