@@ -684,7 +684,7 @@ namespace GstBilling.Entry
             #region BasedOnSetting [BelowCost / DiscountDiff]
             else if (headerText == "dis1" || headerText == "dis2" || headerText == "saleRate")
             {
-                char nrf = drv.Cells["nrf"].Value == null ? 'N' : drv.Cells["nrf"].Value.ToString().ToUpper()[0];
+                char nrf = (drv.Cells["nrf"].Value == null || drv.Cells["nrf"].Value.ToString() == "") ? 'N' : drv.Cells["nrf"].Value.ToString().ToUpper()[0];
 
                 // Rows whose NRF code starts with F skip both the below-cost and the
                 // discount-difference checks. An empty NRF cell is treated as N.
