@@ -1486,7 +1486,7 @@ namespace GstBilling.Entry
                             this.objTpt.F_EXPDT = (row.Cells["exp"].Value == null) ? "" : row.Cells["exp"].Value.ToString();
                             this.objTpt.F_RECSTO = Convert.ToInt32(row.Cells["recsto"].Value);
                             // A blank N/R/F cell is saved as 'N'.
-                            this.objTpt.F_WHATTODO = (row.Cells["nrf"].Value == null) ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
+                            this.objTpt.F_WHATTODO = (row.Cells["nrf"].Value == null || row.Cells["nrf"].Value.ToString() == "") ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
                             this.objTpt.F_BILLTYPE = this.F_BILLTYPE;
                             this.objTpt.F_HSN = (row.Cells["hsn"].Value == null) ? "" : row.Cells["hsn"].Value.ToString();
                             this.objTpt.F_PDEAL = "";
