@@ -733,7 +733,7 @@ namespace GstBilling.Retail
                     objSpt.CASH_CRDT = cmbInvType.SelectedValue.ToString()[0];
                     objSpt.F_EXPDT = row.Cells["exp"].Value == null ? "" : row.Cells["exp"].Value.ToString();
                     objSpt.F_RECSTO = Convert.ToInt32(row.Cells["recsto"].Value);
-                    char nrf = row.Cells["nrf"].Value == null ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
+                    char nrf = (row.Cells["nrf"].Value == null || row.Cells["nrf"].Value.ToString() == "") ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
                     objSpt.F_WHATTODO = (nrf == 'R' || nrf == 'F') ? nrf : 'N';
                     objSpt.F_NETP = row.Cells["profit"].Value == null ? 0 : Convert.ToDecimal(row.Cells["profit"].Value);
                     objSpt.F_BILLTYPE = F_BILLTYPE;
