@@ -559,6 +559,10 @@ namespace GstBilling.Entry
 
         private void BtnDelete_Click(object sender, EventArgs e)
         {
+            if (this.gridQuestion.CurrentRow == null)
+            {
+                return;
+            }
             this.objTbt.ID = Convert.ToInt32(this.gridQuestion.CurrentRow.Cells["ID"].Value);
             if (MessageBox.Show("Are You Sure Want To Delete This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -569,6 +573,10 @@ namespace GstBilling.Entry
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            if (this.gridQuestion.CurrentRow == null)
+            {
+                return;
+            }
             // The ID comes from the selected row of the bill list, not from the lookup by bill
             // number.
             this.objTbt.ID = Convert.ToInt32(this.gridQuestion.CurrentRow.Cells["ID"].Value);
