@@ -805,6 +805,10 @@ namespace GstBilling.Retail
 
         private void ucBillAlreadyExitsBtnCancel_Click(object sender, EventArgs e)
         {
+            if (gridQuestion.CurrentRow == null)
+            {
+                return;
+            }
             if (MessageBox.Show("Want To Cancel This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 objSaleExt.cancelBill(Convert.ToInt32(gridQuestion.CurrentRow.Cells["ID"].Value));
@@ -814,6 +818,10 @@ namespace GstBilling.Retail
 
         private void ucBillAlreadyExitsBtnDelete_Click(object sender, EventArgs e)
         {
+            if (gridQuestion.CurrentRow == null)
+            {
+                return;
+            }
             if (MessageBox.Show("Want To Delete This Bill?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 objSaleExt.deleteBill(Convert.ToInt32(gridQuestion.CurrentRow.Cells["ID"].Value), true);
