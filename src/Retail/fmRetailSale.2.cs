@@ -805,7 +805,7 @@ namespace GstBilling.Retail
                         pnlProfitTotal.Show();
                         pnlProfitTotal.BringToFront();
                         pnlProfitTotal.fillDetails();
-                        pnlProfitTotal.gridMainProfitDetail.CurrentCell = gridMain.Rows[0].Cells[0];
+                        pnlProfitTotal.gridMainProfitDetail.CurrentCell = pnlProfitTotal.gridMainProfitDetail.Rows[0].Cells[0];
                     }
                 }
                 else if (e.Control && e.KeyCode == clsShortKeys.Sale_PreviousSoldProduct)
