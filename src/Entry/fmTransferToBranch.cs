@@ -2093,6 +2093,13 @@ namespace GstBilling.Entry
                 {
                     if (!string.IsNullOrEmpty(e.FormattedValue.ToString()))
                     {
+                        decimal gstValue;
+                        if (!decimal.TryParse(e.FormattedValue.ToString(), out gstValue))
+                        {
+                            e.Cancel = true;
+                            this.ShowMessage("Wrong " + name.ToUpper() + ".");
+                            return;
+                        }
                         if (name == "cgst")
                         {
                             // The second argument selects the tax kind as used here: 0 for CGST, 1
@@ -2130,7 +2137,8 @@ namespace GstBilling.Entry
                     {
                         if (!string.IsNullOrEmpty(e.FormattedValue.ToString()))
                         {
-                            if (Convert.ToDecimal(e.FormattedValue) == 0M)
+                            decimal saleRateValue;
+                            if (!decimal.TryParse(e.FormattedValue.ToString(), out saleRateValue) || (saleRateValue == 0M))
                             {
                                 e.Cancel = true;
                             }
