@@ -1457,6 +1457,13 @@ namespace GstBilling.Entry
             {
                 if (!string.IsNullOrEmpty(e.FormattedValue.ToString()))
                 {
+                    decimal gstRate;
+                    if (!decimal.TryParse(e.FormattedValue.ToString(), out gstRate))
+                    {
+                        e.Cancel = true;
+                        this.ShowMessage("Wrong GST Rate.");
+                        return;
+                    }
                     if (columnName == "cgstRate")
                     {
                         if (!GstBilling.AppClass.clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()), 0))
