@@ -91,8 +91,9 @@ namespace GstBilling.Retail
                 case "GST%":
                     // An empty GST% is accepted. A non-empty one must pass IsGstValid with 2 as
                     // the second argument.
+                    decimal typedGst;
                     if (!string.IsNullOrEmpty(e.FormattedValue.ToString()) &&
-                        !clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()),2))
+                        (!decimal.TryParse(e.FormattedValue.ToString(), out typedGst) || !clsStaticMember.IsGstValid(typedGst,2)))
                     {
                         e.Cancel = true;
                         this.ShowMessage("Wrong GST%.");
