@@ -505,6 +505,9 @@ namespace GstBilling.Entry
             MODIFY_AMS_ID = 0;
             MODIFY_SBT_ID = 0;
             MODIFY_PDAMT = 0;
+            objAms.ID = 0;
+            objAccount.ID = 0;
+            objSbt.ID = 0;
             pnlModify.Hide();
             this.Enable(true);
             pnlPaperSize.Hide();
