@@ -62,7 +62,7 @@ namespace GstBilling.DataWork
                 cmd.Parameters.AddWithValue("@STDT", stdt);
                 cmd.Parameters.AddWithValue("@ENDDT", enddt);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_STTYPE", clsAppStaticMember.F_COMP);
+                cmd.Parameters.AddWithValue("@F_STTYPE", clsAppStaticMember.F_COMP.ToString());
                 con.Open();
                 SqlDataReader rs = cmd.ExecuteReader();
                 dt.Load(rs);
