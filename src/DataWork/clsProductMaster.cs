@@ -54,7 +54,7 @@ namespace GstBilling.DataWork
                 cmd.Parameters.AddWithValue("@STDT", stdt);
                 cmd.Parameters.AddWithValue("@ENDDT", enddt);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_STTYPE", clsAppStaticMember.F_COMP);
+                cmd.Parameters.AddWithValue("@F_STTYPE", clsAppStaticMember.F_COMP.ToString());
                 // arr is set only when the filtered query was built, so the @MFD parameters always
                 // match the placeholders in the query text.
                 if (arr != null)
