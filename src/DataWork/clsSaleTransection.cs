@@ -66,7 +66,7 @@ namespace GstBilling.DataWork
                 cmd.Parameters.AddWithValue("@ENDDT", enddt);
 
                 cmd.Parameters.AddWithValue("@M_ID", AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_STTYPE", clsAppStaticMember.F_COMP);
+                cmd.Parameters.AddWithValue("@F_STTYPE", clsAppStaticMember.F_COMP.ToString());
                 con.Open();
                 SqlDataReader sp = cmd.ExecuteReader();
                 dt.Load(sp);
