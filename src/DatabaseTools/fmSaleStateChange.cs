@@ -35,11 +35,11 @@ namespace GstBilling.DatabaseTools
                 foreach (string table in new[] { "SBT", "SPT" })
                 {
                     SqlCommand cmd = new SqlCommand("UPDATE " + table + " SET F_BILLTYPE=@F_BILLTYPE WHERE BILL_NO=@BILL_NO AND M_ID=@M_ID AND F_BILLTYPE IN (@LOCAL,@IGST)", con);
-                    cmd.Parameters.AddWithValue("@F_BILLTYPE", billType);
+                    cmd.Parameters.AddWithValue("@F_BILLTYPE", billType.ToString());
                     cmd.Parameters.AddWithValue("@BILL_NO", txtBillNo.Text.Trim());
                     cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                    cmd.Parameters.AddWithValue("@LOCAL", clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL);
-                    cmd.Parameters.AddWithValue("@IGST", clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST);
+                    cmd.Parameters.AddWithValue("@LOCAL", clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL.ToString());
+                    cmd.Parameters.AddWithValue("@IGST", clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST.ToString());
                     cnt += cmd.ExecuteNonQuery();
                 }
             }
