@@ -208,7 +208,7 @@ namespace GstBilling.DayBook
                 "FROM PIT INNER JOIN AMS ON PIT.AMS_ID=AMS.ID WHERE PIT.M_ID=@M_ID AND PIT.F_CACR=@F_CACR AND (PIT.INV_TOT_AM-(PIT.F_PDAMT+PIT.F_DISC+PIT.F_LASPDAMT))<>0 " +
                 "AND PIT.F_RECDT BETWEEN @STDT AND @ENDDT" + (BNAME_ID != 0 ? " AND PIT.BNAME_ID=@BNAME_ID" : "") + " ORDER BY ADR, PIT.AMS_ID, PIT.F_RECDT, PIT.ID", clsConMgr.GetConnecion());
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-            cmd.Parameters.AddWithValue("@F_CACR", clsPitEntryMember.F_CACR_CREDIT);
+            cmd.Parameters.AddWithValue("@F_CACR", clsPitEntryMember.F_CACR_CREDIT.ToString());
             cmd.Parameters.AddWithValue("@STDT", dtStdt.Value.Date);
             cmd.Parameters.AddWithValue("@ENDDT", dtEndDt.Value.Date);
             cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
