@@ -123,7 +123,7 @@ namespace GstBilling.DbClass
             {
                 // The OUTPUT INSERTED.ID clause returns the new identity value as the scalar
                 // result, so the insert and the key lookup take one round trip.
-                SqlCommand cmd = new SqlCommand("INSERT INTO PIT(SHIP_VAL,SHIP_GST_PERC,SHIP_CGST,SHIP_SGST,SHIP_IGST,F_LASPDAMT,F_TDS,F_TCS75,F_EXPENSE,F_EXPNARR,TOT_DISC,F_FREIGHT,F_TCS,F_CRNOTE, F_CRDATE, F_DBNOTE, F_DBDATE,F_ACOF,F_HSN,F_EXUP,M_ID,INVOICE_NO,INV_DATE,AMS_ID,BNAME_ID,INV_CAL_AM,INV_DIS_AM,INV_ADJ_AM,INV_TOT_AM,F_RECDT,F_CACR,F_STTYPE,F_TGST0,F_TCSG5,F_SGST5,F_CGST5,F_TCSG12,F_SGST12,F_CGST12,F_TCSG18,F_SGST18,F_CGST18,F_TCSG28,F_SGST28,F_CGST28,F_IGSTAM5,F_IGST5,F_IGSTAM12,F_IGST12,F_IGSTAM18,F_IGST18,F_IGSTAM28,F_IGST28,F_GSTAMT,F_CESSAMT,F_DUEDT,F_REMARK,F_BILLTYPE,F_TQTY,F_REC_PIT,F_PDAMT,F_DISC,F_INT) output INSERTED.ID  VALUES(@SHIP_VAL,@SHIP_GST_PERC,@SHIP_CGST,@SHIP_SGST,@SHIP_IGST,@F_LASPDAMT,@F_TDS,@F_TCS75,@F_EXPENSE,@F_EXPNARR,@TOT_DISC,@F_FREIGHT,@F_TCS,@F_CRNOTE,@F_CRDATE,@F_DBNOTE,@F_DBDATE,@F_ACOF,@F_HSN,@F_EXUP,@M_ID,@INVOICE_NO,@INV_DATE,@AMS_ID,@BNAME_ID,@INV_CAL_AM,@INV_DIS_AM,@INV_ADJ_AM,@INV_TOT_AM,@F_RECDT,@F_CACR,@F_STTYPE,@F_TGST0,@F_TCSG5,@F_SGST5,@F_CGST5,@F_TCSG12,@F_SGST12,@F_CGST12,@F_TCSG18,@F_SGST18,@F_CGST18,@F_TCSG28,@F_SGST28,@F_CGST28,@F_IGSTAM5,@F_IGST5,@F_IGSTAM12,@F_IGST12,@F_IGSTAM18,@F_IGST18,@F_IGSTAM28,@F_IGST28,@F_GSTAMT,@F_CESSAMT,@F_DUEDT,@F_REMARK,@F_BILLTYPE,@F_TQTY,@F_REC_PIT,@F_PDAMT,@F_DISC,@F_INT)", con); cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                SqlCommand cmd = new SqlCommand("INSERT INTO PIT(SHIP_VAL,SHIP_GST_PERC,SHIP_CGST,SHIP_SGST,SHIP_IGST,F_LASPDAMT,F_TDS,F_TCS75,F_EXPENSE,F_EXPNARR,TOT_DISC,F_FREIGHT,F_TCS,F_CRNOTE, F_CRDATE, F_DBNOTE, F_DBDATE,F_ACOF,F_HSN,F_EXUP,M_ID,INVOICE_NO,INV_DATE,AMS_ID,BNAME_ID,INV_CAL_AM,INV_DIS_AM,INV_ADJ_AM,INV_TOT_AM,F_RECDT,F_CACR,F_STTYPE,F_TGST0,F_TCSG5,F_SGST5,F_CGST5,F_TCSG12,F_SGST12,F_CGST12,F_TCSG18,F_SGST18,F_CGST18,F_TCSG28,F_SGST28,F_CGST28,F_IGSTAM5,F_IGST5,F_IGSTAM12,F_IGST12,F_IGSTAM18,F_IGST18,F_IGSTAM28,F_IGST28,F_GSTAMT,F_CESSAMT,F_DUEDT,F_REMARK,F_BILLTYPE,F_TQTY,F_REC_PIT,F_PDAMT,F_DISC,F_INT) output INSERTED.ID  VALUES(@SHIP_VAL,@SHIP_GST_PERC,@SHIP_CGST,@SHIP_SGST,@SHIP_IGST,@F_LASPDAMT,@F_TDS,@F_TCS75,@F_EXPENSE,@F_EXPNARR,@TOT_DISC,@F_FREIGHT,@F_TCS,@F_CRNOTE,@F_CRDATE,@F_DBNOTE,@F_DBDATE,@F_ACOF,@F_HSN,@F_EXUP,@M_ID,@INVOICE_NO,@INV_DATE,@AMS_ID,@BNAME_ID,@INV_CAL_AM,@INV_DIS_AM,@INV_ADJ_AM,@INV_TOT_AM,@F_RECDT,@F_CACR,@F_STTYPE,@F_TGST0,@F_TCSG5,@F_SGST5,@F_CGST5,@F_TCSG12,@F_SGST12,@F_CGST12,@F_TCSG18,@F_SGST18,@F_CGST18,@F_TCSG28,@F_SGST28,@F_CGST28,@F_IGSTAM5,@F_IGST5,@F_IGSTAM12,@F_IGST12,@F_IGSTAM18,@F_IGST18,@F_IGSTAM28,@F_IGST28,@F_GSTAMT,@F_CESSAMT,@F_DUEDT,@F_REMARK,@F_BILLTYPE,@F_TQTY,@F_REC_PIT,@F_PDAMT,@F_DISC,@F_INT)", con); cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@INVOICE_NO", INVOICE_NO);
                 cmd.Parameters.AddWithValue("@INV_DATE", INV_DATE);
@@ -134,8 +134,8 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@INV_ADJ_AM", INV_ADJ_AM);
                 cmd.Parameters.AddWithValue("@INV_TOT_AM", INV_TOT_AM);
                 cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_TGST0", F_TGST0);
                 cmd.Parameters.AddWithValue("@F_TCSG5", F_TCSG5);
                 cmd.Parameters.AddWithValue("@F_SGST5", F_SGST5);
@@ -164,7 +164,7 @@ namespace GstBilling.DbClass
                 // would then fail for a missing parameter.
                 cmd.Parameters.AddWithValue("@F_DUEDT", F_DUEDT == null ? (object)DBNull.Value : F_DUEDT);
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE == null ? (object)DBNull.Value : F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE == null ? (object)DBNull.Value : F_BILLTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_TQTY", F_TQTY);
                 cmd.Parameters.AddWithValue("@F_REC_PIT", F_REC_PIT);
                 cmd.Parameters.AddWithValue("@F_PDAMT", F_PDAMT);
@@ -218,7 +218,7 @@ namespace GstBilling.DbClass
             int tnr = 0;
             try
             {
-                SqlCommand cmd = new SqlCommand("INSERT INTO PIT(SHIP_VAL,SHIP_GST_PERC,SHIP_CGST,SHIP_SGST,SHIP_IGST,F_LASPDAMT,F_TDS,F_TCS75,F_EXPENSE,F_EXPNARR,TOT_DISC,F_FREIGHT,F_TCS,F_CRNOTE, F_CRDATE, F_DBNOTE, F_DBDATE,F_ACOF,F_HSN,F_EXUP,M_ID,INVOICE_NO,INV_DATE,AMS_ID,BNAME_ID,INV_CAL_AM,INV_DIS_AM,INV_ADJ_AM,INV_TOT_AM,F_RECDT,F_CACR,F_STTYPE,F_TGST0,F_TCSG5,F_SGST5,F_CGST5,F_TCSG12,F_SGST12,F_CGST12,F_TCSG18,F_SGST18,F_CGST18,F_TCSG28,F_SGST28,F_CGST28,F_IGSTAM5,F_IGST5,F_IGSTAM12,F_IGST12,F_IGSTAM18,F_IGST18,F_IGSTAM28,F_IGST28,F_GSTAMT,F_CESSAMT,F_DUEDT,F_REMARK,F_BILLTYPE,F_TQTY,F_REC_PIT,F_PDAMT,F_DISC,F_INT) output INSERTED.ID  VALUES(@SHIP_VAL,@SHIP_GST_PERC,@SHIP_CGST,@SHIP_SGST,@SHIP_IGST,@F_LASPDAMT,@F_TDS,@F_TCS75,@F_EXPENSE,@F_EXPNARR,@TOT_DISC,@F_FREIGHT,@F_TCS,@F_CRNOTE,@F_CRDATE,@F_DBNOTE,@F_DBDATE,@F_ACOF,@F_HSN,@F_EXUP,@M_ID,@INVOICE_NO,@INV_DATE,@AMS_ID,@BNAME_ID,@INV_CAL_AM,@INV_DIS_AM,@INV_ADJ_AM,@INV_TOT_AM,@F_RECDT,@F_CACR,@F_STTYPE,@F_TGST0,@F_TCSG5,@F_SGST5,@F_CGST5,@F_TCSG12,@F_SGST12,@F_CGST12,@F_TCSG18,@F_SGST18,@F_CGST18,@F_TCSG28,@F_SGST28,@F_CGST28,@F_IGSTAM5,@F_IGST5,@F_IGSTAM12,@F_IGST12,@F_IGSTAM18,@F_IGST18,@F_IGSTAM28,@F_IGST28,@F_GSTAMT,@F_CESSAMT,@F_DUEDT,@F_REMARK,@F_BILLTYPE,@F_TQTY,@F_REC_PIT,@F_PDAMT,@F_DISC,@F_INT)", dynCon); cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                SqlCommand cmd = new SqlCommand("INSERT INTO PIT(SHIP_VAL,SHIP_GST_PERC,SHIP_CGST,SHIP_SGST,SHIP_IGST,F_LASPDAMT,F_TDS,F_TCS75,F_EXPENSE,F_EXPNARR,TOT_DISC,F_FREIGHT,F_TCS,F_CRNOTE, F_CRDATE, F_DBNOTE, F_DBDATE,F_ACOF,F_HSN,F_EXUP,M_ID,INVOICE_NO,INV_DATE,AMS_ID,BNAME_ID,INV_CAL_AM,INV_DIS_AM,INV_ADJ_AM,INV_TOT_AM,F_RECDT,F_CACR,F_STTYPE,F_TGST0,F_TCSG5,F_SGST5,F_CGST5,F_TCSG12,F_SGST12,F_CGST12,F_TCSG18,F_SGST18,F_CGST18,F_TCSG28,F_SGST28,F_CGST28,F_IGSTAM5,F_IGST5,F_IGSTAM12,F_IGST12,F_IGSTAM18,F_IGST18,F_IGSTAM28,F_IGST28,F_GSTAMT,F_CESSAMT,F_DUEDT,F_REMARK,F_BILLTYPE,F_TQTY,F_REC_PIT,F_PDAMT,F_DISC,F_INT) output INSERTED.ID  VALUES(@SHIP_VAL,@SHIP_GST_PERC,@SHIP_CGST,@SHIP_SGST,@SHIP_IGST,@F_LASPDAMT,@F_TDS,@F_TCS75,@F_EXPENSE,@F_EXPNARR,@TOT_DISC,@F_FREIGHT,@F_TCS,@F_CRNOTE,@F_CRDATE,@F_DBNOTE,@F_DBDATE,@F_ACOF,@F_HSN,@F_EXUP,@M_ID,@INVOICE_NO,@INV_DATE,@AMS_ID,@BNAME_ID,@INV_CAL_AM,@INV_DIS_AM,@INV_ADJ_AM,@INV_TOT_AM,@F_RECDT,@F_CACR,@F_STTYPE,@F_TGST0,@F_TCSG5,@F_SGST5,@F_CGST5,@F_TCSG12,@F_SGST12,@F_CGST12,@F_TCSG18,@F_SGST18,@F_CGST18,@F_TCSG28,@F_SGST28,@F_CGST28,@F_IGSTAM5,@F_IGST5,@F_IGSTAM12,@F_IGST12,@F_IGSTAM18,@F_IGST18,@F_IGSTAM28,@F_IGST28,@F_GSTAMT,@F_CESSAMT,@F_DUEDT,@F_REMARK,@F_BILLTYPE,@F_TQTY,@F_REC_PIT,@F_PDAMT,@F_DISC,@F_INT)", dynCon); cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@INVOICE_NO", INVOICE_NO);
                 cmd.Parameters.AddWithValue("@INV_DATE", INV_DATE);
@@ -229,8 +229,8 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@INV_ADJ_AM", INV_ADJ_AM);
                 cmd.Parameters.AddWithValue("@INV_TOT_AM", INV_TOT_AM);
                 cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_TGST0", F_TGST0);
                 cmd.Parameters.AddWithValue("@F_TCSG5", F_TCSG5);
                 cmd.Parameters.AddWithValue("@F_SGST5", F_SGST5);
@@ -256,7 +256,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_CESSAMT", F_CESSAMT);
                 cmd.Parameters.AddWithValue("@F_DUEDT", F_DUEDT == null ? (object)DBNull.Value : F_DUEDT);
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE == null ? (object)DBNull.Value : F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE == null ? (object)DBNull.Value : F_BILLTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_TQTY", F_TQTY);
                 cmd.Parameters.AddWithValue("@F_REC_PIT", F_REC_PIT);
                 cmd.Parameters.AddWithValue("@F_PDAMT", F_PDAMT);
@@ -317,8 +317,8 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@INV_ADJ_AM", INV_ADJ_AM);
                 cmd.Parameters.AddWithValue("@INV_TOT_AM", INV_TOT_AM);
                 cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_TGST0", F_TGST0);
                 cmd.Parameters.AddWithValue("@F_TCSG5", F_TCSG5);
                 cmd.Parameters.AddWithValue("@F_SGST5", F_SGST5);
@@ -344,7 +344,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_CESSAMT", F_CESSAMT);
                 cmd.Parameters.AddWithValue("@F_DUEDT", F_DUEDT == null ? (object)DBNull.Value : F_DUEDT);
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE == null ? (object)DBNull.Value : F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE == null ? (object)DBNull.Value : F_BILLTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_TQTY", F_TQTY);
                 cmd.Parameters.AddWithValue("@F_REC_PIT", F_REC_PIT);
                 cmd.Parameters.AddWithValue("@F_PDAMT", F_PDAMT);
@@ -434,7 +434,7 @@ namespace GstBilling.DbClass
                 // There is no M_ID or BNAME_ID filter here.
                 SqlCommand cmd = new SqlCommand("SELECT * FROM PIT WHERE F_RECDT>=@F_RECDT AND F_BILLTYPE=@F_BILLTYPE", con);
                 cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
@@ -598,12 +598,12 @@ namespace GstBilling.DbClass
                 // party-only variants reference.
                 SqlCommand cmd = new SqlCommand(cmdQry, con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.ToString());
                 // F_BILLTYPE is passed as it stands here. Unlike in the insert, a null value is
                 // not turned into DBNull.
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 cmd.Parameters.AddWithValue("@STDT", clsStaticMember.STDT);
                 cmd.Parameters.AddWithValue("@ENDDT", clsStaticMember.ENDDT);
                 if (IsThisPartyOnly)
@@ -646,10 +646,10 @@ namespace GstBilling.DbClass
                 }
                 SqlCommand cmd = new SqlCommand(cmdQry, con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
@@ -683,8 +683,8 @@ namespace GstBilling.DbClass
                     cmd.Parameters.AddWithValue("@INV_DATE", INV_DATE);
                     cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                     cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                    cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                    cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                    cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                    cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                     con.Open();
                     SqlDataReader dr = cmd.ExecuteReader();
                     // When several rows match, only the first one the server returns is used.
@@ -725,7 +725,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@INVOICE_NO", INVOICE_NO);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -765,10 +765,10 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@INV_DATE", INV_DATE);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 cmd.Parameters.AddWithValue("@F_ACOF", F_ACOF);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -810,8 +810,8 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
@@ -835,8 +835,8 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT INVOICE_NO,INV_TOT_AM,(INV_TOT_AM-(F_PDAMT+F_DISC+F_LASPDAMT)) AS BAL,CONVERT(VARCHAR(15),INV_DATE,103) AS INVDATE,CONVERT(VARCHAR(15),F_RECDT,103)AS RECDATE,CONVERT(VARCHAR(15),F_DUEDT,103)AS DUEDATE,ID FROM PIT WHERE M_ID=@M_ID AND BNAME_ID=@BNAME_ID AND F_CACR=@F_CACR AND (INV_TOT_AM-(F_PDAMT+F_DISC+F_LASPDAMT))!=0 AND F_BILLTYPE!=@F_BILLTYPE", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
@@ -859,8 +859,8 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT INVOICE_NO,INV_TOT_AM,(INV_TOT_AM-(F_PDAMT+F_DISC+F_LASPDAMT)) AS BAL,CONVERT(VARCHAR(15),INV_DATE,103) AS INVDATE,CONVERT(VARCHAR(15),F_RECDT,103)AS RECDATE,CONVERT(VARCHAR(15),F_DUEDT,103)AS DUEDATE,ID FROM PIT WHERE M_ID=@M_ID AND BNAME_ID=@BNAME_ID AND F_CACR=@F_CACR AND F_BILLTYPE!=@F_BILLTYPE", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
@@ -887,8 +887,8 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT SUM(INV_TOT_AM-(F_PDAMT+F_DISC+F_LASPDAMT)) AS BAL,AMS_ID,F_STTYPE FROM PIT WHERE M_ID=@M_ID AND BNAME_ID=@BNAME_ID AND F_CACR=@F_CACR AND (INV_TOT_AM-(F_PDAMT+F_DISC+F_LASPDAMT))!=0 AND F_BILLTYPE!=@F_BILLTYPE GROUP BY AMS_ID,F_STTYPE", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
@@ -986,8 +986,8 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT PIT.INVOICE_NO AS [Credit Note], (AMS.A_NAME+', '+AMS.A_ADR) AS [Party/Address],CONVERT(VARCHAR(10),PIT.INV_DATE,103) AS [Date], PIT.F_RECDT AS [Rec.Date], PIT.INV_TOT_AM AS [Amount], PIT.ID,PIT.AMS_ID FROM  AMS INNER JOIN PIT ON AMS.ID = PIT.AMS_ID WHERE PIT.M_ID=@M_ID AND PIT.BNAME_ID=@BNAME_ID AND PIT.F_EXUP=@F_EXUP AND PIT.F_BILLTYPE=@F_BILLTYPE ORDER BY PIT.AMS_ID,CAST(PIT.INV_DATE AS DATETIME) DESC ",con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                     con.Open();
                     SqlDataReader dr = cmd.ExecuteReader();
                     dt.Load(dr);
@@ -1012,10 +1012,10 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM PIT WHERE M_ID=@M_ID AND F_STTYPE=@F_STTYPE AND INVOICE_NO=@INVOICE_NO AND AMS_ID=@AMS_ID AND F_CACR=@F_CACR",con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@INVOICE_NO", INVOICE_NO);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
                 con.Open();
                 // With no match, ExecuteScalar returns null and the cast throws. The catch below
                 // then returns 0 without showing any message, so 0 stands for both not found and
@@ -1045,7 +1045,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT AMS.A_GSTIN, AMS.A_NAME, PIT.INVOICE_NO,PIT.INV_DATE, (PIT.INV_TOT_AM-PIT.INV_ADJ_AM) AS [INVVAL], PIT.F_TGST0, PIT.F_TCSG5, PIT.F_TCSG12, PIT.F_TCSG18, PIT.F_TCSG28, PIT.F_IGSTAM5, PIT.F_IGSTAM12, PIT.F_IGSTAM18, PIT.F_IGSTAM28, PIT.F_CESSAMT, PIT.F_EXUP FROM AMS INNER JOIN PIT ON AMS.ID=PIT.AMS_ID WHERE ( IsNull(AMS.A_GSTIN , '') != '') AND (PIT.F_RECDT BETWEEN @STDT AND @ENDDT) AND PIT.M_ID=@M_ID AND PIT.BNAME_ID=@BNAME_ID AND (PIT.F_BILLTYPE<>@F_BILLTYPE)",con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 cmd.Parameters.AddWithValue("@STDT", F_RECDT);
                 cmd.Parameters.AddWithValue("@ENDDT", F_ENDDT);
                 con.Open();
@@ -1072,7 +1072,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT STATLST.S_CODE, AMS.A_NAME, PIT.INVOICE_NO, PIT.INV_DATE, PIT.INV_TOT_AM - PIT.INV_ADJ_AM AS INVVAL, PIT.F_TGST0, PIT.F_TCSG5, PIT.F_TCSG12,PIT.F_TCSG18, PIT.F_TCSG28, PIT.F_IGSTAM5, PIT.F_IGSTAM12, PIT.F_IGSTAM18, PIT.F_IGSTAM28, PIT.F_CESSAMT, PIT.F_EXUP, STATLST.S_CODE FROM AMS INNER JOIN PIT ON AMS.ID = PIT.AMS_ID INNER JOIN STATLST ON AMS.STATE_CD = STATLST.ID WHERE (ISNULL(AMS.A_GSTIN, '') = '') AND (PIT.F_RECDT BETWEEN @STDT AND @ENDDT) AND (PIT.M_ID = @M_ID) AND (PIT.BNAME_ID = @BNAME_ID) AND (PIT.F_BILLTYPE <> @F_BILLTYPE)", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 cmd.Parameters.AddWithValue("@STDT", F_RECDT);
                 cmd.Parameters.AddWithValue("@ENDDT", F_ENDDT);
                 con.Open();
@@ -1101,7 +1101,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);                
                 cmd.Parameters.AddWithValue("@STDT", F_RECDT);
                 cmd.Parameters.AddWithValue("@ENDDT", F_ENDDT);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.ToString());
                 con.Open();
                 Object o = cmd.ExecuteScalar();
                 // SUM returns NULL when no row matches, and the amount then stays 0.
@@ -1130,7 +1130,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT * FROM PIT WHERE F_RECDT>=@F_RECDT AND M_ID=@M_ID AND F_BILLTYPE!=@F_BILLTYPE", con);
                 cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -1160,10 +1160,10 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT PIT.F_TCS,PIT.F_TCS75,PIT.TOT_DISC, PIT.F_SGST5, PIT.F_SGST12, PIT.F_SGST18, PIT.F_SGST28, PIT.F_IGST5, PIT.F_IGST12, PIT.F_IGST18, PIT.F_IGST28, PIT.F_FREIGHT,  PIT.INV_ADJ_AM, CONVERT(NVARCHAR(10), PIT.F_RECDT, 103) AS F_RECDT, PIT.AMS_ID, PIT.INVOICE_NO, PIT.INV_TOT_AM, PIT.F_EXUP, PIT.F_TGST0, PIT.F_TCSG5, PIT.F_TCSG12, PIT.F_TCSG18, PIT.F_TCSG28, PIT.F_IGSTAM5, PIT.F_IGSTAM12, PIT.F_IGSTAM18, PIT.F_IGSTAM28, PIT.F_CACR, AMS.A_NAME, AMS.A_GSTIN, STATLST.S_NAME FROM PIT INNER JOIN AMS ON PIT.AMS_ID = AMS.ID INNER JOIN STATLST ON AMS.STATE_CD = STATLST.ID WHERE (PIT.F_RECDT BETWEEN @STDT AND @ENDDT) AND (PIT.M_ID = @M_ID) AND (PIT.BNAME_ID = @BNAME_ID) AND (PIT.F_BILLTYPE <> @F_BILLTYPE)", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE?.ToString());
                 cmd.Parameters.AddWithValue("@STDT", F_RECDT);
                 cmd.Parameters.AddWithValue("@ENDDT", F_ENDDT);
-                cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
+                cmd.Parameters.AddWithValue("@F_CACR", F_CACR?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
@@ -1219,7 +1219,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@STDT", F_RECDT);
                 cmd.Parameters.AddWithValue("@ENDDT", F_ENDDT);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dt.Load(dr);
@@ -1278,7 +1278,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX(CONVERT(INT,CASE WHEN IsNumeric(CONVERT(VARCHAR(12), F_REMARK)) = 1 THEN CONVERT(VARCHAR(12),F_REMARK) ELSE 0 END)) FROM PIT WHERE M_ID=@M_ID AND F_STTYPE=@F_STTYPE", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 con.Open();
                 Object osheetno = cmd.ExecuteScalar();
                 con.Close();
@@ -1307,7 +1307,7 @@ namespace GstBilling.DbClass
                 // An exact text match, so "7" and "07" count as different sheets.
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM PIT WHERE M_ID=@M_ID AND F_STTYPE=@F_STTYPE AND F_REMARK=@F_REMARK",con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
                 con.Open();
                 int recno = (int)cmd.ExecuteScalar();
@@ -1336,7 +1336,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT PIT.INVOICE_NO,CONVERT(VARCHAR(10),PIT.INV_DATE,103) AS F_DATE,CONVERT(VARCHAR(10),PIT.F_RECDT,103) AS F_RECDT, (AMS.A_NAME+', '+AMS.A_ADR) AS ADR, PIT.INV_TOT_AM AS BIL_TOT_AM, (PIT.INV_TOT_AM-PIT.F_PDAMT) AS BAL, PIT.AMS_ID, PIT.ID FROM PIT INNER JOIN AMS ON PIT.AMS_ID = AMS.ID WHERE PIT.M_ID=@M_ID AND PIT.F_STTYPE=@F_STTYPE AND PIT.F_REMARK=@F_REMARK ORDER BY PIT.ID", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
