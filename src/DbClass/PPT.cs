@@ -142,7 +142,7 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@F_DISC_AFT", F_DISC_AFT);
             cmd.Parameters.AddWithValue("@F_DISC_3", F_DISC_3);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
-            cmd.Parameters.AddWithValue("@F_WHATREP", F_WHATREP);
+            cmd.Parameters.AddWithValue("@F_WHATREP", F_WHATREP.ToString());
             cmd.Parameters.AddWithValue("@F_BOX", F_BOX);
             cmd.Parameters.AddWithValue("@F_CASE", F_CASE);
             cmd.Parameters.AddWithValue("@F_UNIT", F_UNIT);
@@ -160,10 +160,10 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@F_GQNT3", F_GQNT3);
             cmd.Parameters.AddWithValue("@F_DATE", (object)F_DATE ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
-            cmd.Parameters.AddWithValue("@F_CACR", F_CACR);
-            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL);
-            cmd.Parameters.AddWithValue("@F_EXUP", (object)F_EXUP ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
+            cmd.Parameters.AddWithValue("@F_CACR", F_CACR.ToString());
+            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL.ToString());
+            cmd.Parameters.AddWithValue("@F_EXUP", (object)F_EXUP?.ToString() ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@F_CGSTRATE", F_CGSTRATE);
             cmd.Parameters.AddWithValue("@F_CGSTAMT", F_CGSTAMT);
             cmd.Parameters.AddWithValue("@F_CGST", F_CGST);
@@ -382,8 +382,8 @@ namespace GstBilling.DbClass
         {
             SqlCommand cmd = new SqlCommand(EXPIRY_QRY + " AND PPT.F_STTYPE=@F_STTYPE ORDER BY PPT.P_NAME", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN.ToString());
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
             return getTable(cmd);
         }
 
@@ -391,7 +391,7 @@ namespace GstBilling.DbClass
         {
             SqlCommand cmd = new SqlCommand(EXPIRY_QRY + " ORDER BY PPT.P_NAME", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN.ToString());
             return getTable(cmd);
         }
 
@@ -402,8 +402,8 @@ namespace GstBilling.DbClass
         {
             SqlCommand cmd = new SqlCommand(EXPIRY_QRY + " AND PPT.F_STTYPE=@F_STTYPE AND PPT.F_RECDT<=@F_RECDT ORDER BY PPT.P_NAME", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN.ToString());
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
             cmd.Parameters.AddWithValue("@F_RECDT", F_RECDT);
             return getTable(cmd);
         }
@@ -451,7 +451,7 @@ namespace GstBilling.DbClass
         {
             SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + STOCK_LIST_WHERE + "AND (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)>0 ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN.ToString());
             cmd.Parameters.AddWithValue("@P_NAME", P_NAME + "%");
             return getTable(cmd);
         }
@@ -464,7 +464,7 @@ namespace GstBilling.DbClass
         {
             SqlCommand cmd = new SqlCommand(STOCK_LIST_QRY + STOCK_LIST_WHERE + "AND (PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13)>=@QNT ORDER BY PPT.P_NAME, PPT.F_RECSTO", con);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN.ToString());
             cmd.Parameters.AddWithValue("@P_NAME", "%" + P_NAME + "%");
             cmd.Parameters.AddWithValue("@QNT", qnt);
             return getTable(cmd);
@@ -543,7 +543,7 @@ namespace GstBilling.DbClass
                 "CONVERT(VARCHAR(10),PPT.F_RECDT,103) AS [Rec.Date], PPT.BAT_NO AS [Batch No.], PPT.F_EXPDT AS [Expiry], PPT.F_MRP AS [M.R.P.], PPT.F_PDEAL AS [Deal] " +
                 "FROM PPT INNER JOIN AMS ON PPT.AMS_ID=AMS.ID WHERE PPT.PMS_ID=@PMS_ID AND PPT.F_STTYPE=@F_STTYPE ORDER BY PPT.F_RECDT DESC, PPT.ID DESC", con);
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
             return getTable(cmd);
         }
 
@@ -555,7 +555,7 @@ namespace GstBilling.DbClass
             SqlCommand cmd = new SqlCommand("SELECT TOP 1 * FROM PPT WHERE PMS_ID=@PMS_ID AND M_ID=@M_ID AND F_NORMAL<>@F_NORMAL_GODOWN AND (P_QNT-F_QNT13+F_BQNT13)>=@ORD_QNT ORDER BY F_RECSTO", con);
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN);
+            cmd.Parameters.AddWithValue("@F_NORMAL_GODOWN", clsPptEntryMember.F_NORMAL_GODOWN.ToString());
             cmd.Parameters.AddWithValue("@ORD_QNT", ORD_QNT);
             return getTable(cmd);
         }
@@ -618,7 +618,7 @@ namespace GstBilling.DbClass
         {
             SqlCommand cmd = new SqlCommand("SELECT TOP 1 F_RECSTO FROM PPT WHERE PMS_ID=@PMS_ID AND F_STTYPE=@F_STTYPE AND (P_QNT-F_QNT13+F_BQNT13)>=@P_QNT ORDER BY F_RECSTO", con);
             cmd.Parameters.AddWithValue("@PMS_ID", PMS_ID);
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
             cmd.Parameters.AddWithValue("@P_QNT", P_QNT);
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0][0]) : 0;
@@ -663,7 +663,7 @@ namespace GstBilling.DbClass
             {
                 return "";
             }
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
             return " AND PPT.F_STTYPE=@F_STTYPE";
         }
 
@@ -730,7 +730,7 @@ namespace GstBilling.DbClass
             if (F_EXUP != null)
             {
                 where += " AND PPT.F_EXUP=@F_EXUP";
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP?.ToString());
             }
             return where;
         }
@@ -826,7 +826,7 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@STDT", F_RECDT.Date);
             cmd.Parameters.AddWithValue("@ENDDT", ENDDT.Date);
-            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL);
+            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL.ToString());
             return getTable(cmd);
         }
 
@@ -838,8 +838,8 @@ namespace GstBilling.DbClass
             SqlCommand cmd = new SqlCommand("SELECT F_HSN AS HSN, SUM(PUR_QNT) AS [Total Quantity], SUM(AMOUNT) AS [Total Value], SUM(F_CGSTAMT+F_IGSTAMT) AS [Taxable Value], " +
                 "SUM(F_IGST) AS [Integrated Tax Amount], SUM(F_CGST) AS [Central Tax Amount], SUM(F_SGST) AS [State/UT Tax Amount], ISNULL(SUM(F_TOTCESS),0) AS [Cess Amount] " +
                 "FROM PPT WHERE F_STTYPE=@F_STTYPE AND F_NORMAL=@F_NORMAL AND (F_RECDT BETWEEN @STDT AND @ENDDT) GROUP BY F_HSN ORDER BY HSN", con);
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
-            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
+            cmd.Parameters.AddWithValue("@F_NORMAL", F_NORMAL.ToString());
             cmd.Parameters.AddWithValue("@STDT", F_RECDT);
             cmd.Parameters.AddWithValue("@ENDDT", ENDDT);
             return getTable(cmd);
