@@ -147,9 +147,9 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_VTRMRP", F_VTRMRP);
                 cmd.Parameters.AddWithValue("@F_CONBSE", F_CONBSE);
                 cmd.Parameters.AddWithValue("@F_VTNOTN", F_VTNOTN);
-                cmd.Parameters.AddWithValue("@F_RETWHO", F_RETWHO);
-                cmd.Parameters.AddWithValue("@F_RETBSER", F_RETBSER);
-                cmd.Parameters.AddWithValue("@F_PRINTER", F_PRINTER);
+                cmd.Parameters.AddWithValue("@F_RETWHO", F_RETWHO.ToString());
+                cmd.Parameters.AddWithValue("@F_RETBSER", F_RETBSER.ToString());
+                cmd.Parameters.AddWithValue("@F_PRINTER", F_PRINTER.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@F_BILSTL_DIST", F_BILSTL_DIST);
                 cmd.Parameters.AddWithValue("@BIL_CNT", BIL_CNT);
@@ -256,9 +256,9 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_VTRMRP", F_VTRMRP);
                 cmd.Parameters.AddWithValue("@F_CONBSE", F_CONBSE);
                 cmd.Parameters.AddWithValue("@F_VTNOTN", F_VTNOTN);
-                cmd.Parameters.AddWithValue("@F_RETWHO", F_RETWHO);
-                cmd.Parameters.AddWithValue("@F_RETBSER", F_RETBSER);
-                cmd.Parameters.AddWithValue("@F_PRINTER", F_PRINTER);
+                cmd.Parameters.AddWithValue("@F_RETWHO", F_RETWHO.ToString());
+                cmd.Parameters.AddWithValue("@F_RETBSER", F_RETBSER.ToString());
+                cmd.Parameters.AddWithValue("@F_PRINTER", F_PRINTER.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@F_BILSTL_DIST", F_BILSTL_DIST);
                 cmd.Parameters.AddWithValue("@BIL_CNT", BIL_CNT);
