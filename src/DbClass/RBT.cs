@@ -94,16 +94,16 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_TOTAMT", F_TOTAMT);
                 cmd.Parameters.AddWithValue("@F_ITOT", F_ITOT);
                 cmd.Parameters.AddWithValue("@F_ENTRY", F_ENTRY);
-                cmd.Parameters.AddWithValue("@F_ACRNOTE", F_ACRNOTE == null ? (object)DBNull.Value : F_ACRNOTE);
+                cmd.Parameters.AddWithValue("@F_ACRNOTE", F_ACRNOTE == null ? (object)DBNull.Value : F_ACRNOTE.ToString());
                 cmd.Parameters.AddWithValue("@F_TDISC", F_TDISC);
                 cmd.Parameters.AddWithValue("@F_UPST", F_UPST);
                 cmd.Parameters.AddWithValue("@F_ADJAMT", F_ADJAMT);
                 cmd.Parameters.AddWithValue("@F_ADJBILL", F_ADJBILL == null ? (object)DBNull.Value : F_ADJBILL);
                 cmd.Parameters.AddWithValue("@F_ADJDATE", F_ADJDATE == null ? (object)DBNull.Value : F_ADJDATE);
                 cmd.Parameters.AddWithValue("@F_DBNOTE", F_DBNOTE == null ? (object)DBNull.Value : F_DBNOTE);
-                // F_EXUP is a nullable char. It is passed as is, without the DBNull mapping used
+                // F_EXUP is a nullable char. It is passed as text, without the DBNull mapping used
                 // for the other nullable fields.
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP?.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
                 cmd.Parameters.AddWithValue("@F_DBGRNO", F_DBGRNO == null ? (object)DBNull.Value : F_DBGRNO);
                 cmd.Parameters.AddWithValue("@F_DBGRDT", F_DBGRDT == null ? (object)DBNull.Value : F_DBGRDT);
@@ -175,14 +175,14 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_TOTAMT", F_TOTAMT);
                 cmd.Parameters.AddWithValue("@F_ITOT", F_ITOT);
                 cmd.Parameters.AddWithValue("@F_ENTRY", F_ENTRY);
-                cmd.Parameters.AddWithValue("@F_ACRNOTE", F_ACRNOTE == null ? (object)DBNull.Value : F_ACRNOTE);
+                cmd.Parameters.AddWithValue("@F_ACRNOTE", F_ACRNOTE == null ? (object)DBNull.Value : F_ACRNOTE.ToString());
                 cmd.Parameters.AddWithValue("@F_TDISC", F_TDISC);
                 cmd.Parameters.AddWithValue("@F_UPST", F_UPST);
                 cmd.Parameters.AddWithValue("@F_ADJAMT", F_ADJAMT);
                 cmd.Parameters.AddWithValue("@F_ADJBILL", F_ADJBILL == null ? (object)DBNull.Value : F_ADJBILL);
                 cmd.Parameters.AddWithValue("@F_ADJDATE", F_ADJDATE == null ? (object)DBNull.Value : F_ADJDATE);
                 cmd.Parameters.AddWithValue("@F_DBNOTE", F_DBNOTE == null ? (object)DBNull.Value : F_DBNOTE);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP?.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
                 cmd.Parameters.AddWithValue("@F_DBGRNO", F_DBGRNO == null ? (object)DBNull.Value : F_DBGRNO);
                 cmd.Parameters.AddWithValue("@F_DBGRDT", F_DBGRDT == null ? (object)DBNull.Value : F_DBGRDT);
@@ -502,7 +502,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT RBT.F_CRNOTE AS [Cr.No.],CONVERT(varchar(10),RBT.F_DATE,103) AS  [Date],(AMS.A_NAME+', '+AMS.A_ADR) AS [Party Name/Address], RBT.F_TOTAMT AS [Amount], RBT.AMS_ID FROM RBT INNER JOIN AMS ON RBT.AMS_ID = AMS.ID WHERE F_ACRNOTE IS NULL AND F_TOTAMT>0 AND BNAME_ID=@BNAME_ID AND F_EXUP=@F_EXUP AND RBT.M_ID=@M_ID AND RBT.F_ENTRY=@F_ENTRY AND RBT.F_CANCEL=@F_CANCEL ORDER BY F_CRNOTE", con);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP);
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP?.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@F_ENTRY", F_ENTRY);
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
