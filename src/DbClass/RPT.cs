@@ -145,7 +145,7 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@F_EXP", F_EXP == null ? (object)DBNull.Value : F_EXP);
 
-                cmd.Parameters.AddWithValue("@F_STAT", F_STAT);
+                cmd.Parameters.AddWithValue("@F_STAT", F_STAT?.ToString());
                 cmd.Parameters.AddWithValue("@F_TAX", F_TAX);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID == null ? (object)DBNull.Value : AMS_ID);
                 cmd.Parameters.AddWithValue("@F_PDISC", F_PDISC);
@@ -154,7 +154,7 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
                 cmd.Parameters.AddWithValue("@F_TRADE", F_TRADE);
-                cmd.Parameters.AddWithValue("@F_STHCHAR", F_STHCHAR);
+                cmd.Parameters.AddWithValue("@F_STHCHAR", F_STHCHAR.ToString());
                 cmd.Parameters.AddWithValue("@F_CRNOTE", F_CRNOTE == null ? (object)DBNull.Value : F_CRNOTE);
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
 
@@ -244,14 +244,14 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@F_EXP", F_EXP == null ? (object)DBNull.Value : F_EXP);
 
-                cmd.Parameters.AddWithValue("@F_STAT", F_STAT);
+                cmd.Parameters.AddWithValue("@F_STAT", F_STAT?.ToString());
                 cmd.Parameters.AddWithValue("@F_TAX", F_TAX);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID == null ? (object)DBNull.Value : AMS_ID);
                 cmd.Parameters.AddWithValue("@F_PDISC", F_PDISC);
                 cmd.Parameters.AddWithValue("@F_INVNO", F_INVNO == null ? (object)DBNull.Value : F_INVNO);
                 cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
                 cmd.Parameters.AddWithValue("@F_TRADE", F_TRADE);
-                cmd.Parameters.AddWithValue("@F_STHCHAR", F_STHCHAR);
+                cmd.Parameters.AddWithValue("@F_STHCHAR", F_STHCHAR.ToString());
                 cmd.Parameters.AddWithValue("@F_CRNOTE", F_CRNOTE == null ? (object)DBNull.Value : F_CRNOTE);
                 cmd.Parameters.AddWithValue("@F_REMARK", F_REMARK);
 
@@ -856,7 +856,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@F_ENTRY", F_ENTRY);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
-                cmd.Parameters.AddWithValue("@F_STHCHAR", F_STHCHAR);
+                cmd.Parameters.AddWithValue("@F_STHCHAR", F_STHCHAR.ToString());
 
                 SqlDataReader dr;
                 con.Open();
@@ -886,7 +886,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_ENTRY", F_ENTRY);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_STHCHAR", F_STHCHAR);
+                cmd.Parameters.AddWithValue("@F_STHCHAR", F_STHCHAR.ToString());
 
                 SqlDataReader dr;
                 con.Open();
@@ -1033,7 +1033,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT RPT.PMS_ID, PMS.P_NAME, PMS.P_PACKING, RPT.BAT_NO, RPT.F_MRP, RPT.F_EXP, RPT.F_PINVNO,CONVERT(VARCHAR(10),RPT.F_PINVDT,103) AS F_PINVDT, RPT.S_QNT, RPT.F_REATE,RPT.F_STAT, RPT.F_PDEAL, RPT.F_TRADE, RPT.F_STRATE, RPT.AMS_ID AS [SALE AMS ID], RPT.F_PRATE,RPT.AMOUNT, RPT.ID, RPT.F_DBCODE AS [PUR AMS ID],RPT.F_PDEAL,RPT.F_PDISC,RPT.F_CGSTRATE,RPT.F_SGSTRATE,RPT.F_IGSTRATE,RPT.F_DBQNT,RPT.F_DBNOTE  FROM RPT INNER JOIN PMS ON RPT.PMS_ID = PMS.ID WHERE RPT.M_ID=@M_ID AND RPT.BNAME_ID=@BNAME_ID AND (RPT.F_DBNOTE IS NULL OR RPT.F_DBNOTE=@F_DBNOTE) AND (RPT.F_STAT<>@F_STAT)", con);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@F_STAT", F_STAT);
+                cmd.Parameters.AddWithValue("@F_STAT", F_STAT?.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@F_DBNOTE", F_DBNOTE);
 
@@ -1370,7 +1370,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@F_ENTRY", F_ENTRY);
                 cmd.Parameters.AddWithValue("@F_RPTNO", F_RPTNO);
-                cmd.Parameters.AddWithValue("@F_STAT", F_STAT);
+                cmd.Parameters.AddWithValue("@F_STAT", F_STAT?.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
