@@ -142,7 +142,7 @@ namespace GstBilling.DbClass
                 cmd2m.Parameters.AddWithValue("@ID", ID);
                 cmd2m.Parameters.AddWithValue("@F_REMARK", F_REMARK == null ? DBNull.Value : (object)F_REMARK);
                 cmd2m.Parameters.AddWithValue("@AMS_ID3", AMS_ID3 == null ? DBNull.Value : (object)AMS_ID3);
-                cmd2m.Parameters.AddWithValue("@DBTCDT_ADDLESS", DBTCDT_ADDLESS == null ? DBNull.Value : (object)DBTCDT_ADDLESS);
+                cmd2m.Parameters.AddWithValue("@DBTCDT_ADDLESS", DBTCDT_ADDLESS == null ? DBNull.Value : (object)DBTCDT_ADDLESS.ToString());
                 cmd2m.Parameters.AddWithValue("@ADD_LESS", ADD_LESS);
                 
                 con.Open();
@@ -321,7 +321,7 @@ namespace GstBilling.DbClass
                 cmd2.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd2.Parameters.AddWithValue("@F_DATE", F_DATE);
                 cmd2.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd2.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd2.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
                 con.Open();
                 SqlDataReader r = cmd2.ExecuteReader();
                 dt.Load(r);
