@@ -211,8 +211,8 @@ namespace GstBilling.DbClass
                 // The current BILL_NO acts as the series prefix here, not as a full bill number.
                 cmd.Parameters.AddWithValue("@BILL_NO",this.BILL_NO);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
-                cmd.Parameters.AddWithValue("@F_COMP",this.F_COMP);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL",this.BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@F_COMP",this.F_COMP.ToString());
+                cmd.Parameters.AddWithValue("@BIL_TAXABL",this.BIL_TAXABL.ToString());
                 cmd.Parameters.AddWithValue("@STDT", clsStaticMember.STDT);
                 cmd.Parameters.AddWithValue("@ENDDT",clsStaticMember.ENDDT);
                 con.Open();
@@ -244,7 +244,7 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT MAX(BILL_NO) FROM SBT WHERE BILL_NO LIKE @BILL_NO+'%' AND M_ID=@M_ID AND F_COMP=@F_COMP AND F_BILLTYPE IN " + F_BILLTYPE_IN + " AND (F_DATE BETWEEN @STDT AND @ENDDT)", con);
                 cmd.Parameters.AddWithValue("@BILL_NO", this.BILL_NO);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", this.F_COMP.ToString());
                 cmd.Parameters.AddWithValue("@STDT", clsStaticMember.STDT);
                 cmd.Parameters.AddWithValue("@ENDDT", clsStaticMember.ENDDT);
                 con.Open();
@@ -294,7 +294,7 @@ namespace GstBilling.DbClass
                     cmd.Parameters.AddWithValue("@BNAME_ID", clsStaticMember.getFirmIdOfEstimate());
                 }
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
-                cmd.Parameters.AddWithValue("@CASH_CRDT", this.CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", this.CASH_CRDT.ToString());
                 // F_DATE is only a lower bound; there is no end date in this query.
                 cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 con.Open();
@@ -325,7 +325,7 @@ namespace GstBilling.DbClass
                 // textual, as in getMaxBillNo.
                 SqlCommand cmd = new SqlCommand("SELECT (AMS.A_NAME+', '+AMS.A_ADR) AS ADR, AMS.A_GSTIN,SBT.AMS_ID,SBT.ID, SBT.BILL_NO,CONVERT(VARCHAR(10),SBT.F_DATE,103) AS F_DATE, SBT.BIL_TOT_AM,(SBT.F_SGSTAM0+ SBT.F_TCSG5+ SBT.F_TCSG12+ SBT.F_TCSG18+SBT.F_TCSG28+ SBT.F_IGSTAM5+ SBT.F_IGSTAM12+ SBT.F_IGSTAM18+ SBT.F_IGSTAM28) AS TAXABLEAMT, (SBT.F_CGST5+ SBT.F_CGST12+ SBT.F_CGST18+ SBT.F_CGST28+ SBT.F_SGST5+ SBT.F_SGST12+ SBT.F_SGST18+ SBT.F_SGST28+ SBT.F_IGST5+ SBT.F_IGST12+ SBT.F_IGST18+ SBT.F_IGST28) AS GSTAMT,SBT.AMS_ID FROM AMS INNER JOIN SBT ON AMS.ID = SBT.AMS_ID WHERE SBT.M_ID=@M_ID AND BIL_TAXABL=@BIL_TAXABL AND SBT.BNAME_ID=@BNAME_ID AND SBT.F_CANCEL=@F_CANCEL AND (SBT.F_DATE BETWEEN @STDT AND @ENDDT) ORDER BY SBT.BILL_NO", con);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", this.BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", this.BIL_TAXABL.ToString());
                 cmd.Parameters.AddWithValue("@BNAME_ID", this.BNAME_ID);
                 cmd.Parameters.AddWithValue("@F_CANCEL", this.F_CANCEL);
                 // F_DATE doubles as the start of the range here, so the caller sets it before
