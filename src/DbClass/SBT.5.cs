@@ -107,9 +107,9 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
 
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
 
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
 
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
 
@@ -233,9 +233,9 @@ namespace GstBilling.DbClass
                 // once after the branch.
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
 
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
 
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
 
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
 
@@ -281,9 +281,9 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
 
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
 
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
 
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
 
@@ -468,7 +468,7 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
 
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
 
                 con.Open();
 
@@ -724,15 +724,15 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
 
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
 
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
 
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
 
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
 
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
 
                 con.Open();
 
@@ -778,11 +778,11 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
 
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
 
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
 
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
 
                 con.Open();
 
@@ -828,15 +828,15 @@ namespace GstBilling.DbClass
 
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
 
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
 
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
 
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
 
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
 
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
 
                 con.Open();
 
