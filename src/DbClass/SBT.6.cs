@@ -26,7 +26,7 @@ namespace GstBilling.DbClass
                 // F_DATE serves as the period start here; ENDDT is the inclusive end of BETWEEN.
                 cmd.Parameters.AddWithValue("@STDT", F_DATE);
                 cmd.Parameters.AddWithValue("@ENDDT", ENDDT);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 // Cancelled bills are always left out of this list, whatever F_CANCEL holds on the
@@ -145,7 +145,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@ENDDT", ENDDT);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
                 con.Open();
                 amt = (decimal)cmd.ExecuteScalar();
@@ -172,8 +172,8 @@ namespace GstBilling.DbClass
                 // only come out in order when they share a fixed width.
                 SqlCommand cmd = new SqlCommand("SELECT MAX(BILL_NO) FROM SBT WHERE M_ID=@M_ID AND CASH_CRDT=@CASH_CRDT AND BIL_TAXABL=@BIL_TAXABL AND SBT.F_DATE>=@F_DATE AND SBT.BNAME_ID=@BNAME_ID AND F_BILLTYPE IN " + F_BILLTYPE_IN, con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 con.Open();
@@ -233,8 +233,8 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX(BILL_NO) FROM SBT WHERE F_DATE>=@F_DATE AND M_ID=@M_ID AND CASH_CRDT=@CASH_CRDT AND BIL_TAXABL=@BIL_TAXABL AND BNAME_ID=@BNAME_ID", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
                 cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 con.Open();
@@ -292,7 +292,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
-                cmd.Parameters.AddWithValue("@CASH_CRDT", GstBilling.AppClass.clsSbtEntryMember.CASH_CRDT_CASH);
+                cmd.Parameters.AddWithValue("@CASH_CRDT", GstBilling.AppClass.clsSbtEntryMember.CASH_CRDT_CASH.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 con.Open();
                 Object dr = cmd.ExecuteScalar();
@@ -322,8 +322,8 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM SBT WHERE F_DATE=@F_DATE AND AMS_ID=@AMS_ID AND F_COMP=@F_COMP AND CASH_CRDT=@CASH_CRDT AND M_ID=@M_ID AND BILL_NO=@BILL_NO", con);
                 cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 con.Open();
@@ -348,8 +348,8 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM SBT WHERE AMS_ID=@AMS_ID AND F_COMP=@F_COMP AND CASH_CRDT=@CASH_CRDT AND M_ID=@M_ID AND BILL_NO=@BILL_NO", con);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
-                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
+                cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 con.Open();
@@ -374,7 +374,7 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM SBT WHERE AMS_ID=@AMS_ID AND F_COMP=@F_COMP AND M_ID=@M_ID AND BILL_NO=@BILL_NO", con);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 con.Open();
@@ -619,9 +619,9 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX( CONVERT(INT,F_QUOT) ) FROM SBT WHERE M_ID=@M_ID AND F_COMP=@F_COMP AND BIL_TAXABL=@BIL_TAXABL AND F_BILLTYPE=@F_BILLTYPE", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 con.Open();
                 Object dr = cmd.ExecuteScalar();
                 con.Close();
@@ -652,9 +652,9 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM SBT WHERE M_ID=@M_ID AND F_COMP=@F_COMP AND BIL_TAXABL=@BIL_TAXABL AND F_BILLTYPE=@F_BILLTYPE AND F_QUOT=@F_QUOT", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_QUOT", F_QUOT);
                 con.Open();
                 int rc=(int)cmd.ExecuteScalar();
@@ -685,9 +685,9 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand(
                     " SELECT SBT.BILL_NO,CONVERT(VARCHAR(10),SBT.F_DATE,103) AS F_DATE, (AMS.A_NAME+', '+AMS.A_ADR) AS ADR, SBT.BIL_TOT_AM, (SBT.BIL_TOT_AM-SBT.F_PDAMT) AS BAL, SBT.AMS_ID, SBT.ID FROM SBT INNER JOIN AMS ON SBT.AMS_ID = AMS.ID WHERE SBT.M_ID=@M_ID AND SBT.F_COMP=@F_COMP AND SBT.BIL_TAXABL=@BIL_TAXABL AND SBT.F_BILLTYPE=@F_BILLTYPE AND SBT.F_QUOT=@F_QUOT ORDER BY SBT.ID", con);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
-                cmd.Parameters.AddWithValue("@F_COMP", F_COMP);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                cmd.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 cmd.Parameters.AddWithValue("@F_QUOT", F_QUOT);
                 con.Open();
                 SqlDataReader rd = cmd.ExecuteReader();
