@@ -78,12 +78,12 @@ namespace GstBilling.DbClass
                 else if (enumInvType == clsSbtEntryMember.InvType.TAX_INV)
                 {
                     myCommand = new SqlCommand("SELECT F_HSN,SUM(F_TQTY) AS [Total Quantity],SUM(BIL_TOT_AM)  AS [Total Value],SUM(F_SGSTAM0) AS F_SGSTAM0, SUM(F_TCSG5) AS F_TCSG5,SUM( F_TCSG12) AS F_TCSG12, SUM(F_TCSG18) AS F_TCSG18,SUM( F_TCSG28) AS  F_TCSG28,SUM(F_IGSTAM5) AS F_IGSTAM5,SUM(F_IGSTAM12) AS F_IGSTAM12, SUM(F_IGSTAM18) AS F_IGSTAM18,SUM(F_IGSTAM28) AS F_IGSTAM28, SUM(F_CGST5) AS F_CGST5, SUM(F_CGST12) AS F_CGST12, SUM(F_CGST18) AS F_CGST18, SUM(F_CGST28) AS F_CGST28, SUM(F_SGST5) AS F_SGST5, SUM(F_SGST12) AS F_SGST12, SUM(F_SGST18) AS F_SGST18, SUM(F_SGST28) AS F_SGST28, SUM(F_IGST5) AS F_IGST5, SUM(F_IGST12) AS F_IGST12, SUM(F_IGST18) AS F_IGST18,  SUM(F_IGST28) AS F_IGST28,SUM(F_CESSAMT) AS F_CESSAMT FROM SBT WHERE (SBT.F_BILLTYPE IN (" + billTypeIn + "))  AND F_COMP=@F_COMP AND M_ID=@M_ID AND (F_DATE BETWEEN @STDT AND @ENDDT) AND F_CANCEL=@F_CANCEL AND BIL_TAXABL=@BIL_TAXABL GROUP BY F_HSN", con);
-                    myCommand.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV);
+                    myCommand.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV.ToString());
                 }
                 else
                 {
                     myCommand = new SqlCommand("SELECT F_HSN,SUM(F_TQTY) AS [Total Quantity],SUM(BIL_TOT_AM)  AS [Total Value],SUM(F_SGSTAM0) AS F_SGSTAM0, SUM(F_TCSG5) AS F_TCSG5,SUM( F_TCSG12) AS F_TCSG12, SUM(F_TCSG18) AS F_TCSG18,SUM( F_TCSG28) AS  F_TCSG28,SUM(F_IGSTAM5) AS F_IGSTAM5,SUM(F_IGSTAM12) AS F_IGSTAM12, SUM(F_IGSTAM18) AS F_IGSTAM18,SUM(F_IGSTAM28) AS F_IGSTAM28, SUM(F_CGST5) AS F_CGST5, SUM(F_CGST12) AS F_CGST12, SUM(F_CGST18) AS F_CGST18, SUM(F_CGST28) AS F_CGST28, SUM(F_SGST5) AS F_SGST5, SUM(F_SGST12) AS F_SGST12, SUM(F_SGST18) AS F_SGST18, SUM(F_SGST28) AS F_SGST28, SUM(F_IGST5) AS F_IGST5, SUM(F_IGST12) AS F_IGST12, SUM(F_IGST18) AS F_IGST18,  SUM(F_IGST28) AS F_IGST28,SUM(F_CESSAMT) AS F_CESSAMT FROM SBT WHERE (SBT.F_BILLTYPE IN (" + billTypeIn + "))  AND F_COMP=@F_COMP AND M_ID=@M_ID AND (F_DATE BETWEEN @STDT AND @ENDDT) AND F_CANCEL=@F_CANCEL AND BIL_TAXABL=@BIL_TAXABL GROUP BY F_HSN", con);
-                    myCommand.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+                    myCommand.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV.ToString());
                 }
 
                 // These names must match billTypePlaceholders; the index i lines up each value
@@ -93,7 +93,7 @@ namespace GstBilling.DbClass
                     myCommand.Parameters.AddWithValue("@BILLTYPE" + i, billTypes[i]);
                 }
 
-                myCommand.Parameters.AddWithValue("@F_COMP", F_COMP);
+                myCommand.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
                 myCommand.Parameters.AddWithValue("@M_ID", M_ID);
                 // F_DATE is the start of the range. BETWEEN includes both ends.
                 myCommand.Parameters.AddWithValue("@STDT", F_DATE);
@@ -132,8 +132,8 @@ namespace GstBilling.DbClass
                     myCommand.Parameters.AddWithValue("@BILLTYPE" + i, billTypes[i]);
                 }
 
-                myCommand.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL);
-                myCommand.Parameters.AddWithValue("@F_COMP", F_COMP);
+                myCommand.Parameters.AddWithValue("@BIL_TAXABL", BIL_TAXABL.ToString());
+                myCommand.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
                 myCommand.Parameters.AddWithValue("@M_ID", M_ID);
                 myCommand.Parameters.AddWithValue("@STDT", F_DATE);
                 myCommand.Parameters.AddWithValue("@ENDDT", ENDDT);
@@ -170,7 +170,7 @@ namespace GstBilling.DbClass
                 myCommand.Parameters.AddWithValue("@ENDDT", ENDDT);
                 myCommand.Parameters.AddWithValue("@BNAME_ID", BNAME_ID);
                 myCommand.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
-                myCommand.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                myCommand.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 con.Open();
                 SqlDataReader myReader = myCommand.ExecuteReader();
                 myData.Load(myReader);
@@ -232,7 +232,7 @@ namespace GstBilling.DbClass
                 SqlCommand myCommand = new SqlCommand("SELECT SUM(BIL_TOT_AM) AS BIL_TOT_AM FROM SBT WHERE AMS_ID=@AMS_ID AND F_COMP!=@F_COMP AND M_ID=@M_ID AND F_DATE>=@F_DATE AND F_CANCEL=@F_CANCEL", con);
 
                 myCommand.Parameters.AddWithValue("@AMS_ID", AMS_ID);
-                myCommand.Parameters.AddWithValue("@F_COMP", F_COMP);
+                myCommand.Parameters.AddWithValue("@F_COMP", F_COMP.ToString());
                 myCommand.Parameters.AddWithValue("@M_ID", M_ID);
                 myCommand.Parameters.AddWithValue("@F_DATE", F_DATE);
                 myCommand.Parameters.AddWithValue("@F_CANCEL", F_CANCEL);
@@ -305,7 +305,7 @@ namespace GstBilling.DbClass
                 myCommand.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 myCommand.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 myCommand.Parameters.AddWithValue("@BIL_TOT_AM", BIL_TOT_AM);
-                myCommand.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE);
+                myCommand.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
                 con.Open();
                 row = myCommand.ExecuteNonQuery();
                 con.Close();
