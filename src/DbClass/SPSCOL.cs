@@ -35,7 +35,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@TXT", TXT);
                 cmd.Parameters.AddWithValue("@LENTH", LENTH);
                 cmd.Parameters.AddWithValue("@POINT", POINT);
-                cmd.Parameters.AddWithValue("@POSITION", (object)POSITION ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@POSITION", (object)POSITION?.ToString() ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@SL", SL);
                 con.Open();
                 // Any failure is caught, so r stays 0. Callers treat 0 as "nothing saved", and 1
@@ -64,7 +64,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@TXT", TXT);
                 cmd.Parameters.AddWithValue("@LENTH", LENTH);
                 cmd.Parameters.AddWithValue("@POINT", POINT);
-                cmd.Parameters.AddWithValue("@POSITION", (object)POSITION ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@POSITION", (object)POSITION?.ToString() ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@SL", SL);
                 con.Open();
                 r = cmd.ExecuteNonQuery();
