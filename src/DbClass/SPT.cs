@@ -114,13 +114,13 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@F_RATE", F_RATE);
             cmd.Parameters.AddWithValue("@F_MRP", F_MRP);
             cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
-            cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
+            cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
             cmd.Parameters.AddWithValue("@F_EXPDT", (object)F_EXPDT ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@F_RECSTO", F_RECSTO);
-            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO?.ToString() ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@F_NETP", F_NETP);
-            cmd.Parameters.AddWithValue("@F_BILLTYPE", (object)F_BILLTYPE ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_BILLTYPE", (object)F_BILLTYPE?.ToString() ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@F_BOX", (object)F_BOX ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@F_PTR", F_PTR);
             cmd.Parameters.AddWithValue("@F_ACD", F_ACD);
@@ -342,7 +342,7 @@ namespace GstBilling.DbClass
             SqlCommand cmd = new SqlCommand("SELECT ISNULL(SUM(AMOUNT),0) FROM SPT WHERE F_DATE=@F_DATE AND F_SERIAL=@F_SERIAL AND F_WHATTODO=@F_WHATTODO", con);
             cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
             cmd.Parameters.AddWithValue("@F_SERIAL", F_SERIAL);
-            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO?.ToString() ?? DBNull.Value);
             DataTable dt = getTable(cmd);
             return dt.Rows.Count > 0 ? Convert.ToDecimal(dt.Rows[0][0]) : 0;
         }
@@ -457,7 +457,7 @@ namespace GstBilling.DbClass
                 " GROUP BY SPT.PMS_ID, SPT.F_STTYPE", con);
             cmd.Parameters.AddWithValue("@M_ID", M_ID);
             cmd.Parameters.AddWithValue("@F_DATE", F_DATE.Date);
-            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? System.DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO?.ToString() ?? System.DBNull.Value);
             return getTable(cmd);
         }
 
@@ -503,7 +503,7 @@ namespace GstBilling.DbClass
             cmd.Parameters.AddWithValue("@M_ID", M_ID);
             cmd.Parameters.AddWithValue("@STDT", F_DATE.Date);
             cmd.Parameters.AddWithValue("@ENDDT", ENDDT.Date);
-            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? System.DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO?.ToString() ?? System.DBNull.Value);
             cmd.Parameters.AddWithValue("@BNAME_ID", BNAME_ID_SBT);
             return getTable(cmd);
         }
@@ -536,8 +536,8 @@ namespace GstBilling.DbClass
             cmd.CommandText = select + GST_FROM + RPT.AddInParameters(cmd, "BILLTYPE", billType) + ")" + tail;
             cmd.Parameters.AddWithValue("@M_ID", M_ID);
             cmd.Parameters.AddWithValue("@F_CANCEL", false);
-            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE);
-            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO ?? System.DBNull.Value);
+            cmd.Parameters.AddWithValue("@F_STTYPE", F_STTYPE.ToString());
+            cmd.Parameters.AddWithValue("@F_WHATTODO", (object)F_WHATTODO?.ToString() ?? System.DBNull.Value);
             cmd.Parameters.AddWithValue("@STDT", F_DATE);
             cmd.Parameters.AddWithValue("@ENDDT", ENDDT);
             return cmd;
@@ -550,7 +550,7 @@ namespace GstBilling.DbClass
         {
             SqlCommand cmd = gstCommand("SELECT SPT.F_IGSTRATE AS Rate, SUM(SPT.F_CGSTAMT) AS [Taxable Value], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]",
                 billType, " AND SBT.BIL_TAXABL=@BIL_TAXABL GROUP BY SPT.F_IGSTRATE");
-            cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+            cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV.ToString());
             return getTable(cmd);
         }
 
@@ -563,7 +563,7 @@ namespace GstBilling.DbClass
             SqlCommand cmd = gstCommand("SELECT CAST(AMS.STATE_CD AS NVARCHAR(32)) AS [Place Of Supply], SPT.F_IGSTRATE AS Rate, SUM(SPT.F_IGSTAMT) AS [Taxable Value], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]",
                 billType, " AND SBT.BIL_TAXABL=@BIL_TAXABL GROUP BY AMS.STATE_CD, SPT.F_IGSTRATE");
             cmd.CommandText = cmd.CommandText.Replace(" WHERE ", " INNER JOIN AMS ON SBT.AMS_ID=AMS.ID WHERE ");
-            cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+            cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV.ToString());
             return getTable(cmd);
         }
 
@@ -585,7 +585,7 @@ namespace GstBilling.DbClass
             SqlCommand cmd = gstCommand("SELECT SPT.F_HSN AS HSN, SUM(SPT.S_QNT) AS [Total Quantity], SUM(SPT.AMOUNT) AS [Total Value], SPT.F_IGSTRATE AS Rate, " +
                 "SUM(SPT.F_CGSTAMT+SPT.F_IGSTAMT) AS [Taxable Value], SUM(SPT.F_IGST) AS [Integrated Tax Amount], SUM(SPT.F_CGST) AS [Central Tax Amount], " +
                 "SUM(SPT.F_SGST) AS [State/UT Tax Amount], ISNULL(SUM(SPT.F_TOTCESS),0) AS [Cess Amount]", billType, tail);
-            cmd.Parameters.AddWithValue("@BIL_TAXABL", enumInvType == clsSbtEntryMember.InvType.TAX_INV ? clsSbtEntryMember.BIL_TAXABL_TAX_INV : clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+            cmd.Parameters.AddWithValue("@BIL_TAXABL", (enumInvType == clsSbtEntryMember.InvType.TAX_INV ? clsSbtEntryMember.BIL_TAXABL_TAX_INV : clsSbtEntryMember.BIL_TAXABL_SALE_INV).ToString());
             cmd.Parameters.AddWithValue("@AMS_ID", (object)AMS_ID ?? System.DBNull.Value);
             return getTable(cmd);
         }
