@@ -25,7 +25,7 @@ namespace GstBilling.Entry
                 // dated earlier still counts.
                 SqlCommand command = new SqlCommand("SELECT AMOUNT FROM FAT WHERE F_DATE<=@F_DATE  AND F_COMP=@F_COMP AND A_CODE=@A_CODE AND ENTRY=@ENTRY AND M_ID=@M_ID", this.con);
                 command.Parameters.AddWithValue("@F_DATE", base.F_DATE);
-                command.Parameters.AddWithValue("@F_COMP", base.F_COMP);
+                command.Parameters.AddWithValue("@F_COMP", base.F_COMP?.ToString());
                 command.Parameters.AddWithValue("@A_CODE", base.A_CODE);
                 command.Parameters.AddWithValue("@ENTRY", base.ENTRY);
                 command.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
@@ -57,7 +57,7 @@ namespace GstBilling.Entry
             {
                 SqlCommand command = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE F_DATE=@F_DATE  AND F_COMP=@F_COMP AND ENTRY=@ENTRY AND M_ID=@M_ID", this.con);
                 command.Parameters.AddWithValue("@F_DATE", base.F_DATE);
-                command.Parameters.AddWithValue("@F_COMP", base.F_COMP);
+                command.Parameters.AddWithValue("@F_COMP", base.F_COMP?.ToString());
                 command.Parameters.AddWithValue("@ENTRY", base.ENTRY);
                 command.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
                 base.con.Open();
@@ -92,7 +92,7 @@ namespace GstBilling.Entry
                 // when they are added to this figure.
                 SqlCommand command = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE F_DATE<@F_DATE  AND F_COMP=@F_COMP AND (ENTRY IN (@E_CS,@E_CR,@E_CP,@E_PC,@E_PV,@E_WP))  AND M_ID=@M_ID", this.con);
                 command.Parameters.AddWithValue("@F_DATE", base.F_DATE);
-                command.Parameters.AddWithValue("@F_COMP", base.F_COMP);
+                command.Parameters.AddWithValue("@F_COMP", base.F_COMP?.ToString());
                 command.Parameters.AddWithValue("@E_CS", clsFatStaticMember.CASH_SALE);
                 command.Parameters.AddWithValue("@E_CR", clsFatStaticMember.CASH_REALISATION_PAID_AMT);
                 command.Parameters.AddWithValue("@E_CP", clsFatStaticMember.CASH_PURCHASE);
@@ -127,7 +127,7 @@ namespace GstBilling.Entry
             {
                 SqlCommand command = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE F_DATE=@F_DATE  AND F_COMP=@F_COMP AND ENTRY!=@ENTRY AND M_ID=@M_ID", this.con);
                 command.Parameters.AddWithValue("@F_DATE", base.F_DATE);
-                command.Parameters.AddWithValue("@F_COMP", base.F_COMP);
+                command.Parameters.AddWithValue("@F_COMP", base.F_COMP?.ToString());
                 command.Parameters.AddWithValue("@ENTRY", base.ENTRY);
                 command.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
                 base.con.Open();
@@ -159,7 +159,7 @@ namespace GstBilling.Entry
                 SqlCommand command = new SqlCommand("SELECT FAT.ID, FAT.PARTICULAR, FAT.AMOUNT, AMS.A_NAME + ',  ' + AMS.A_CITY AS NADR, AMS.ID AS AMS_ID, FAT.F_BILLNO, BAL.F_SHEDULE FROM  FAT INNER JOIN AMS ON FAT.A_CODE = AMS.ID INNER JOIN BAL ON AMS.BAL_ID = BAL.ID WHERE  ENTRY=@ENTRY AND F_DATE=@F_DATE AND F_COMP=@F_COMP AND FAT.M_ID=@M_ID ORDER BY FAT.ID", this.con);
                 command.Parameters.AddWithValue("@ENTRY", base.ENTRY);
                 command.Parameters.AddWithValue("@F_DATE", base.F_DATE);
-                command.Parameters.AddWithValue("@F_COMP", base.F_COMP);
+                command.Parameters.AddWithValue("@F_COMP", base.F_COMP?.ToString());
                 command.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
                 base.con.Open();
                 SqlDataReader reader = command.ExecuteReader();
