@@ -81,8 +81,8 @@ namespace GstBilling.Entry
                     "WHERE SBT.M_ID=@M_ID AND SBT.F_DATE=@F_DATE AND (SBT.F_BILLTYPE=@F_BILLTYPE_LOCAL OR SBT.F_BILLTYPE=@F_BILLTYPE_IGST) ORDER BY SBT.ID", con);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
                 cmd.Parameters.AddWithValue("@F_DATE", dtDate.Value.Date);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE_LOCAL", F_BILLTYPE_LOCAL);
-                cmd.Parameters.AddWithValue("@F_BILLTYPE_IGST", F_BILLTYPE_IGST);
+                cmd.Parameters.AddWithValue("@F_BILLTYPE_LOCAL", F_BILLTYPE_LOCAL.ToString());
+                cmd.Parameters.AddWithValue("@F_BILLTYPE_IGST", F_BILLTYPE_IGST.ToString());
                 con.Open();
                 dt.Load(cmd.ExecuteReader());
             }
