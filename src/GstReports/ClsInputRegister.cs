@@ -44,7 +44,7 @@ namespace GstBilling.GstReports
                 // Only rows marked as tax invoices are counted. The Consumer methods use the
                 // retail value instead, so each pair of methods splits the same bill types between
                 // the two invoice kinds.
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV.ToString());
                 // Cancelled bills are excluded by matching F_CANCEL against false.
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 // The connection is a single field shared by every method on this instance. Each
@@ -91,7 +91,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -127,7 +127,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -163,7 +163,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_TAX_INV.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -200,7 +200,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -235,7 +235,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -271,7 +271,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -306,7 +306,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV);
+                cmd.Parameters.AddWithValue("@BIL_TAXABL", clsSbtEntryMember.BIL_TAXABL_SALE_INV.ToString());
                 cmd.Parameters.AddWithValue("@F_CANCEL", false);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
@@ -392,7 +392,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
                 // F_EXUP chooses interstate rows. getTaxValLocal and getCgst pass the local value,
                 // which keeps the two groups separate.
-                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_IGST);
+                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_IGST.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -426,7 +426,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_IGST);
+                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_IGST.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -460,7 +460,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_LOCAL);
+                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_LOCAL.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -494,7 +494,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_LOCAL);
+                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_LOCAL.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
