@@ -25,7 +25,7 @@ namespace GstBilling.GstReports
             cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
             // F_COMP is compared against F_STTYPE, so the company filter depends on that static
             // member being set for the report.
-            cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE.ToString());
             cmd.Parameters.AddWithValue("@M_ID", AppClass.clsStaticMember.M_ID);
             // ENTRY picks the book. The cash book methods below run the identical query with
             // CASH_BOOK, so the two sets add up to the combined ledger total.
@@ -71,7 +71,7 @@ namespace GstBilling.GstReports
             SqlCommand cmd = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE M_ID=@M_ID AND (F_DATE BETWEEN @STDT AND @ENDDT) AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND (A_CODE IN (@A_CODE1,@A_CODE2,@A_CODE3,@A_CODE4))", con);
             cmd.Parameters.AddWithValue("@STDT", clsInputRegisterStaticMember.STDT);
             cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
-            cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE.ToString());
             cmd.Parameters.AddWithValue("@M_ID", AppClass.clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@ENTRY", AppClass.clsFatStaticMember.JOURNAL_BOOK);
             cmd.Parameters.AddWithValue("@A_CODE1", System.Convert.ToString(EntryStaticMember.clsAmsStaticMember.CGST_2Point5Percent_5Percent_Ac) ?? "");
@@ -107,7 +107,7 @@ namespace GstBilling.GstReports
                 SqlCommand cmd = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE M_ID=@M_ID AND (F_DATE BETWEEN @STDT AND @ENDDT) AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND (A_CODE IN (@A_CODE1,@A_CODE2,@A_CODE3,@A_CODE4))", con);
                 cmd.Parameters.AddWithValue("@STDT", clsInputRegisterStaticMember.STDT);
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
-                cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", AppClass.clsStaticMember.M_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", AppClass.clsFatStaticMember.JOURNAL_BOOK);
                 cmd.Parameters.AddWithValue("@A_CODE1", System.Convert.ToString(EntryStaticMember.clsAmsStaticMember.SGST_2Point5Percent_5Percent_Ac) ?? "");
@@ -141,7 +141,7 @@ namespace GstBilling.GstReports
             SqlCommand cmd = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE M_ID=@M_ID AND (F_DATE BETWEEN @STDT AND @ENDDT) AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND (A_CODE IN (@A_CODE1,@A_CODE2,@A_CODE3,@A_CODE4))", con);
             cmd.Parameters.AddWithValue("@STDT", clsInputRegisterStaticMember.STDT);
             cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
-            cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE);
+            cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE.ToString());
             cmd.Parameters.AddWithValue("@M_ID", AppClass.clsStaticMember.M_ID);
             cmd.Parameters.AddWithValue("@ENTRY", AppClass.clsFatStaticMember.CASH_BOOK);
             cmd.Parameters.AddWithValue("@A_CODE1", System.Convert.ToString(EntryStaticMember.clsAmsStaticMember.IGST_5Percent__Ac) ?? "");
@@ -176,7 +176,7 @@ namespace GstBilling.GstReports
                 SqlCommand cmd = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE M_ID=@M_ID AND (F_DATE BETWEEN @STDT AND @ENDDT) AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND (A_CODE IN (@A_CODE1,@A_CODE2,@A_CODE3,@A_CODE4))", con);
                 cmd.Parameters.AddWithValue("@STDT", clsInputRegisterStaticMember.STDT);
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
-                cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", AppClass.clsStaticMember.M_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", AppClass.clsFatStaticMember.CASH_BOOK);
                 cmd.Parameters.AddWithValue("@A_CODE1", System.Convert.ToString(EntryStaticMember.clsAmsStaticMember.CGST_2Point5Percent_5Percent_Ac) ?? "");
@@ -211,7 +211,7 @@ namespace GstBilling.GstReports
                 SqlCommand cmd = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE M_ID=@M_ID AND (F_DATE BETWEEN @STDT AND @ENDDT) AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND (A_CODE IN (@A_CODE1,@A_CODE2,@A_CODE3,@A_CODE4))", con);
                 cmd.Parameters.AddWithValue("@STDT", clsInputRegisterStaticMember.STDT);
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
-                cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE);
+                cmd.Parameters.AddWithValue("@F_COMP", clsInputRegisterStaticMember.F_STTYPE.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", AppClass.clsStaticMember.M_ID);
                 cmd.Parameters.AddWithValue("@ENTRY", AppClass.clsFatStaticMember.CASH_BOOK);
                 cmd.Parameters.AddWithValue("@A_CODE1", System.Convert.ToString(EntryStaticMember.clsAmsStaticMember.SGST_2Point5Percent_5Percent_Ac) ?? "");
