@@ -37,7 +37,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT",clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID",GstBilling.AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_IGST);
+                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_IGST.ToString());
                 // If Open or ExecuteReader throws, the catch closes the connection; the reader
                 // itself is never disposed, so closing the connection is what releases it.
                 con.Open();
@@ -82,7 +82,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", GstBilling.AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_IGST);
+                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_IGST.ToString());
                 con.Open();
                 SqlDataReader oDr = cmd.ExecuteReader();
                 oDr.Read();
@@ -117,7 +117,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT",clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", GstBilling.AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_IGST);
+                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_IGST.ToString());
                 con.Open();
                 SqlDataReader oDr = cmd.ExecuteReader();
                 oDr.Read();
@@ -152,7 +152,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", GstBilling.AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_IGST);
+                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_IGST.ToString());
                 con.Open();
                 SqlDataReader oDr = cmd.ExecuteReader();
                 oDr.Read();
@@ -187,7 +187,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", GstBilling.AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_LOCAL);
+                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_LOCAL.ToString());
                 con.Open();
                 SqlDataReader oDr = cmd.ExecuteReader();
                 oDr.Read();
@@ -222,7 +222,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", GstBilling.AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_LOCAL);
+                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_LOCAL.ToString());
                 con.Open();
                 SqlDataReader oDr = cmd.ExecuteReader();
                 oDr.Read();
@@ -257,7 +257,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", GstBilling.AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_LOCAL);
+                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_LOCAL.ToString());
                 con.Open();
                 SqlDataReader oDr = cmd.ExecuteReader();
                 oDr.Read();
@@ -291,7 +291,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", GstBilling.AppClass.clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_LOCAL);
+                cmd.Parameters.AddWithValue("@F_EXUP", GstBilling.AppClass.clsPitEntryMember.F_EXUP_LOCAL.ToString());
                 con.Open();
                 SqlDataReader oDr = cmd.ExecuteReader();
                 oDr.Read();
