@@ -41,7 +41,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_IGST);
+                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_IGST.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 // SUM with no matching rows still returns one row holding NULL, which is read as
@@ -81,7 +81,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_IGST);
+                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_IGST.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -115,7 +115,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_LOCAL);
+                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_LOCAL.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
@@ -149,7 +149,7 @@ namespace GstBilling.GstReports
                 cmd.Parameters.AddWithValue("@ENDDT", clsInputRegisterStaticMember.ENDDT);
                 cmd.Parameters.AddWithValue("@BNAME_ID", clsInputRegisterStaticMember.BNAME_ID);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_LOCAL);
+                cmd.Parameters.AddWithValue("@F_EXUP", clsPitEntryMember.F_EXUP_LOCAL.ToString());
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
