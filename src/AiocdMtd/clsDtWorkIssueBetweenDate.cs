@@ -119,10 +119,9 @@ namespace GstBilling.AiocdMtd
         {
             try
             {
-                // Only deal texts made of letters, digits and spaces that also read as a number
-                // are summed, which screens out values like "1+1".
-                Regex rg = new Regex(@"^[a-zA-Z0-9 ]*$");
-                double parsed;
+                // Only deal texts of digits, with spaces around them, are summed, as in
+                // clsDataTableWorkOpening, which screens out values like "1+1" or text with letters.
+                Regex rg = new Regex(@"^ *[0-9]+ *$");
                 // The && stops at the first failed condition, so F_QNT is tested only on rows
                 // that pass the earlier filters.
                 return (from y in dt.AsEnumerable()
@@ -132,7 +131,6 @@ namespace GstBilling.AiocdMtd
                          && y.Field<DateTime>("F_DATE") <= enddt
                          && !y.Field<bool>("F_CANCEL")
                          && rg.IsMatch(y.Field<string>("F_QNT"))
-                         && double.TryParse(y.Field<string>("F_QNT"), out parsed)
                         select Convert.ToDouble(y.Field<string>("F_QNT"))).Sum();
             }
             catch(Exception)

@@ -596,15 +596,15 @@ namespace GstBilling.Entry
             {
                 // An empty GST cell is allowed. The second argument to IsGstValid tells CGST (0),
                 // SGST (1) and IGST (2) apart. A value that is not a number is refused.
-                decimal gstValue;
-                if (!String.IsNullOrEmpty(e.FormattedValue.ToString()) && !decimal.TryParse(e.FormattedValue.ToString(), out gstValue))
-                {
-                    e.Cancel = true;
-                    this.ShowMessage("Wrong " + columnName.ToUpper() + ".");
-                    return;
-                }
                 if (!String.IsNullOrEmpty(e.FormattedValue.ToString()))
                 {   
+                    decimal gstValue;
+                    if (!decimal.TryParse(e.FormattedValue.ToString(), out gstValue))
+                    {
+                        e.Cancel = true;
+                        this.ShowMessage("Wrong " + columnName.ToUpper() + ".");
+                        return;
+                    }
                     if(columnName == "cgst")
                     {
                         if (clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()),0) == false)
