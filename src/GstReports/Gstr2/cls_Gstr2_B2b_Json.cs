@@ -40,13 +40,16 @@ namespace GstBilling.GstReports.Gstr2
                     jsonText += ctinStart + "\"" + dtB2bCtin.Rows[ictin]["GSTIN of Supplier"].ToString() + "\"";
                     //get each ctin
                     DataTable dtB2bInv = getB2bInvByCtin(dtMain, dtB2bCtin.Rows[ictin]["GSTIN of Supplier"].ToString());
+                    DataView ctinView = new DataView(dtMain);
+                    ctinView.RowFilter = "[GSTIN of Supplier]='" + escapeFilterValue(dtB2bCtin.Rows[ictin]["GSTIN of Supplier"].ToString()) + "'";
+                    DataTable dtCtinRows = ctinView.ToTable();
                     //each ctin start 
                     jsonText += invStart;  //ctin start
 
                     for (int iInv = 0; iInv < dtB2bInv.Rows.Count; iInv++)
                     {
                         //get each inv details
-                        DataRow drInv = getB2bInvDetailByInv(dtMain, dtB2bInv.Rows[iInv]["Invoice Number"].ToString());
+                        DataRow drInv = getB2bInvDetailByInv(dtCtinRows, dtB2bInv.Rows[iInv]["Invoice Number"].ToString());
                         // A missing invoice stops the remaining invoices of this supplier, not
                         // just this one.
                         if (drInv == null)
@@ -82,7 +85,7 @@ namespace GstBilling.GstReports.Gstr2
                         }
 
                         //get all items of each invoice
-                        DataTable dtB2bItm = getB2bItemsByInv(dtMain, dtB2bInv.Rows[iInv]["Invoice Number"].ToString());
+                        DataTable dtB2bItm = getB2bItemsByInv(dtCtinRows, dtB2bInv.Rows[iInv]["Invoice Number"].ToString());
                         // Each invoice opens its own items array; itmJson is cleared after the
                         // invoice is appended.
                         itmJson += itmStart;  //item start
@@ -144,9 +147,10 @@ namespace GstBilling.GstReports.Gstr2
                     dtMain = deleteUsedRow(dtMain,dtB2bCtin.Rows[ictin]["GSTIN of Supplier"].ToString());
                 }
             }
-            // Drops the trailing comma of the last ctin; with no valid supplier it drops the
-            // opening "[" instead.
-            jsonText = jsonText.Remove(jsonText.Length - 1);
+            // Drops the trailing comma of the last ctin; with no valid supplier there is none to
+            // drop.
+            if (jsonText.EndsWith(","))
+                jsonText = jsonText.Remove(jsonText.Length - 1);
             return jsonText + "]}";
 
         }
@@ -187,8 +191,8 @@ namespace GstBilling.GstReports.Gstr2
 
         public static DataRow getB2bInvDetailByInv(DataTable dt, string invNo)
         {
-            // Returns the first matching row or null; invoice numbers are matched across all
-            // suppliers.
+            // Returns the first matching row or null; the caller passes one supplier's rows, so
+            // the same invoice number of another supplier does not match.
             DataRow dRow = dt.Select("[Invoice Number]='" + escapeFilterValue(invNo) + "'").FirstOrDefault<DataRow>();
             return dRow;
         }
