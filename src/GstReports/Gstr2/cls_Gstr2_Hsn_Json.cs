@@ -34,6 +34,10 @@ namespace GstBilling.GstReports.Gstr2
                 striamt=dtMain.Rows[i]["Integrated Tax Amount"].ToString();
                 strsamt=dtMain.Rows[i]["State/UT Tax Amount"].ToString();
                 strcamt=dtMain.Rows[i]["Central Tax Amount"].ToString();
+                if (strqty == "") strqty = "0";
+                if (striamt == "") striamt = "0";
+                if (strsamt == "") strsamt = "0";
+                if (strcamt == "") strcamt = "0";
 
                 // An empty cess cell is written as 0, because a blank after "csamt": would leave
                 // the JSON invalid.
@@ -52,8 +56,8 @@ namespace GstBilling.GstReports.Gstr2
                 {
                     strmain += ",{"; 
                 }
-                // Numbers go in unquoted and text quoted, so any empty numeric cell still yields
-                // invalid JSON.
+                // Numbers go in unquoted and text quoted, so an empty value or taxable value cell
+                // still yields invalid JSON.
                 strmain = strmain + "\"num\":" + strCount + ",\"hsn_sc\":\"" + strhsn + "\",\"uqc\":\"" + UQC + "\",\"desc\":\"" + strdesc + "\",\"qty\":" + strqty + ",\"val\":" + stramt + ",\"txval\":" + strtxval + ",\"iamt\":" + striamt + ",\"samt\":" + strsamt + ",\"camt\":" + strcamt + ",\"csamt\":" + strcsamt + "}";
             }
             
