@@ -228,8 +228,9 @@ namespace GstBilling.GstReports
 
 
         /// <summary>
-        /// Takes each replacement rate off the normal row with the same rate, changing dtN in
-        /// place. Example: normal 1000 at 5 less a replacement of 200 at 5 leaves 800.
+        /// Takes each replacement rate off the normal row with the same rate and place of supply,
+        /// changing dtN in place. Example: normal 1000 at 5 less a replacement of 200 at 5 leaves
+        /// 800.
         /// </summary>
         internal static DataTable b2csNormalMinusReplace(DataTable dtN, DataTable dtR)
         {
@@ -248,9 +249,9 @@ namespace GstBilling.GstReports
                 for (int n = 0; n < dtN.Rows.Count; n++)
                 {
                     _drN = dtN.Rows[n];
-                    // Only the first normal row at a rate is netted, so normal rows are expected
-                    // to have only one row per rate at this point.
-                    if (Convert.ToDecimal(_drN["Rate"]) == Convert.ToDecimal(_drR["Rate"])  )
+                    // Only the first normal row at a rate and place of supply is netted, so normal
+                    // rows are expected to have only one row per rate and place at this point.
+                    if (Convert.ToDecimal(_drN["Rate"]) == Convert.ToDecimal(_drR["Rate"]) && _drN["Place Of Supply"].ToString() == _drR["Place Of Supply"].ToString())
                     {
                         _drN["Taxable Value"] = Convert.ToDecimal(_drN["Taxable Value"]) - Convert.ToDecimal(_drR["Taxable Value"]);
                         _drN["Cess Amount"] = Convert.ToDecimal(_drN["Cess Amount"]) - Convert.ToDecimal(_drR["Cess Amount"]);
@@ -260,14 +261,14 @@ namespace GstBilling.GstReports
                     }
                 }
 
-                // A replacement rate with no normal row is added with a positive value, not a
-                // negative one.
+                // A replacement rate with no normal row is added with a negative value.
                 if (!_isMatch)
                 {
                     _drN = dtN.NewRow();
                     _drN["Rate"] = _drR["Rate"];
-                    _drN["Taxable Value"] = _drR["Taxable Value"];
-                    _drN["Cess Amount"] = _drR["Cess Amount"];
+                    _drN["Place Of Supply"] = _drR["Place Of Supply"];
+                    _drN["Taxable Value"] = _drR["Taxable Value"] == DBNull.Value ? (object)DBNull.Value : -Convert.ToDecimal(_drR["Taxable Value"]);
+                    _drN["Cess Amount"] = _drR["Cess Amount"] == DBNull.Value ? (object)DBNull.Value : -Convert.ToDecimal(_drR["Cess Amount"]);
                     dtN.Rows.Add(_drN);
 
                 }
@@ -278,8 +279,8 @@ namespace GstBilling.GstReports
 
 
         /// <summary>
-        /// Adds an outward service value to the first row at the same rate, or adds a new row with
-        /// zero cess. Example: 500 at 18 added to 2000 at 18 gives 2500.
+        /// Adds an outward service value to the first local row at the same rate, or adds a new
+        /// row with zero cess. Example: 500 at 18 added to 2000 at 18 gives 2500.
         /// </summary>
         internal static DataTable addOutward(DataTable dt,decimal rate,decimal taxableVal)
         {
@@ -293,7 +294,7 @@ namespace GstBilling.GstReports
             for (int i=0;i<dt.Rows.Count;i++)
             {
                 dr = dt.Rows[i];
-                if (Convert.ToDecimal(dr["Rate"])==rate)
+                if (Convert.ToDecimal(dr["Rate"])==rate && dr["Place Of Supply"].ToString() == "")
                 {
                     dr["Taxable Value"] = Convert.ToDecimal(dr["Taxable Value"]) + taxableVal;
                     isAdded = true;
