@@ -107,7 +107,7 @@ namespace GstBilling.GstReports
         }
         /// <summary>
         /// Counts cancelled bills of one series. It sets F_CANCEL on the shared objSbt, and nothing
-        /// here resets it. This type list has six entries, while the others have eight.
+        /// here resets it. This type list has the same eight entries as the others.
         /// </summary>
         private int getCancelBill(string billSerial)
         {
@@ -115,6 +115,8 @@ namespace GstBilling.GstReports
                                 "','" + clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST +
                                 "','" + clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL +
                                 "','" + clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST +
+                                "','" + clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_LOCAL +
+                                "','" + clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST +
                                 "','" + clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_LOCAL +
                                 "','" + clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_IGST + "'";
             objSbt.BNAME_ID = clsGstReportStaticMember.BNAME_ID;
