@@ -77,31 +77,35 @@ namespace GstBilling.GstReports
                         qnt = Convert.ToDecimal(drx2["Total Quantity"]);
                         taxableVal = Convert.ToDecimal(drx2["Total Value"]);
 
-                        // Each rate bucket with an amount above zero is merged on its own. One
-                        // service row can therefore add its quantity and total to several rate
-                        // rows. For example, a row with both 5% and 18% amounts adds its quantity
-                        // to the 5% row and to the 18% row.
+                        // Each rate bucket with an amount above zero is merged on its own. The
+                        // quantity and total of one service row go only with the first bucket
+                        // merged; later buckets of the same row add zero for them.
                         if (Convert.ToDecimal(drx2["F_SGSTAM0"]) > 0)
                         {
                             // The zero-rate bucket carries no tax amounts, only the amount from
                             // F_SGSTAM0.
                             outwardAdd(dtMG, hsn1, qnt, 0, taxableVal, Convert.ToDecimal(drx2["F_SGSTAM0"]), 0, 0, 0);
+                            qnt = 0; taxableVal = 0;
                         }
                         if (Convert.ToDecimal(drx2["F_TCSG5"]) > 0)
                         {
                             outwardAdd(dtMG, hsn1, qnt, 5, taxableVal, Convert.ToDecimal(drx2["F_TCSG5"]), Convert.ToDecimal(drx2["F_CGST5"]), Convert.ToDecimal(drx2["F_SGST5"]), 0);
+                            qnt = 0; taxableVal = 0;
                         }
                         if (Convert.ToDecimal(drx2["F_TCSG12"]) > 0)
                         {
                             outwardAdd(dtMG, hsn1, qnt, 12, taxableVal, Convert.ToDecimal(drx2["F_TCSG12"]), Convert.ToDecimal(drx2["F_CGST12"]), Convert.ToDecimal(drx2["F_SGST12"]), 0);
+                            qnt = 0; taxableVal = 0;
                         }
                         if (Convert.ToDecimal(drx2["F_TCSG18"]) > 0)
                         {
                             outwardAdd(dtMG, hsn1, qnt, 18, taxableVal, Convert.ToDecimal(drx2["F_TCSG18"]), Convert.ToDecimal(drx2["F_CGST18"]), Convert.ToDecimal(drx2["F_SGST18"]), 0);
+                            qnt = 0; taxableVal = 0;
                         }
                         if (Convert.ToDecimal(drx2["F_TCSG28"]) > 0)
                         {
                             outwardAdd(dtMG, hsn1, qnt, 28, taxableVal, Convert.ToDecimal(drx2["F_TCSG28"]), Convert.ToDecimal(drx2["F_CGST28"]), Convert.ToDecimal(drx2["F_SGST28"]), 0);
+                            qnt = 0; taxableVal = 0;
                         }
 
                         // Integrated-tax buckets pass the tax only in the last argument. Central
@@ -109,18 +113,22 @@ namespace GstBilling.GstReports
                         if (Convert.ToDecimal(drx2["F_IGSTAM5"]) > 0)
                         {
                             outwardAdd(dtMG, hsn1, qnt, 5, taxableVal, Convert.ToDecimal(drx2["F_IGSTAM5"]), 0, 0, Convert.ToDecimal(drx2["F_IGST5"]));
+                            qnt = 0; taxableVal = 0;
                         }
                         if (Convert.ToDecimal(drx2["F_IGSTAM12"]) > 0)
                         {
                             outwardAdd(dtMG, hsn1, qnt, 12, taxableVal, Convert.ToDecimal(drx2["F_IGSTAM12"]), 0, 0, Convert.ToDecimal(drx2["F_IGST12"]));
+                            qnt = 0; taxableVal = 0;
                         }
                         if (Convert.ToDecimal(drx2["F_IGSTAM18"]) > 0)
                         {
                             outwardAdd(dtMG, hsn1, qnt, 18, taxableVal, Convert.ToDecimal(drx2["F_IGSTAM18"]), 0, 0, Convert.ToDecimal(drx2["F_IGST18"]));
+                            qnt = 0; taxableVal = 0;
                         }
                         if (Convert.ToDecimal(drx2["F_IGSTAM28"]) > 0)
                         {
                             outwardAdd(dtMG, hsn1, qnt, 28, taxableVal, Convert.ToDecimal(drx2["F_IGSTAM28"]), 0, 0, Convert.ToDecimal(drx2["F_IGST28"]));
+                            qnt = 0; taxableVal = 0;
                         }
                     }
                 }
