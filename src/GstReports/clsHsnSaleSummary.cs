@@ -15,7 +15,7 @@ namespace GstBilling.GstReports
     {
         private SPT objSpt = new SPT();
         /// <summary>
-        /// Any exception is swallowed, so a failure leaves the grid partly built with no message;
+        /// Any exception is shown in a message box, and a failure leaves the grid partly built;
         /// columns come from whatever getHSN returns, and the cell lookups below expect exactly
         /// these nine column names.
         /// </summary>
@@ -146,9 +146,9 @@ namespace GstBilling.GstReports
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
