@@ -152,6 +152,12 @@ namespace GstBilling.GstReports
                 dtStdate.Focus();
                 return;
             }
+            if (!F_STTYPE.HasValue)
+            {
+                this.ShowMessage("Please Select Firm.");
+                dtStdate.Focus();
+                return;
+            }
             dtStdate.Enabled = false;
             dtEndDate.Enabled = false;
             btnShow.Enabled = false;
@@ -160,8 +166,8 @@ namespace GstBilling.GstReports
             clsInputRegisterStaticMember.STDT = dtStdate.Value.Date;
             clsInputRegisterStaticMember.ENDDT = dtEndDate.Value.Date;
             clsInputRegisterStaticMember.BNAME_ID = BNAME_ID;
-            // F_STTYPE is nullable, and .Value throws when it is null. That happens after a picker
-            // selection with BNAME_ID 0, so a firm with a state type must be chosen before Show.
+            // F_STTYPE holds a value here: the check above stops Show after a picker selection
+            // with BNAME_ID 0, which clears it.
             clsInputRegisterStaticMember.F_STTYPE = F_STTYPE.Value;
             pnlOpeing.Show();
             pnlOpeing.BringToFront();
