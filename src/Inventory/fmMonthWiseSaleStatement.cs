@@ -286,15 +286,15 @@ namespace GstBilling.Inventory
                 dt = clsQueryClass.getDataTable("SELECT MN,PMS_ID,SUM(S_QNT) AS S_QNT FROM (SELECT MONTH(SPT.F_DATE) AS MN,SPT.PMS_ID,SUM(SPT.S_QNT) AS S_QNT FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE SBT.F_CANCEL='0' AND  SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.F_WHATTODO!='" + clsSptEntryMember.F_WHATTODO_REPLACEMENT + "' GROUP BY SPT.PMS_ID,SPT.F_DATE)  TT GROUP BY MN,PMS_ID");
 
                 // Free quantity is text. A row counts only if it is non-empty, made only of
-                // letters and digits, and has at least one character outside a-z. It is then cast
+                // digits, and has at least one character outside a-z. It is then cast
                 // to INT, and products whose monthly free total is 0 are dropped.
-                dtFreeDeal = clsQueryClass.getDataTable("SELECT MN,SUM(F_QNT) AS F_QNT,PMS_ID FROM (SELECT MONTH(SPT.F_DATE) AS MN,SUM(CAST(F_QNT AS INT)) AS F_QNT,SPT.PMS_ID FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE SBT.F_CANCEL='0' AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.F_WHATTODO!='" + clsSptEntryMember.F_WHATTODO_REPLACEMENT + "' AND (NOT SPT.F_QNT LIKE '%[^a-zA-Z0-9]%') AND SPT.F_QNT!='' AND (SPT.F_QNT LIKE '%[^a-z]%') GROUP BY SPT.PMS_ID,SPT.F_DATE ) TT WHERE F_QNT!=0 GROUP BY MN,PMS_ID");
+                dtFreeDeal = clsQueryClass.getDataTable("SELECT MN,SUM(F_QNT) AS F_QNT,PMS_ID FROM (SELECT MONTH(SPT.F_DATE) AS MN,SUM(CAST(F_QNT AS INT)) AS F_QNT,SPT.PMS_ID FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE SBT.F_CANCEL='0' AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.F_WHATTODO!='" + clsSptEntryMember.F_WHATTODO_REPLACEMENT + "' AND (NOT SPT.F_QNT LIKE '%[^0-9]%') AND SPT.F_QNT!='' AND (SPT.F_QNT LIKE '%[^a-z]%') GROUP BY SPT.PMS_ID,SPT.F_DATE ) TT WHERE F_QNT!=0 GROUP BY MN,PMS_ID");
             }
             else
             {
                 dt = clsQueryClass.getDataTable("SELECT MN,PMS_ID,SUM(S_QNT) AS S_QNT FROM (SELECT MONTH(SPT.F_DATE) AS MN,SPT.PMS_ID,SUM(SPT.S_QNT) AS S_QNT FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE SBT.F_CANCEL='0' AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.F_WHATTODO!='" + clsSptEntryMember.F_WHATTODO_REPLACEMENT + "' AND SPT.F_STTYPE='" + F_STTYPE + "' GROUP BY SPT.PMS_ID,SPT.F_DATE)  TT GROUP BY MN,PMS_ID");
 
-                dtFreeDeal = clsQueryClass.getDataTable("SELECT MN,SUM(F_QNT) AS F_QNT,PMS_ID FROM (SELECT MONTH(SPT.F_DATE) AS MN,SUM(CAST(F_QNT AS INT)) AS F_QNT,SPT.PMS_ID FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE SBT.F_CANCEL='0' AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.F_WHATTODO!='" + clsSptEntryMember.F_WHATTODO_REPLACEMENT + "' AND SPT.F_STTYPE='" + F_STTYPE + "' AND (NOT SPT.F_QNT LIKE '%[^a-zA-Z0-9]%') AND SPT.F_QNT!='' AND (SPT.F_QNT LIKE '%[^a-z]%')  GROUP BY SPT.PMS_ID,SPT.F_DATE ) TT WHERE F_QNT!=0 GROUP BY MN,PMS_ID");
+                dtFreeDeal = clsQueryClass.getDataTable("SELECT MN,SUM(F_QNT) AS F_QNT,PMS_ID FROM (SELECT MONTH(SPT.F_DATE) AS MN,SUM(CAST(F_QNT AS INT)) AS F_QNT,SPT.PMS_ID FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE SBT.F_CANCEL='0' AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.F_WHATTODO!='" + clsSptEntryMember.F_WHATTODO_REPLACEMENT + "' AND SPT.F_STTYPE='" + F_STTYPE + "' AND (NOT SPT.F_QNT LIKE '%[^0-9]%') AND SPT.F_QNT!='' AND (SPT.F_QNT LIKE '%[^a-z]%')  GROUP BY SPT.PMS_ID,SPT.F_DATE ) TT WHERE F_QNT!=0 GROUP BY MN,PMS_ID");
             }
 
             DataTable dtProduct;
