@@ -345,10 +345,14 @@ namespace GstBilling.Inventory
             gridMain.Rows.Clear();
             gstTotal.Clear();
             DataTable dtResult = null;
-            // An empty company box leaves F_MFD as it is on objPpt.
+            // An empty company box clears F_MFD so no company filter is applied.
             if (!string.IsNullOrEmpty(txtCompany.Text))
             {
                 objPpt.F_MFD = txtCompany.Text;
+            }
+            else
+            {
+                objPpt.F_MFD = null;
             }
             // The indices follow the designer list: 0 is Intra State, 1 is Inter State, and 2 is
             // Both, which sets no F_EXUP filter.
@@ -371,9 +375,10 @@ namespace GstBilling.Inventory
                 // Any selected GST value other than 1 keeps only the rows whose GSTRATE equals it.
                 if (Convert.ToInt32(cmbGst.SelectedValue) != 1)
                 {
-                    dtResult = (from row in dtResult.AsEnumerable()
+                    List<DataRow> gstRows = (from row in dtResult.AsEnumerable()
                                 where row.Field<decimal>("GSTRATE") == Convert.ToDecimal(cmbGst.SelectedValue)
-                                select row).CopyToDataTable<DataRow>();
+                                select row).ToList();
+                    dtResult = gstRows.Count > 0 ? gstRows.CopyToDataTable<DataRow>() : dtResult.Clone();
                 }
             }
             catch
