@@ -324,11 +324,11 @@ namespace GstBilling.Inventory
             // Index 0 is "Bill Number" and 1 is "Product Name", in the combo's item order.
             if (cmbOrder.SelectedIndex == 0)
             {
-                sb.Append(" ORDER BY SPT.BILL_NO");
+                sb.Append(" ORDER BY SPT.AMS_ID, SPT.BILL_NO");
             }
             else if (cmbOrder.SelectedIndex == 1)
             {
-                sb.Append(" ORDER BY P_NAME");
+                sb.Append(" ORDER BY SPT.AMS_ID, P_NAME");
             }
 
 
