@@ -154,7 +154,7 @@ namespace GstBilling.Inventory
             if (!String.IsNullOrEmpty(txtMfd.Text)) { strQuery.Append(" AND PPT.F_MFD='" + txtMfd.Text.Replace("'", "''") + "'"); }
             if (!String.IsNullOrEmpty(txtDivision.Text)) { strQuery.Append(" AND PPT.F_DIVISION='" + txtDivision.Text.Replace("'", "''") + "'"); }
             // Cancelled bills are left out.
-            strQuery.Append(" AND SBT.F_CANCEL=0 ORDER BY P_NAME");
+            strQuery.Append(" AND SBT.F_CANCEL=0 ORDER BY SPT.AMS_ID, P_NAME");
             DataTable dtRecord = GstBilling.DbClass.clsQueryClass.getDataTable(strQuery.ToString());
             if (dtRecord.Rows.Count > 0)
             {
@@ -163,9 +163,9 @@ namespace GstBilling.Inventory
                 {
                     DataRow dRow = dtRecord.Rows[i];
                     // Grouping follows consecutive rows only. A header row opens whenever AMS_ID
-                    // differs from the previous row's, and the query orders by P_NAME. Before the
-                    // header, detailViewDayTotal writes the subtotal of the group just ended. On
-                    // the first row amt is still 0, so no subtotal is written.
+                    // differs from the previous row's, and the query orders by AMS_ID, then P_NAME.
+                    // Before the header, detailViewDayTotal writes the subtotal of the group just
+                    // ended. On the first row amt is still 0, so no subtotal is written.
                     if (Convert.ToInt32(dRow["AMS_ID"]) != v_id) { detailViewDayTotal(); gridMain.Rows.Add(); DataGridViewRow dr = gridMain.Rows[gridMain.Rows.Count - 1]; dr.Cells["pname"].Value = dRow["ADR"]; v_id = Convert.ToInt32(dRow["AMS_ID"]); dr.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(232, 255, 245); dr.DefaultCellStyle.Font = dateAndTotalFont; }
                     gridMain.Rows.Add(); DataGridViewRow dr1 = gridMain.Rows[gridMain.Rows.Count - 1];
                     // The serial is the row's position in the query result, so it runs on across
