@@ -372,9 +372,10 @@ namespace GstBilling.Inventory
                     row2.Cells["amt"].Value = dr["AMOUNT"];
                     // Rate is derived rather than read from F_RATE. For example, an amount of 250
                     // over a quantity of 4 gives 62.50 when AMT_POINT is 2. A row with S_QNT of 0
-                    // makes decimal division throw DivideByZeroException, which aborts the whole
-                    // fill.
-                    row2.Cells["rate"].Value = (Convert.ToDecimal(dr["AMOUNT"]) / Convert.ToDecimal(dr["S_QNT"])).ToString("0." + "".PadLeft(clsStaticMember.AMT_POINT, '0'));
+                    // has no rate, so its rate cell is left empty.
+                    decimal sQnt = Convert.ToDecimal(dr["S_QNT"]);
+                    if (sQnt != 0)
+                        row2.Cells["rate"].Value = (Convert.ToDecimal(dr["AMOUNT"]) / sQnt).ToString("0." + "".PadLeft(clsStaticMember.AMT_POINT, '0'));
                     // Only detail rows carry okSum "1". Header and total rows leave it empty, and
                     // the grand total below is computed over "amt" with "okSum" as its marker
                     // column.
