@@ -640,7 +640,7 @@ namespace GstBilling.Inventory
             if (!string.IsNullOrEmpty(txtDivision.Text))
             { query += " AND PPT.F_DIVISION='" + txtDivision.Text.Replace("'", "''") + "'"; }
 
-            query += " AND SBT.F_CANCEL=0 ORDER BY P_NAME";
+            query += " AND SBT.F_CANCEL=0 ORDER BY P_NAME, PPT.PMS_ID";
 
             DataTable dt = clsQueryClass.getDataTable(query);
 
@@ -652,8 +652,8 @@ namespace GstBilling.Inventory
 
                 // A header row is added whenever PMS_ID differs from the previous row's, so each
                 // product's lines must come out next to each other; the query orders them by
-                // P_NAME. pmsid starts at 0, so the first row always opens a header unless its
-                // PMS_ID is 0.
+                // P_NAME, then PMS_ID. pmsid starts at 0, so the first row always opens a header
+                // unless its PMS_ID is 0.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     dr = dt.Rows[i];
