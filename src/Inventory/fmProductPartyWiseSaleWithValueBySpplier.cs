@@ -326,7 +326,7 @@ namespace GstBilling.Inventory
             {
                 s.Append(" AND PPT.F_DIVISION='" + txtDivision.Text.Replace("'", "''") + "'");
             }
-            s.Append(" AND SBT.F_CANCEL=0 ORDER BY P_NAME");
+            s.Append(" AND SBT.F_CANCEL=0 ORDER BY P_NAME, PPT.PMS_ID");
             DataTable dt = DbClass.clsQueryClass.getDataTable(s.ToString());
             if (dt.Rows.Count > 0)
             {
@@ -335,8 +335,8 @@ namespace GstBilling.Inventory
                 {
                     DataRow dr = dt.Rows[i];
                     // Rows are grouped by watching PMS_ID change, so all rows of one product must
-                    // arrive next to each other. The query sorts only by P_NAME, which keeps them
-                    // together only while each product name maps to one PMS_ID.
+                    // arrive next to each other. The query sorts by P_NAME and then PMS_ID, which
+                    // keeps them together even when two products share a name.
                     if (Convert.ToInt32(dr["PMS_ID"]) != pmsId)
                     {
                         // Closes the previous product's group before a new header is added. On the
