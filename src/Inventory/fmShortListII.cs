@@ -384,9 +384,14 @@ namespace GstBilling.Inventory
 			pnlWait.Enable(true);
 			this.Refresh();
 
-			int saleDay = Convert.ToInt32(txtSaleDay.Text);
-			int stockDays = Convert.ToInt32(txtStockDays.Text);
-			txtMfd.Text = txtMfd.Text.Replace("'", "''");
+			int saleDay;
+			int stockDays;
+			if (!int.TryParse(txtSaleDay.Text, out saleDay) || saleDay == 0 || !int.TryParse(txtStockDays.Text, out stockDays)) {
+				pnlWait.Hide();
+				this.ShowMessage("Enter Valid Sale Days And Stock Days.");
+				return;
+			}
+			string mfd = txtMfd.Text.Replace("'", "''");
 
 			#region " Main Query "
 			DataTable dt = null;
@@ -417,7 +422,7 @@ namespace GstBilling.Inventory
 				}
 
 				if (!string.IsNullOrEmpty(txtMfd.Text)) {
-					strQuery = strQuery + " AND (PPT.F_MFD IN ('" + txtMfd.Text.Replace(",", "','") + "')) ";
+					strQuery = strQuery + " AND (PPT.F_MFD IN ('" + mfd.Replace(",", "','") + "')) ";
 				}
 
 				strQuery = strQuery + " GROUP BY P_NAME, P_PACKING, PMS_ID";
@@ -439,7 +444,7 @@ namespace GstBilling.Inventory
 				}
 
 				if (!string.IsNullOrEmpty(txtMfd.Text)) {
-					pstrPur = pstrPur + " AND (F_MFD IN ('" + txtMfd.Text.Replace(",", "','") + "')) ";
+					pstrPur = pstrPur + " AND (F_MFD IN ('" + mfd.Replace(",", "','") + "')) ";
 				}
 
 				pstrPur = pstrPur + ") A WHERE RN=1";
@@ -482,7 +487,7 @@ namespace GstBilling.Inventory
 						d.Cells["purRate"].Value = pRow["F_STRATE"]; ;
 						d.Cells["purDeal"].Value = pRow["F_PDEAL"];
 						d.Cells["purDis"].Value = pRow["F_DISC_BEF"];
-						d.Cells["stRate"].Value = pRow["F_QNT"];
+						d.Cells["stRate"].Value = pRow["F_STRATE"];
 					}
 				}
 
