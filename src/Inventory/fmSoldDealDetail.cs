@@ -476,7 +476,9 @@ namespace GstBilling.Inventory
                     {
                         // In Amount mode the free quantity is priced at the unrounded rate, e.g. 5
                         // free at 12.50 gives 62.50.
-                        row.Cells["free"].Value = (Convert.ToDecimal(row.Cells["free"].Value) * rate).ToString("0.00");
+                        Decimal freeQnt;
+                        if (Decimal.TryParse(Convert.ToString(row.Cells["free"].Value), out freeQnt))
+                            row.Cells["free"].Value = (freeQnt * rate).ToString("0.00");
                     }
 
                     // Only detail rows get okSum set. Header and subtotal rows leave it empty, and
