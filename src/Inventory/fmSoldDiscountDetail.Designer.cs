@@ -423,7 +423,7 @@ namespace GstBilling.Inventory
                     {
                         dealPer = decimal.Parse(F_QNT.Remove(F_QNT.Length - 1));
                         dealAmt = System.Convert.ToDecimal(dr["S_QNT"]) * dealPer * 0.01M;
-                        freeQty = dealAmt;
+                        freeQty = System.Convert.ToDecimal(dr["S_QNT"]) - dealAmt;
                     }
                     else if (F_QNT.Contains("+"))
                     {
@@ -437,7 +437,7 @@ namespace GstBilling.Inventory
                         decimal saleAmt1 = Qnt * saleRate;
                         decimal dealAmt1 = System.Convert.ToDecimal(F_QNT);
                         decimal dealAmtT = dealAmt1 * Qnt; //total deal
-                        freeQty = (saleAmt1 - dealAmtT) / Qnt;//decmal from
+                        freeQty = saleRate != 0 ? (saleAmt1 - dealAmtT) / saleRate : 0;//decmal from
                     }
                     else
                     {
