@@ -385,7 +385,7 @@ namespace GstBilling.Inventory
                 this.ShowMessage("Please Fill Amount First...");
                 return;
             }
-            if (Convert.ToInt32(txtItemCount.Text) == 0)
+            if (string.IsNullOrWhiteSpace(txtItemCount.Text) || Convert.ToInt32(txtItemCount.Text) == 0)
             {
                 txtItemCount.Focus();
                 this.ShowMessage("Please Fill Items Count First...");
@@ -612,9 +612,11 @@ namespace GstBilling.Inventory
                 }
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
-                this.ShowMessage("No Record Found.");
+                pnlWait.Hide();
+                gridMain.Rows.Clear();
+                this.ShowMessage(ex.Message);
             }
         }
         private void fmValuationAsOnDate_KeyDown(object sender, KeyEventArgs e)
