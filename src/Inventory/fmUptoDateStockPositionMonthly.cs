@@ -322,7 +322,7 @@ namespace GstBilling.Inventory
             objDpt.M_ID = clsStaticMember.M_ID;
             objDpt.F_DATE = dtOpeningLastDate;
             objOpeingExt.dtDpt = objDpt.getAllPQNT_ByDate();
-            objDpt.F_DATE = dtOpeningLastDate.Date;
+            objDpt.F_DATE = dtStDate.Date;
             objDpt.ENDDT = dtEndDate.Date;
             objDpt.BNAME_ID = BNAME_ID;
             objIssueExt.dtDptQntDeal = objDpt.getAllPQNT_DEAL_BetweenDate();
