@@ -309,9 +309,10 @@ namespace GstBilling.Inventory
                     // whose GSTRATE equals it.
                     if (Convert.ToInt32(cmbGst.SelectedValue)!=1)
                     {
-                            dt = dt.AsEnumerable()
+                            var gstRows = dt.AsEnumerable()
                                 .Where(row => row.Field<decimal>("GSTRATE") == Convert.ToDecimal(cmbGst.SelectedValue))
-                                .CopyToDataTable();
+                                .ToList();
+                            dt = gstRows.Count > 0 ? gstRows.CopyToDataTable() : dt.Clone();
                     }
                    
                 }
