@@ -112,9 +112,10 @@ namespace GstBilling.Json
                     dtMain = deleteUsedRow(dtMain, Convert.ToString(dtCtin.Rows[iCtin]["GSTIN/UIN of Recipient"]));
                 }
             }
-            // Strips the comma after the last buyer. If no buyer qualified, this removes the "["
-            // instead.
-            b2b = b2b.Remove(b2b.Length - 1);
+            // Strips the comma after the last buyer. If no buyer qualified, there is no comma
+            // and nothing is removed.
+            if (b2b.EndsWith(","))
+                b2b = b2b.Remove(b2b.Length - 1);
             b2b += "]}";
             return b2b;
         }
