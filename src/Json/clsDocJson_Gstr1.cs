@@ -1,5 +1,6 @@
 namespace GstBilling.Json
 {
+    using System;
     using System.Data;
 
     internal class clsDocJson_Gstr1
@@ -22,8 +23,8 @@ namespace GstBilling.Json
                 string srNoFrom = dtMain.Rows[i]["Sr. No. From"].ToString();
                 string totalNumber = dtMain.Rows[i]["Total Number"].ToString();
                 string cancelled = dtMain.Rows[i]["Cancelled"].ToString();
-                // net_issue is taken from Total Number, not Total Number minus Cancelled.
-                string netIssue = dtMain.Rows[i]["Total Number"].ToString();
+                // net_issue is Total Number minus Cancelled.
+                string netIssue = (Convert.ToDecimal(dtMain.Rows[i]["Total Number"]) - Convert.ToDecimal(dtMain.Rows[i]["Cancelled"])).ToString();
                 if (i != 0)
                 {
                     docList = docList + ",{";
