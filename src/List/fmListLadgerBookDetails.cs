@@ -84,7 +84,7 @@ namespace GstBilling.List
                 return;
             }
 
-            if (objAms.ID == 0)
+            if (objAms.ID == 0 || txtPartyName.Text != objAms.A_NAME + "," + objAms.A_ADR)
             {
                 txtPartyName.Focus();
                 return;
@@ -396,7 +396,10 @@ namespace GstBilling.List
             if (e.KeyCode == Keys.Escape)
             {
                 if(pnlPartyList.Visible)
+                {
                     pnlPartyList.Hide();
+                    e.Handled = true;
+                }
                 else if (pnlExport.Visible)
                     pnlExport.Hide();
                 else if (pnlPaperSize.Visible)
