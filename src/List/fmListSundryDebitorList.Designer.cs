@@ -400,6 +400,7 @@ namespace GstBilling.List
             }
             else
             {
+                showTotal();
                 MessageBox.Show("No Record Found.");
             }
 
