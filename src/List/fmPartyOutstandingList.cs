@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
@@ -246,14 +247,20 @@ namespace GstBilling.List
             // the two can be compared as strings.
             str.Append("SELECT FTA.A_CODE,(AMS.A_NAME+', '+AMS.A_ADR) AS ADR, FTA.F_BILLNO, CONVERT(VARCHAR(10), FTA.F_BDATE, 103) AS F_BDATE, - FTA.AMOUNT AS AMOUNT FROM FTA INNER JOIN AMS ON FTA.A_CODE = AMS.ID");
             str.AppendLine(" WHERE (FTA.ENTRY = '" + EntryStaticMember.clsFtaEntryMember.CASH_BILL_TO_LIST + "') AND (FTA.DBT_CDT = 'D') AND (FTA.M_ID = '" + clsStaticMember.M_ID + "') AND (FTA.F_BILLNO IS NOT NULL) ");
+            str.AppendLine(" AND FTA.F_BDATE >= @STDT AND FTA.F_BDATE < @ENDDT ");
             // The party filter applies only while the box has text and a party has been picked.
             // Clearing the text drops the filter even though objAms.ID keeps its value.
             if (!string.IsNullOrEmpty(this.txtPartyName.Text) && this.objAms.ID != 0)
             {
                 str.AppendLine(" AND FTA.A_CODE='" + this.objAms.ID + "' ");
             }
+            str.AppendLine(" ORDER BY FTA.A_CODE, FTA.F_BDATE, FTA.F_BILLNO ");
 
-            DataTable dt = DbClass.clsQueryClass.getDataTable(str.ToString());
+            SqlCommand cmd = new SqlCommand(str.ToString(), DbClass.clsConMgr.GetConnecion());
+            cmd.Parameters.AddWithValue("@STDT", dtStdt.Value.Date);
+            cmd.Parameters.AddWithValue("@ENDDT", dtEndDt.Value.Date.AddDays(1));
+            DataTable dt = new DataTable();
+            new SqlDataAdapter(cmd).Fill(dt);
             // Payments are loaded once per refresh for the whole M_ID, and getPaidAmt searches
             // them in memory.
             dtPaid = DbClass.clsQueryClass.getDataTable("SELECT ID,F_BILLNO,CONVERT(VARCHAR(10),F_BDATE,103) AS F_BDATE,AMOUNT FROM FTA WHERE DBT_CDT='C' AND M_ID='" + clsStaticMember.M_ID + "' AND F_BILLNO IS NOT NULL");
@@ -267,8 +274,8 @@ namespace GstBilling.List
                 {
                     DataRow row = dt.Rows[i];
                     // Subtotals follow changes in A_CODE, so a party gets one subtotal only when
-                    // its rows arrive consecutively. A party whose rows are split across the
-                    // result gets a subtotal for each run.
+                    // its rows arrive consecutively. The query orders by A_CODE so each party's
+                    // rows form one run.
                     if (Convert.ToInt32(row["A_CODE"]) != partyid)
                     {
                         partyid = Convert.ToInt32(row["A_CODE"]);
@@ -308,6 +315,7 @@ namespace GstBilling.List
             }
             else
             {
+                this.lblGrand.Text = "0.00";
                 MessageBox.Show("No Record Found!!!", "Party Outstanding List", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
