@@ -225,9 +225,9 @@ namespace GstBilling.Listing
                 objPms.F_MFD = txtCompany.Text;
             }
             objPms.SALT_ID = null;
-            // The salt filter applies only when a salt was picked from the list and the box is not
-            // blank. Clearing the box drops the filter.
-            if (objSalt.ID != 0 && txtSalt.Text.Trim() != "")
+            // The salt filter applies only when a salt was picked from the list and the box still
+            // shows its name. Clearing the box drops the filter.
+            if (objSalt.ID != 0 && txtSalt.Text.Trim() != "" && txtSalt.Text == objSalt.F_SALT)
             {
                 objPms.SALT_ID = objSalt.ID;
             }
@@ -263,10 +263,13 @@ namespace GstBilling.Listing
                         else
                         {
                             rw = getLastPmsRow(PMS_ID);
-                            gridRow.Cells["stRate"].Value = rw["F_STRATE"];
-                            gridRow.Cells["trade"].Value = rw["F_TRADE"];
-                            gridRow.Cells["dtrade"].Value = rw["F_TRADE"];
-                            gridRow.Cells["mrp"].Value = rw["F_MRP"];
+                            if (rw != null)
+                            {
+                                gridRow.Cells["stRate"].Value = rw["F_STRATE"];
+                                gridRow.Cells["trade"].Value = rw["F_TRADE"];
+                                gridRow.Cells["dtrade"].Value = rw["F_TRADE"];
+                                gridRow.Cells["mrp"].Value = rw["F_MRP"];
+                            }
                         }
                     }
                 }
