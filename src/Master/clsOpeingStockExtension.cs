@@ -30,6 +30,7 @@ namespace GstBilling.Master
             if (grd.DataSource != null)
             {
                 grd.DataSource = null;
+                grd.Columns.Clear();
             }
             else
             {
@@ -612,8 +613,9 @@ namespace GstBilling.Master
         }
 
         /// <summary>
-        /// Refills the totals panel from a saved bill. It writes all the cgst/sgst and igst fields
-        /// without checking IsIgst. It also copies the panel's remark into the saved object.
+        /// Refills the totals panel from a saved bill. It writes all the cgst/sgst and igst tax
+        /// fields, and takes the slab taxable values from the igst fields only when IsIgst is set.
+        /// It also copies the panel's remark into the saved object.
         /// </summary>
         internal void fillFillFinalTotalFromDb(PIT objPit, ucPurchaseFinalTotal ucTotal, bool IsIgst)
         {
@@ -640,13 +642,13 @@ namespace GstBilling.Master
             ucTotal.Sgst14 = objPit.F_SGST28;
             ucTotal.Cgst14 = objPit.F_CGST28;
 
-            ucTotal.TaxVal5 = objPit.F_IGSTAM5;
+            if (IsIgst) ucTotal.TaxVal5 = objPit.F_IGSTAM5;
             ucTotal.Igst5 = objPit.F_IGST5;
-            ucTotal.TaxVal12 = objPit.F_IGSTAM12;
+            if (IsIgst) ucTotal.TaxVal12 = objPit.F_IGSTAM12;
             ucTotal.Igst12 = objPit.F_IGST12;
-            ucTotal.TaxVal18 = objPit.F_IGSTAM18;
+            if (IsIgst) ucTotal.TaxVal18 = objPit.F_IGSTAM18;
             ucTotal.Igst18 = objPit.F_IGST18;
-            ucTotal.TaxVal28 = objPit.F_IGSTAM28;
+            if (IsIgst) ucTotal.TaxVal28 = objPit.F_IGSTAM28;
             ucTotal.Igst28 = objPit.F_IGST28;
 
             objPit.F_REMARK = ucTotal.Remark;
