@@ -137,6 +137,7 @@ namespace GstBilling.Master
             objPit.DeletePIT();
 
             gridMain.Rows.RemoveAt(gridMain.CurrentRow.Index);
+            showTotal();
             ucDeletePnl.Hide();
 
             gridMain.Enable(true);
@@ -308,7 +309,7 @@ namespace GstBilling.Master
 
             if (strCurColName == "balAmt")
             {
-                string strBalAmt = objRow.Cells["balAmt"].Value as string;
+                string strBalAmt = Convert.ToString(objRow.Cells["balAmt"].Value);
                 // A zero balance is never saved. If the row was saved before, the user is asked
                 // whether to delete it.
                 if (strBalAmt == "" || Convert.ToDecimal(strBalAmt)==0)
@@ -714,6 +715,7 @@ namespace GstBilling.Master
                     objPit.DeletePIT();
 
                     gridMain.Rows.RemoveAt(objRow.Index);
+                    showTotal();
                 }
                
             }
