@@ -288,13 +288,15 @@ namespace GstBilling.Master
             if (colName == "balAmt")
             {
                 // After an edit the value is a string. An empty or zero balance on a stored row
-                // asks to delete it; on an unstored row nothing is saved. Any other balance saves
-                // or updates the row.
+                // is saved as 0 and then asks to delete the row; on an unstored row nothing is
+                // saved. Any other balance saves or updates the row.
                 string balAmt = r.Cells["balAmt"].Value as string;
                 if (balAmt == "" || Convert.ToDecimal(balAmt) == 0)
                 {
                     if (r.Cells["sbtId"].Value != null)
                     {
+                        if (Convert.ToString(r.Cells["balAmt"].Value) == "") r.Cells["balAmt"].Value = "0";
+                        memberValSetSbt();
                         ucDeletePnl.Show();
                         ucDeletePnl.Enable(true);
                         ucDeletePnl.BringToFront();
