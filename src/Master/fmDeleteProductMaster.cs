@@ -232,9 +232,12 @@ namespace GstBilling.Master
                     else
                     {
                         dr = getLastPmsRow(PMS_ID);
-                        gridRw.Cells["stRate"].Value = dr["F_STRATE"];
-                        gridRw.Cells["trade"].Value = dr["F_TRADE"];
-                        gridRw.Cells["mrp"].Value = dr["F_MRP"];
+                        if (dr != null)
+                        {
+                            gridRw.Cells["stRate"].Value = dr["F_STRATE"];
+                            gridRw.Cells["trade"].Value = dr["F_TRADE"];
+                            gridRw.Cells["mrp"].Value = dr["F_MRP"];
+                        }
                     }
 
                     gridRw.Cells["id"].Value = PMS_ID;
