@@ -89,7 +89,7 @@ namespace GstBilling.MemoryTable
             if (drAms != null)
             {
                 ID = AMS_ID;//	1	ID	  NOT NULL 	int	
-                BAL_ID = (int)drAms["BAL_ID"];//	2	BAL_ID	  NULL 	int	
+                BAL_ID = drAms["BAL_ID"] == DBNull.Value ? 0 : (int)drAms["BAL_ID"];//	2	BAL_ID	  NULL 	int	
                 // Bracketed parts are removed from the name. For example, "Shop [North] Main [2]"
                 // becomes "Shop  Main " with its spaces kept.
                 A_NAME = RemoveBetween(drAms["A_NAME"].ToString(), '[', ']');//	3	A_NAME	  NOT NULL 	varchar(60)	
@@ -99,10 +99,10 @@ namespace GstBilling.MemoryTable
                 A_CITY = drAms["A_CITY"] == DBNull.Value ? "" : drAms["A_CITY"].ToString();//	5	A_CITY	  NULL 	varchar(20)	
                 A_DIST = drAms["A_DIST"] == DBNull.Value ? "" : drAms["A_DIST"].ToString();//	6	A_DIST	  NULL 	varchar(20)	
                 A_AREA = drAms["A_AREA"] == DBNull.Value ? "" : drAms["A_AREA"].ToString();//	7	A_AREA	  NULL 	varchar(20)	
-                if (drAms["A_DUEDT"] != DBNull.Value) { A_DUEDT = (int)drAms["A_DUEDT"]; }//	8	A_DUEDT	  NULL 	int	
+                if (drAms["A_DUEDT"] != DBNull.Value) { A_DUEDT = (int)drAms["A_DUEDT"]; } else { A_DUEDT = 0; }//	8	A_DUEDT	  NULL 	int	
                 A_DL_NO = drAms["A_DL_NO"].ToString();//	9	A_DL_NO	  NULL 	varchar(60)	
                 A_DL_NO2 = drAms["A_DL_NO2"].ToString();//	10	A_DL_NO2	  NULL 	varchar(60)	
-                if (drAms["A_DL_VAL"] != DBNull.Value) { A_DL_VAL = (DateTime)drAms["A_DL_VAL"]; }//		11	A_DL_VAL	  NULL 	datetime	
+                if (drAms["A_DL_VAL"] != DBNull.Value) { A_DL_VAL = (DateTime)drAms["A_DL_VAL"]; } else { A_DL_VAL = null; }//		11	A_DL_VAL	  NULL 	datetime	
                 A_GSTIN = drAms["A_GSTIN"] == DBNull.Value ? "" : drAms["A_GSTIN"].ToString(); //	12	A_GSTIN	  NULL 	varchar(15)	
                 A_OTHRID = drAms["A_OTHRID"] == DBNull.Value ? "" : drAms["A_OTHRID"].ToString();    //	13	A_OTHRID	  NULL	varchar(20)	
                 A_PH_OFF = drAms["A_PH_OFF"] == DBNull.Value ? "" : drAms["A_PH_OFF"].ToString(); //	14	A_PH_OFF	  NULL 	varchar(25)	
@@ -111,14 +111,14 @@ namespace GstBilling.MemoryTable
                 A_PIN = drAms["A_PIN"] == DBNull.Value ? "" : drAms["A_PIN"].ToString()  ; //	17	A_PIN	  NULL 	varchar(10)	
                 A_RET_DL_NO = drAms["A_RET_DL_NO"] == DBNull.Value ? "" : drAms["A_RET_DL_NO"].ToString()  ; //	18	A_RET_DL_NO	NULL	varchar(60)	
                 A_RET_DL_NO2 = drAms["A_RET_DL_NO2"] == DBNull.Value ? "" : drAms["A_RET_DL_NO2"].ToString()  ; //	19	A_RET_DL_NO2 NULL 	varchar(60)	
-                if (drAms["A_RET_DL_VAL"] != DBNull.Value) { A_RET_DL_VAL = (DateTime)drAms["A_RET_DL_VAL"]; }//	20	A_RET_DL_VAL NULL 	datetime	
-                if (drAms["A_OPBAL"] != DBNull.Value) { A_OPBAL = (decimal)drAms["A_OPBAL"]; } //	21	A_OPBAL	 NULL 	decimal(18, 2)	
-                if (drAms["A_LIMIT"] != DBNull.Value) { A_LIMIT = (decimal)drAms["A_LIMIT"]; } //	22	A_LIMIT	 NULL 	decimal(18, 2)	
+                if (drAms["A_RET_DL_VAL"] != DBNull.Value) { A_RET_DL_VAL = (DateTime)drAms["A_RET_DL_VAL"]; } else { A_RET_DL_VAL = null; }//	20	A_RET_DL_VAL NULL 	datetime	
+                if (drAms["A_OPBAL"] != DBNull.Value) { A_OPBAL = (decimal)drAms["A_OPBAL"]; } else { A_OPBAL = 0; } //	21	A_OPBAL	 NULL 	decimal(18, 2)	
+                if (drAms["A_LIMIT"] != DBNull.Value) { A_LIMIT = (decimal)drAms["A_LIMIT"]; } else { A_LIMIT = 0; } //	22	A_LIMIT	 NULL 	decimal(18, 2)	
                 A_FOODLIC = drAms["A_FOODLIC"] == DBNull.Value ? "" : drAms["A_FOODLIC"].ToString(); //	23	A_FOODLIC NULL 	varchar(30)	
-                if (drAms["STATE_CD"] != DBNull.Value) { STATE_CD = (int)drAms["STATE_CD"]; }//	24	STATE_CD	  NULL 	int	
+                if (drAms["STATE_CD"] != DBNull.Value) { STATE_CD = (int)drAms["STATE_CD"]; } else { STATE_CD = 0; }//	24	STATE_CD	  NULL 	int	
                 A_PAN = drAms["A_PAN"].ToString(); //	25	A_PAN	  NULL 	varchar(15)	
                 A_PONO = drAms["A_PONO"].ToString(); //	26	A_PONO	  NULL 	varchar(15)	
-                A_PODT = (DateTime)drAms["A_PODT"]; //	27	A_PODT	  NULL 	datetime	
+                A_PODT = drAms["A_PODT"] == DBNull.Value ? default(DateTime) : (DateTime)drAms["A_PODT"]; //	27	A_PODT	  NULL 	datetime	
                 // A null or empty party type defaults to "W".
                 if (drAms["PARTY_TYP"] == DBNull.Value || drAms["PARTY_TYP"].ToString()=="") { PARTY_TYP = "W"; } else { PARTY_TYP = (string)drAms["PARTY_TYP"]; }; //	28	PARTY_TYP	  NULL 	char(1)
                 // A null IS_ACT counts as active, and only an explicit false marks the party
@@ -137,7 +137,7 @@ namespace GstBilling.MemoryTable
 
                 objClass.fillAmsList();
 
-                getDetailById(AMS_ID);
+                if (clsStaticMember.getAmsDataRow(AMS_ID) != null) { getDetailById(AMS_ID); }
                 MessageBox.Show("Party Not Found, Ams Memory.", "Get Master Detail", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
