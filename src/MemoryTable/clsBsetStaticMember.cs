@@ -84,9 +84,9 @@ namespace GstBilling.MemoryTable
                 S_PIF11 = (string)dr[5];
                 S_PTV = (bool)dr[6];
                 S_PSMN = (bool)dr[7];
-                // The cast to int throws on DBNull even though the field is nullable. Only S_ROFD,
-                // S_NOIIRB and S_NOITAIB map DBNull to null.
-                S_NOD = (int)dr[8];
+                // The nullable fields S_NOD, S_ROFD, S_NOIIRB, S_NOITAIB and S_BS map DBNull to
+                // null.
+                S_NOD = (dr[8] != DBNull.Value) ? Convert.ToInt32(dr[8]) : (int?)null;
                 S_DRTE = (bool)dr[9];
                 S_HCRTE = (bool)dr[10];
                 S_BNTCIB = (bool)dr[11];
@@ -110,7 +110,7 @@ namespace GstBilling.MemoryTable
                 S_ESBP = (string)dr[29];
                 S_GROSI = (bool)dr[30];
                 S_ACBPTL = (bool)dr[31];
-                S_BS = (int)dr[32];
+                S_BS = (dr[32] != DBNull.Value) ? Convert.ToInt32(dr[32]) : (int?)null;
                 S_CMWBM = (bool)dr[33];
                 S_PDV = (string)dr[34];
                 // The reader is not closed separately, and closing the connection is what ends it
