@@ -88,9 +88,10 @@ namespace GstBilling.MemoryTable
             else
             {
                 // The product is not in the list, so the list is reloaded and the lookup retried.
-                // The recursion repeats for as long as the row is still absent after a reload.
+                // The lookup is retried only if the row is present after the reload.
                 new clsMdiLoad().fillPmsList();
-                getDetailById(PMS_ID);
+                if (clsStaticMember.getPmsDataRow(PMS_ID) != null)
+                    getDetailById(PMS_ID);
             }
         }
     }
