@@ -113,9 +113,8 @@ namespace GstBilling.OldDbaseImport
                             dbFat.AMOUNT = Convert.ToDecimal(dr["AMOUNT"]);
                             dbFat.F_BDATE = dbSbt.F_DATE.Date;
                             dbFat.F_BILLNO = dbSbt.BILL_NO;
-                            // This conversion has no DBNull fallback, unlike the one used for the
-                            // CHQ record.
-                            dbFat.F_CONTROL = Convert.ToInt32(dr["F_CONTROL"]);
+                            // A blank F_CONTROL is stored as 0, as for the CHQ record.
+                            dbFat.F_CONTROL = (Convert.ToInt32(dr["F_CONTROL"] == DBNull.Value ? 0 : dr["F_CONTROL"]));
                             dbFat.SaveFAT();
                         }
                     }
