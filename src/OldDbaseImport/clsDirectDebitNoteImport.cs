@@ -61,7 +61,7 @@ namespace GstBilling.OldDbaseImport
                         aDbt.F_GRNO = 0;
                     }
                     aDbt.F_GRDT = dr["F_GRDT"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(dr["F_GRDT"]);
-                    aDbt.F_TRANSP = dr["F_NOOFCASE"] == DBNull.Value ? "" : dr["F_NOOFCASE"].ToString();
+                    aDbt.F_TRANSP = dr["F_TRANSP"] == DBNull.Value ? "" : dr["F_TRANSP"].ToString();
                     aDbt.F_NOOFCASE = dr["F_NOOFCASE"] == DBNull.Value ? 0 : Convert.ToInt32(dr["F_NOOFCASE"]);
                     aDbt.F_SGSTAM0 = dr["F_SGSTAM0"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["F_SGSTAM0"]);
                     aDbt.F_CGST5 = dr["F_CGST5"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["F_CGST5"]);
