@@ -47,7 +47,7 @@ namespace GstBilling.OldDbaseImport
                         objFta.PARTICULAR = "";
                         // One FTA object is reused for all rows, so every field must be set again
                         // on each pass before saving.
-                        if ( opBal != 0)
+                        if ( opBal != 0 && objFta.A_CODE != 0)
                         {
                             objFta.F_COMP = sttype.clsBnameEntryMember.F_STTYPE_ESTIMATE; // f_comp  here most conveniently here which is only one kind of estimate
                             // A positive old balance is stored as credit and a negative one as
