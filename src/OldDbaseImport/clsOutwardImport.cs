@@ -17,7 +17,7 @@ namespace GstBilling.OldDbaseImport
             string file_Name_Sbts = "SBTS" + clsDbaseImportStaticMember.dBaseYear;
             // The dBase file name is SBTS followed by the import year. If the file is absent, the
             // method returns without importing or posting anything.
-            if (System.IO.File.Exists(clsDbaseImportStaticMember.dbfPath + "\\" + file_Name_Sbts) == true)
+            if (System.IO.File.Exists(clsDbaseImportStaticMember.dbfPath + "\\" + file_Name_Sbts + ".DBF") == true)
             {
 
                 AMS_OLD oldams = new AMS_OLD();
