@@ -220,6 +220,7 @@ namespace GstBilling.OldDbaseImport
                                 // State priority: the first two GSTIN digits, then F_STATCD, then
                                 // the company's state. For example, a GSTIN starting "27" gives
                                 // state code 27.
+                                objAms.STATE_CD = clsStaticMember.getStateIdByCode(clsStaticMember.STATE_CODE);
                                 if (string.IsNullOrEmpty(objAms.A_GSTIN) == false)
                                 {
                                     string sValue = objAms.A_GSTIN;
@@ -229,8 +230,7 @@ namespace GstBilling.OldDbaseImport
                                         int iSTATECD = 0;
                                         bool result = int.TryParse(sValue, out iSTATECD);
                                         // If the GSTIN prefix is not numeric, STATE_CD is not set
-                                        // and keeps the value from the previous row, because
-                                        // objAms is reused.
+                                        // again and keeps the company's state assigned above.
                                         if (result)
                                         {
                                             objAms.STATE_CD = clsStaticMember.getStateIdByCode(iSTATECD);
@@ -326,6 +326,7 @@ namespace GstBilling.OldDbaseImport
                                 // Unlike BMS, the PIN length is not limited here.
                                 objAms.A_PIN = dr["PIN"] == DBNull.Value ? "" : Convert.ToString(dr["PIN"]);
                                 objAms.A_FOODLIC = dr["F_FOODLIC"] == DBNull.Value ? "" : Convert.ToString(dr["F_FOODLIC"]);
+                                objAms.STATE_CD = clsStaticMember.getStateIdByCode(clsStaticMember.STATE_CODE);
                                 if (string.IsNullOrEmpty(objAms.A_GSTIN) == false)
                                 {
                                     string sValue = objAms.A_GSTIN;
@@ -416,6 +417,7 @@ namespace GstBilling.OldDbaseImport
                                 objAms.A_PIN = dr["PIN"] == DBNull.Value ? "" : Convert.ToString(dr["PIN"]);
                                 objAms.A_FOODLIC = dr["F_FOODLIC"] == DBNull.Value ? "" : Convert.ToString(dr["F_FOODLIC"]);
 
+                                objAms.STATE_CD = clsStaticMember.getStateIdByCode(clsStaticMember.STATE_CODE);
                                 if (string.IsNullOrEmpty(objAms.A_GSTIN) == false)
                                 {
                                     string sValue = objAms.A_GSTIN;
