@@ -104,10 +104,7 @@ namespace GstBilling.OldDbaseImport
                     NewRow["F_ACD"] = 0;
                     NewRow["F_MCD"] = 0;
                     NewRow["F_RCD"] = 0;
-                    // These zeros overwrite F_WEIGHT and F_FRAMT set above; F_DBNO and F_TQTY are
-                    // set again from the source further down.
-                    NewRow["F_WEIGHT"] = 0;
-                    NewRow["F_FRAMT"] = 0;
+                    // F_DBNO and F_TQTY are set again from the source further down.
                     NewRow["F_DBNO"] = 0;
                     NewRow["F_TQTY"] = 0;
                     NewRow["F_DISC"] = 0;
