@@ -97,7 +97,10 @@ namespace GstBilling.OldDbaseImport
                                 pmsOld.SavePMS_OLD();
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.ToString());
+                        }
                     }
                     // The previous year and the division update run only when the current year
                     // returned rows.
