@@ -123,6 +123,10 @@ namespace GstBilling.OldDbaseImport
                         {
                             pit.F_ACOF = (drPit["F_CHALLAN"] == DBNull.Value) ? null : (int?)clsDbaseImportGetPartyId.getPartyId(dtAmsOld, drPit["F_CHALLAN"].ToString());
                         }
+                        else
+                        {
+                            pit.F_ACOF = null;
+                        }
 
                         pit.F_FREIGHT = drPit["F_FREIGHT"] == DBNull.Value ? 0 : Convert.ToDecimal(drPit["F_FREIGHT"]);
                         pit.F_EXPNARR = "";
@@ -139,10 +143,9 @@ namespace GstBilling.OldDbaseImport
 
                         if (PitId > 0)
                         {
-                            // The date and record-number arguments are converted straight from the
-                            // row. A DBNull in INV_DATE, F_RECDT or F_REC_PIT throws here even
-                            // though the header fields above fell back to defaults.
-                            DataTable dtPptNew = getPpt(dtPpt, drPit["INVOICE_NO"].ToString(), drPit["C_CODE"].ToString(), Convert.ToDateTime(drPit["INV_DATE"]), Convert.ToDateTime(drPit["F_RECDT"]), Convert.ToInt32(drPit["F_REC_PIT"]));
+                            // The date and record-number arguments reuse the header fields above,
+                            // which already fell back to defaults for DBNull values.
+                            DataTable dtPptNew = getPpt(dtPpt, drPit["INVOICE_NO"].ToString(), drPit["C_CODE"].ToString(), pit.INV_DATE, pit.F_RECDT, pit.F_REC_PIT);
 
                             if (dtPptNew.Rows.Count > 0)
                             {
@@ -401,9 +404,8 @@ namespace GstBilling.OldDbaseImport
 
                     drPpt = dtPptDbf.Rows[i];
 
-                    // Convert.ToInt32 on a DBNull F_RECSTO throws. The outer catch then ends the
-                    // whole pass before anything is uploaded.
-                    if (!IsRecstoFoundInSql(dtPptFrecsto, Convert.ToInt32(drPpt["F_RECSTO"])))
+                    // A DBNull F_RECSTO is read as 0, matching the value stored for it below.
+                    if (!IsRecstoFoundInSql(dtPptFrecsto, drPpt["F_RECSTO"] == DBNull.Value ? 0 : Convert.ToInt32(drPpt["F_RECSTO"])))
                     {
                         int partyIf = clsDbaseImportGetPartyId.getPartyId(dtAmsOld, drPpt["F_PCODE"].ToString());
                         int productId = clsDbaseImportGetProductId.getProductId(dtPmsOld, drPpt["P_CODE"].ToString());
