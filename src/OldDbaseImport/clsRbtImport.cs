@@ -73,6 +73,16 @@ namespace GstBilling.OldDbaseImport
                         cRbt.F_UPST = dr["F_UPST"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["F_UPST"]);
                         cRbt.F_ADJAMT = dr["F_ADJAMT"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["F_ADJAMT"]);
                         cRbt.F_ADJDATE = dr["F_ADJDATE"] != DBNull.Value ? Convert.ToDateTime(dr["F_ADJDATE"]) : (DateTime?)null;
+                        cRbt.F_DBGRDT = dr["F_DBGRDT"] != DBNull.Value ? Convert.ToDateTime(dr["F_DBGRDT"]) : (DateTime?)null;
+                        // A present but unstorable GR date skips the whole row, before any bill
+                        // adjustment or ledger entry is saved for it.
+                        if (cRbt.F_DBGRDT != null)
+                        {
+                            if (clsDate.IsValidSqlDateTime(cRbt.F_DBGRDT) == false)
+                            {
+                                continue;
+                            }
+                        }
                         if (dr["F_ADJBILL"] != DBNull.Value)
                         {
                             cSbt.AMS_ID = cRbt.AMS_ID;
@@ -131,18 +141,8 @@ namespace GstBilling.OldDbaseImport
                         }
                             cRbt.F_DBNOTE = dr["F_DBNOTE"] != DBNull.Value ? Convert.ToInt32(dr["F_DBNOTE"]) : (int?)null;
                         cRbt.F_EXUP = dr["F_EXUP"] != DBNull.Value ? Convert.ToChar(dr["F_EXUP"]) : (char?)null;
-                        cRbt.F_CANCEL = Convert.ToBoolean(dr["F_CANSEL"]);
+                        cRbt.F_CANCEL = dr["F_CANSEL"] != DBNull.Value && Convert.ToBoolean(dr["F_CANSEL"]);
                         cRbt.F_DBGRNO = dr["F_DBGRNO"] == DBNull.Value ? "" : dr["F_DBGRNO"].ToString();
-                        cRbt.F_DBGRDT = dr["F_DBGRDT"] != DBNull.Value ? Convert.ToDateTime(dr["F_DBGRDT"]) : (DateTime?)null;
-                        // A present but unstorable GR date skips the whole row, yet any bill
-                        // adjustment and ledger entries above have already been saved for it.
-                        if (cRbt.F_DBGRDT != null)
-                        {
-                            if (clsDate.IsValidSqlDateTime(cRbt.F_DBGRDT) == false)
-                            {
-                                continue;
-                            }
-                        }
                         cRbt.F_MONTH = dr["F_MONTH"] == DBNull.Value ? 0 : Convert.ToInt32(dr["F_MONTH"]);
                         cRbt.F_YEAR = dr["F_YEAR"] == DBNull.Value ? 0 : Convert.ToInt32(dr["F_YEAR"]);
                         cRbt.F_REMARK = dr["F_REMARK"] == DBNull.Value ? "" : dr["F_REMARK"].ToString();
