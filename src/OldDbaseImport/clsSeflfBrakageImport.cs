@@ -56,9 +56,8 @@ namespace GstBilling.OldDbaseImport
                                 saleNew.AMOUNT = dr["AMOUNT"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["AMOUNT"]);
                                 saleNew.F_DISC = dr["F_DISC"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["F_DISC"]);
                                 saleNew.F_REATE = dr["F_RATE"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["F_RATE"]);
-                                // F_MRP is filled from F_TRADE, not from the F_MRP column that the
-                                // query reads.
-                                saleNew.F_MRP = dr["F_TRADE"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["F_TRADE"]);
+                                // F_MRP is filled from the F_MRP column that the query reads.
+                                saleNew.F_MRP = dr["F_MRP"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["F_MRP"]);
                                 saleNew.F_EXP = dr["F_EXP"] == DBNull.Value ? "" : Convert.ToString(dr["F_EXP"]);
                                 saleNew.F_STAT = dr["F_STAT"] != DBNull.Value ? Convert.ToChar(dr["F_STAT"]) : (char?)null;
                                 if (dr["F_TAX"] == DBNull.Value)
