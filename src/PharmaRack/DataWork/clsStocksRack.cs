@@ -26,6 +26,7 @@ namespace GstBilling.PharmaRack.DataWork
             string query = "SELECT '" + safeFirmId + "' AS [FirmId],PMS_ID AS [ProductCode],(P_QNT-F_QNT13+F_BQNT13) AS [TotalStock] FROM PPT " +
                             "WHERE (P_QNT-F_QNT13+F_BQNT13)>0 AND F_STTYPE='" + firmType + "'"; ;
             DataTable mainTable = clsQueryClass.getDataTable(query);
+            mainTable.Columns.Add("Locked");
             PMS_LCK objLck = new PMS_LCK();
             objLck.PROVIDER = clsThirdPartyPvder.PHARMARACK;
             DataTable lockTable = objLck.SelectAllPMS_LCKbyProvider();
@@ -38,8 +39,8 @@ namespace GstBilling.PharmaRack.DataWork
                     if (lockTable.Rows[i]["PMS_ID"].ToString() == mainTable.Rows[j]["ProductCode"].ToString())
                     {
                         DataRow dr = mainTable.Rows[j];
-                        // This assumes a "Locked" column already exists on the table; the query
-                        // shown does not select one.
+                        // The "Locked" column is added above because the query shown does not
+                        // select one.
                         dr["Locked"] = "1";
                         break;
                     }
