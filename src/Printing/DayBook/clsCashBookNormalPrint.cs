@@ -159,13 +159,17 @@ namespace GstBilling.Printing.DayBook
             bool rowTest = true;
             int PageNo = 0;
             
-            // Each data row counts as one line, though DATE and TOT rows print extra lines.
+            // Each data row counts as one line, and DATE and TOT rows also count their two extra lines.
             for (int i = 0; i < dtData.Rows.Count; i++)
             {
                 
                 line++;
                 accConcat = "";
                 dr = dtData.Rows[i];
+                if (dr["typ"].ToString() == nmCashBookNormal.DATE.ToString() || dr["typ"].ToString() == nmCashBookNormal.TOT.ToString())
+                {
+                    line += 2;
+                }
                
                         // rowTest marks the start of a page and is set again when the page fills.
                         if (rowTest)
