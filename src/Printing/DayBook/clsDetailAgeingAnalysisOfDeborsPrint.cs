@@ -180,23 +180,15 @@ namespace GstBilling.Printing.DayBook
             for (int index = 0; index < dtData.Rows.Count; index++)
             {
                 Row = dtData.Rows[index];
+                int rowLines = (Row["pname"].ToString() == "" && (Row["billNo"].ToString() == "" || Row["billDt"].ToString() == "")) ? 3 : 1;
 
-                if (FirstTime)
-                {
-                    PageCount++;
-                    PP.Append(cpi12_off);
-                    // The header is rebuilt on every page. P is kept only for its line count.
-                    PP.Append(getHeader().ToString());
-                    PP.Append(AddColumns().ToString());
-                    FirstTime = false;
-                }
                 if (PAPER_SIZE == 6)
                 {
-                    // Page break check: once printed rows plus header lines reach the page
-                    // capacity, the next row starts a new page. With 60 lines and a 7-line header,
+                    // Page break check: once this row would no longer fit beside the printed rows
+                    // and header lines, it starts a new page. With 60 lines and a 7-line header,
                     // that happens after 53 rows. PAPER_SIZE values other than 6, 8 and 12 never
                     // break.
-                    if (LinesPrinted + LinesInHeader >= clsDotMatrixCommand.LinesIn6Inch)
+                    if (LinesPrinted + LinesInHeader + rowLines > clsDotMatrixCommand.LinesIn6Inch)
                     {
                         FirstTime = true;
                         LinesPrinted = 0;
@@ -204,7 +196,7 @@ namespace GstBilling.Printing.DayBook
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (LinesPrinted + LinesInHeader >= clsDotMatrixCommand.LinesIn8Inch)
+                    if (LinesPrinted + LinesInHeader + rowLines > clsDotMatrixCommand.LinesIn8Inch)
                     {
                         FirstTime = true;
                         LinesPrinted = 0;
@@ -212,11 +204,25 @@ namespace GstBilling.Printing.DayBook
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (LinesPrinted + LinesInHeader >= clsDotMatrixCommand.LinesIn12Inch)
+                    if (LinesPrinted + LinesInHeader + rowLines > clsDotMatrixCommand.LinesIn12Inch)
                     {
                         FirstTime = true;
                         LinesPrinted = 0;
                     }
+                }
+
+                if (FirstTime)
+                {
+                    // The form feed is written before the header of every page after the first,
+                    // so no blank trailing page is added before the footer.
+                    if (PageCount > 0)
+                        PP.AppendLine(clsDotMatrixCommand.formfeed);
+                    PageCount++;
+                    PP.Append(cpi12_off);
+                    // The header is rebuilt on every page. P is kept only for its line count.
+                    PP.Append(getHeader().ToString());
+                    PP.Append(AddColumns().ToString());
+                    FirstTime = false;
                 }
 
 
@@ -264,10 +270,6 @@ namespace GstBilling.Printing.DayBook
                     LinesPrinted++;
                 }
 
-                // The form feed is written after the row that filled the page, and never after the
-                // last row, so no blank trailing page is added before the footer.
-                if (FirstTime && index < dtData.Rows.Count -1)
-                    PP.AppendLine(clsDotMatrixCommand.formfeed);
             }
 
             int IntLinesInFooter2 = 0;
