@@ -176,15 +176,6 @@ namespace GstBilling.Printing.DayBook
                 writeline = "";
                 dr = dtData.Rows[i];
 
-                if (isNewPage)
-                {
-                    PageNo++;
-                    sbDetails.Append(cpi12_off);
-                    sbDetails.Append(getHeader().ToString());
-                    sbDetails.Append(AddColumns().ToString());
-                    isNewPage = false;
-                }
-
                 if (PAPER_SIZE == 6)
                 {
                     if (counter + headerLines >= LinesIn6Inch)
@@ -208,6 +199,17 @@ namespace GstBilling.Printing.DayBook
                         isNewPage = true;
                         counter = 0;
                     }
+                }
+
+                if (isNewPage)
+                {
+                    if (PageNo > 0)
+                        sbDetails.AppendLine(formfeed);
+                    PageNo++;
+                    sbDetails.Append(cpi12_off);
+                    sbDetails.Append(getHeader().ToString());
+                    sbDetails.Append(AddColumns().ToString());
+                    isNewPage = false;
                 }
 
                 // A row with a non-empty pname is a party heading; the name is printed alone on
@@ -300,12 +302,6 @@ namespace GstBilling.Printing.DayBook
                                     + clsStringFormating.removeIfMoreThanLength(dr["payment"].ToString(), 9, "R");
                     sbDetails.AppendLine(bold_on + writeline + bold_off);
                     counter++;
-                }
-
-                // No form feed after the last row, so the footer can follow on the same page.
-                if (isNewPage && i < dtData.Rows.Count - 1)
-                {
-                    sbDetails.AppendLine(formfeed);
                 }
             }
 
