@@ -122,31 +122,34 @@ namespace GstBilling.Printing.DayBook
                     sb_Final.Append(AddColumns().ToString());                    
                     insert_header = false;
                 }
+                int row_lines = (dr["sl"].ToString() == "") ? 3 : 1;
+                int next_lines = (i < dtData.Rows.Count - 1 && dtData.Rows[i + 1]["sl"].ToString() == "") ? 3 : 1;
                 if (PAPER_SIZE == 6)
                 {
-                    // The page-fit test runs before the current row is written, so the row that
-                    // reaches the limit still prints on the full page and the break comes before
-                    // the next row.
-                    if (line_count + sb_header_count >= LinesIn6Inch)
+                    // The page-fit test runs before the current row is written and counts this row
+                    // with the next one, so the break comes after this row when the next row would
+                    // not fit on the page. line_count then starts below zero by this row's lines,
+                    // so it is 0 once the row is written.
+                    if (line_count + sb_header_count + row_lines + next_lines > LinesIn6Inch)
                     {
                         insert_header = true;
-                        line_count = 0;
+                        line_count = -row_lines;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (line_count + sb_header_count >= LinesIn8Inch)
+                    if (line_count + sb_header_count + row_lines + next_lines > LinesIn8Inch)
                     {
                         insert_header = true;
-                        line_count = 0;
+                        line_count = -row_lines;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (line_count + sb_header_count >= LinesIn12Inch)
+                    if (line_count + sb_header_count + row_lines + next_lines > LinesIn12Inch)
                     {
                         insert_header = true;
-                        line_count = 0;
+                        line_count = -row_lines;
                     }
                 }
                 // Rows are told apart by "sl": ten or more characters is a date line, empty is a
