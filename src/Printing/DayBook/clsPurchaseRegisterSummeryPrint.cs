@@ -282,6 +282,11 @@ namespace GstBilling.Printing.DayBook
                     sb.AppendLine(formfeed);
                 }
             }
+            if (dtData.Rows.Count == 0)
+            {
+                sb.Append(getHeader().ToString());
+                sb.Append(AddColumns().ToString());
+            }
             string lineAdd = "";
             if (IsLocal)
             {
