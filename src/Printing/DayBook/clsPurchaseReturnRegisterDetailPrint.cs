@@ -265,14 +265,15 @@ namespace GstBilling.Printing.DayBook
                         isHeader = false;
                     }
 
-                    // The break check runs before the current bill is appended. When the limit is
-                    // reached, the bill still prints on the current page and Lines restarts at 0,
-                    // so it is not counted toward the next page. For example, with HLines 8 and a
-                    // 6-inch limit of 36, a local bill that brings Lines to 30 triggers the check
-                    // (30 + 8 >= 36). That bill prints, and the next page starts from 0.
+                    // The break check runs before the current bill is appended. It asks whether one
+                    // more bill of the same size would still fit below this one. If not, this bill
+                    // prints on the current page and Lines restarts at 0 for the next page. For
+                    // example, with HLines 8 and a 6-inch limit of 36, a local bill that brings
+                    // Lines to 27 triggers the check (27 + 8 + 3 > 36). That bill prints, and the
+                    // next page starts from 0.
                     if (this.PAPER_SIZE == 6)
                     {
-                        if ((Lines + HLines) >= LinesIn6Inch)
+                        if ((Lines + HLines + (IsLocal ? 3 : 2)) > LinesIn6Inch)
                         {
                             isHeader = true;
                             Lines = 0;
@@ -280,7 +281,7 @@ namespace GstBilling.Printing.DayBook
                     }
                     else if (this.PAPER_SIZE == 8)
                     {
-                        if ((Lines + HLines) >= LinesIn8Inch)
+                        if ((Lines + HLines + (IsLocal ? 3 : 2)) > LinesIn8Inch)
                         {
                             isHeader = true;
                             Lines = 0;
@@ -288,7 +289,7 @@ namespace GstBilling.Printing.DayBook
                     }
                     else if (this.PAPER_SIZE == 12)
                     {
-                        if ((Lines + HLines) >= LinesIn12Inch)
+                        if ((Lines + HLines + (IsLocal ? 3 : 2)) > LinesIn12Inch)
                         {
                             isHeader = true;
                             Lines = 0;
@@ -360,10 +361,9 @@ namespace GstBilling.Printing.DayBook
                         sbPrint.AppendLine(strDetail2);
                     }
 
-                    // A form feed is written only when a page break is pending and more rows
-                    // remain. If the break lands on the last row, no feed is written here, and the
-                    // footer check below decides instead.
-                    if (isHeader && i < dtData.Rows.Count - 1)
+                    // A form feed is written whenever a page break is pending, so a break on the
+                    // last row also moves the footer to a fresh page.
+                    if (isHeader)
                     {
                         sbPrint.AppendLine(clsDotMatrixCommand.formfeed);
                     }                    
