@@ -134,22 +134,13 @@ namespace GstBilling.Printing.DayBook
 
                 DataRow dr = this.dtData.Rows[j];
 
-                // The header is printed at the top of the first row and again for the first row
-                // after each page break.
-                if (_newPage)
-                {
-                    _printcommand.Append(cpi12_off);
-                    _printcommand.Append(getHeader().ToString());
-                    _printcommand.Append(AddColumns().ToString());
-
-                    _newPage = false;
-                }
+                int _rowLines = dr["sl"].ToString() == "" ? 3 : 1;
 
                 if (PAPER_SIZE == 6)
                 {
-                    // This check runs before the current row is printed, so a break set here takes
-                    // effect only after that row.
-                    if (_settlineno + _itemcount >= LinesIn6Inch)
+                    // This check runs before the current row is printed, so a break set here moves
+                    // that row to the next page.
+                    if (_settlineno + _itemcount + _rowLines > LinesIn6Inch)
                     {
                         _newPage = true;
                         _settlineno = 0;
@@ -157,7 +148,7 @@ namespace GstBilling.Printing.DayBook
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (_settlineno + _itemcount >= LinesIn8Inch)
+                    if (_settlineno + _itemcount + _rowLines > LinesIn8Inch)
                     {
                         _newPage = true;
                         _settlineno = 0;
@@ -165,11 +156,23 @@ namespace GstBilling.Printing.DayBook
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (_settlineno + _itemcount >= LinesIn12Inch)
+                    if (_settlineno + _itemcount + _rowLines > LinesIn12Inch)
                     {
                         _newPage = true;
                         _settlineno = 0;
                     }
+                }
+
+                // The header is printed at the top of the first row and again for the first row
+                // after each page break.
+                if (_newPage)
+                {
+                    if (j > 0) { _printcommand.AppendLine(formfeed); }
+                    _printcommand.Append(cpi12_off);
+                    _printcommand.Append(getHeader().ToString());
+                    _printcommand.Append(AddColumns().ToString());
+
+                    _newPage = false;
                 }
 
                 // Each dtData row is one of three kinds. A date header has sl of 10 or more
@@ -198,13 +201,6 @@ namespace GstBilling.Printing.DayBook
 
                     _printcommand.AppendLine(billDetails);
                     _settlineno++;
-                }
-
-                // No form feed is added after the last row, because the footer logic below handles
-                // the end of the page.
-                if (_newPage && j < this.dtData.Rows.Count - 1)
-                {
-                    _printcommand.AppendLine(formfeed);
                 }
             }
 
