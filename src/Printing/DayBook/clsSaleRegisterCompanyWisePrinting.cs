@@ -150,36 +150,6 @@ namespace GstBilling.Printing.DayBook
                     prn.Append(AddColumns().ToString());
                     IS_HEADER = false;
                 }
-                
-                
-                // The page-full test runs after this row's header but before the row is printed.
-                // The current row still lands on the full page, and the break takes effect from
-                // the next row.
-                if (PAPER_SIZE == 6)
-                {
-                    if (linesCount + headerLinesCount >= LinesIn6Inch)
-                    {
-                        IS_HEADER = true;
-                        linesCount = 0;
-                    }
-                }
-                else if (PAPER_SIZE == 8)
-                {
-                    if (linesCount + headerLinesCount >= LinesIn8Inch)
-                    {
-                        IS_HEADER = true;
-                        linesCount = 0;
-                    }
-                }
-                else if (PAPER_SIZE == 12)
-                {
-                    if (linesCount + headerLinesCount >= LinesIn12Inch)
-                    {
-                        IS_HEADER = true;
-                        linesCount = 0;
-                    }
-                }
-                
 
                 // A row with a date is a day heading. A row with no date but a party name is a
                 // bill line. Anything else is read as a day total.
@@ -211,6 +181,33 @@ namespace GstBilling.Printing.DayBook
                     linesCount = linesCount + 3;
                 }
 
+                // The page-full test runs after the row is printed, so a row never lands on a
+                // page that is already full, and the break takes effect from the next row.
+                if (PAPER_SIZE == 6)
+                {
+                    if (linesCount + headerLinesCount >= LinesIn6Inch)
+                    {
+                        IS_HEADER = true;
+                        linesCount = 0;
+                    }
+                }
+                else if (PAPER_SIZE == 8)
+                {
+                    if (linesCount + headerLinesCount >= LinesIn8Inch)
+                    {
+                        IS_HEADER = true;
+                        linesCount = 0;
+                    }
+                }
+                else if (PAPER_SIZE == 12)
+                {
+                    if (linesCount + headerLinesCount >= LinesIn12Inch)
+                    {
+                        IS_HEADER = true;
+                        linesCount = 0;
+                    }
+                }
+
                 // No form feed follows the last row, so an empty trailing page is not ejected
                 // before the footer.
                 if (IS_HEADER && i < dtData.Rows.Count - 1)
@@ -232,8 +229,9 @@ namespace GstBilling.Printing.DayBook
             // break. For example, 60 page lines, 6 header lines and 50 rows leave 4, which is
             // fewer than the footer's 3 lines plus... so the footer may need a new page.
             int remainsLines = pageLines - (linesCount + headerLinesCount);
-            // If the footer does not fit, it starts on a new page. That page gets no header.
-            if (remainsLines >= footerLines)
+            // If the last row filled the page, or the footer does not fit, the footer starts on a
+            // new page. That page gets no header.
+            if (remainsLines >= footerLines && !IS_HEADER)
             {
                 prn.Append(footer.ToString());
             }
