@@ -148,34 +148,32 @@ namespace GstBilling.Printing.DayBook
                     strPrn.Append(getHeader().ToString());
                     strPrn.Append(AddColumns().ToString());
                     NEW_PAGE = false;
+                    lineCnt = 0;
                 }
-                // The row count is checked before the current row is written, so the row that
-                // reaches the limit still prints on the current page. The break is only flagged
+                // The row count is checked with the current row included, before it is written,
+                // so the row that fills the page still prints on it. The break is only flagged
                 // here, and the header is written when the next row starts. A PAPER_SIZE other
                 // than 6, 8 or 12 never breaks a page, while the header and footer paths treat
                 // that value as 12.
                 if (PAPER_SIZE == 6)
                 {
-                    if ((lineCnt + LinesInHeader) >= LinesIn6Inch)
+                    if ((lineCnt + 1 + LinesInHeader) >= LinesIn6Inch)
                     {
                         NEW_PAGE = true;
-                        lineCnt = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if ((lineCnt + LinesInHeader) >= LinesIn8Inch)
+                    if ((lineCnt + 1 + LinesInHeader) >= LinesIn8Inch)
                     {
                         NEW_PAGE = true;
-                        lineCnt = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if ((lineCnt + LinesInHeader) >= LinesIn12Inch)
+                    if ((lineCnt + 1 + LinesInHeader) >= LinesIn12Inch)
                     {
                         NEW_PAGE = true;
-                        lineCnt = 0;
                     }
                 }
                 // A row whose pname is set is a supplier heading. A row with both bill number and
