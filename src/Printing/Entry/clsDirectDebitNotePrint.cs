@@ -61,10 +61,11 @@ namespace GstBilling.Printing.Entry
                 clsPrinterStaticMember.getDetailByBnameId(this.BNAME_ID);
                 if (!IS_LASER)
                 {
-                    // The copy count is given to a fresh PrinterSettings, which uses the default
-                    // printer's name; noOfCopy must fit in a short.
+                    // A fresh PrinterSettings supplies the default printer's name, and the raw text
+                    // is sent once per copy; noOfCopy must fit in a short.
                     PrinterSettings printerSetting = new PrinterSettings(){Copies=Convert.ToInt16(noOfCopy)};
-                    RawPrinterHelper.Print(printerSetting.PrinterName, clsStringFormating.removeUnicodeChar(sb));
+                    for (int copy = 0; copy < printerSetting.Copies; copy++)
+                        RawPrinterHelper.Print(printerSetting.PrinterName, clsStringFormating.removeUnicodeChar(sb));
                 }
                 else
                 {
