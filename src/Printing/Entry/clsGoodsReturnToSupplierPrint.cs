@@ -67,9 +67,10 @@ namespace GstBilling.Printing.Entry
                 string printerName = prntSetting.PrinterName;
                 if (IS_LASER == false)
                 {
-                    // The dot-matrix path sends raw text with unicode characters removed. The copy
-                    // count set above is not passed to this call.
-                    RawPrinterHelper.Print(printerName,clsStringFormating.removeUnicodeChar(finalPrn));
+                    // The dot-matrix path sends raw text with unicode characters removed, once for
+                    // each requested copy.
+                    for (int copy = 0; copy < prntSetting.Copies; copy++)
+                        RawPrinterHelper.Print(printerName,clsStringFormating.removeUnicodeChar(finalPrn));
                 }
                 else
                 {
