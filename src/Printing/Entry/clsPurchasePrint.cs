@@ -393,10 +393,10 @@ namespace GstBilling.Printing.Entry
             {
                 linesInPage = clsDotMatrixCommand.LinesIn8Inch;
             }
-            // If the footer does not fit, it goes to a new page. Otherwise blank lines pad the
-            // page down to it. For example, 72 lines with 20 used and a 10-line footer gives 42
-            // padding lines.
-            int remainingLines = linesInPage - (lineNo + headerLineCount);
+            // If the last row filled the page, or the footer does not fit, the footer goes to a new
+            // page. Otherwise blank lines pad the page down to it. For example, 72 lines with 20
+            // used and a 10-line footer gives 42 padding lines.
+            int remainingLines = (isNewPage && dataTable.Rows.Count > 0) ? 0 : linesInPage - (lineNo + headerLineCount);
             if (remainingLines < footerLineCount)
             {
                 stringBuilder.AppendLine(clsDotMatrixCommand.formfeed);
