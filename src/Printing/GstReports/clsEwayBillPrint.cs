@@ -170,7 +170,8 @@ namespace GstBilling.Printing.GstReports
                 spscol3 = "";
                 DataRow row = dtEway.Rows[i];
 
-                carryForwardDetail = 0;
+                carryForwardDetail = row.Field<decimal>("AMOUNT");
+                carryForward += carryForwardDetail;
 
                 if (ifNextPageStart == true)
                 {
