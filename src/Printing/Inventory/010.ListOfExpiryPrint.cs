@@ -143,26 +143,23 @@ namespace GstBilling.Printing.Inventory
                 // uses the 12-inch length for the footer check.
                 if (PAPER_SIZE == 6)
                 {
-                    if (l + hLines >= LinesIn6Inch)
+                    if (l + 1 + hLines >= LinesIn6Inch)
                     {
                         f = true;
-                        l = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (l + hLines >= LinesIn8Inch)
+                    if (l + 1 + hLines >= LinesIn8Inch)
                     {
                         f = true;
-                        l = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (l + hLines >= LinesIn12Inch)
+                    if (l + 1 + hLines >= LinesIn12Inch)
                     {
                         f = true;
-                        l = 0;
                     }
                 }
                 // A row with an empty serial number is a product heading, cut to 95 characters so
@@ -191,7 +188,7 @@ namespace GstBilling.Printing.Inventory
                 }
                 // A form feed is written only between pages, never after the final data row.
                 if (f && i < dtData.Rows.Count - 1)
-                { strP.AppendLine(formfeed); }
+                { strP.AppendLine(formfeed); l = 0; }
             }
 
             int FeedRemainingLines = 0;
