@@ -135,19 +135,12 @@ namespace GstBilling.Printing.Inventory
             {
                 str = "";
                 dr = dtData.Rows[i];
-                if (printFooter)
-                {
-                    count++;
-                    strDetails.Append(cpi12_off);
-                    strDetails.Append(getHeader().ToString());
-                    strDetails.Append(AddColumns().ToString());
-                    printFooter = false;
-                }
-                // The check uses the count from before this row, so a three-line total can run up
-                // to two lines past the page limit before the break happens.
+                // The check counts this row's lines too, so a row that would not fit on the
+                // current page starts a new page.
+                int rowLines = string.IsNullOrEmpty(dr["ordNo"].ToString()) ? 3 : 1;
                 if (PAPER_SIZE == 6)
                 {
-                    if (countLines + headerRows >= LinesIn6Inch)
+                    if (countLines + rowLines + headerRows > LinesIn6Inch)
                     {
                         printFooter = true;
                         countLines = 0;
@@ -156,7 +149,7 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (countLines + headerRows >= LinesIn8Inch)
+                    if (countLines + rowLines + headerRows > LinesIn8Inch)
                     {
                         printFooter = true;
                         countLines = 0;
@@ -165,11 +158,23 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (countLines + headerRows >= LinesIn12Inch)
+                    if (countLines + rowLines + headerRows > LinesIn12Inch)
                     {
                         printFooter = true;
                         countLines = 0;
                     }
+                }
+                if (printFooter)
+                {
+                    if (count > 0)
+                    {
+                        strDetails.AppendLine(formfeed);
+                    }
+                    count++;
+                    strDetails.Append(cpi12_off);
+                    strDetails.Append(getHeader().ToString());
+                    strDetails.Append(AddColumns().ToString());
+                    printFooter = false;
                 }
                 // A row with no order number is an order total. Only its value is printed,
                 // right-aligned under the Value column, with rules above and below.
@@ -195,12 +200,6 @@ namespace GstBilling.Printing.Inventory
                 "│" + clsStringFormating.removeIfMoreThanLength(dr["val"].ToString(), 11, "R");
                     strDetails.AppendLine(str);
                     countLines += 1;
-                }
-
-
-                if (printFooter && i < dtData.Rows.Count - 1)
-                {
-                    strDetails.AppendLine(formfeed);
                 }
             }
             int totlLines = 0;
