@@ -173,10 +173,9 @@ namespace GstBilling.Printing.Inventory
       int PAGENO = 0;
       for (int i = 0; i < dtData.Rows.Count; i++)
       {
-        // lineCnt counts data rows, not printed lines. A PR row prints two lines on laser and
-        // three on dot-matrix, and other non-OP rows print two on dot-matrix, so the page-break
-        // test below undercounts a page's real height.
-        ++lineCnt;
+        // lineCnt counts printed lines. A PR row prints two lines on laser and three on
+        // dot-matrix, and other non-OP rows print two on dot-matrix.
+        lineCnt += rowLines(i);
         nPrtData = "";
         dR = dtData.Rows[i];
         // The header and column titles are added before the row that opens a page, so an empty
@@ -190,13 +189,14 @@ namespace GstBilling.Printing.Inventory
           NWPage = false;
         }
 
-        // The break test runs before the current row is written. The row that hits the limit still
-        // lands on the current page, and the form feed comes after it.
+        // The break test runs before the current row is written, with that row already counted.
+        // The row lands on the current page, and the form feed comes after it when the next row
+        // would not fit.
         if (PAPER_SIZE == 6)
         {
-          // Example: with headerLine = 10 and a LinesIn6Inch of 36, the page breaks after the 26th
-          // row because 26 + 10 >= 36.
-          if (lineCnt + headerLine >= LinesIn6Inch)
+          // Example: with headerLine = 10 and a LinesIn6Inch of 36, one-line rows break the page
+          // after the 26th row because 26 + 10 + 1 > 36.
+          if (lineCnt + headerLine + rowLines(i + 1) > LinesIn6Inch)
           {
             NWPage = true;
             lineCnt = 0;
@@ -204,7 +204,7 @@ namespace GstBilling.Printing.Inventory
         }
         else if (PAPER_SIZE == 8)
         {
-          if (lineCnt + headerLine >= LinesIn8Inch)
+          if (lineCnt + headerLine + rowLines(i + 1) > LinesIn8Inch)
           {
             NWPage = true;
             lineCnt = 0;
@@ -212,7 +212,7 @@ namespace GstBilling.Printing.Inventory
         }
         else if (PAPER_SIZE == 12)
         {
-          if (lineCnt + headerLine >= LinesIn12Inch)
+          if (lineCnt + headerLine + rowLines(i + 1) > LinesIn12Inch)
           {
             NWPage = true;
             lineCnt = 0;
@@ -244,12 +244,11 @@ namespace GstBilling.Printing.Inventory
         }
         else if (typ == "SL")
         {
-          // On this branch the batch column appears only in the dot-matrix layout, the reverse of
-          // every other typ. Its field widths are therefore taken exactly as written.
+          // As with every other typ, the batch column appears only in the laser layout.
           if (IS_LASER)
-            nPrtData = bold_on + clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["recQnt"].ToString(), 9, "R") + "│" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R") + bold_off;
-          else
             nPrtData = bold_on + clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["batch"].ToString(), 15, "L") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["recQnt"].ToString(), 9, "R") + "│" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R") + bold_off;
+          else
+            nPrtData = bold_on + clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["recQnt"].ToString(), 9, "R") + "│" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R") + bold_off;
         }
         else if (typ == "SA")
         {
@@ -261,21 +260,21 @@ namespace GstBilling.Printing.Inventory
         else if (typ == "SF")
         {
           if (IS_LASER)
-            nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["batch"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
+            nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["batch"].ToString(), 15, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
           else
             nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
         }
         else if (typ == "SR")
         {
           if (IS_LASER)
-            nPrtData = bold_on + clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["batch"].ToString(), 40, "L") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["recQnt"].ToString(), 9, "R") + "│" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R") + bold_off;
+            nPrtData = bold_on + clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["batch"].ToString(), 15, "L") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["recQnt"].ToString(), 9, "R") + "│" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R") + bold_off;
           else
             nPrtData = bold_on + clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["recQnt"].ToString(), 9, "R") + "│" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R") + bold_off;
         }
         else if (typ == "SH")
         {
           if (IS_LASER)
-            nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["batch"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
+            nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["batch"].ToString(), 15, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
           else
             nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
         }
@@ -284,7 +283,7 @@ namespace GstBilling.Printing.Inventory
           if (IS_LASER)
             nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["batch"].ToString(), 15, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
           else
-            nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 15, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
+            nPrtData = clsStringFormating.removeIfMoreThanLength(dR["date"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["invNo"].ToString(), 10, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["pname"].ToString(), 40, "L") + "│" + clsStringFormating.removeIfMoreThanLength(dR["issueQnt"].ToString(), 9, "R") + "│         │" + clsStringFormating.removeIfMoreThanLength(dR["closeQnt"].ToString(), 8, "R");
         }
         currPageStr.AppendLine(nPrtData);
         // A purchase adds a detail line under the entry with the invoice date in the second
@@ -336,7 +335,7 @@ namespace GstBilling.Printing.Inventory
       {
         LinesIn = LinesIn12Inch;
       }
-      // Lines left on the last page are worked out from data rows only. Example: with LinesIn =
+      // Lines left on the last page are worked out from printed lines. Example: with LinesIn =
       // 36, lineCnt = 20 and headerLine = 10, line = 6, so a six-line footer still fits on the
       // same page.
       var line = LinesIn - (lineCnt + headerLine);
@@ -352,6 +351,21 @@ namespace GstBilling.Printing.Inventory
       // A final form feed ejects the last page on both printer paths.
       currPageStr.Append(formfeed);
       return currPageStr;
+    }
+
+    /// <summary>
+    /// The lines that row idx prints; none past the last row.
+    /// </summary>
+    private int rowLines(int idx)
+    {
+      if (idx >= dtData.Rows.Count)
+        return 0;
+      string t = dtData.Rows[idx]["typ"].ToString();
+      if (t == "PR")
+        return IS_LASER ? 2 : 3;
+      if (t == "OP" || IS_LASER)
+        return 1;
+      return 2;
     }
 
     /// <summary>
