@@ -160,9 +160,10 @@ namespace GstBilling.Printing.Inventory
                 }
                 if (PAPER_SIZE == 6)
                 {
-                    // Checked before the row is written, so a row that fills the page still prints
-                    // here and the header repeats on the next iteration.
-                    if (NO_OF_LINE + HEADER_LINE >= LinesIn6Inch)
+                    // Checked before the row is written, keeping 2 lines for the row and the rule
+                    // that ends the page, so a row that fills the page still prints here and the
+                    // header repeats on the next iteration.
+                    if (NO_OF_LINE + HEADER_LINE + 2 >= LinesIn6Inch)
                     {
                         IS_NEW_PAGE = true;
                         NO_OF_LINE = 0;
@@ -170,7 +171,7 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if(PAPER_SIZE == 8)
                 {
-                    if (NO_OF_LINE + HEADER_LINE >= LinesIn8Inch)
+                    if (NO_OF_LINE + HEADER_LINE + 2 >= LinesIn8Inch)
                     {
                         IS_NEW_PAGE = true;
                         NO_OF_LINE = 0;
@@ -178,7 +179,7 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (NO_OF_LINE + HEADER_LINE >= LinesIn12Inch)
+                    if (NO_OF_LINE + HEADER_LINE + 2 >= LinesIn12Inch)
                     {
                         IS_NEW_PAGE = true;
                         NO_OF_LINE = 0;
