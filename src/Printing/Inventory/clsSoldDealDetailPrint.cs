@@ -173,18 +173,13 @@ namespace GstBilling.Printing.Inventory
                 writeline = "";
                 dr = dtData.Rows[i];
 
-                if (isNewPage)
-                {
-                    PageNo++;
-                    sbDetails.Append(cpi12_off);
-                    sbDetails.Append(getHeader().ToString());
-                    sbDetails.Append(AddColumns().ToString());
-                    isNewPage = false;
-                }
+                // The check counts this row's lines too (3 for a total), so a row that would not
+                // fit on the current page starts a new page.
+                int rowLines = (!string.IsNullOrEmpty(dr["free"].ToString()) && string.IsNullOrEmpty(dr["date"].ToString())) ? 3 : 1;
 
                 if (PAPER_SIZE == 6)
                 {
-                    if (counter + headerLines >= LinesIn6Inch)
+                    if (counter + headerLines + rowLines > LinesIn6Inch)
                     {
                         isNewPage = true;
                         counter = 0;
@@ -192,7 +187,7 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (counter + headerLines >= LinesIn8Inch)
+                    if (counter + headerLines + rowLines > LinesIn8Inch)
                     {
                         isNewPage = true;
                         counter = 0;
@@ -200,11 +195,24 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (counter + headerLines >= LinesIn12Inch)
+                    if (counter + headerLines + rowLines > LinesIn12Inch)
                     {
                         isNewPage = true;
                         counter = 0;
                     }
+                }
+
+                if (isNewPage)
+                {
+                    if (PageNo > 0)
+                    {
+                        sbDetails.AppendLine(formfeed);
+                    }
+                    PageNo++;
+                    sbDetails.Append(cpi12_off);
+                    sbDetails.Append(getHeader().ToString());
+                    sbDetails.Append(AddColumns().ToString());
+                    isNewPage = false;
                 }
 
                 // An empty "free" marks a product heading row, and that row's "sale" column holds
@@ -237,12 +245,6 @@ namespace GstBilling.Printing.Inventory
                     sbDetails.AppendLine(writeline);
 
                     counter++;
-                }
-
-                // No form feed after the last row, so the page can still take the footer.
-                if (isNewPage && i < dtData.Rows.Count - 1)
-                {
-                    sbDetails.AppendLine(formfeed);
                 }
             }
 
