@@ -17,6 +17,7 @@ namespace GstBilling.Printing.Reports
         internal DateTime dtDate;
 
         private float x = 10, y = 10;
+        private int rowIndex = 0;
         private Font normalFont = new Font("Verdana", 10, FontStyle.Regular);
 
         internal PrintDocument PrintToPrinter()
@@ -29,6 +30,7 @@ namespace GstBilling.Printing.Reports
 
             pd.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
 
+            pd.BeginPrint += (s, a) => rowIndex = 0;
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
 
             // Prints without the progress dialog.
@@ -38,8 +40,8 @@ namespace GstBilling.Printing.Reports
         }
         PrintDocument pd;
         /// <summary>
-        /// Prints every row on a single page, since HasMorePages stays false; each row moves down
-        /// 15 units.
+        /// Prints rows from rowIndex until the page is full, then requests another page; each row
+        /// moves down 15 units.
         /// </summary>
         void pd_PrintPage(object sender, PrintPageEventArgs e)
 
@@ -51,8 +53,14 @@ namespace GstBilling.Printing.Reports
             Graphics g = e.Graphics;
             Brush brush = new SolidBrush(Color.Black);
             bool isBold;
-            for (int i = 0; i < dt.Rows.Count; i++)
+            for (int i = rowIndex; i < dt.Rows.Count; i++)
             {
+                if (i > rowIndex && cell.Y + cellHeight > e.MarginBounds.Bottom)
+                {
+                    rowIndex = i;
+                    e.HasMorePages = true;
+                    return;
+                }
                 dr = dt.Rows[i];
                 isBold = false;
                 // A row whose Account Head reads TOTAL, ignoring case and surrounding spaces, is
