@@ -170,8 +170,8 @@ namespace GstBilling.Printing.Reports
             {
 
 
-                // i counts detail rows on the current page and is reset to 0 whenever a page break
-                // is decided.
+                // i counts detail and C/F lines on the current page and is reset to 0 whenever a
+                // page break is decided.
                 i = i + 1;
                 Row = "";
                 pRowPoReturn = dtData.Rows[j];
@@ -191,16 +191,17 @@ namespace GstBilling.Printing.Reports
                         // 11 characters of label plus 115 of padding give a 126-column line. This
                         // matches the B/F line (12 + 114) and the detail rows.
                         StrReport.AppendLine("TOTAL C/F  " + dtData.Rows[j - 1]["bal"].ToString().PadLeft(115, ' '));
+                        i = i + 1;
                     }
 
                     IS_NEW_PAGE = false;
                 }
 
                 // The break is decided before the current row is written. That row still goes on
-                // this page, and the B/F block below follows it.
+                // this page, and the 3-line B/F block below follows it, so 3 lines are kept for it.
                 if (this.PAPER_SIZE == 6)
                 {
-                    if ((i + i_Header) >= LinesIn6Inch)
+                    if ((i + i_Header + 3) >= LinesIn6Inch)
                     {
                         IS_NEW_PAGE = true;
                         i = 0;
@@ -208,13 +209,13 @@ namespace GstBilling.Printing.Reports
                 }
                 else if (this.PAPER_SIZE == 8)
                 {
-                    if ((i + i_Header) >= LinesIn8Inch)
+                    if ((i + i_Header + 3) >= LinesIn8Inch)
                     {
                         IS_NEW_PAGE = true;
                         i = 0;
                     }
                 }
-                else if (this.PAPER_SIZE == 12 && (i + i_Header) >= LinesIn12Inch)
+                else if (this.PAPER_SIZE == 12 && (i + i_Header + 3) >= LinesIn12Inch)
                 {
                     IS_NEW_PAGE = true;
                     i = 0;
@@ -257,8 +258,9 @@ namespace GstBilling.Printing.Reports
             }
             // x is the number of lines left on the last page. If the footer does not fit, a form
             // feed comes first and the footer prints on a fresh page. When dtData is empty, no
-            // header is printed and x is pLines − i_Header.
-            int x = pLines - (i + i_Header);
+            // header is printed and x is pLines − i_Header. When the last row ended a page, only
+            // the 3 lines kept for the B/F block are left.
+            int x = (IS_NEW_PAGE && dtData.Rows.Count > 0) ? 3 : pLines - (i + i_Header);
 
             if ((x) >= i_Footer)
             {
