@@ -329,7 +329,7 @@ namespace GstBilling.Printing
 
             // Example: a 60-line page, header plus headings of 20, and 30 rows leaves 10. With an
             // 8-line footer, 2 padding lines are added.
-            int RemainingRow = (def_line_in_page - (countLine + TOT_LINE_IN_HEADER));
+            int RemainingRow = (countLine == 0 && productlist.Rows.Count > 0) ? 0 : (def_line_in_page - (countLine + TOT_LINE_IN_HEADER));
 
             if (RemainingRow >= TOT_LINE_IN_FOOTER)
             {
