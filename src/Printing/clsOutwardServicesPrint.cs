@@ -811,7 +811,7 @@ namespace GstBilling.Printing
 
                     }
                  }
-                 else if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL)
+                 else if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_LOCAL)
                  {
                     if (objSbt.F_TCSG5> 0)
                          Str.AppendLine("On Amt.Rs. " + GetFormatedTextLeft(objSbt.F_TCSG5.ToString(),10) + GetFormatedTextLeft(("CGST @" + "  2.5" + "% "), 15) + GetFormatedTextLeft(objSbt.F_CGST5.ToString(), 8) + GetFormatedTextLeft(("SGST @" + "  2.5" + "% "), 15) + GetFormatedTextLeft(objSbt.F_SGST5.ToString(), 8) + "->" + (objSbt.F_CGST5 + objSbt.F_SGST5).ToString().PadLeft(10));
