@@ -24,9 +24,9 @@ namespace GstBilling.Printing
             // on a DBNull cell, so the rate, tax and AMOUNT columns must not hold nulls.
             DataTable objItemPrintRecord = objRpt.getAllRpt_GdrFromPartySaleBase_By_RptNo();
 
-            // Rows whose CGST rate is zero are summed apart as the exempted amount. They are left
-            // out of Tot_Net and of every slab line.
-            decimal F_TOT_NET = objItemPrintRecord.AsEnumerable().Where(r => r.Field<decimal>("F_CGSTRATE") == 0).Sum(r => r.Field<decimal>("F_GSTAMT"));
+            // Rows whose CGST and IGST rates are both zero are summed apart as the exempted amount.
+            // They are left out of Tot_Net and of every slab line.
+            decimal F_TOT_NET = objItemPrintRecord.AsEnumerable().Where(r => r.Field<decimal>("F_CGSTRATE") == 0 && r.Field<decimal>("F_IGSTRATE") == 0).Sum(r => r.Field<decimal>("F_GSTAMT"));
 
             // Decimal equality is by value, so a stored 2.50 still matches 2.5M. A rate outside
             // the listed values counts toward F_TOT and the item count but appears in no slab
@@ -119,7 +119,7 @@ namespace GstBilling.Printing
             else
             {
                 ssbFooter.Append(cpi15_off + "Total No. of Item :" + clsStringFormating.GetFormatedTextLeft((objItemPrintRecord.Rows.Count).ToString(), 5));
-                ssbFooter.AppendLine("Total-->".PadLeft(50, ' ') + (RoundOffAmt - Diff_Amt).ToString().PadLeft(10));
+                ssbFooter.AppendLine("Total-->".PadLeft(50, ' ') + (RoundOffAmt + Diff_Amt).ToString().PadLeft(10));
             }
             // Slab breakdowns print only for this kind of firm. The other kind gets just the
             // count, total and grand total.
