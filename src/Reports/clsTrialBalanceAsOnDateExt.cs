@@ -399,7 +399,7 @@ namespace GstBilling.Reports
                 else
                 {
                     CMD1 = new SqlCommand("SELECT SUM(AMOUNT) FROM FAT WHERE F_DATE<=@F_DATE " +
-                                            " AND F_COMP=@F_COMP AND ENTRY=@ENTRY AND M_ID=@M_ID", con);
+                                            " AND F_COMP=@F_COMP AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT AND M_ID=@M_ID", con);
                     CMD1.Parameters.AddWithValue("@F_COMP", F_COMP);
                 }
                 CMD1.Parameters.AddWithValue("@F_DATE", F_DATE);
