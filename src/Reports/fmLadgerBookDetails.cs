@@ -214,7 +214,7 @@ namespace GstBilling.Reports
         void Btn8Inch_Click(object sender, EventArgs e)
         {
             pnlPaperSize.Hide();
-            printBill(12);
+            printBill(8);
             dtStdt.Focus();
         }
 
