@@ -494,6 +494,7 @@ namespace GstBilling.Reports
                     if (d == DialogResult.Yes)
                     {
                         clsQueryClass.ExcuteQuery("DELETE FROM FAT WHERE ID='" + Convert.ToInt32(gridMain.CurrentRow.Cells["id"].Value) + "'");
+                        fillGrid();
                     }
                 }
                 else if (e.KeyCode == Keys.F8)
