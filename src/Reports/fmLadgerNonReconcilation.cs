@@ -131,9 +131,9 @@ namespace GstBilling.Reports
                 return;
             }
 
-            // objAms.ID is set only when a party is picked from the list, so typed text alone does
-            // not run the report.
-            if (objAms.ID == 0)
+            // objAms.ID is set only when a party is picked from the list, and the box must still
+            // show that party, so typed text alone does not run the report.
+            if (objAms.ID == 0 || txtPartyName.Text != objAms.A_NAME + "," + objAms.A_ADR)
             {
                 txtPartyName.Focus();
                 return;
@@ -207,6 +207,12 @@ namespace GstBilling.Reports
                 pnlFirmList.Enable(true);
             }
             
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Application.RemoveMessageFilter(this);
+            base.OnFormClosed(e);
         }
 
         private void txtPartyName_TextChanged(object sender, EventArgs e)
@@ -366,7 +372,7 @@ namespace GstBilling.Reports
                 objFat.F_RECONC = null;
                 gridMain.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
             }
-            objFat.ID = Convert.ToInt32(gridMain.CurrentRow.Cells["fatId"].Value);
+            objFat.ID = Convert.ToInt32(gridMain.Rows[e.RowIndex].Cells["fatId"].Value);
             objFat.Modify_Recno_FAT();
             showTotal();
         }
