@@ -373,7 +373,7 @@ namespace GstBilling.Reports
                 objFat.F_RECONC = null;
                 gridMain.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
             }
-            objFat.ID = Convert.ToInt32(gridMain.CurrentRow.Cells["fatId"].Value);
+            objFat.ID = Convert.ToInt32(gridMain.Rows[e.RowIndex].Cells["fatId"].Value);
             objFat.Modify_Recno_FAT();
             showTotal();
         }
