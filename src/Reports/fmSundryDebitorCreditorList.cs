@@ -135,9 +135,13 @@ namespace GstBilling.Reports
             {
                 objPrint.RPT_NARR = "List of  Sundry Debtors As On " + dtDate.Value.ToString("dd/MM/yyyy");
             }
+            else if (cmbType.SelectedIndex == 1)
+            {
+                objPrint.RPT_NARR = "List of  Sundry Creditors As On " + dtDate.Value.ToString("dd/MM/yyyy");
+            }
             else
             {
-                objPrint.RPT_NARR = "Opeing Sundry Debtors List";
+                objPrint.RPT_NARR = "List of  Sundry Debtors/Creditors As On " + dtDate.Value.ToString("dd/MM/yyyy");
             }
             objPrint.dtData = clsDataTableWork.GetDataTableFromGrid(gridMain);
         }
