@@ -179,8 +179,8 @@ namespace GstBilling.Retail
             if (IsPrint)
             {
                 // A copy count of 0 is treated as 1, so printing always gives at least one copy,
-                // and only page 1 to 1 is sent.
-                oRpt.PrintToPrinter((noOfCopy == 0) ? 1 : noOfCopy, true, 1, 1);
+                // and all pages are sent.
+                oRpt.PrintToPrinter((noOfCopy == 0) ? 1 : noOfCopy, true, 0, 0);
                 return oRpt;
             }
             else
