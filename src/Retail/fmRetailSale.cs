@@ -1222,10 +1222,19 @@ namespace GstBilling.Retail
                     }
                 }
                 // The intra-state branch posts three credit rows per slab: taxable value, CGST and
-                // SGST. The inter-state branch posts two: taxable value and IGST. Accounts of the
-                // unused scheme are not deleted here.
+                // SGST. The inter-state branch posts two: taxable value and IGST. Each branch first
+                // deletes any rows this bill has in the accounts of the other scheme.
                 if (!IsIgst)
                 {
+                    deleteFatRow(clsAmsStaticMember.IGST_5Percent_SALE_Ac);
+                    deleteFatRow(clsAmsStaticMember.IGST_5Percent__Ac);
+                    deleteFatRow(clsAmsStaticMember.IGST_12Percent_SALE_Ac);
+                    deleteFatRow(clsAmsStaticMember.IGST_12Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.IGST_18Percent_SALE_Ac);
+                    deleteFatRow(clsAmsStaticMember.IGST_18Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.IGST_28Percent_SALE_Ac);
+                    deleteFatRow(clsAmsStaticMember.IGST_28Percent_Ac);
+
                     // Slab presence is decided by the taxable value alone. With TaxVal5 non-zero,
                     // CGST and SGST rows are written even if their own amounts are 0.
                     if (billgenMem.TaxVal5 != 0)
@@ -1490,6 +1499,19 @@ namespace GstBilling.Retail
                 }
                 else
                 {
+                    deleteFatRow(clsAmsStaticMember.CGST_SGST_5Percent_SALE_Ac);
+                    deleteFatRow(clsAmsStaticMember.CGST_2Point5Percent_5Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.SGST_2Point5Percent_5Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.CGST_SGST_12Percent_SALE_Ac);
+                    deleteFatRow(clsAmsStaticMember.CGST_6Percent_12Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.SGST_6Percent_12Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.CGST_SGST_18Percent_SALE_Ac);
+                    deleteFatRow(clsAmsStaticMember.CGST_9Percent_18Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.SGST_9Percent_18Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.CGST_SGST_28Percent_SALE_Ac);
+                    deleteFatRow(clsAmsStaticMember.CGST_14Percent_28Percent_Ac);
+                    deleteFatRow(clsAmsStaticMember.SGST_14Percent_28Percent_Ac);
+
                     // IGST slabs use their own sale and tax accounts, posted with the same save,
                     // modify or delete rule as above.
                     if (billgenMem.TaxVal5 != 0)
@@ -1724,6 +1746,19 @@ namespace GstBilling.Retail
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Deletes this bill's ledger row for the given account, if one exists.
+        /// </summary>
+        private void deleteFatRow(int aCode)
+        {
+            objFat.A_CODE = aCode;
+            objFat.getIdFromFatSaleBasedRetail();
+            if (objFat.ID != 0)
+            {
+                objFat.DeleteFAT();
+            }
         }
 
         private void cmbBillFormat_SelectionChangeCommitted(object sender, EventArgs e)
