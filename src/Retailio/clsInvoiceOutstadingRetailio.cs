@@ -106,7 +106,7 @@ namespace GstBilling.Retailio
         {
             return clsStaticMember.dtSbt.AsEnumerable().Where(t =>
                     (int)t["AMS_ID"] == AMS_ID && (string)t["CASH_CRDT"] == "R" && (decimal)t["BIL_TOT_AM"] - (decimal)t["F_PDAMT"] > 0)
-                    .Sum(t => Convert.ToInt32(t["BIL_TOT_AM"]) - Convert.ToInt32(t["F_PDAMT"]));
+                    .Sum(t => Convert.ToDecimal(t["BIL_TOT_AM"]) - Convert.ToDecimal(t["F_PDAMT"]));
         }
         static int getTotalOutstandBillCount(int AMS_ID)
         {
