@@ -37,9 +37,9 @@ namespace GstBilling.SpecialManagement
             // Rows with F_WHATTODO 'R' are kept out of sales here and counted separately as
             // replacements.
             dtSptqnt = clsQueryClass.getDataTable("SELECT SUM(SPT.S_QNT) AS S_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE SBT.F_CANCEL=0 AND SPT.F_WHATTODO!='R' GROUP BY SPT.F_RECSTO");
-            // Only F_QNT values made of letters and digits, and not empty, are summed, so that
+            // Only F_QNT values made of digits, and not empty, are summed, so that
             // CONVERT(INT) can run on them.
-            dtSptfqnt = clsQueryClass.getDataTable("SELECT SUM(CONVERT(INT, SPT.F_QNT)) AS F_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE (NOT (SPT.F_QNT LIKE '%[^a-zA-Z0-9]%')) AND (SPT.F_QNT <> '') AND F_CANCEL=0 AND SPT.F_WHATTODO!='R' GROUP BY SPT.F_RECSTO");
+            dtSptfqnt = clsQueryClass.getDataTable("SELECT SUM(CONVERT(INT, SPT.F_QNT)) AS F_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE (NOT (SPT.F_QNT LIKE '%[^0-9]%')) AND (SPT.F_QNT <> '') AND F_CANCEL=0 AND SPT.F_WHATTODO!='R' GROUP BY SPT.F_RECSTO");
             dtSptReplacement = clsQueryClass.getDataTable("SELECT SUM(SPT.S_QNT) AS S_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE SBT.F_CANCEL=0 AND SPT.F_WHATTODO='R' GROUP BY SPT.F_RECSTO");
             dtDptqnt = clsQueryClass.getDataTable("SELECT SUM(P_QNT) AS P_QNT,F_RECSTO FROM DPT GROUP BY F_RECSTO");
             dtSelfBreakage = clsQueryClass.getDataTable("SELECT SUM(S_QNT) AS S_QNT,F_RECSTO FROM RPT WHERE F_ENTRY='" + clsRptEntryMember.F_ENTRY_SELF_BREAKAGE + "' OR F_ENTRY='" + clsRptEntryMember.F_ENTRY_SELF_BREAKAGE_YEAR_TRANSFERD + "' GROUP BY F_RECSTO ");
