@@ -827,6 +827,12 @@ namespace GstBilling.SpecialManagement
                 _objPpt.SavePPT();
 
                 clsQueryClass.ExcuteQuery("UPDATE SPT SET F_RECSTO='" + _objPpt.F_RECSTO + "' WHERE ID='" + sptId + "'");
+
+                // Remove Q13 From The Old Batch
+                objPpt.ID = pptId;
+                objPpt.GetPPTDetailByID();
+                objPpt.F_QNT13 = -diffQnt;
+                objPpt.updateStockNF();
             }
         }
 
