@@ -225,12 +225,22 @@ namespace GstBilling.SpecialManagement
             }
 
             onMainGridCellClick(sender, e);
+
+            // Unticking a main menu clears all of its submenu entries.
+            if (CellName == "v" && !isChecked)
+            {
+                foreach (DataGridViewRow r in gridSubMenu.Rows)
+                {
+                    r.Cells["v"].Value = false;
+                    saveMenu(clsMenuEntryMember.TYP_SUB_MENU, r.Cells["name"].Value.ToString(), false);
+                }
+            }
         }
 
         /// <summary>
-        /// This also runs on plain clicks, not just tick changes. Selecting a main menu row
-        /// rewrites every one of its submenu entries to match its own tick, so an unticked main
-        /// menu clears all of them.
+        /// This also runs on plain clicks, not just tick changes. Selecting a ticked main menu row
+        /// saves every one of its submenu entries as ticked; an unticked row shows the stored
+        /// submenu ticks.
         /// </summary>
         private void onMainGridCellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -262,13 +272,34 @@ namespace GstBilling.SpecialManagement
                     gridSubMenu.ReadOnly = false;
                 }
 
+                DataTable dtSub = null;
+                if (!isChecked)
+                {
+                    objMenu.EMP_ID = objEmp.ID;
+                    objMenu.TYP = clsMenuEntryMember.TYP_SUB_MENU;
+                    dtSub = objMenu.SelectAllByEmpAndTyp();
+                }
+
                 //update sub menu items
                 foreach (DataGridViewRow r in gridSubMenu.Rows)
                 {
-                    r.Cells["v"].Value = isChecked;
-                    // Each submenu entry is deleted and then saved again only when ticked. The
-                    // ticks shown in this grid come from the main menu, not from stored entries.
-                    saveMenu(clsMenuEntryMember.TYP_SUB_MENU, r.Cells["name"].Value.ToString(), isChecked);
+                    if (isChecked)
+                    {
+                        r.Cells["v"].Value = true;
+                        // A ticked main menu saves each of its submenu entries as ticked.
+                        saveMenu(clsMenuEntryMember.TYP_SUB_MENU, r.Cells["name"].Value.ToString(), true);
+                    }
+                    else
+                    {
+                        // An unticked main menu shows the submenu ticks already stored.
+                        Boolean isStored = false;
+                        foreach (DataRow dr in dtSub.Rows)
+                        {
+                            if (dr["MENU_NME"].ToString() == r.Cells["name"].Value.ToString())
+                                isStored = true;
+                        }
+                        r.Cells["v"].Value = isStored;
+                    }
                 }
             }
 
