@@ -371,8 +371,18 @@ namespace GstBilling.Tally
                                 addLadgerEnteries(data, clsStaticTaxMemberAccountOnly.Pigst28, IGST14.ToString("0.00"));
                             }
                             
-                            // On this path, TCS amounts are read but never posted or counted in
-                            // the balance check.
+                            // On this path, TCS amounts are posted and counted in the balance
+                            // check.
+                            if (F_TCS > 0)
+                            {
+                                TotalExpressionAmount += F_TCS;
+                                addLadgerEnteries(data, clsStaticTaxMemberAccountOnly.Ptcs1, F_TCS.ToString("0.00"));
+                            }
+                            if (F_TCS75 > 0)
+                            {
+                                TotalExpressionAmount += F_TCS75;
+                                addLadgerEnteries(data, clsStaticTaxMemberAccountOnly.Ptcs75, F_TCS75.ToString("0.00"));
+                            }
                             if (F_FREIGHT > 0)
                             {
                                 TotalExpressionAmount += F_FREIGHT;
