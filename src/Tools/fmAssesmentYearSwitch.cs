@@ -137,9 +137,9 @@ namespace GstBilling.Tools
                 cmbAssment.ValueMember = "M_ID";
                 if (dtbl != null && dtbl.Rows.Count > 0)
                 {
-                    // The global M_ID moves to the first active year as soon as the list binds,
-                    // before the user confirms anything.
-                    clsStaticMember.M_ID = Convert.ToInt32(dtbl.Rows[0]["M_ID"]);
+                    // The first active year is preselected as soon as the list binds; the global
+                    // M_ID changes only when the user confirms the switch.
+                    cmbAssment.SelectedIndex = 0;
                 }
             }
             else
