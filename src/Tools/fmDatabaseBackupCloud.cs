@@ -290,7 +290,11 @@ namespace GstBilling.Tools
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                IsBckSuccesfull = false;
+                MessageBox.Show(ex.ToString());
+            }
         }
         
         /// <summary>
@@ -331,12 +335,22 @@ namespace GstBilling.Tools
                     {
                         BackUpDb(false, path, true);
                     }
+                    if (!IsBckSuccesfull)
+                    {
+                        this.progBackup.Hide();
+                        pnlWait.Hide();
+                        return;
+                    }
 
                     pnlWait.LblMessage.Text = "Making Zip File...";
                     this.Refresh();
                     zipBckFiles(path, false);
                     this.progBackup.Hide();
                     pnlWait.Hide();
+                    if (!IsBckSuccesfull)
+                    {
+                        return;
+                    }
                     // Upload Panel
                     this.Refresh();
                     pnlUpload.Show();
