@@ -64,6 +64,7 @@ namespace GstBilling.Tools
             System.Net.FtpWebRequest request = null;
             System.Net.FtpWebResponse responce = null;
             System.IO.Stream ftpStream = null;
+            System.IO.FileStream outputStream = null;
             int bufferSize = 2048;
             // Reset on every run so an earlier success cannot carry over to a failed attempt.
             IsDownloaded = false;
@@ -88,7 +89,7 @@ namespace GstBilling.Tools
                 responce = (System.Net.FtpWebResponse)request.GetResponse();
                 ftpStream = responce.GetResponseStream();
 
-                System.IO.FileStream outputStream = new System.IO.FileStream(localFileFull, System.IO.FileMode.Create);
+                outputStream = new System.IO.FileStream(localFileFull, System.IO.FileMode.Create);
 
                 byte[] buffer = new byte[bufferSize];
 
@@ -114,7 +115,7 @@ namespace GstBilling.Tools
                 }
 
                 // Set only after the whole stream is copied. Any exception skips it, and the
-                // completed handler then just hides the progress panel.
+                // completed handler then shows the error.
                 IsDownloaded = true;
                 outputStream.Close();
                 ftpStream.Close();
@@ -123,6 +124,15 @@ namespace GstBilling.Tools
             }
             catch (Exception)
             {
+                IsDownloaded = false;
+                if (outputStream != null)
+                {
+                    try { outputStream.Close(); } catch { }
+                    try { System.IO.File.Delete(localFileFull); } catch { }
+                }
+                try { if (ftpStream != null) ftpStream.Close(); } catch { }
+                try { if (responce != null) responce.Close(); } catch { }
+                throw;
             }
         }
         /// <summary>
@@ -133,6 +143,11 @@ namespace GstBilling.Tools
         private void bgUpload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pnlDownload.Hide();
+            if (e.Error != null)
+            {
+                MessageBox.Show("Download Failed. " + e.Error.Message, "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             if (IsDownloaded)
             {
                 if (!IsRestore)
