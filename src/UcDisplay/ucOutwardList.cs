@@ -59,6 +59,7 @@ namespace GstBilling.UcDisplay
                 gridOutwardServicesList.DataSource = dt;
                 // Runs only after binding, because these column names come from the DataTable.
                 gridCol();
+                Show();
             }
             else
             {
