@@ -63,7 +63,7 @@ namespace GstBilling.UserControlTool
             if (e.KeyCode == Keys.Delete)
             {
                 DialogResult dr = MessageBox.Show("Are you sure want to delete current row?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                if (dr == DialogResult.Yes)
+                if (dr == DialogResult.Yes && gridMain.CurrentRow != null)
                 {
                     DbClass.clsQueryClass.ExcuteQuery("DELETE FROM FAT WHERE ID='" + sqlLiteral(gridMain.CurrentRow.Cells["ID"].Value) + "'");
                     // These cells are read after the DELETE, which works because the grid still
@@ -77,7 +77,7 @@ namespace GstBilling.UserControlTool
                        
                             // For these CH rows, F_CONTROL holds the ID of another FAT row, and
                             // this row's amount is added back to that row's AMOUNT.
-                            if (gridMain.CurrentRow.Cells["F_CONTROL"].Value != null)
+                            if (gridMain.CurrentRow.Cells["F_CONTROL"].Value != null && gridMain.CurrentRow.Cells["F_CONTROL"].Value != DBNull.Value)
                             {
                                 int fatId = Convert.ToInt32(gridMain.CurrentRow.Cells["F_CONTROL"].Value);
                                 decimal amt = Convert.ToDecimal(gridMain.CurrentRow.Cells["AMOUNT"].Value);
