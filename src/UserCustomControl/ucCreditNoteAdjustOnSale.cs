@@ -337,6 +337,10 @@ namespace GstBilling.UserCustomControl
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Application.RemoveMessageFilter(this);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
