@@ -187,10 +187,16 @@ namespace GstBilling.UserCustomControl
             }
             else
             {
-                // This branch only hides the IGST pair. It does not change the visibility of the
-                // CGST/SGST controls.
+                // This branch hides the IGST pair, restores its tab index and shows the CGST/SGST
+                // controls again.
                 label1.Hide();
                 txtIgst.Hide();
+                txtIgst.TabIndex = 5;
+
+                label15.Show();
+                label16.Show();
+                txtCgst.Show();
+                txtSgst.Show();
             }
         }
 
@@ -202,7 +208,8 @@ namespace GstBilling.UserCustomControl
 
             if (inStock != "N" && inStock != "R")
             {
-                // Focus is sent back to the box. The event's Cancel flag is not set.
+                // Focus is sent back to the box and the event is cancelled.
+                e.Cancel = true;
                 txtRepNormal.Focus();
             }
         }
@@ -230,12 +237,11 @@ namespace GstBilling.UserCustomControl
                 {
                     txtSgst.Focus();
                 }
-            }
-            else
-                if (!string.IsNullOrEmpty(txtCgst.Text) && !string.IsNullOrEmpty(txtSgst.Text) && Convert.ToDecimal(txtCgst.Text) != Convert.ToDecimal(txtSgst.Text))
+                else if (!string.IsNullOrEmpty(txtCgst.Text) && Convert.ToDecimal(txtCgst.Text) != Convert.ToDecimal(txtSgst.Text))
                 {
                     txtSgst.Focus();
                 }
+            }
         }
         private void txtIgst_Validating(object sender, CancelEventArgs e)
         {
