@@ -238,6 +238,10 @@ namespace GstBilling.UserCustomControl
             {
                 label1.Hide();
                 txtIgst.Hide();
+                label15.Show();
+                label16.Show();
+                txtCgst.Show();
+                txtSgst.Show();
             }
         }
 
@@ -251,11 +255,13 @@ namespace GstBilling.UserCustomControl
                 string tc = txtRepNormal.Text[0].ToString().ToUpper();
                 if (tc != "N" && tc != "R" && tc != "F")
                 {
+                    e.Cancel = true;
                     txtRepNormal.Focus();
                 }
             }
             else
             {
+                e.Cancel = true;
                 txtRepNormal.Focus();
                 this.ShowMessage("Please Fill N/R/F.");
             }
@@ -270,6 +276,7 @@ namespace GstBilling.UserCustomControl
             {
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtCgst.Text), 0))
                 {
+                    e.Cancel = true;
                     txtCgst.Focus();
                 }
                 else
