@@ -258,6 +258,8 @@ namespace GstBilling.UserCustomControl
 				if (text != "N" && text != "R" && text != "F")
 				{
 					this.txtRepNormal.Focus();
+					this.ShowMessage("Please Fill N/R/F.");
+					e.Cancel = true;
                     return;
 				}
 			}
@@ -274,6 +276,7 @@ namespace GstBilling.UserCustomControl
 				if (!clsStaticMember.IsGstValid(Convert.ToDecimal(this.txtCgst.Text), Tax_Type.CGST))
 				{
 					this.txtCgst.Focus();
+					e.Cancel = true;
 					return;
 				}
 				// CGST and SGST are kept equal. A valid CGST is copied into SGST, and an invalid
@@ -288,6 +291,7 @@ namespace GstBilling.UserCustomControl
 				if (!clsStaticMember.IsGstValid(Convert.ToDecimal(this.txtSgst.Text), Tax_Type.SGST))
 				{
 					this.txtSgst.Focus();
+					e.Cancel = true;
 					return;
 				}
 				// Mirrors the CGST handler, so editing either box sets both to the same rate.
@@ -299,6 +303,7 @@ namespace GstBilling.UserCustomControl
 			if (!string.IsNullOrEmpty(this.txtIgst.Text) && !clsStaticMember.IsGstValid(Convert.ToDecimal(this.txtIgst.Text), Tax_Type.IGST))
 			{
 				this.txtIgst.Focus();
+				e.Cancel = true;
 			}
 		}
 		private void txtBatch_KeyDown(object sender, KeyEventArgs e)
