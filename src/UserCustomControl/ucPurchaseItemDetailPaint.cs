@@ -234,7 +234,7 @@ namespace GstBilling.UserCustomControl
         /// <summary>
         /// Runs on every repaint, so IsIgst can change after construction. In IGST mode the IGST
         /// box moves into the CGST slot and takes tab index 2, the same as txtCgst. CGST and SGST
-        /// are hidden here and are not shown again by the else branch.
+        /// are hidden here and are shown again by the else branch.
         /// </summary>
         private void ucPurchaseItemDetail_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
@@ -256,6 +256,11 @@ namespace GstBilling.UserCustomControl
             {
                 label1.Hide();
                 txtIgst.Hide();
+
+                label15.Show();
+                label16.Show();
+                txtCgst.Show();
+                txtSgst.Show();
             }
         }
 
