@@ -24,6 +24,7 @@ namespace GstBilling.UserCustomControl
         /// </summary>
         decimal ROUND_OFF_F;
         decimal ROUND_OFF_C;
+        Point estimateLocation;
 
         #endregion
 
@@ -54,6 +55,7 @@ namespace GstBilling.UserCustomControl
         public ucRetailSaleRemark()
         {
             InitializeComponent();
+            estimateLocation = grpEstimate.Location;
         }
 
         #endregion
@@ -68,6 +70,7 @@ namespace GstBilling.UserCustomControl
         {
             grpBill.Show();
             grpEstimate.Show();
+            grpEstimate.Location = estimateLocation;
             Size = new Size(805, 204);
 
             if (!IsBillAndEstimate)
@@ -181,8 +184,8 @@ namespace GstBilling.UserCustomControl
 
             if (_IsPakka)
             {
-                objSbt.TOT_DIS = Convert.ToDecimal(txtDisPer1.Text);
-                objSbt.TOT_DIS_AMT = Convert.ToDecimal(txtDisAmt1.Text);
+                objSbt.TOT_DIS = txtDisPer1.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtDisPer1.Text);
+                objSbt.TOT_DIS_AMT = txtDisAmt1.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtDisAmt1.Text);
                 objSbt.F_DIAGNOSIS = txtDiagnosis.Text;
                 objSbt.F_REMARK = txtRemark1.Text;
 
@@ -197,8 +200,8 @@ namespace GstBilling.UserCustomControl
             }
             else
             {
-                objSbt.TOT_DIS = Convert.ToDecimal(txtDisPer2.Text);
-                objSbt.TOT_DIS_AMT = Convert.ToDecimal(txtDisAmt2.Text);
+                objSbt.TOT_DIS = txtDisPer2.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtDisPer2.Text);
+                objSbt.TOT_DIS_AMT = txtDisAmt2.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtDisAmt2.Text);
                 // An estimate always saves an empty diagnosis because the estimate group has no
                 // diagnosis box.
                 objSbt.F_DIAGNOSIS = "";
@@ -248,6 +251,8 @@ namespace GstBilling.UserCustomControl
             txtDisAmt2.Clear();
 
             objSbt = new SBT();
+            ROUND_OFF_F = 0;
+            ROUND_OFF_C = 0;
             IsSave = false;
             IsEstimate = false;
             IsBill = false;
@@ -333,8 +338,8 @@ namespace GstBilling.UserCustomControl
         }
 
         /// <summary>
-        /// A nonzero percentage sets the amount box to "0" and locks it. A zero percentage unlocks
-        /// it, which keeps the two discount kinds exclusive.
+        /// A nonzero percentage sets the amount box to "0" and locks it. A zero or empty percentage
+        /// unlocks it, which keeps the two discount kinds exclusive.
         /// </summary>
         private void txtDiscountPercent1_TextChanged(object sender, EventArgs e)
         {
@@ -351,6 +356,10 @@ namespace GstBilling.UserCustomControl
                 {
                     txtDisAmt1.ReadOnly = false;
                 }
+            }
+            else
+            {
+                txtDisAmt1.ReadOnly = false;
             }
 
 
@@ -376,6 +385,10 @@ namespace GstBilling.UserCustomControl
                     txtDisPer1.ReadOnly = false;
                 }
             }
+            else
+            {
+                txtDisPer1.ReadOnly = false;
+            }
 
 
         }
@@ -395,6 +408,10 @@ namespace GstBilling.UserCustomControl
                 {
                     txtDisAmt2.ReadOnly = false;
                 }
+            }
+            else
+            {
+                txtDisAmt2.ReadOnly = false;
             }
 
 
@@ -440,6 +457,10 @@ namespace GstBilling.UserCustomControl
                 {
                     txtDisPer2.ReadOnly = false;
                 }
+            }
+            else
+            {
+                txtDisPer2.ReadOnly = false;
             }
 
 
