@@ -176,6 +176,10 @@ namespace GstBilling.UserCustomControl
 
         private void callSaveUpdate()
         {
+            if (string.IsNullOrEmpty(txtAmt1.Text))
+            {
+                txtAmt1.Text = "0";
+            }
             if (IsBill)
             {
                 sbtUpdate(BILL_SBT_ID, true);
@@ -201,11 +205,11 @@ namespace GstBilling.UserCustomControl
                 {
                     if (CACR == 'R')
                     {
-                        fatSaveUpdateCreditBill(BILL_SBT_ID, false);
+                        fatSaveUpdateCreditBill(ESTIMATE_SBT_ID, false);
                     }
                     else
                     {
-                        fatSaveUpdateCashBill(BILL_SBT_ID, false);
+                        fatSaveUpdateCashBill(ESTIMATE_SBT_ID, false);
                     }
                 }
             }
@@ -256,7 +260,7 @@ namespace GstBilling.UserCustomControl
                 objSbt.F_REMARK = txtRemark2.Text;
                 objSbt.ADD_LESS = Convert.ToDecimal(txtAmt2.Text);
 
-                if (objSbt.DBTCDT_ADDLESS >= 0 && objSbt.DBTCDT_ADDLESS != null)
+                if (objSbt.ADD_LESS >= 0)
                 {
                     objSbt.DBTCDT_ADDLESS = 'D';
                     objSbt.F_PDAMT = -objSbt.ADD_LESS;
@@ -491,7 +495,7 @@ namespace GstBilling.UserCustomControl
             objFat.F_DATE = objSbt.F_DATE;
             objFat.V_NO = objSbt.AMS_ID;  //A Code
             objFat.PARTICULAR = "Bill No. " + objSbt.BILL_NO + " Dated " + objSbt.F_DATE.ToString("dd/MM/yyyy") + " of " + clsStaticMember.getPartyName(objSbt.AMS_ID.Value);
-            objFat.ENTRY = clsFatStaticMember.JOURNAL_BOOK;
+            objFat.ENTRY = CACR == 'R' ? clsFatStaticMember.JOURNAL_BOOK : clsFatStaticMember.PARTY_SETTLMENT_MEMO;
             objFat.F_COMP = objSbt.F_COMP;
             objFat.F_BDATE = objSbt.F_DATE;
             objFat.F_BILLNO = objSbt.BILL_NO;
