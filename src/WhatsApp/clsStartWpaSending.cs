@@ -65,7 +65,10 @@ namespace GstBilling.WhatsApp
                 // After any failure during startup or sending, the browser is given 5 seconds and
                 // then closed.
                 Thread.Sleep(5000);
-                driver.Quit();
+                if (driver != null)
+                {
+                    driver.Quit();
+                }
             }
         }
         ServiceController sc = new ServiceController("HeyWhat");
@@ -77,6 +80,7 @@ namespace GstBilling.WhatsApp
         void run()
         {
             lstInvalidNumber = new List<string>();
+            List<int> lstTriedId = new List<int>();
             DataTable dtParty = objMsz.SelectAllMSZ_Unsent();
             if (dtParty.Rows.Count > 0)
             {
@@ -101,6 +105,11 @@ namespace GstBilling.WhatsApp
                         objMsz.ID = Convert.ToInt32(dr["ID"]);
                         objMsz.GetMSZDetailByID();
                         bool isInvalidchk = false;
+                        bool isTried = lstTriedId.Contains(objMsz.ID);
+                        if (!isTried)
+                        {
+                            lstTriedId.Add(objMsz.ID);
+                        }
                         // Numbers already found invalid during this run are marked invalid
                         // straight away, without opening the chat page again. Both sides are
                         // trimmed before comparing, so stray spaces do not stop a match.
@@ -119,18 +128,19 @@ namespace GstBilling.WhatsApp
                             }
                         }
 
-                        if (!isInvalidchk)
+                        if (!isInvalidchk && !isTried)
                         {
                             SendMessage();
                         }
 
                         // When the last row is reached, the unsent queue is read again. If it
-                        // still has rows, i is set to -1 so the loop's increment restarts it at 0.
-                        // The loop ends only when a re-read returns no rows.
+                        // still has rows not yet tried in this run, i is set to -1 so the loop's
+                        // increment restarts it at 0. Rows already tried are skipped, and the
+                        // loop ends when a re-read returns no untried rows.
                         if (i == dtParty.Rows.Count - 1)
                         {
                             dtParty = objMsz.SelectAllMSZ_Unsent();
-                            if (dtParty.Rows.Count > 0)
+                            if (dtParty.Rows.Count > 0 && dtParty.Rows.Cast<DataRow>().Any(r => !lstTriedId.Contains(Convert.ToInt32(r["ID"]))))
                             {
                                 i = -1;
                             }
@@ -451,10 +461,11 @@ namespace GstBilling.WhatsApp
                     decimal debit = ((dr.Cells["db"].Value == null) ? 0 : Convert.ToDecimal(dr.Cells["db"].Value));
                     decimal credit = ((dr.Cells["cr"].Value == null) ? 0 : Convert.ToDecimal(dr.Cells["cr"].Value));
                     grandTotal += (debit - credit);
-                    // Debit cells hold negated amounts, so adding debit minus credit gives a
-                    // running total where a negative value means credit. For example, a debit of
-                    // 100 is stored as -100.00, giving a total of -100 and a display of "100 CR".
-                    // A credit of 50 stored as 50.00 gives 50 and "50 DB".
+                    // Debits are stored negative in FAT and negated into the debit cells, so both
+                    // columns hold positive figures. Adding debit minus credit gives a running
+                    // total where a negative value means credit. For example, a debit stored as
+                    // -100 shows as 100.00, giving a total of 100 and "100 DB"; a credit of 50
+                    // then gives 50 and "50 DB".
                     dr.Cells["bal"].Value = grandTotal < 0 ? -grandTotal + " CR" : grandTotal + " DB";
                 }
                 showTotal();
@@ -462,6 +473,7 @@ namespace GstBilling.WhatsApp
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
 
 
