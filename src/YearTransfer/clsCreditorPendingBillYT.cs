@@ -37,9 +37,11 @@ namespace GstBilling.YearTransfer
                     ObjPIT.GetPITDetailByID();
 
                     ObjPIT.M_ID = clsStaticMemberYT.M_ID_NEXT;
-                    // The amount already settled (paid plus discount) is stored as F_LASPDAMT in
-                    // the carried-forward bill.
-                    ObjPIT.F_LASPDAMT = ObjPIT.F_PDAMT + ObjPIT.F_DISC;
+                    // The earlier carried amount plus the amount already settled (paid plus
+                    // discount) is stored as F_LASPDAMT in the carried-forward bill.
+                    ObjPIT.F_LASPDAMT = ObjPIT.F_LASPDAMT + ObjPIT.F_PDAMT + ObjPIT.F_DISC;
+                    ObjPIT.F_PDAMT = 0;
+                    ObjPIT.F_DISC = 0;
                     ObjPIT.SavePIT();
                 }
             }
