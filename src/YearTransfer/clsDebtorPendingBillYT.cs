@@ -36,9 +36,11 @@ namespace GstBilling.YearTransfer
                         objSBT.BILL_NO = "Z" + objSBT.BILL_NO.Remove(0, 1);
 
                     objSBT.F_BILLTYPE = AppClass.clsSbtEntryMember.F_BILLTYPE_OPEING;
-                    // Here the carried paid total is paid plus discount only, for example 300 + 20
-                    // = 320. The split versions below add these to the existing F_LASPDAMT.
-                    objSBT.F_LASPDAMT = objSBT.F_PDAMT + objSBT.F_DISC;
+                    // Here the carried paid total is last paid plus paid plus discount, for example
+                    // 100 + 300 + 20 = 420, as in the split versions below.
+                    objSBT.F_LASPDAMT = objSBT.F_LASPDAMT + objSBT.F_PDAMT + objSBT.F_DISC;
+                    objSBT.F_PDAMT = 0;
+                    objSBT.F_DISC = 0;
                     // M_ID is switched after the bill is read, so SaveSBT writes the bill under
                     // next year's id.
                     objSBT.M_ID = clsStaticMemberYT.M_ID_NEXT;
