@@ -209,6 +209,8 @@ namespace GstBilling.YearTransfer
                     
                     //bForCurrent
                     clsStaticMemberYT_Split.DATA_BASE_CURRENT = clsConMember.db;
+                    try
+                    {
 
                     //bForNext
                     clsAcadmic objClsAcadmic = new clsAcadmic();
@@ -272,9 +274,13 @@ namespace GstBilling.YearTransfer
                         }
                     }
 
-                    //mconfigure
-                    clsStaticMember.IS_YT_INPROCESS = false;
-                    clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;   
+                    }
+                    finally
+                    {
+                        //mconfigure
+                        clsStaticMember.IS_YT_INPROCESS = false;
+                        clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
+                    }
                 }
 
                 MessageBox.Show("Balance Transfer To Next Year Successfull.", "Balance Transfer", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -424,6 +430,8 @@ namespace GstBilling.YearTransfer
 
                 //bForCurrent
                 clsStaticMemberYT_Split.DATA_BASE_CURRENT = clsConMember.db;
+                try
+                {
 
                 //bForNext
                 clsAcadmic objClsAcadmic = new clsAcadmic();
@@ -450,9 +458,13 @@ namespace GstBilling.YearTransfer
                 clsDebtorPendingBillYT objClsDebtorPendingBillYT = new clsDebtorPendingBillYT();
                 objClsDebtorPendingBillYT.transferSplit_LastPaidUpdateRaldeTec();
 
-                //mconfigure
-                clsStaticMember.IS_YT_INPROCESS = false;
-                clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
+                }
+                finally
+                {
+                    //mconfigure
+                    clsStaticMember.IS_YT_INPROCESS = false;
+                    clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
+                }
 
                 this.Close();
             }
