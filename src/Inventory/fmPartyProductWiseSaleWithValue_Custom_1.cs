@@ -329,11 +329,11 @@ namespace GstBilling.Inventory
             // ORDER BY is always added.
             if (cmbOrder.SelectedIndex == 0)
             {
-                query.Append(" ORDER BY SPT.BILL_NO");
+                query.Append(" ORDER BY SPT.AMS_ID, SPT.BILL_NO");
             }
             else if (cmbOrder.SelectedIndex == 1)
             {
-                query.Append(" ORDER BY P_NAME");
+                query.Append(" ORDER BY SPT.AMS_ID, P_NAME");
             }
             DataTable dt = clsQueryClass.getDataTable(query.ToString());
             if (dt.Rows.Count > 0)
@@ -343,9 +343,8 @@ namespace GstBilling.Inventory
                 {
                     DataRow dr = dt.Rows[i];
                     // A header row starts whenever AMS_ID differs from the previous row's. Rows
-                    // are sorted by bill number or product name, not by customer, so one
-                    // customer's lines fall under a single header only when they arrive one after
-                    // another. Otherwise that customer gets another header and another subtotal.
+                    // are sorted by customer first, then by bill number or product name, so each
+                    // customer's lines fall under a single header.
                     if (Convert.ToInt32(dr["AMS_ID"]) != F_ID)
                     {
                         // This closes the previous customer's group by writing its subtotal before
