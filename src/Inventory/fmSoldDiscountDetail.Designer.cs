@@ -408,7 +408,7 @@ namespace GstBilling.Inventory
                     drow.Cells["sale"].Value = dr["S_QNT"];
 
                     if (this.cmbSaleValue.SelectedIndex == 1)
-                    { saleRate = System.Convert.ToDecimal(dr["AMOUNT"]) / System.Convert.ToDecimal(dr["S_QNT"]); }
+                    { saleRate = System.Convert.ToDecimal(dr["S_QNT"]) != 0 ? System.Convert.ToDecimal(dr["AMOUNT"]) / System.Convert.ToDecimal(dr["S_QNT"]) : 0; }
                     else
                     { saleRate = System.Convert.ToDecimal(dr["F_RATE"]); }
 
@@ -430,7 +430,7 @@ namespace GstBilling.Inventory
                         Qnt = System.Convert.ToDecimal(F_QNT.Split(new char[] { '+' })[0]);
                         decimal FrQnt = System.Convert.ToDecimal(F_QNT.Split(new char[] { '+' })[1]);
                         decimal FrQnts = Calculations.clsDealCalculation.pdealmethodforposstive(Qnt, FrQnt, System.Convert.ToDecimal(dr["S_QNT"]));
-                        freeQty = System.Convert.ToDecimal(dr["S_QNT"]) - FrQnts;
+                        freeQty = FrQnts;
                     }
                     else if (System.Text.RegularExpressions.Regex.IsMatch(F_QNT, @"^\d+\.\d{0,2}$"))
                     {
