@@ -421,8 +421,8 @@ namespace GstBilling.Inventory
                     if (cmbSaleValue.SelectedIndex == 1)
                     {
                         // Net Rate divides the line amount by the sold quantity, e.g. 500 / 40 =
-                        // 12.5.
-                        rate = Convert.ToDecimal(dr["AMOUNT"]) / sale;
+                        // 12.5. A line sold at quantity 0 has rate 0.
+                        rate = sale != 0 ? Convert.ToDecimal(dr["AMOUNT"]) / sale : 0;
                     }
                     else
                     {
@@ -458,7 +458,7 @@ namespace GstBilling.Inventory
                             Decimal Dpercentage = clsDealCalculation.pdealmethodforposstive(percentage, Convert.ToDecimal(a1.Split('+')[1]), sale);
                             row.Cells["free"].Value = (sale - Dpercentage).ToString("0.0");
                         }
-                        else if (Regex.IsMatch(a1, @"^\d+\.\d{0,2}$"))
+                        else if (sale != 0 && Regex.IsMatch(a1, @"^\d+\.\d{0,2}$"))
                         {
                             Decimal Mrp = sale * rate;
                             Decimal Drate = Convert.ToDecimal(a1);
