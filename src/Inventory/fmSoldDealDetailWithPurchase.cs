@@ -363,9 +363,9 @@ namespace GstBilling.Inventory
                     if (cmbSaleValue.SelectedIndex == 1)
                     {
                         // Net rate is the line amount over the quantity. AMOUNT 250 and S_QNT 20
-                        // give 12.50. A zero S_QNT throws here, since decimal division by zero
-                        // raises an exception.
-                        dw.Cells["rate"].Value = (Convert.ToDecimal(dr["AMOUNT"]) / Convert.ToDecimal(dr["S_QNT"])).ToString("0.00");
+                        // give 12.50. A zero S_QNT has no rate, so the cell is left empty.
+                        if (Convert.ToDecimal(dr["S_QNT"]) != 0)
+                            dw.Cells["rate"].Value = (Convert.ToDecimal(dr["AMOUNT"]) / Convert.ToDecimal(dr["S_QNT"])).ToString("0.00");
                     }
                     else
                     {
