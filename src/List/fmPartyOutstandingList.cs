@@ -371,6 +371,7 @@ namespace GstBilling.List
                 if (pnlPartyList.Visible)
                 {
                     pnlPartyList.Hide();
+                    e.Handled = true;
                     return;
                 }
 
