@@ -395,9 +395,11 @@ namespace GstBilling.Inventory
                     this.ShowMessage("No Record Found.");
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                this.ShowMessage("No Record Found.");
+                pnlWait.Hide();
+                gridMain.Rows.Clear();
+                this.ShowMessage(ex.Message);
             }
         }
 
