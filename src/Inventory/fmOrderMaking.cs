@@ -512,14 +512,12 @@ private void fillGrid()
         objPpt.AMS_ID = objAms.ID;
         // Single quotes are doubled, and the comma list becomes a quoted list for the query. For
         // example, A,B becomes A','B.
-        txtMfd.Text = txtMfd.Text.Replace("'", "''")  ;
-        objPpt.F_MFD = txtMfd.Text.Replace(",", "','");
+        objPpt.F_MFD = txtMfd.Text.Replace("'", "''").Replace(",", "','");
         _dtPms = objPpt.getProductListAll_By_CompnayMultiple();        
     }
     else
     {
-        txtMfd.Text = txtMfd.Text.Replace("'", "''") ; 
-        objPms.F_MFD = txtMfd.Text.Replace(",", "','");
+        objPms.F_MFD = txtMfd.Text.Replace("'", "''").Replace(",", "','");
         _dtPms = objPms.getProductListAll_By_CompnayMultiple();
     }
 
