@@ -732,6 +732,22 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void UptoMonthlyStockPositionCountsAReturnOnTheLastDayOfMayInJunesOpeningOnly()
+        {
+            // 2 of the batch returned to the supplier on 31 May: June opens with the 4 left and
+            // issues nothing.
+            new DPT { M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2025, 5, 31), BILL_NO = "D1", PMS_ID = pmsId, AMS_ID = partyId, F_RECSTO = 1, P_QNT = 2, F_STRATE = 20, BAT_NO = "B1", F_EXPDT = "12/26", F_PDEAL = "", F_INVOICE = "", F_HSN = "" }.SaveDPT();
+            clsStaticMember.ASSESMENT_YEAR = "2025-2026";
+            fmUptoDateStockPositionMonthly fm = Show<fmUptoDateStockPositionMonthly>();
+            Find<ComboBox>(fm, "cmbMonthly").SelectedIndex = 5;
+            PressShow(fm);
+            DataGridViewRow row = Rows(fm, "pname", "CROCIN").Single();
+            Assert.Equal("4.0", row.Cells["op"].Value);
+            Assert.Equal("0.0", row.Cells["issue"].Value);
+            Assert.Equal("4.0", row.Cells["close"].Value);
+        }
+
+        [Fact]
         public void UptoMonthlyStockPositionExportsAndPrintsTheMonthsRows()
         {
             // May: 10 received, 4 issued (3 and 1 free), 6 left.
