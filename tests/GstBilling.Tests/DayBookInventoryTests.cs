@@ -1201,6 +1201,22 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void SoldDiscountDetailReckonsTheDiscountOnWhatTheDealLeavesToPay()
+        {
+            // 5% off the 3 at 25 on a 20% deal: 5% of the 60 to pay.
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET F_DISC=5, F_QNT='20%'");
+            fmSoldDiscountDetail fm = Show<fmSoldDiscountDetail>();
+            SetDates(fm, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            PressShow(fm);
+            Assert.Equal("3.00", Rows(fm, "billNo", "1").Single().Cells["disAmt1"].Value);
+
+            // On a 2+1 deal 2 of the 3 are paid for: 5% of 50.
+            clsQueryClass.ExcuteQuery("UPDATE SPT SET F_QNT='2+1'");
+            PressShow(fm);
+            Assert.Equal("2.50", Rows(fm, "billNo", "1").Single().Cells["disAmt1"].Value);
+        }
+
+        [Fact]
         public void SpecialValuationMakesUpTheAmountAskedAtTheLandingRate()
         {
             fmSpecialValuation fm = Show<fmSpecialValuation>();
