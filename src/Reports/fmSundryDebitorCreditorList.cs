@@ -220,14 +220,13 @@ namespace GstBilling.Reports
 
             objFat.F_DATE = dtDate.Value.Date;
             dt = objFat.getSundryDebtorsCreditorList_AsOnDate();
+            // Totals restart on every fill, so they match only the rows shown in this run.
+            totCr = totDb = 0;
             if (dt.Rows.Count > 0)
             {
                 DataRow dr;
                 DataGridViewRow dgvROW;
                 decimal AMOUNT = 0;
-                // Totals restart on every fill that returns rows, so they match only the rows
-                // shown in this run.
-                totCr = totDb = 0;
                 int BAL_ID = 0;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -282,6 +281,7 @@ namespace GstBilling.Reports
             }
             else
             {
+                showTotal();
                 this.ShowMessage("No Record Found...");
             }
         }
