@@ -218,12 +218,12 @@ namespace GstBilling.Listing
                     }
                     else
                     {
-                        rate = DtPms.AsEnumerable().First(r => Convert.ToInt32(r["ID"]) == PMS_ID);
-                        gridRow.Cells["dtrade"].Value = rate["F_TRADE"];
+                        rate = DtPms.AsEnumerable().FirstOrDefault(r => Convert.ToInt32(r["ID"]) == PMS_ID);
+                        gridRow.Cells["dtrade"].Value = rate?["F_TRADE"];
                     }
-                    gridRow.Cells["stRate"].Value = rate["F_STRATE"];
-                    gridRow.Cells["trade"].Value = rate["F_TRADE"];
-                    gridRow.Cells["mrp"].Value = rate["F_MRP"];
+                    gridRow.Cells["stRate"].Value = rate?["F_STRATE"];
+                    gridRow.Cells["trade"].Value = rate?["F_TRADE"];
+                    gridRow.Cells["mrp"].Value = rate?["F_MRP"];
                 }
             }
             lblCount.Text = gridMain.Rows.Count.ToString();
