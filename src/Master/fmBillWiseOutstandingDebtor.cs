@@ -127,6 +127,7 @@ namespace GstBilling.Master
             objSbt.DeleteSBT();
 
             gridMain.Rows.RemoveAt(gridMain.CurrentRow.Index);
+            showTotal();
             ucDeletePnl.Hide();
             gridMain.Enable(true);
             gridMain.Focus();
@@ -287,15 +288,16 @@ namespace GstBilling.Master
             DataGridViewRow r = gridMain.Rows[e.RowIndex];
             if (colName == "balAmt")
             {
-                // After an edit the value is a string. An empty or zero balance on a stored row
-                // is saved as 0 and then asks to delete the row; on an unstored row nothing is
-                // saved. Any other balance saves or updates the row.
-                string balAmt = r.Cells["balAmt"].Value as string;
+                // The value is read as text, so a number loaded from the database reads the same
+                // as an edited one. An empty or zero balance on a stored row is saved as 0 and then
+                // asks to delete the row; on an unstored row nothing is saved. Any other balance
+                // saves or updates the row.
+                string balAmt = Convert.ToString(r.Cells["balAmt"].Value);
                 if (balAmt == "" || Convert.ToDecimal(balAmt) == 0)
                 {
                     if (r.Cells["sbtId"].Value != null)
                     {
-                        if (Convert.ToString(r.Cells["balAmt"].Value) == "") r.Cells["balAmt"].Value = "0";
+                        if (balAmt == "") r.Cells["balAmt"].Value = "0";
                         memberValSetSbt();
                         ucDeletePnl.Show();
                         ucDeletePnl.Enable(true);
@@ -715,6 +717,7 @@ namespace GstBilling.Master
                     objSbt.DeleteSBT();
 
                     gridMain.Rows.RemoveAt(row.Index);
+                    showTotal();
                 }
             }
         }
