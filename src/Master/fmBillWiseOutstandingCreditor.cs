@@ -310,12 +310,13 @@ namespace GstBilling.Master
             if (strCurColName == "balAmt")
             {
                 string strBalAmt = Convert.ToString(objRow.Cells["balAmt"].Value);
-                // A zero balance is never saved. If the row was saved before, the user is asked
+                // A zero balance is saved only on a row saved before, and the user is then asked
                 // whether to delete it.
                 if (strBalAmt == "" || Convert.ToDecimal(strBalAmt)==0)
                 {
                     if (objRow.Cells["pitId"].Value != null)
                     {
+                        memberValSetSbt();
                         ucDeletePnl.Show();
                         ucDeletePnl.Enable(true);
                         ucDeletePnl.BringToFront();
