@@ -57,6 +57,8 @@ namespace GstBilling.OldDbaseImport
                         // Old dBase codes are mapped to new party ids through the AMS_OLD table
                         // loaded above.
                         objFAT.A_CODE = clsDbaseImportGetPartyId.getPartyId(dtAMSOld, dr["CODE"].ToString());
+                        // A code with no matching party gives 0; its balances are not saved.
+                        if (objFAT.A_CODE == 0) continue;
                         objFAT.ENTRY = clsFatStaticMember.OPENING_BALANCE;
                         objFAT.PARTICULAR = "";
 
