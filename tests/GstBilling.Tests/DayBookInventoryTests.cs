@@ -642,6 +642,27 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void PartyOutstandingListShowsTheBillsOfThePeriodWithOneTotalForEachParty()
+        {
+            // May's cash bills 5 and 8 of one party with bill 7 of another between them, and
+            // the first party's bill 9 of June.
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,IS_TCS,A_PAN,A_PONO,A_PODT,BAL_ID) VALUES(1,'SHYAM MEDICALS','STATION ROAD','LUCKNOW',0,'','','20250401'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ")");
+            int otherId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='SHYAM MEDICALS'");
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -300, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day, PARTICULAR = "" }.SaveFTA();
+            new FTA { M_ID = 1, A_CODE = otherId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -150, F_BILLNO = "7", F_BDATE = Day.AddDays(2), F_DATE = Day.AddDays(2), PARTICULAR = "" }.SaveFTA();
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -200, F_BILLNO = "8", F_BDATE = Day.AddDays(5), F_DATE = Day.AddDays(5), PARTICULAR = "" }.SaveFTA();
+            new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -500, F_BILLNO = "9", F_BDATE = Day.AddMonths(1), F_DATE = Day.AddMonths(1), PARTICULAR = "" }.SaveFTA();
+            List.fmPartyOutstandingList fm = Show<List.fmPartyOutstandingList>();
+            Find<DateTimePicker>(fm, "dtStdt").Value = new DateTime(2025, 5, 1);
+            Find<DateTimePicker>(fm, "dtEndDt").Value = new DateTime(2025, 5, 31);
+            PressShow(fm);
+            Assert.Single(Rows(fm, "billNo", "8"));
+            Assert.Empty(Rows(fm, "billNo", "9"));
+            Assert.Equal(new[] { 500m, 150m }, Rows(fm, "paidAmt", "Party Total").Select(r => Convert.ToDecimal(r.Cells["bal"].Value)).OrderByDescending(v => v).ToArray());
+            Assert.Equal("650.00", Find<Label>(fm, "lblGrand").Text);
+        }
+
+        [Fact]
         public void OutstandingShowsEachUnpaidBillWithItsDaysAndBalance()
         {
             DayBook.fmSinglePartyOutstanding fm = Show<DayBook.fmSinglePartyOutstanding>();
