@@ -499,6 +499,41 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void BillWiseOutstandingOfDebtorSavesAZeroBalanceTheUserKeeps()
+        {
+            // An opening bill of 1000 with 400 paid on sheet 1. Its balance is cleared, to 0 and
+            // then to nothing, and each time the user answers No to deleting the row.
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,IS_TCS,A_PAN,A_PONO,A_PODT) VALUES(1,'RAM MEDICALS','MAIN ROAD','LUCKNOW',0,'','','20250401')");
+            int bnameId = clsStaticMember.getFirmIdSingleCompany();
+            new SBT
+            {
+                M_ID = 1, BNAME_ID = bnameId, F_COMP = clsStaticMember.getFirmSttype(bnameId), AMS_ID = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='RAM MEDICALS'"),
+                BILL_NO = "11", F_DATE = new DateTime(2025, 3, 10), CASH_CRDT = 'R', BIL_TAXABL = clsSbtEntryMember.BIL_TAXABL_SALE_INV,
+                F_BILLTYPE = clsSbtEntryMember.F_BILLTYPE_OPEING, F_QUOT = "1", BIL_TOT_AM = 1000, F_PDAMT = 400
+            }.SaveSBT();
+            // The balance as the grid hands it on when typed: "0", or a cleared cell's DBNull.
+            foreach (object balance in new object[] { "0", DBNull.Value })
+            {
+                clsQueryClass.ExcuteQuery("UPDATE SBT SET F_PDAMT=400");
+                using (fmBillWiseOutstandingDebtor fm = new fmBillWiseOutstandingDebtor())
+                {
+                    fm.Show();
+                    Find<TextBox>(fm, "txtSheetNo").Text = "1";
+                    fm.GetType().GetMethod("txtSheetNo_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                    DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                    grid.Rows[0].ReadOnly = false;
+                    grid.CurrentCell = grid.Rows[0].Cells["balAmt"];
+                    grid.Rows[0].Cells["balAmt"].Value = balance;
+                    fm.GetType().GetMethod("gridMain_CellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["balAmt"].Index, 0) });
+                    UserCustomControl.ucDeleteConfirm delete = fm.Controls.OfType<UserCustomControl.ucDeleteConfirm>().Single();
+                    Assert.True(delete.Visible);
+                    delete.BtnNo.PerformClick();
+                }
+                Assert.Equal(1000m, clsQueryClass.ExecuteScalerDecimal("SELECT F_PDAMT FROM SBT WHERE BILL_NO='11'"));
+            }
+        }
+
+        [Fact]
         public void BarcodeIsGivenToOneProductOnly()
         {
             foreach (string name in new[] { "DOLO 650", "DOLO 500" })
