@@ -106,10 +106,6 @@ namespace GstBilling.OldDbaseImport
                 drof["F_ACD"] = 0;
                 drof["F_MCD"] = 0;
                 drof["F_RCD"] = 0;
-                // F_WEIGHT and F_FRAMT were copied from the source just above; these later
-                // assignments overwrite them, so both always land as 0.
-                drof["F_WEIGHT"] = 0;
-                drof["F_FRAMT"] = 0;
                 drof["F_DBNO"] = 0;
                 drof["F_TQTY"] = 0;
                 drof["F_DISC"] = 0;
