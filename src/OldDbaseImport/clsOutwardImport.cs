@@ -130,11 +130,8 @@ namespace GstBilling.OldDbaseImport
                     rowInsert["F_ACD"] = acd_ams_id;
                     rowInsert["F_MCD"] = 0;
                     rowInsert["F_RCD"] = 0;
-                    // F_WEIGHT and F_FRAMT are overwritten with zero here, so the legacy values
-                    // read above never reach the table. F_DBNO and F_TQTY are also zeroed here but
-                    // are read again further down, so those two keep their legacy values.
-                    rowInsert["F_WEIGHT"] = 0;
-                    rowInsert["F_FRAMT"] = 0;
+                    // F_DBNO and F_TQTY are zeroed here but are read again further down, so they
+                    // keep their legacy values.
                     rowInsert["F_DBNO"] = 0;
                     rowInsert["F_TQTY"] = 0;
                     rowInsert["F_DISC"] = 0;
