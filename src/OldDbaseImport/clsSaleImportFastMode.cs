@@ -137,11 +137,8 @@ namespace GstBilling.OldDbaseImport
                 drNew["F_ACD"] = 0;
                 drNew["F_MCD"] = 0;
                 drNew["F_RCD"] = 0;
-                // These later assignments decide the stored value. F_WEIGHT and F_FRAMT end as 0
-                // even though they were read from the old row above. F_DBNO and F_TQTY, set to 0
-                // here, are overwritten from the old row further down.
-                drNew["F_WEIGHT"] = 0;
-                drNew["F_FRAMT"] = 0;
+                // F_DBNO and F_TQTY, set to 0 here, are overwritten from the old row further
+                // down.
                 drNew["F_DBNO"] = 0;
                 drNew["F_TQTY"] = 0;
                 drNew["F_DISC"] = 0;
