@@ -547,6 +547,22 @@ namespace GstBilling.Tests
             Assert.Equal(new object[] { 224m, 112m }, clsQueryClass.getDataTable("SELECT BIL_TOT_AM FROM SBT ORDER BY BILL_NO").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
         }
         [Fact]
+        public void DbaseSaleImportPostsAnInterStateRetailBillThroughItsIgstAccounts()
+        {
+            // A retail bill to another state, on credit: 100 taxable at 12% IGST, as the dBase
+            // sale import saves it in SBT before its ledger step (the .dbf files themselves are
+            // read through OLE DB, which Mono lacks).
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,BAL_ID) VALUES(1,'ZZ OUTSTATION'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ")");
+            int party = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ OUTSTATION'");
+            SBT bill = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = party, BILL_NO = "S9", F_DATE = new DateTime(2026, 5, 10), CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST, DBTCDT_ADDLESS = ' ', BIL_TOT_AM = 112, F_IGSTAM12 = 100, F_IGST12 = 12 };
+            Assert.True(bill.SaveSBT() > 0);
+
+            Invoke(new OldDbaseImport.clsSaleImportFastMode(), "fatMemberValSet", new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true });
+            Assert.Equal(100m, clsQueryClass.ExecuteScalerDecimal("SELECT AMOUNT FROM FAT WHERE F_BILLNO='S9' AND A_CODE=" + EntryStaticMember.clsAmsStaticMember.IGST_12Percent_SALE_Ac));
+            Assert.Equal(12m, clsQueryClass.ExecuteScalerDecimal("SELECT AMOUNT FROM FAT WHERE F_BILLNO='S9' AND A_CODE=" + EntryStaticMember.clsAmsStaticMember.IGST_12Percent_Ac));
+            Assert.Equal(0m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FAT WHERE F_BILLNO='S9'"));
+        }
+        [Fact]
         public void PartyIsReplacedAndAReturnGivenAnotherParty()
         {
             clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME) VALUES(1,'ZZ OLD PARTY')");
