@@ -128,20 +128,12 @@ namespace GstBilling.Printing.Inventory
                 pLine = "";
                 dr = dtData.Rows[i];
 
-                if (f)
-                {
-                    x++;
-                    strP.Append(cpi12_off);
-                    strP.Append(getHeader().ToString());
-                    strP.Append(AddColumns().ToString());
-                    f = false;
-                }
-
-                // The page check uses the count from rows already printed; a 3-line total can
-                // therefore run a little past the limit before the break.
+                // The check counts this row's lines too (3 for a total), so a row that would not
+                // fit on the current page starts a new page.
+                int rowLines = (!string.IsNullOrEmpty(dr["free"].ToString()) && string.IsNullOrEmpty(dr["date"].ToString())) ? 3 : 1;
                 if (PAPER_SIZE == 6)
                 {
-                    if (l + hLines >= LinesIn6Inch)
+                    if (l + hLines + rowLines > LinesIn6Inch)
                     {
                         f = true;
                         l = 0;
@@ -149,7 +141,7 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (l + hLines >= LinesIn8Inch)
+                    if (l + hLines + rowLines > LinesIn8Inch)
                     {
                         f = true;
                         l = 0;
@@ -157,11 +149,21 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (l + hLines >= LinesIn12Inch)
+                    if (l + hLines + rowLines > LinesIn12Inch)
                     {
                         f = true;
                         l = 0;
                     }
+                }
+                if (f)
+                {
+                    if (x > 0)
+                    { strP.AppendLine(formfeed); }
+                    x++;
+                    strP.Append(cpi12_off);
+                    strP.Append(getHeader().ToString());
+                    strP.Append(AddColumns().ToString());
+                    f = false;
                 }
                 // A row with no "free" value is a product heading line showing name and packing.
                 if (string.IsNullOrEmpty(dr["free"].ToString()))
@@ -198,10 +200,6 @@ namespace GstBilling.Printing.Inventory
                     strP.AppendLine(pLine);
                     l++;
                 }
-                // The form feed follows the row that triggered the break, and is skipped after the
-                // final row.
-                if (f && i < dtData.Rows.Count - 1)
-                { strP.AppendLine(formfeed); }
             }
 
             int FeedRemainingLines = 0;
