@@ -177,19 +177,14 @@ namespace GstBilling.Printing.Inventory
                 strData = "";
                 dr = dtData.Rows[i];
                 
-                if (blHeader)
-                {
-                    pages++;
-                    printString.Append(cpi12_off);
-                    printString.Append(getHeader().ToString());
-                    printString.Append(AddColumns().ToString());
-                    blHeader = false;
-                }
                 // Only sizes 6, 8 and 12 trigger page breaks here; any other PAPER_SIZE prints the
                 // whole report without breaking, even though the header used the 12 inch code.
+                // The check counts this row's lines too (3 for a total), so a row that would not
+                // fit on the current page starts a new page.
+                int rowLines = dr["rate"].ToString() == "Total" ? 3 : 1;
                 if (PAPER_SIZE == 6)
                 {
-                    if ((nol + linesInHeader) >= LinesIn6Inch)
+                    if ((nol + linesInHeader + rowLines) > LinesIn6Inch)
                     {
                         blHeader = true;
                         nol = 0;
@@ -197,7 +192,7 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if ((nol + linesInHeader) >= LinesIn8Inch)
+                    if ((nol + linesInHeader + rowLines) > LinesIn8Inch)
                     {
                         blHeader = true;
                         nol = 0;
@@ -205,11 +200,23 @@ namespace GstBilling.Printing.Inventory
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if ((nol + linesInHeader) >= LinesIn12Inch)
+                    if ((nol + linesInHeader + rowLines) > LinesIn12Inch)
                     {
                         blHeader = true;
                         nol = 0;
                     }
+                }
+                if (blHeader)
+                {
+                    if (pages > 0)
+                    {
+                        printString.AppendLine(formfeed);
+                    }
+                    pages++;
+                    printString.Append(cpi12_off);
+                    printString.Append(getHeader().ToString());
+                    printString.Append(AddColumns().ToString());
+                    blHeader = false;
                 }
 
 
@@ -247,16 +254,6 @@ namespace GstBilling.Printing.Inventory
                     + "│" + AppClass.clsStringFormating.removeIfMoreThanLength(dr["disAmt2"].ToString(), 9, "R");
                     printString.AppendLine(strData);
                     nol = nol + 1;
-                }
-
-                if (blHeader)
-                {
-                    // No form feed after the last row, because the trailing form feed below ends
-                    // the report.
-                    if (i < dtData.Rows.Count - 1)
-                    {
-                        printString.AppendLine(formfeed);
-                    }
                 }
             }
 
