@@ -183,27 +183,24 @@ namespace GstBilling.Printing.Inventory
                 if (PAPER_SIZE == 6)
                 {
                     // For example, with total = 7 and a hypothetical limit of 40 lines, a break is
-                    // flagged once 33 rows are on the page.
-                    if (line + total >= LinesIn6Inch)
+                    // flagged at the 33rd row, which fills the page.
+                    if (line + 1 + total >= LinesIn6Inch)
                     {
                         addHeader = true;
-                        line = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (line + total >= LinesIn8Inch)
+                    if (line + 1 + total >= LinesIn8Inch)
                     {
                         addHeader = true;
-                        line = 0;
                     }
                 }
                 else if ((PAPER_SIZE == 12))
                 {
-                    if (line + total >= LinesIn12Inch)
+                    if (line + 1 + total >= LinesIn12Inch)
                     {
                         addHeader = true;
-                        line = 0;
                     }
                 }
 
@@ -245,6 +242,7 @@ namespace GstBilling.Printing.Inventory
                 if (addHeader && i < (dtData.Rows.Count - 1))
                 {
                     text.AppendLine(formfeed);
+                    line = 0;
                 }
             }
             int no_of_lines = 0;
