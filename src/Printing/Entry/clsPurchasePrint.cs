@@ -280,15 +280,16 @@ namespace GstBilling.Printing.Entry
                     if (pageNo > 1)
                     {
                         stringBuilder.AppendLine(string.Concat("Total Carried Forward From Previous Page-->", runningTotal - taxAmount));
+                        lineNo++;
                     }
                     isNewPage = false;
                 }
                 // The break is decided after the current row is counted, so that row still goes on
-                // this page. The new header follows on the next row. Sizes other than 6, 8 or 12
-                // never break.
+                // this page, with 3 lines kept for the carried-forward block. The new header
+                // follows on the next row. Sizes other than 6, 8 or 12 never break.
                 if (this.pageSize == 6)
                 {
-                    if (lineNo + headerLineCount >= clsDotMatrixCommand.LinesIn6Inch)
+                    if (lineNo + headerLineCount + 3 >= clsDotMatrixCommand.LinesIn6Inch)
                     {
                         isNewPage = true;
                         lineNo = 0;
@@ -296,13 +297,13 @@ namespace GstBilling.Printing.Entry
                 }
                 else if (this.pageSize == 8)
                 {
-                    if (lineNo + headerLineCount >= clsDotMatrixCommand.LinesIn8Inch)
+                    if (lineNo + headerLineCount + 3 >= clsDotMatrixCommand.LinesIn8Inch)
                     {
                         isNewPage = true;
                         lineNo = 0;
                     }
                 }
-                else if (this.pageSize == 12 && lineNo + headerLineCount >= clsDotMatrixCommand.LinesIn12Inch)
+                else if (this.pageSize == 12 && lineNo + headerLineCount + 3 >= clsDotMatrixCommand.LinesIn12Inch)
                 {
                     isNewPage = true;
                     lineNo = 0;
