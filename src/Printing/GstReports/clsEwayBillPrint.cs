@@ -180,16 +180,20 @@ namespace GstBilling.Printing.GstReports
                     sb.Append(getHeader(objSbt, pageSize).ToString());
                     sb.Append(AddColumns(objSbt).ToString());
                     if (carryForwardCustom > 1)
+                    {
                         sb.AppendLine("Total Carried Forward From Previous Page-->" + (carryForward - carryForwardDetail).ToString());
+                        serialno++;
+                    }
                     ifNextPageStart = false;
 
                 }
 
                 if (pageSize == 6)
                 {
-                    // The page is full once the rows plus the header reach the page's line count;
-                    // the header is printed again when the next row starts.
-                    if (serialno + headerLines >= LinesIn6Inch)
+                    // The page is full once the rows plus the header, with 3 lines kept for the
+                    // carried-forward block, reach the page's line count; the header is printed
+                    // again when the next row starts.
+                    if (serialno + headerLines + 3 >= LinesIn6Inch)
                     {
                         ifNextPageStart = true;
                         // serialno is kept for the last row so the blank-fill count below still
@@ -202,7 +206,7 @@ namespace GstBilling.Printing.GstReports
                 }
                 else if (pageSize == 8)
                 {
-                    if (serialno + headerLines >= LinesIn8Inch)
+                    if (serialno + headerLines + 3 >= LinesIn8Inch)
                     {
                         ifNextPageStart = true;
                         if (i != (dtEway.Rows.Count - 1))
@@ -213,7 +217,7 @@ namespace GstBilling.Printing.GstReports
                 }
                 else if (pageSize == 12)
                 {
-                    if (serialno + headerLines >= LinesIn12Inch)
+                    if (serialno + headerLines + 3 >= LinesIn12Inch)
                     {
                         ifNextPageStart = true;
                         if (i != (dtEway.Rows.Count - 1))
