@@ -287,18 +287,18 @@ namespace GstBilling.Printing.Entry
                         // subtracted to show the total that ended the previous page. For example,
                         // 1500 carried plus a first row of 200 gives 1700, printed as 1500.
                         DETAILS.AppendLine("Total Carried Forward From Previous Page-->" + (grandTotAMT - baseAmt));
-                  
+                        Group3Count1++;
                     }
                     IS_NEW_PAGE = false;
                 }
                 //FOR Full Length OF THE PAGE
                 if (pageSize == 6)
                 {
-                    // A page is full when item rows plus header height reach the page's line
-                    // count; the flag is only acted on for the next row, so this row still prints
-                    // on the current page. A page size other than 6, 8 or 12 never triggers a
-                    // break, and all items run on one page.
-                    if (Group3Count1 + totalHeaderHeight >= LinesIn6Inch)
+                    // A page is full when item rows plus header height, with 3 lines kept for the
+                    // carried-forward block, reach the page's line count; the flag is only acted
+                    // on for the next row, so this row still prints on the current page. A page size
+                    // other than 6, 8 or 12 never triggers a break, and all items run on one page.
+                    if (Group3Count1 + totalHeaderHeight + 3 >= LinesIn6Inch)
                     {
                         IS_NEW_PAGE = true;
                         Group3Count1 = 0;
@@ -306,7 +306,7 @@ namespace GstBilling.Printing.Entry
                 }
                 else if (pageSize == 8)
                 {
-                    if (Group3Count1 + totalHeaderHeight >= LinesIn8Inch)
+                    if (Group3Count1 + totalHeaderHeight + 3 >= LinesIn8Inch)
                     {
                         IS_NEW_PAGE = true;
                         Group3Count1 = 0;
@@ -314,7 +314,7 @@ namespace GstBilling.Printing.Entry
                 }
                 else if (pageSize == 12)
                 {
-                    if (Group3Count1 + totalHeaderHeight >= LinesIn12Inch)
+                    if (Group3Count1 + totalHeaderHeight + 3 >= LinesIn12Inch)
                     {
                         IS_NEW_PAGE = true;
                         Group3Count1 = 0;
