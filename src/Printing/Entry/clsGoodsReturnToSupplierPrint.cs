@@ -343,15 +343,17 @@ namespace GstBilling.Printing.Entry
                         // example, rows of 100 and 200 end page 1; the next row of 50 makes
                         // PerPageAmt 350, and 300 is shown as carried forward.
                         finalString.AppendLine("Total Carried Forward From Previous Page-->" + (PerPageAmt - gstAmt));
+                        rowCount = rowCount + 1;
                     }
 
                     isNewPage = false;
                 }
                 if (pageSize == clsDbtEntryMember.PAGESIZE6)
                 {
-                    // The limit is checked after this row is counted. The row still prints on the
-                    // current page, and the break happens after it.
-                    if (rowCount + headerRowCount >= clsDotMatrixCommand.LinesIn6Inch)
+                    // The limit is checked after this row is counted, with 3 lines kept for the
+                    // carried-forward block. The row still prints on the current page, and the
+                    // break happens after it.
+                    if (rowCount + headerRowCount + 3 >= clsDotMatrixCommand.LinesIn6Inch)
                     {
                         isNewPage = true; rowCount = 0;
                     }
@@ -359,7 +361,7 @@ namespace GstBilling.Printing.Entry
                 }
                 else if (pageSize == clsDbtEntryMember.PAGESIZE8)
                 {
-                    if (rowCount + headerRowCount >= clsDotMatrixCommand.LinesIn8Inch)
+                    if (rowCount + headerRowCount + 3 >= clsDotMatrixCommand.LinesIn8Inch)
                     {
                         isNewPage = true; rowCount = 0;
                     }
@@ -367,7 +369,7 @@ namespace GstBilling.Printing.Entry
                 }
                 else if (pageSize == clsDbtEntryMember.PAGESIZE12)
                 {
-                    if (rowCount + headerRowCount >= clsDotMatrixCommand.LinesIn12Inch)
+                    if (rowCount + headerRowCount + 3 >= clsDotMatrixCommand.LinesIn12Inch)
                     {
                         isNewPage = true; rowCount = 0;
                     }
