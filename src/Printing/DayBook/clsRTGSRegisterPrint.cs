@@ -153,26 +153,23 @@ namespace GstBilling.Printing.DayBook
                 //--- Paper 6, 8 or 12 Inch Code ---->
                 if (PAPER_SIZE == 6)
                 {
-                    if (line + total >= LinesIn6Inch)
+                    if (line + 1 + total >= LinesIn6Inch)
                     {
                         addHeader = true;
-                        line = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (line + total >= LinesIn8Inch)
+                    if (line + 1 + total >= LinesIn8Inch)
                     {
                         addHeader = true;
-                        line = 0;
                     }
                 }
                 else if ((PAPER_SIZE == 12))
                 {
-                    if (line + total >= LinesIn12Inch)
+                    if (line + 1 + total >= LinesIn12Inch)
                     {
                         addHeader = true;
-                        line = 0;
                     }
                 }
                 ctrl = dr["ctrl"].ToString();
@@ -203,6 +200,7 @@ namespace GstBilling.Printing.DayBook
                 if (addHeader && i < (dtData.Rows.Count - 1))
                 {
                     text.AppendLine(formfeed);
+                    line = 0;
                 }
             }
             int no_of_lines = 0;
