@@ -176,26 +176,23 @@ namespace GstBilling.Printing.DayBook
                 // A PAPER_SIZE outside 6, 8 and 12 never triggers a page break inside the loop.
                 if (PAPER_SIZE == 6)
                 {
-                    if (CountLinePrinted + lineCountHeader >= LinesIn6Inch)
+                    if (CountLinePrinted + 1 + lineCountHeader >= LinesIn6Inch)
                     {
                         isPrinted = true;
-                        CountLinePrinted = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (CountLinePrinted + lineCountHeader >= LinesIn8Inch)
+                    if (CountLinePrinted + 1 + lineCountHeader >= LinesIn8Inch)
                     {
                         isPrinted = true;
-                        CountLinePrinted = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (CountLinePrinted + lineCountHeader >= LinesIn12Inch)
+                    if (CountLinePrinted + 1 + lineCountHeader >= LinesIn12Inch)
                     {
                         isPrinted = true;
-                        CountLinePrinted = 0;
                     }
                 }
                 #endregion
@@ -209,8 +206,7 @@ namespace GstBilling.Printing.DayBook
 
                 Fstr.AppendLine(toPrint_1);
 
-                // Unlike the sales report, the count rises after the page check, so a page holds
-                // one more row before the break.
+                // The count rises after the page check, which already counted this row.
                 CountLinePrinted = CountLinePrinted + 1;
 
                 // No form feed after the last row.
@@ -219,6 +215,7 @@ namespace GstBilling.Printing.DayBook
                     if (i < dtData.Rows.Count - 1)
                     {
                         Fstr.AppendLine(formfeed);
+                        CountLinePrinted = 0;
                     }
                 }
             }
