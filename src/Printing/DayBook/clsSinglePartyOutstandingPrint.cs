@@ -268,37 +268,35 @@ namespace GstBilling.Printing.DayBook
                     //Add Columns
                     bodyData.Append(AddColumns().ToString());
                     isNewPage = false;
+                    countLine = 0;
                 }
                 #endregion
 
                 #region Send FormFeed
 
-                // The page-full check comes before this row is printed but uses the lines already
-                // counted; the break itself follows this row.
+                // The page-full check comes before this row is printed and counts this row too; the
+                // break itself follows this row.
                 if (PAPER_SIZE == 6)
                 {
                     // get total form feed lines with respect to paper size
-                    if (((countLine + tHedLines) >= LinesIn6Inch))
+                    if (((countLine + 1 + tHedLines) >= LinesIn6Inch))
                     {
                         isNewPage = true;
-                        countLine = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
                     // get total form feed lines with respect to paper size
-                    if (((countLine + tHedLines) >= LinesIn8Inch))
+                    if (((countLine + 1 + tHedLines) >= LinesIn8Inch))
                     {
                         isNewPage = true;
-                        countLine = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (((countLine + tHedLines) >= LinesIn12Inch))
+                    if (((countLine + 1 + tHedLines) >= LinesIn12Inch))
                     {
                         isNewPage = true;
-                        countLine = 0;
                     }
                 }
 
