@@ -119,8 +119,9 @@ namespace GstBilling.Reports
                 txtPartyName.Focus();
                 return;
             }
-            // An ID of 0 means the text was typed but no party was picked from the list.
-            if (objAms.ID == 0)
+            // An ID of 0 means the text was typed but no party was picked from the list. Text that
+            // no longer shows the picked party is typed too.
+            if (objAms.ID == 0 || txtPartyName.Text != objAms.A_NAME + "," + objAms.A_ADR)
             {
                 txtPartyName.Focus();
                 return;
@@ -200,6 +201,12 @@ namespace GstBilling.Reports
                     pnlFirmList.Enable(true);
                 }
             }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Application.RemoveMessageFilter(this);
+            base.OnFormClosed(e);
         }
 
         private void txtPartyName_TextChanged(object sender, EventArgs e)
