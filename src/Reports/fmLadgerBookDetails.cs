@@ -119,9 +119,9 @@ namespace GstBilling.Reports
                 return;
             }
             if (string.IsNullOrEmpty(txtPartyName.Text)) { txtPartyName.Focus(); return; }
-            // objAms.ID is set only when a party is picked from the list, so typed text alone does
-            // not pass this check.
-            if (objAms.ID == 0) { txtPartyName.Focus(); return; }
+            // objAms.ID is set only when a party is picked from the list, and the box must still
+            // show that party, so typed text alone does not pass this check.
+            if (objAms.ID == 0 || txtPartyName.Text != objAms.A_NAME + "," + objAms.A_ADR) { txtPartyName.Focus(); return; }
 
             fillGrid();
             // fillGrid always adds the two summary rows and the Period Total row, so a first row
@@ -567,6 +567,7 @@ namespace GstBilling.Reports
                         // them.
                         if (int.TryParse(Convert.ToString(gridMain.CurrentRow.Cells["id"].Value), out deleteId))
                             clsQueryClass.ExcuteQuery("DELETE FROM FAT WHERE ID='" + deleteId + "'");
+                        fillGrid();
                     }
                     #endregion
                 }
