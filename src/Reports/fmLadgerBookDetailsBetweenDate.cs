@@ -106,8 +106,8 @@ namespace GstBilling.Reports
                 return;
             }
             // A typed name alone is not enough. A party must have been picked from the list so
-            // that objAms.ID is set.
-            if (objAms.ID == 0)
+            // that objAms.ID is set, and the box must still show that party.
+            if (objAms.ID == 0 || txtPartyName.Text != objAms.A_NAME + "," + objAms.A_ADR)
             {
                 txtPartyName.Focus();
                 return;
