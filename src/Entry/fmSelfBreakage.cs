@@ -1080,6 +1080,7 @@ namespace GstBilling.Entry
         private void fmSelfBreakage_FormClosed(object sender, FormClosedEventArgs e)
         {
             GstBilling.EntryStaticMember.clsMdiStatic.SELF_BREAKAGE_OPEN_CNT -= 1;
+            Application.RemoveMessageFilter(this);
         }
 
         private void gridMain_RowLeave(object sender, DataGridViewCellEventArgs e)
