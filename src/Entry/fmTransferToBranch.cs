@@ -1174,6 +1174,12 @@ namespace GstBilling.Entry
             }
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Application.RemoveMessageFilter(this);
+            base.OnFormClosed(e);
+        }
+
         /// <summary>
         /// Runs for every key-down on the application's message loop while the filter is
         /// registered, not only for this form. It never consumes a message: both paths return
