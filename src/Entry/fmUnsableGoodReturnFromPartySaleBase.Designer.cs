@@ -958,6 +958,12 @@ namespace GstBilling.Entry
 			}
 		}
 
+		protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+		{
+			Application.RemoveMessageFilter(this);
+			base.OnFormClosed(e);
+		}
+
 		private void txtPartyName_TextChanged(object sender, System.EventArgs e)
 		{
 			if (txtPartyName.Text.Trim() != "") {
