@@ -20,6 +20,8 @@ namespace GstBilling.Printing
             // Any printer code other than 'D' takes the laser layout, so an unset or unknown code
             // prints in laser form.
             IS_LASER = clsPrinterStaticMember.F_PRINTER == 'D' ? false : true;
+            // As the body's columns take it: an IGST receipt gets the IGST lines.
+            IS_IGST = objRpt.F_STHCHAR == clsRptEntryMember.F_STHCHAR_IGST;
             // The item count and every total below come from this one table. Field<decimal> throws
             // on a DBNull cell, so the rate, tax and AMOUNT columns must not hold nulls.
             DataTable objItemPrintRecord = objRpt.getAllRpt_GdrFromPartySaleBase_By_RptNo();
