@@ -294,7 +294,7 @@ namespace GstBilling.Printing
             // Blank lines pad the page so the footer ends at the bottom. For example, 60 page
             // lines, 20 header lines, 10 items and a 12-line footer give 30 remaining lines and 18
             // padding lines.
-            int linesRemain = pageLines - (ItemCounter + HeaderLinesRequired);
+            int linesRemain = (ItemCounter == 0 && dt.Rows.Count > 0) ? 0 : pageLines - (ItemCounter + HeaderLinesRequired);
             if (linesRemain >= FooterLinesRequired)
             {
                 //--adding lines if footer is in between
