@@ -424,6 +424,9 @@ namespace GstBilling.Printing.Entry
                 noofitem =LinesIn12Inch;
                 remLines = noofitem - (Group3Count1 + totalHeaderHeight);
             }
+            // When the last row filled the page, the footer goes to a new page.
+            if (IS_NEW_PAGE && tbl.Rows.Count > 0)
+                remLines = 0;
              
             if (remLines >= totalFooterHeight)
             {
