@@ -479,7 +479,7 @@ namespace GstBilling.Printing.Entry
 
             // Lines still free on the last page. For example, with 72 lines, 20 header lines and
             // 30 rows there are 22 free; a 12-line footer then gets 10 filler lines above it.
-            int _TotalLinesUsedInAPage = _LinesPerPage - (rowCount + headerRowCount);
+            int _TotalLinesUsedInAPage = (isNewPage && dt.Rows.Count > 0) ? 0 : _LinesPerPage - (rowCount + headerRowCount);
             // If the footer does not fit, it moves to a fresh page after a form feed, and that
             // page gets no header.
             if (_TotalLinesUsedInAPage >= footerRowCount)
