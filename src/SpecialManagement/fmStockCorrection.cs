@@ -138,19 +138,19 @@ namespace GstBilling.SpecialManagement
             dtSptqnt_Retail = clsQueryClass.getDataTable(qry);
 
             // Not Include Retail Sale
-            qry = "SELECT SUM(CONVERT(INT, SPT.F_QNT)) AS F_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE (NOT (SPT.F_QNT LIKE '%[^a-zA-Z0-9]%')) AND (SPT.F_QNT <> '') AND F_CANCEL=0 AND SPT.F_WHATTODO!='R' AND SBT.M_ID='" + clsStaticMember.M_ID + "'  AND SPT.F_BILLTYPE!='" + clsSptEntryMember.F_BILLTYPE_RETAIL_SALE + "' GROUP BY SPT.F_RECSTO";
+            qry = "SELECT SUM(CONVERT(INT, SPT.F_QNT)) AS F_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE (NOT (SPT.F_QNT LIKE '%[^0-9]%')) AND (SPT.F_QNT <> '') AND F_CANCEL=0 AND SPT.F_WHATTODO!='R' AND SBT.M_ID='" + clsStaticMember.M_ID + "'  AND SPT.F_BILLTYPE!='" + clsSptEntryMember.F_BILLTYPE_RETAIL_SALE + "' GROUP BY SPT.F_RECSTO";
             dtSptfqnt = clsQueryClass.getDataTable(qry);
 
 
             if (AppClass.clsStaticMember.AMS_ID_JALNOVIA_RET.HasValue && AppClass.clsStaticMember.AMS_ID_JALNOVIA_RET.Value != 0)
             {
                 clsSaleFromOtherServer _objOsv = new clsSaleFromOtherServer();
-                qry = "SELECT SUM(CONVERT(INT, SPT.F_QNT)) AS F_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE (NOT (SPT.F_QNT LIKE '%[^a-zA-Z0-9]%')) AND (SPT.F_QNT <> '') AND F_CANCEL=0 AND SPT.F_WHATTODO!='R' AND SBT.M_ID='" + clsStaticMember.M_ID + "'  AND SPT.F_BILLTYPE='" + clsSptEntryMember.F_BILLTYPE_RETAIL_SALE + "'  AND SPT.IS_BILMK=0 GROUP BY SPT.F_RECSTO";
+                qry = "SELECT SUM(CONVERT(INT, SPT.F_QNT)) AS F_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE (NOT (SPT.F_QNT LIKE '%[^0-9]%')) AND (SPT.F_QNT <> '') AND F_CANCEL=0 AND SPT.F_WHATTODO!='R' AND SBT.M_ID='" + clsStaticMember.M_ID + "'  AND SPT.F_BILLTYPE='" + clsSptEntryMember.F_BILLTYPE_RETAIL_SALE + "'  AND SPT.IS_BILMK=0 GROUP BY SPT.F_RECSTO";
                 dtSptfqnt.Merge(_objOsv.getDataTable(qry));
             }
 
             // Include Retail Sale
-            qry = "SELECT SUM(CONVERT(INT, SPT.F_QNT)) AS F_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE (NOT (SPT.F_QNT LIKE '%[^a-zA-Z0-9]%')) AND (SPT.F_QNT <> '') AND F_CANCEL=0 AND SPT.F_WHATTODO!='R' AND SBT.M_ID='" + clsStaticMember.M_ID + "'  AND SPT.F_BILLTYPE='" + clsSptEntryMember.F_BILLTYPE_RETAIL_SALE + "' GROUP BY SPT.F_RECSTO";
+            qry = "SELECT SUM(CONVERT(INT, SPT.F_QNT)) AS F_QNT, SPT.F_RECSTO FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID WHERE (NOT (SPT.F_QNT LIKE '%[^0-9]%')) AND (SPT.F_QNT <> '') AND F_CANCEL=0 AND SPT.F_WHATTODO!='R' AND SBT.M_ID='" + clsStaticMember.M_ID + "'  AND SPT.F_BILLTYPE='" + clsSptEntryMember.F_BILLTYPE_RETAIL_SALE + "' GROUP BY SPT.F_RECSTO";
             dtSptfqnt_Retail = clsQueryClass.getDataTable(qry);
 
             // Not Include Retail Sale
