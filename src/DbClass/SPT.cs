@@ -449,7 +449,7 @@ namespace GstBilling.DbClass
         // The sold quantities of each product and firm type on or before F_DATE that the stock
         // screens read, from bills that are not cancelled. F_QNT (the free quantity) is text: only
         // plain numbers in it are summed.
-        const string FREE_QNT = "(NOT SPT.F_QNT LIKE '%[^a-zA-Z0-9]%') AND (SPT.F_QNT LIKE '%[^a-z]%')";
+        const string FREE_QNT = "(NOT SPT.F_QNT LIKE '%[^0-9]%') AND (SPT.F_QNT LIKE '%[^a-z]%')";
 
         DataTable getQnt(string sum, string where)
         {
