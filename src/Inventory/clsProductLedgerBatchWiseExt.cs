@@ -150,7 +150,7 @@ namespace GstBilling.Inventory
                 // F_QNT is text. Only values that pass both LIKE patterns are cast to INT and
                 // summed, so other text in F_QNT adds nothing to the opening figure.
                 SaleIssue = ExecuteScalerDecimal("SELECT SUM(CAST(SPT.F_QNT AS INT)) FROM  SBT INNER JOIN SPT ON SBT.ID = SPT.SBT_ID "
-                                                       + " WHERE (NOT SPT.F_QNT LIKE '%[^a-zA-Z0-9]%') "
+                                                       + " WHERE (NOT SPT.F_QNT LIKE '%[^0-9]%') "
                                                        + " AND (SPT.F_QNT LIKE '%[^a-z]%') "
                                                        + " AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_DATE<'" + STDT.Date + "' AND F_CANCEL='0'" +
                                                        " AND BAT_NO='" + BAT_NO_SQL + "'" );
@@ -180,7 +180,7 @@ namespace GstBilling.Inventory
                     "BT.ID = SPT.SBT_ID WHERE  SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.F_DATE<'" + STDT.Date + "' AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_WHATTODO='" + clsSptEntryMember.F_WHATTODO_FREE + "' " +
                     "AND SPT.F_STTYPE='" + F_STTYPE + "' AND F_CANCEL='0' AND BAT_NO='" + BAT_NO_SQL + "'");
                 SaleIssue = ExecuteScalerDecimal("SELECT SUM(CAST(SPT.F_QNT AS INT)) FROM  SBT INNER JOIN SPT ON SBT.ID = SPT.SBT_ID "
-                                                        + " WHERE (NOT SPT.F_QNT LIKE '%[^a-zA-Z0-9]%') "
+                                                        + " WHERE (NOT SPT.F_QNT LIKE '%[^0-9]%') "
                                                         + " AND (SPT.F_QNT LIKE '%[^a-z]%') "
                                                         + " AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_DATE<'" + STDT.Date + "'" +
                                                         " AND SPT.F_STTYPE='" + F_STTYPE + "' AND F_CANCEL='0' AND BAT_NO='" + BAT_NO_SQL + "'");
