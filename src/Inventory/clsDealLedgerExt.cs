@@ -114,13 +114,11 @@ namespace GstBilling.Inventory
                    "SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_WHATTODO='" + clsSptEntryMember.F_WHATTODO_FREE + "' " +
                    "AND F_CANCEL='0'");
 
-                // The two LIKE tests keep only rows whose free-quantity text is purely
-                // alphanumeric and has at least one character outside a-z, so that the cast to INT
-                // applies to numeric-looking values only. How the cast behaves depends on that
-                // filtering.
+                // The two LIKE tests keep only rows whose free-quantity text is digits only and not
+                // empty, so that the cast to INT applies to whole numbers only.
                 saleFreeQnt = clsQueryClass.ExecuteScalerDecimal(@"SELECT SUM(CAST(SPT.F_QNT AS INT)) " +
                     "FROM  SBT INNER JOIN SPT ON SBT.ID = SPT.SBT_ID  " +
-                    "WHERE (NOT SPT.F_QNT LIKE '%[^a-zA-Z0-9]%')  AND (SPT.F_QNT LIKE '%[^a-z]%')  " +
+                    "WHERE (NOT SPT.F_QNT LIKE '%[^0-9]%')  AND (SPT.F_QNT LIKE '%[^a-z]%')  " +
                     "AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_DATE<'" + STDT.Date + "' " +
                     "AND F_CANCEL='0'");
 
@@ -158,7 +156,7 @@ namespace GstBilling.Inventory
 
                 saleFreeQnt = clsQueryClass.ExecuteScalerDecimal(@"SELECT SUM(CAST(SPT.F_QNT AS INT)) " +
                     "FROM  SBT INNER JOIN SPT ON SBT.ID = SPT.SBT_ID  " +
-                    "WHERE (NOT SPT.F_QNT LIKE '%[^a-zA-Z0-9]%')  AND (SPT.F_QNT LIKE '%[^a-z]%')  " +
+                    "WHERE (NOT SPT.F_QNT LIKE '%[^0-9]%')  AND (SPT.F_QNT LIKE '%[^a-z]%')  " +
                     "AND SBT.M_ID='" + clsStaticMember.M_ID + "' AND SPT.PMS_ID='" + PMS_ID + "' AND SPT.F_DATE<'" + STDT.Date + "' " +
                     "AND SPT.F_STTYPE='" + F_STTYPE + "' AND F_CANCEL='0'");
 
