@@ -330,8 +330,9 @@ namespace GstBilling.Tools
           }
         }
       }
-      catch
+      catch (Exception ex)
       {
+        int num = (int) MessageBox.Show(ex.ToString());
       }
     }
 
