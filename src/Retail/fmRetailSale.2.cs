@@ -520,8 +520,9 @@ namespace GstBilling.Retail
             gridMain.Enable(true);
             pnlPartyMaster.Hide();
             cmbInvType.SelectedValue = clsBsetStaticMember.S_DV?[0];
-            // This attaches the validating handler again on every clear. Each clear adds one more
-            // subscription, so the handler runs once per clear done so far.
+            // The validating handler is detached before attaching, so repeated clears keep a
+            // single subscription.
+            gridMain.CellValidating -= gridMain_CellValidating;
             gridMain.CellValidating += gridMain_CellValidating;
 
             clsDate.setCurrentDateToPicker(dtInvDate);
