@@ -475,8 +475,10 @@ namespace GstBilling.Entry
             pnlDiscountRepl.Hide();
             pnlFivePurchase.Hide();
             cmbInvType.SelectedValue = clsBsetStaticMember.S_DV?[0];
-            // These handlers are added on each reset, so each further reset attaches them once
-            // more unless they are removed elsewhere.
+            // The handlers are detached before attaching, so repeated resets keep a single
+            // subscription.
+            gridMain.CellValidating -= gridMain_CellValidating;
+            gridMain.RowValidating -= gridMain_RowValidating;
             gridMain.CellValidating += gridMain_CellValidating;
             gridMain.RowValidating += gridMain_RowValidating;
             clsDate.setCurrentDateToPicker(dtInvDate);
