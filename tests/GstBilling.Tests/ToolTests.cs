@@ -625,6 +625,32 @@ namespace GstBilling.Tests
             Assert.Equal(7m, clsQueryClass.ExecuteScalerDecimal("SELECT P_QNT FROM PPT WHERE P_NAME='ZOPEN'"));
         }
         [Fact]
+        public void StockCheckMovesTheSaleBeyondThePurchaseToANewBatch()
+        {
+            // A batch of 10 bought and 12 sold (10 and 2, each with no free deal, so 12 in F_QNT13),
+            // and a sale of another batch with the free deal "5FREE".
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,AMS_ID,PMS_ID,P_NAME,BAT_NO,P_QNT,F_QNT13,F_BQNT13,F_RECSTO,F_STTYPE,F_UNIT) VALUES(1," + EntryStaticMember.clsAmsStaticMember.Opening_Stock_Ac + ",1,'ZRED','B1',10,12,0,1,'F',1)");
+            clsQueryClass.ExcuteQuery("INSERT INTO SBT(M_ID,BILL_NO,F_CANCEL) VALUES(1,'S1',0)");
+            int sbt = clsQueryClass.ExecuteScalerInt("SELECT ID FROM SBT WHERE BILL_NO='S1'");
+            foreach (string v in new[] { "1,10,''", "1,2,''", "2,3,'5FREE'" })
+                clsQueryClass.ExcuteQuery("INSERT INTO SPT(M_ID,SBT_ID,PMS_ID,F_RECSTO,S_QNT,F_QNT,F_WHATTODO,F_BILLTYPE,F_STTYPE) VALUES(1," + sbt + ",1," + v + ",'N','N','F')");
+
+            using (SpecialManagement.fmStockCorrection fm = new SpecialManagement.fmStockCorrection(true))
+            {
+                fm.Show();
+                Find<Button>(fm, "button1").PerformClick();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                Assert.Equal(new[] { "12.00" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["saleqnt"].Value)));
+                grid.Rows[0].Cells["Check"].Value = true;
+                Find<Button>(fm, "btnAutoCorrect").PerformClick();
+            }
+            // The free deal "5FREE" is no number: the check leaves it out of the sums, with no error.
+            Assert.DoesNotContain(messages, m => m.Contains("5FREE"));
+            // The sale of 2 now takes from a new batch of 2, and the old batch keeps its 10 sold.
+            Assert.Equal(10m, clsQueryClass.ExecuteScalerDecimal("SELECT F_QNT13 FROM PPT WHERE P_NAME='ZRED' AND F_CHALAN IS NULL"));
+            Assert.Equal(2m, clsQueryClass.ExecuteScalerDecimal("SELECT F_QNT13 FROM PPT WHERE P_NAME='ZRED' AND F_CHALAN='" + EntryExupStaticMember.clsPptEntryMember.F_CHALAN_STOCK_CORRECT + "'"));
+        }
+        [Fact]
         public void DebtorsWhoseBillsDifferFromTheirLedgerAreListed()
         {
             int debtors = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC);
