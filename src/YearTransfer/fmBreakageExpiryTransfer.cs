@@ -127,6 +127,7 @@ namespace GstBilling.YearTransfer {
                     clsStaticMemberYT_Split.BNAME_ID = BNAME_ID;
                     // Kept so the connection can be switched back after the split transfer.
                     clsStaticMemberYT_Split.DATA_BASE_CURRENT = clsConMember.db;
+                    try {
                     clsAcadmic clsMaster = new clsAcadmic();
                     clsMaster.M_ID = clsStaticMemberYT_Split.M_ID_CURRENT;
                     clsMaster.GetAcdmicById();
@@ -163,9 +164,11 @@ namespace GstBilling.YearTransfer {
                     }
                     clsUnsalebleGoodsReutrnYT clsUnsalb = new clsUnsalebleGoodsReutrnYT();
                     clsUnsalb.TransferSplit();
-
-                    clsStaticMember.IS_YT_INPROCESS = false;
-                    clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
+                    }
+                    finally {
+                        clsStaticMember.IS_YT_INPROCESS = false;
+                        clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
+                    }
                 }
 
                 MessageBox.Show("Breakage/Expiry Transfer To Next Year Successfull.",
