@@ -220,6 +220,7 @@ namespace GstBilling.UserCustomControl
             {
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtCgst.Text), 0))
                 {
+                    e.Cancel = true;
                     txtCgst.Focus();
                 }
 
@@ -235,6 +236,7 @@ namespace GstBilling.UserCustomControl
                 // SGST goes through the same check with its own second argument.
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtSgst.Text), 1))
                 {
+                    e.Cancel = true;
                     txtSgst.Focus();
                 }
                 else if (!string.IsNullOrEmpty(txtCgst.Text) && Convert.ToDecimal(txtCgst.Text) != Convert.ToDecimal(txtSgst.Text))
@@ -249,6 +251,7 @@ namespace GstBilling.UserCustomControl
             {
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtIgst.Text), 2))
                 {
+                    e.Cancel = true;
                     txtIgst.Focus();
                 }
             }
