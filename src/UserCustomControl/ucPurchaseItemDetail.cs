@@ -294,6 +294,7 @@ namespace GstBilling.UserCustomControl
             {
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtSgst.Text), 1))
                 {
+                    e.Cancel = true;
                     txtSgst.Focus();
                 }
                 else
@@ -309,6 +310,7 @@ namespace GstBilling.UserCustomControl
             {
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtIgst.Text), 2))
                 {
+                    e.Cancel = true;
                     txtIgst.Focus();
                 }
             }
