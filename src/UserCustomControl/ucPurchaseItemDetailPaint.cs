@@ -265,8 +265,8 @@ namespace GstBilling.UserCustomControl
         }
 
         /// <summary>
-        /// Only the first character counts, upper-cased, so "n" is accepted. A wrong letter only
-        /// takes focus back, and an empty box also shows a message.
+        /// Only the first character counts, upper-cased, so "n" is accepted. A wrong letter
+        /// cancels validation, and an empty box also shows a message.
         /// </summary>
         private void txtRepNormal_Validating(object sender, CancelEventArgs e)
         {
@@ -275,27 +275,29 @@ namespace GstBilling.UserCustomControl
                 var sNormal = txtRepNormal.Text[0].ToString().ToUpper();
                 if (sNormal != "N" && sNormal != "R" && sNormal != "F")
                 {
+                    e.Cancel = true;
                     txtRepNormal.Focus();
                 }
             }
             else
             {
 
+                e.Cancel = true;
                 txtRepNormal.Focus();
                 this.ShowMessage("Please Fill N/R/F.");
             }
         }
 
         /// <summary>
-        /// CGST and SGST are kept equal: a valid CGST is copied into SGST. An invalid rate only
-        /// takes focus back; e.Cancel is never set.
+        /// CGST and SGST are kept equal: a valid CGST is copied into SGST. An invalid rate cancels
+        /// validation.
         /// </summary>
         private void txtCgst_Validating(object sender, CancelEventArgs e)
         {
             if (!String.IsNullOrEmpty(txtCgst.Text))
             {
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtCgst.Text), 0))
-                { txtCgst.Focus(); }
+                { e.Cancel = true; txtCgst.Focus(); }
                 else
                 { txtSgst.Text = txtCgst.Text; }
             }
@@ -312,6 +314,7 @@ namespace GstBilling.UserCustomControl
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtSgst.Text), 1))
                 {
 
+                    e.Cancel = true;
                     txtSgst.Focus();
 
                 }
@@ -326,6 +329,7 @@ namespace GstBilling.UserCustomControl
             {
                 if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtIgst.Text), 2))
                 {
+                    e.Cancel = true;
                     txtIgst.Focus();
                 }
             }
