@@ -231,7 +231,7 @@ namespace GstBilling.UserCustomControl
 		private void ucPurchaseItemDetail_Paint(object sender, PaintEventArgs e)
 		{
 			// In IGST mode the IGST box takes CGST's position and first tab stop, and the
-			// split-rate boxes are hidden. Otherwise only IGST is hidden.
+			// split-rate boxes are hidden. Otherwise IGST is hidden and they are shown again.
 			if (this._isIgst)
 			{
 				this.label1.Location = new Point(5, 12);
@@ -247,6 +247,10 @@ namespace GstBilling.UserCustomControl
 			}
 			this.label1.Hide();
 			this.txtIgst.Hide();
+			this.label15.Show();
+			this.label16.Show();
+			this.txtCgst.Show();
+			this.txtSgst.Show();
 		}
 		private void txtRepNormal_Validating(object sender, CancelEventArgs e)
 		{
@@ -267,6 +271,7 @@ namespace GstBilling.UserCustomControl
 			{
 				this.txtRepNormal.Focus();
 				this.ShowMessage("Please Fill N/R/F.");
+				e.Cancel = true;
 			}
 		}
 		private void txtCgst_Validating(object sender, CancelEventArgs e)
