@@ -304,6 +304,12 @@ namespace GstBilling.Tests
                 clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,BAL_ID) VALUES(1,'SHARMA MEDICOS'," + debtors + ")");
                 int party = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='SHARMA MEDICOS'");
                 clsQueryClass.ExcuteQuery("INSERT INTO FAT(M_ID,A_CODE,AMOUNT,DBT_CDT,F_COMP,F_DATE) VALUES(1," + party + ",500,'D','F','20260510')");
+                // A pending bill to the debtor and a pending invoice of a creditor, each of 1000:
+                // 300 paid, 200 paid before, 50 discount.
+                new SBT { M_ID = 1, BNAME_ID = 1, F_DATE = new DateTime(2026, 6, 1), BILL_NO = "S00007", AMS_ID = party, CASH_CRDT = 'R', BIL_TAXABL = '0', BIL_TOT_AM = 1000, F_PDAMT = 300, F_LASPDAMT = 200, F_DISC = 50, F_COMP = 'F', F_BILLTYPE = clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL, F_TIME = DateTime.Now }.SaveSBT();
+                clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,BAL_ID) VALUES(1,'ZZ CREDITOR'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ")");
+                int creditor = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ CREDITOR'");
+                new PIT { M_ID = 1, BNAME_ID = 1, AMS_ID = creditor, INVOICE_NO = "P-9", INV_DATE = new DateTime(2026, 6, 1), F_RECDT = new DateTime(2026, 6, 1), INV_TOT_AM = 1000, F_PDAMT = 300, F_LASPDAMT = 200, F_DISC = 50, F_CACR = 'R', F_STTYPE = 'F', F_BILLTYPE = clsPitEntryMember.F_BILLTYPE_NORMAL, F_REMARK = "", F_EXPNARR = "", F_EXUP = 'U' }.SavePIT();
 
                 using (YearTransfer.fmBalanceTransfer fm = new YearTransfer.fmBalanceTransfer())
                 {
@@ -311,6 +317,11 @@ namespace GstBilling.Tests
                     Find<Button>(fm, "btnYes").PerformClick();
                 }
                 Assert.Equal(500m, clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FAT WHERE M_ID=" + next + " AND A_CODE=" + party));
+                // Each is carried once, its paid, earlier paid and discount summed as paid before.
+                DataRow bill = clsQueryClass.getDataTable("SELECT * FROM SBT WHERE M_ID=" + next).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 0m, 550m, 0m }, new object[] { bill["F_PDAMT"], bill["F_LASPDAMT"], bill["F_DISC"] });
+                DataRow inv = clsQueryClass.getDataTable("SELECT * FROM PIT WHERE M_ID=" + next).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 0m, 550m, 0m }, new object[] { inv["F_PDAMT"], inv["F_LASPDAMT"], inv["F_DISC"] });
             }
             finally
             {
