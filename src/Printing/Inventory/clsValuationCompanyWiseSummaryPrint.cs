@@ -178,30 +178,27 @@ namespace GstBilling.Printing.Inventory
                     SB.Append(AddColumns().ToString());
                     NewPage = false;
                 }
-                // Once rows plus header reach the page's line limit, the next row starts a new
-                // page. A paper size other than 6, 8 or 12 never breaks.
+                // Once rows plus header leave only the line for the closing rule, the next row
+                // starts a new page. A paper size other than 6, 8 or 12 never breaks.
                 if (PAPER_SIZE == 6)
                 {
-                    if (lin + HeaderLines >= LinesIn6Inch)
+                    if (lin + HeaderLines + 1 >= LinesIn6Inch)
                     {
                         NewPage = true;
-                        lin = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (lin + HeaderLines >= LinesIn8Inch)
+                    if (lin + HeaderLines + 1 >= LinesIn8Inch)
                     {
                         NewPage = true;
-                        lin = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (lin + HeaderLines >= LinesIn12Inch)
+                    if (lin + HeaderLines + 1 >= LinesIn12Inch)
                     {
                         NewPage = true;
-                        lin = 0;
                     }
                 }
 
@@ -217,6 +214,7 @@ namespace GstBilling.Printing.Inventory
                 {
                     SB.AppendLine("──────────────────────────────────────────────────────────");
                     SB.AppendLine(formfeed);
+                    lin = 0;
                 }
 
 
