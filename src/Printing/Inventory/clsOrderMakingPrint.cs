@@ -234,32 +234,29 @@ namespace GstBilling.Printing.Inventory
 
                 #region SET NO. OF LINE ON PAGE
 
-                // The break is marked after the current row is added, so the row that fills the
-                // page is printed before the separator and form feed. A PAPER_SIZE outside 6, 8
-                // and 12 never breaks.
+                // The break is marked after the current row is added, keeping a line for the
+                // separator, so the row that fills the page is printed before the separator and
+                // form feed. A PAPER_SIZE outside 6, 8 and 12 never breaks.
                 if (PAPER_SIZE == 6)
                 {
-                    if (loopCount + lineInHeader >= LinesIn6Inch)
+                    if (loopCount + lineInHeader + 1 >= LinesIn6Inch)
                     {
                         createNewPage = true;
-                        loopCount = 0;
                     }
 
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (loopCount + lineInHeader >= LinesIn8Inch)
+                    if (loopCount + lineInHeader + 1 >= LinesIn8Inch)
                     {
                         createNewPage = true;
-                        loopCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (loopCount + lineInHeader >= LinesIn12Inch)
+                    if (loopCount + lineInHeader + 1 >= LinesIn12Inch)
                     {
                         createNewPage = true;
-                        loopCount = 0;
                     }
                 }
 
@@ -282,6 +279,7 @@ namespace GstBilling.Printing.Inventory
                 {
                     sb.AppendLine("───────────────────────────────────────────────────────────────────────────────────");
                     sb.AppendLine(formfeed);
+                    loopCount = 0;
                 }
             }
             int DefaultLines = 0;
