@@ -174,30 +174,28 @@ namespace GstBilling.Printing.Inventory
                     addHeader = false;
                 }
 
-                // The break flag is set after the row that fills the page, and that row is still
-                // printed on the current page. Paper sizes other than 6, 8 and 12 never break.
+                // The break flag is set after the row that fills the page up to the line kept for
+                // the rule, and that row is still printed on the current page. Paper sizes other
+                // than 6, 8 and 12 never break.
                 if (PAPER_SIZE == 6)
                 {
-                    if (lineCount + head_lines >= LinesIn6Inch)
+                    if (lineCount + head_lines + 1 >= LinesIn6Inch)
                     {
                         addHeader = true;
-                        lineCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (lineCount + head_lines >= LinesIn8Inch)
+                    if (lineCount + head_lines + 1 >= LinesIn8Inch)
                     {
                         addHeader = true;
-                        lineCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (lineCount + head_lines >= LinesIn12Inch)
+                    if (lineCount + head_lines + 1 >= LinesIn12Inch)
                     {
                         addHeader = true;
-                        lineCount = 0;
                     }
                 }
 
@@ -219,6 +217,7 @@ namespace GstBilling.Printing.Inventory
                 {
                     sb.AppendLine("────────────────────────────────────────────────────────────────────────────────────────");
                     sb.AppendLine(formfeed);
+                    lineCount = 0;
                 }
             }
 
