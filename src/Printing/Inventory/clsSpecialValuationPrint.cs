@@ -276,32 +276,29 @@ namespace GstBilling.Printing.Inventory
 
                 #region Send FormFeed
 
-                // A page is full once rows plus header lines reach the line count for the paper;
-                // the flag then breaks the page after this row is printed.
+                // A page is full once rows plus header lines leave only the line for the closing
+                // rule; the flag then breaks the page after this row is printed.
                 if (PAPER_SIZE == 6)
                 {
                     // get total form feed lines with respect to paper size
-                    if (((countLine + tHedLines) >= LinesIn6Inch))
+                    if (((countLine + tHedLines + 1) >= LinesIn6Inch))
                     {
                         isNewPage = true;
-                        countLine = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
                     // get total form feed lines with respect to paper size
-                    if (((countLine + tHedLines) >= LinesIn8Inch))
+                    if (((countLine + tHedLines + 1) >= LinesIn8Inch))
                     {
                         isNewPage = true;
-                        countLine = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (((countLine + tHedLines) >= LinesIn12Inch))
+                    if (((countLine + tHedLines + 1) >= LinesIn12Inch))
                     {
                         isNewPage = true;
-                        countLine = 0;
                     }
                 }
 
@@ -340,6 +337,7 @@ namespace GstBilling.Printing.Inventory
                         {
                             bodyData.AppendLine("───────────────────────────────────────────────────────────────────────────────────");
                             bodyData.AppendLine(formfeed);
+                            countLine = 0;
                         }
                     }
 
