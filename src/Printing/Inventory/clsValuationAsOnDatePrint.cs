@@ -189,7 +189,7 @@ namespace GstBilling.Printing.Inventory
             int pages = 0;
 
             // linesPrinted is increased before the page check, so a page holds at most (page lines
-            // - header lines - 1) rows.
+            // - header lines - 1) rows, and the last line is kept for the closing rule.
             for (int i = 0; i < dtData.Rows.Count; i++)
             {
                 linesPrinted += 1;
@@ -211,26 +211,23 @@ namespace GstBilling.Printing.Inventory
                 // report prints as one continuous page.
                 if (PAPER_SIZE == 6)
                 {
-                    if (linesPrinted + headerLinePerPage >= clsDotMatrixCommand.LinesIn6Inch)
+                    if (linesPrinted + headerLinePerPage + 1 >= clsDotMatrixCommand.LinesIn6Inch)
                     {
                         IsNewPage = true;
-                        linesPrinted = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (linesPrinted + headerLinePerPage >= clsDotMatrixCommand.LinesIn8Inch)
+                    if (linesPrinted + headerLinePerPage + 1 >= clsDotMatrixCommand.LinesIn8Inch)
                     {
                         IsNewPage = true;
-                        linesPrinted = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (linesPrinted + headerLinePerPage >= clsDotMatrixCommand.LinesIn12Inch)
+                    if (linesPrinted + headerLinePerPage + 1 >= clsDotMatrixCommand.LinesIn12Inch)
                     {
                         IsNewPage = true;
-                        linesPrinted = 0;
                     }
                 }
 
@@ -278,6 +275,7 @@ namespace GstBilling.Printing.Inventory
                     {
                         finalPrintString.AppendLine("───────────────────────────────────────────────────────────────────────────────────");
                         finalPrintString.AppendLine(clsDotMatrixCommand.formfeed);
+                        linesPrinted = 0;
                     }
 
 
