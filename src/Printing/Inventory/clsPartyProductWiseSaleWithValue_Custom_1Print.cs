@@ -151,7 +151,6 @@ namespace GstBilling.Printing.Inventory
                     if (countLines + headerRows >= LinesIn6Inch)
                     {
                         printFooter = true;
-                        countLines = 0;
 
                     }
                 }
@@ -160,7 +159,6 @@ namespace GstBilling.Printing.Inventory
                     if (countLines + headerRows >= LinesIn8Inch)
                     {
                         printFooter = true;
-                        countLines = 0;
 
                     }
                 }
@@ -169,7 +167,6 @@ namespace GstBilling.Printing.Inventory
                     if (countLines + headerRows >= LinesIn12Inch)
                     {
                         printFooter = true;
-                        countLines = 0;
                     }
                 }
                 // A row with an empty amount is a party heading. It prints the party name in bold
@@ -195,6 +192,7 @@ namespace GstBilling.Printing.Inventory
                 if (printFooter && i < dtData.Rows.Count - 1)
                 {
                     strDetails.AppendLine(formfeed);
+                    countLines = 0;
                 }
             }
 
@@ -213,8 +211,8 @@ namespace GstBilling.Printing.Inventory
             {
                 totlLines = LinesIn12Inch;
             }
-            // countLines is reset at each break, so this is the space left on the last page. If
-            // the separator and footer do not fit, they move to a new page.
+            // countLines is reset at each form feed, so this is the space left on the last page.
+            // If the separator and footer do not fit, they move to a new page.
             int availLines = totlLines - (countLines + headerRows);
             if (availLines >= footerRows)
             {
