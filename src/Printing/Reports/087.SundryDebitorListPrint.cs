@@ -141,7 +141,6 @@ namespace GstBilling.Printing.Reports
                     if (l + hLines >= LinesIn6Inch)
                     {
                         f = true;
-                        l = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -149,7 +148,6 @@ namespace GstBilling.Printing.Reports
                     if (l + hLines >= LinesIn8Inch)
                     {
                         f = true;
-                        l = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
@@ -157,7 +155,6 @@ namespace GstBilling.Printing.Reports
                     if (l + hLines >= LinesIn12Inch)
                     {
                         f = true;
-                        l = 0;
                     }
                 }
                 // Column widths 4, 54, 14 and 14 plus three separating spaces match the header
@@ -173,6 +170,7 @@ namespace GstBilling.Printing.Reports
                 if (f && i < dtData.Rows.Count - 1)
                 {
                     strP.AppendLine(formfeed);
+                    l = 0;
                 }
             }
             int FeedRemainingLines = 0;
