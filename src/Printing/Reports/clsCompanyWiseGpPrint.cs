@@ -163,13 +163,12 @@ namespace GstBilling.Printing.Reports
                     newPage = false;
                 }
                 // Once rows plus header reach the page height, the next row starts a new page and
-                // the count resets; sizes other than 6, 8 or 12 never break.
+                // the count resets at the form feed; sizes other than 6, 8 or 12 never break.
                 if (PAPER_SIZE == 6)
                 {
                     if ((lines + headerLines >= clsDotMatrixCommand.LinesIn6Inch))
                     {
                         newPage = true;
-                        lines = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -177,7 +176,6 @@ namespace GstBilling.Printing.Reports
                     if ((lines + headerLines >= clsDotMatrixCommand.LinesIn8Inch))
                     {
                         newPage = true;
-                        lines = 0;
                     }
                 }
 
@@ -186,7 +184,6 @@ namespace GstBilling.Printing.Reports
                     if ((lines + headerLines >= clsDotMatrixCommand.LinesIn12Inch))
                     {
                         newPage = true;
-                        lines = 0;
                     }
                 }
                 // Fixed-width fields 20, 15, 14 and 12 characters wide, joined by single spaces to
@@ -202,6 +199,7 @@ namespace GstBilling.Printing.Reports
                 if ((newPage) && (i < dtData.Rows.Count - 1))
                 {
                     prn.AppendLine(clsDotMatrixCommand.formfeed);
+                    lines = 0;
                 }
             }
             int PAPER_LINE = 0;
