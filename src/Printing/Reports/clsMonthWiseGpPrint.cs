@@ -176,7 +176,6 @@ namespace GstBilling.Printing.Reports
                     if (lineCount + centerStrLines >= LinesIn6Inch)
                     {
                         isNewPage = true;
-                        lineCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -184,7 +183,6 @@ namespace GstBilling.Printing.Reports
                     if (lineCount + centerStrLines >= LinesIn8Inch)
                     {
                         isNewPage = true;
-                        lineCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
@@ -192,7 +190,6 @@ namespace GstBilling.Printing.Reports
                     if (lineCount + centerStrLines >= LinesIn12Inch)
                     {
                         isNewPage = true;
-                        lineCount = 0;
                     }
                 }
                 
@@ -206,6 +203,7 @@ namespace GstBilling.Printing.Reports
                 if (isNewPage && i < dtData.Rows.Count - 1)
                 {
                     _myString.AppendLine(formfeed);
+                    lineCount = 0;
                 }
             }
             int maxLine = 0;
