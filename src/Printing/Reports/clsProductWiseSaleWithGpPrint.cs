@@ -185,7 +185,7 @@ namespace GstBilling.Printing.Reports
             int tmpPage = 0;
             for (int i = 0; i < dtData.Rows.Count ; i++)
             {
-                // Counts the rows on the current page, and it is reset when a page break is due.
+                // Counts the rows on the current page, and it is reset at each form feed.
                 lin++;
                 lineToPrint = "";
                 dr = dtData.Rows[i];
@@ -208,7 +208,6 @@ namespace GstBilling.Printing.Reports
                     if (lin + HeaderLines >= LinesIn6Inch)
                     {
                         NewPage = true;
-                        lin = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -216,7 +215,6 @@ namespace GstBilling.Printing.Reports
                     if (lin + HeaderLines >= LinesIn8Inch)
                     {
                         NewPage = true;
-                        lin = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
@@ -224,7 +222,6 @@ namespace GstBilling.Printing.Reports
                     if (lin + HeaderLines >= LinesIn12Inch)
                     {
                         NewPage = true;
-                        lin = 0;
                     }
                 }
                 
@@ -255,6 +252,7 @@ namespace GstBilling.Printing.Reports
                 if (NewPage && i < dtData.Rows.Count - 1)
                 {
                     SB.AppendLine(formfeed);
+                    lin = 0;
                 }
             }
             int LinesPerPage = 0;
