@@ -166,7 +166,6 @@ namespace GstBilling.Printing.Reports
                     if ((detailLines + HeaderLines) >= LinesIn6Inch)
                     {
                         isPrintHeaderOnceOnly = true;
-                        detailLines = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -174,7 +173,6 @@ namespace GstBilling.Printing.Reports
                     if ((detailLines + HeaderLines) >= LinesIn8Inch)
                     {
                         isPrintHeaderOnceOnly = true;
-                        detailLines = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
@@ -182,7 +180,6 @@ namespace GstBilling.Printing.Reports
                     if ((detailLines + HeaderLines) >= LinesIn12Inch)
                     {
                         isPrintHeaderOnceOnly = true;
-                        detailLines = 0;
                     }
                 }
                 // Widths 4 + 54 + 14 + 14 plus three spaces make 89 characters, which matches the
@@ -198,6 +195,7 @@ namespace GstBilling.Printing.Reports
                 if (isPrintHeaderOnceOnly && i < dtData.Rows.Count - 1)
                 {
                     strPrint.AppendLine(formfeed);
+                    detailLines = 0;
                 }
             }
 
