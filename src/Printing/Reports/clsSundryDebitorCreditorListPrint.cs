@@ -145,7 +145,6 @@ namespace GstBilling.Printing.Reports
                     if ((usedLines + totalUsedLine) >= clsDotMatrixCommand.LinesIn6Inch)
                     {
                         isNewPage = true;
-                        usedLines = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -153,7 +152,6 @@ namespace GstBilling.Printing.Reports
                     if ((usedLines + totalUsedLine) >= clsDotMatrixCommand.LinesIn8Inch)
                     {
                         isNewPage = true;
-                        usedLines = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
@@ -161,7 +159,6 @@ namespace GstBilling.Printing.Reports
                     if ((usedLines + totalUsedLine) >= clsDotMatrixCommand.LinesIn12Inch)
                     {
                         isNewPage = true;
-                        usedLines = 0;
                     }
                 }
 
@@ -173,7 +170,10 @@ namespace GstBilling.Printing.Reports
                 // No form feed follows the last row, so the footer can share its page; a break on
                 // the last row is left to the footer check.
                 if (isNewPage && i < dtData.Rows.Count - 1)
+                {
                     strPrint.AppendLine(clsDotMatrixCommand.formfeed);
+                    usedLines = 0;
+                }
             }
             int pageLines=0;
             if (PAPER_SIZE == 6)
