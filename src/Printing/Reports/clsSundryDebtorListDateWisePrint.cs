@@ -183,7 +183,6 @@ namespace GstBilling.Printing.Reports
                     if ((currRow + headerLines) >= LinesIn6Inch)
                     {
                         isPrint = true;
-                        currRow = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -191,7 +190,6 @@ namespace GstBilling.Printing.Reports
                     if ((currRow + headerLines) >= LinesIn8Inch)
                     {
                         isPrint = true;
-                        currRow = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
@@ -202,7 +200,6 @@ namespace GstBilling.Printing.Reports
                     if ((currRow + headerLines) >= LinesIn12Inch)
                     {
                         isPrint = true;
-                        currRow = 0;
                     }
                 }
 
@@ -231,6 +228,7 @@ namespace GstBilling.Printing.Reports
                 if (isPrint && i < dtData.Rows.Count - 1)
                 {
                     sb.AppendLine(formfeed);
+                    currRow = 0;
                 }
             }
             #endregion
