@@ -187,7 +187,6 @@ namespace GstBilling.Printing.Reports
                     if (counter + headerLines >= LinesIn6Inch)
                     {
                         isNewPage = true;
-                        counter = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -195,7 +194,6 @@ namespace GstBilling.Printing.Reports
                     if (counter + headerLines >= LinesIn8Inch)
                     {
                         isNewPage = true;
-                        counter = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
@@ -203,7 +201,6 @@ namespace GstBilling.Printing.Reports
                     if (counter + headerLines >= LinesIn12Inch)
                     {
                         isNewPage = true;
-                        counter = 0;
                     }
                 }
 
@@ -220,6 +217,7 @@ namespace GstBilling.Printing.Reports
                 if (isNewPage && i < dtData.Rows.Count - 1)
                 {
                     sbDetails.AppendLine(formfeed);
+                    counter = 0;
                 }
             }
 
