@@ -145,7 +145,6 @@ namespace GstBilling.Printing.List
                     if ((lines + headerLines >= LinesIn6Inch))
                     {
                         isFirstIteration = true; // :rint a new heading for new page
-                        lines = 0;  // reset line counter
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -153,7 +152,6 @@ namespace GstBilling.Printing.List
                     if ((lines + headerLines >= LinesIn8Inch))
                     {
                         isFirstIteration = true; // :rint a new heading for new page
-                        lines = 0;
 
                     }
                 }
@@ -164,7 +162,6 @@ namespace GstBilling.Printing.List
                     if ((PAPER_SIZE == 12) && (lines + headerLines >= LinesIn12Inch))
                     {
                         isFirstIteration = true; // :rint a new heading for new page
-                        lines = 0;  // reset line counter
                     }
                 }
 
@@ -179,6 +176,7 @@ namespace GstBilling.Printing.List
                 if (isFirstIteration && i < dtData.Rows.Count - 1)
                 {
                     stb.AppendLine(formfeed);
+                    lines = 0;
                 }
             }
 
