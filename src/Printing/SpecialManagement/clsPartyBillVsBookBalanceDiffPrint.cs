@@ -138,12 +138,12 @@ namespace GstBilling.Printing.SpecialManagement
                 // while the footer check below treats it as 12 inch.
                 if (PAPER_SIZE == 6)
                 {
-                    // The counter resets to zero once header plus rows reach the page length; the
-                    // row that reached it is still printed on the current page.
+                    // A break is flagged once header plus rows reach the page length; the row that
+                    // reached it is still printed on the current page, and the counter resets at
+                    // the form feed.
                     if (iLineCount + iHeaderFooterLine >= LinesIn6Inch)
                     {
                         IS_HEADER = true;
-                        iLineCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
@@ -151,13 +151,11 @@ namespace GstBilling.Printing.SpecialManagement
                     if (iLineCount + iHeaderFooterLine >= LinesIn8Inch)
                     {
                         IS_HEADER = true;
-                        iLineCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12 && iLineCount + iHeaderFooterLine >= LinesIn12Inch)
                 {
                     IS_HEADER = true;
-                    iLineCount = 0;
                 }
 
                 // Fixed widths of 4, 54, 14 and 14 with single spaces total 89 characters, the
@@ -171,7 +169,10 @@ namespace GstBilling.Printing.SpecialManagement
                 // A form feed follows the row that filled the page, but not after the last row, so
                 // a full final page gets no blank page after it.
                 if (IS_HEADER && iCounter < dtData.Rows.Count-1)
+                {
                     sbPrint.AppendLine(formfeed);
+                    iLineCount = 0;
+                }
             }
 
             int iLinesInPaper = 0;
