@@ -173,17 +173,18 @@ namespace GstBilling.Printing.Listing
 
                 if (PAPER_SIZE == 6)
                 {
-                    // Example: if the limit is 36 lines and the header takes 6, the 30th row sets
-                    // the break flag and resets the count.
-                    if (LinesPerPage + HeaderDecLines >= LinesIn6Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
+                    // One line is kept for the rule that ends the page. Example: if the limit is 36
+                    // lines and the header takes 6, the 29th row sets the break flag and resets the
+                    // count.
+                    if (LinesPerPage + HeaderDecLines + 1 >= LinesIn6Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (LinesPerPage + HeaderDecLines >= LinesIn8Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
+                    if (LinesPerPage + HeaderDecLines + 1 >= LinesIn8Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (LinesPerPage + HeaderDecLines >= LinesIn12Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
+                    if (LinesPerPage + HeaderDecLines + 1 >= LinesIn12Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
                 }
 
                 if (IsOtherDetail == false)
