@@ -286,34 +286,39 @@ namespace GstBilling.Printing
 
                     //for total carry forword from previous page
                     if (pageCount > 1)
+                    {
                         sbFinal.AppendLine("Total Carried Forward From Previous Page-->" + (totalCarryForwardAmt - currentAmt));
+                        linesCount++;
+                    }
                     isNewPage = false;
                 }
                 #endregion
 
                 #region for checking next page
+                // 3 lines are kept for the carried-forward block written after a row that ends a
+                // page.
                 if (pageSize == 6)
                 {
-                    if (linesCount + headerLines >= LinesIn6Inch)
+                    if (linesCount + headerLines + 3 >= LinesIn6Inch)
                     {
                         isNewPage = true;
                         // When the page fills on the last row, the line count is kept so the
-                        // footer logic below sees a full page and pushes the footer onto its own
-                        // page.
+                        // footer logic below sees how few lines are left and pushes a footer that
+                        // does not fit onto its own page.
                         if (j != temptDt.Rows.Count - 1)
                             linesCount = 0;
                     }
                 }
                 else if (pageSize == 8)
                 {
-                    if (linesCount + headerLines >= LinesIn8Inch)
+                    if (linesCount + headerLines + 3 >= LinesIn8Inch)
                     {
                         isNewPage = true;
                         if (j != temptDt.Rows.Count - 1)
                             linesCount = 0;
                     }
                 }
-                else if (pageSize == 12 && linesCount + headerLines >= LinesIn12Inch)
+                else if (pageSize == 12 && linesCount + headerLines + 3 >= LinesIn12Inch)
                 {
                     isNewPage = true;
                     if (j != temptDt.Rows.Count - 1)
