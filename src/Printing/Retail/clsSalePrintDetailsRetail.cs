@@ -248,16 +248,18 @@ namespace GstBilling.Printing.Retail
                     if (k > 1)
                     {
                         strPrint.AppendLine("Total Carried Forward From Previous Page-->" + (ActTotal - SubTotal));
+                        detailLines++;
                     }
                     isPrintHeaderOnceOnly = false;
                 }
 
-                // Once header plus detail lines reach the page length, the next row starts a new
-                // page. On the last row detailLines keeps its count so the footer space check
-                // below sees how full the page really is.
+                // Once header plus detail lines, with 3 lines kept for the carried-forward block,
+                // reach the page length, the next row starts a new page. On the last row
+                // detailLines keeps its count so the footer space check below sees how full the
+                // page really is.
                 if (pageSize == 6)
                 {
-                    if ((detailLines + HeaderLines) >= LinesIn6Inch)
+                    if ((detailLines + HeaderLines + 3) >= LinesIn6Inch)
                     {
                         isPrintHeaderOnceOnly = true;
                         if (i != dtSptClone.Rows.Count - 1)
@@ -268,7 +270,7 @@ namespace GstBilling.Printing.Retail
                 }
                 else if (pageSize == 8)
                 {
-                    if ((detailLines + HeaderLines) >= LinesIn8Inch)
+                    if ((detailLines + HeaderLines + 3) >= LinesIn8Inch)
                     {
                         isPrintHeaderOnceOnly = true;
                         if (i != dtSptClone.Rows.Count - 1)
@@ -279,7 +281,7 @@ namespace GstBilling.Printing.Retail
                 }
                 else if (pageSize == 12)
                 {
-                    if ((detailLines + HeaderLines) >= LinesIn12Inch)
+                    if ((detailLines + HeaderLines + 3) >= LinesIn12Inch)
                     {
                         isPrintHeaderOnceOnly = true;
                         if (i != dtSptClone.Rows.Count - 1)
