@@ -207,25 +207,29 @@ namespace GstBilling.Printing
                     sbFormated.Append(new clsCreditNotePrintHeader().getHeader(objRbt, pageSize).ToString());
                     sbFormated.Append(AddColumns(objRbt).ToString());
                     if (pageno > 1)
+                    {
                         sbFormated.AppendLine("Total Carried Forward From Previous Page-->" + (currGrandTotal - productAmt));
+                        countLine += 1;
+                    }
                     FIRST_TIME = false;
 
                 }
 
 
-                // Checked after the row is counted. A full page flags the next row to open a new
-                // page. A pageSize other than 6, 8 or 12 never breaks.
-                if (pageSize == 6 && (countLine + TOT_LINE_IN_HEADER >= LinesIn6Inch))
+                // Checked after the row is counted, with 3 lines kept for the carried-forward
+                // block. A full page flags the next row to open a new page. A pageSize other than
+                // 6, 8 or 12 never breaks.
+                if (pageSize == 6 && (countLine + TOT_LINE_IN_HEADER + 3 >= LinesIn6Inch))
                 {
                     FIRST_TIME = true;
                     countLine = 0;
                 }
-                else if (pageSize == 8 && (countLine + TOT_LINE_IN_HEADER >= LinesIn8Inch))
+                else if (pageSize == 8 && (countLine + TOT_LINE_IN_HEADER + 3 >= LinesIn8Inch))
                 {
                     FIRST_TIME = true;
                     countLine = 0;
                 }
-                else if (pageSize == 12 && (countLine + TOT_LINE_IN_HEADER >= LinesIn12Inch))
+                else if (pageSize == 12 && (countLine + TOT_LINE_IN_HEADER + 3 >= LinesIn12Inch))
                 {
                     FIRST_TIME = true;
                     countLine = 0;
