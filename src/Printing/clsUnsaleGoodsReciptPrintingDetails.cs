@@ -167,25 +167,26 @@ namespace GstBilling.Printing
                     if (pagecounter > 1)
                     {
                         stb.AppendLine("Total Carried Forward From Previous Page-->" + (TotalAmount - AmountBeforeNextPage));
+                        ItemCounter++;
                     }
 
                     Flag_FooterPrintAtBottom = false;
                 }
 
-                // The break is decided after a row is counted but before it is written. That row
-                // still goes on the current page, and the next row starts a new page with a fresh
-                // header.
-                if (pageSize == 6 && (ItemCounter + HeaderLinesRequired) >= LinesIn6Inch)
+                // The break is decided after a row is counted but before it is written, with 3
+                // lines kept for the carried-forward block. That row still goes on the current
+                // page, and the next row starts a new page with a fresh header.
+                if (pageSize == 6 && (ItemCounter + HeaderLinesRequired + 3) >= LinesIn6Inch)
                 {
                     Flag_FooterPrintAtBottom = true;
                     ItemCounter = 0;
                 }
-                else if (pageSize == 8 && (ItemCounter + HeaderLinesRequired) >= LinesIn8Inch)
+                else if (pageSize == 8 && (ItemCounter + HeaderLinesRequired + 3) >= LinesIn8Inch)
                 {
                     Flag_FooterPrintAtBottom = true; ItemCounter = 0;
 
                 }
-                else if (pageSize == 12 && (ItemCounter + HeaderLinesRequired) >= LinesIn12Inch)
+                else if (pageSize == 12 && (ItemCounter + HeaderLinesRequired + 3) >= LinesIn12Inch)
                 {
                     Flag_FooterPrintAtBottom = true; ItemCounter = 0;
                 }
