@@ -431,17 +431,19 @@ namespace GstBilling.Printing
                     if (PageNumber > 1)
                     {
                         Str.AppendLine("Total Carried Forward From Previous Page-->" + (LastGrandTotal - TotalForMatch));
+                        count = count + 1;
                     }
                     
                     HEADERHASPRINT = false;
                }
 
 
-                // A page ends when the row count plus header lines reaches the page's line
-                // capacity. Only sizes 6, 8 and 12 break pages; any other size never breaks.
+                // A page ends when the row count plus header lines, with 3 lines kept for the
+                // carried-forward block, reaches the page's line capacity. Only sizes 6, 8 and 12
+                // break pages; any other size never breaks.
                 if (pageSize == 6)
                 {
-                    if (count + LinesInHeader >= LinesIn6Inch)
+                    if (count + LinesInHeader + 3 >= LinesIn6Inch)
                     {
                         HEADERHASPRINT = true;
                         // On the last row the count is kept, so the footer space calculation below
@@ -454,7 +456,7 @@ namespace GstBilling.Printing
                 }
                 else if (pageSize == 8)
                 {
-                    if (count + LinesInHeader >= LinesIn8Inch)
+                    if (count + LinesInHeader + 3 >= LinesIn8Inch)
                     {
                          HEADERHASPRINT = true;
                         if (i != dtSpt.Rows.Count - 1)
@@ -465,7 +467,7 @@ namespace GstBilling.Printing
                 }
                 else if (pageSize == 12)
                 {
-                    if (count + LinesInHeader >= LinesIn12Inch)
+                    if (count + LinesInHeader + 3 >= LinesIn12Inch)
                     {
                         HEADERHASPRINT = true;
                         if (i != dtSpt.Rows.Count - 1)
