@@ -416,7 +416,8 @@ namespace GstBilling.Printing
                 count = count + 1;
                 Data = "";
                 dtr1 = dtSpt.Rows[i];
-                TotalForMatch = 0;
+                TotalForMatch = Convert.ToDecimal(dtr1["AMOUNT"]);
+                LastGrandTotal += TotalForMatch;
 
                 // The header is printed before the first row and again after each page break.
                 if (HEADERHASPRINT)
