@@ -158,32 +158,30 @@ namespace GstBilling.Printing.DayBook
                     strB.Append(getHeader().ToString());
                     strB.Append(AddColumns().ToString());
                     blnSetHeader = false;
+                    iLineCount = 0;
                 }
                 //set number of line in a paper
                 if (PAPER_SIZE == 6)
                 {
-                    // Once the rows and header fill the page, the next row starts a new page. The
-                    // count resets here, before this row is added.
-                    if (iLineCount + iHeader >= (LinesIn6Inch))
+                    // The check counts this row too, so the row that fills the page still prints on
+                    // it and the next row starts a new page. The count resets with the new header.
+                    if (iLineCount + 1 + iHeader >= (LinesIn6Inch))
                     {
                         blnSetHeader = true;
-                        iLineCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (iLineCount + iHeader >= (LinesIn8Inch))
+                    if (iLineCount + 1 + iHeader >= (LinesIn8Inch))
                     {
                         blnSetHeader = true;
-                        iLineCount = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (iLineCount + iHeader >= (LinesIn12Inch))
+                    if (iLineCount + 1 + iHeader >= (LinesIn12Inch))
                     {
                         blnSetHeader = true;
-                        iLineCount = 0;
                     }
                 }
                 ctrl = dr["ctrl"].ToString();
