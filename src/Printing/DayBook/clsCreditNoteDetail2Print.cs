@@ -326,8 +326,9 @@ namespace GstBilling.Printing.DayBook
             }
 
             // For example, a page of 60 lines with 8 header rows and 40 rows used gives 12 padding
-            // lines. If the count is negative, the closing rule goes on a new page.
-            int ActualBlanksLines = (linesInCurrentPage - (i + HeaderRows));
+            // lines. If the count is negative, or the last row filled the page, the closing rule
+            // goes on a new page.
+            int ActualBlanksLines = (i == 0 && dt.Rows.Count > 0) ? -1 : (linesInCurrentPage - (i + HeaderRows));
             if (ActualBlanksLines >= 0)
             {
                 for (int j = 0; j < ActualBlanksLines; j++)
