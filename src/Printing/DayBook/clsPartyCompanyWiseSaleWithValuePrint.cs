@@ -225,11 +225,9 @@ namespace GstBilling.Printing.DayBook
 
                 if (isPrinted == true)
                 {
-                    // No form feed after the last row, so the footer can share its page.
-                    if (i < dtData.Rows.Count - 1)
-                    {
-                        Fstr.AppendLine(formfeed);
-                    }
+                    // A form feed follows the row that fills the page, the last row too, so the
+                    // footer then starts a new page.
+                    Fstr.AppendLine(formfeed);
                 }
             }
 
