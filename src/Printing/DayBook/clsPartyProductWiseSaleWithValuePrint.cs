@@ -231,14 +231,11 @@ namespace GstBilling.Printing.DayBook
 
                     sbAll.AppendLine(strRow);
                 }
-                // A form feed follows the row that filled the page, but never after the last row,
-                // so a full page at the end does not leave a blank page before the total.
+                // A form feed follows the row that filled the page, the last row too, so the total
+                // then starts a new page.
                 if (isNewPage)
                 {
-                    if (i < dtData.Rows.Count - 1)
-                    {
-                        sbAll.AppendLine(clsDotMatrixCommand.formfeed);
-                    }
+                    sbAll.AppendLine(clsDotMatrixCommand.formfeed);
 
                 }
             }
