@@ -190,7 +190,7 @@ namespace GstBilling.Printing.DayBook
                     lineData = clsStringFormating.removeIfMoreThanLength(dr["sl"].ToString(), 5, "R") + " " + clsStringFormating.removeIfMoreThanLength(dr["pname"].ToString(), 43, "L") + " " + clsStringFormating.removeIfMoreThanLength(dr["billNo"].ToString(), 6, "L") + " " + clsStringFormating.removeIfMoreThanLength(dr["date"].ToString(), 10, "L") + " " + clsStringFormating.removeIfMoreThanLength(dr["qnt"].ToString(), 6, "R") + " " + clsStringFormating.removeIfMoreThanLength(dr["free"].ToString(), 7, "L") + " " + clsStringFormating.removeIfMoreThanLength(dr["amt"].ToString(), 9, "R") + " " + clsStringFormating.removeIfMoreThanLength(dr["bat"].ToString(), 16, "L") + " " + clsStringFormating.removeIfMoreThanLength(dr["mrp"].ToString(), 7, "R") + " " + clsStringFormating.removeIfMoreThanLength(dr["exp"].ToString(), 5, "L");
                     sb.AppendLine(lineData);
                 }
-                if (reprintHeader && row < dtData.Rows.Count - 1)
+                if (reprintHeader)
                 {
                     sb.AppendLine(formfeed);
                 }
