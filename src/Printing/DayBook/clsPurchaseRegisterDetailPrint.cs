@@ -217,19 +217,19 @@ namespace GstBilling.Printing.DayBook
                         IsNewPageToCreate = false;
                     }
 
-                    // The line count already includes this bill's 2 or 3 lines, so the bill that
-                    // reaches the limit still prints before the break.
+                    // The line count already includes this bill's 2 or 3 lines. The break is taken
+                    // after this bill when one more bill of the same size would not fit below it.
                     if (PAPER_SIZE == 6)
                     {
-                        if (LinesPerPage + HeaderDecLines >= LinesIn6Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
+                        if (LinesPerPage + HeaderDecLines + (IsLocal ? 3 : 2) > LinesIn6Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
                     }
                     else if (PAPER_SIZE == 8)
                     {
-                        if (LinesPerPage + HeaderDecLines >= LinesIn8Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
+                        if (LinesPerPage + HeaderDecLines + (IsLocal ? 3 : 2) > LinesIn8Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
                     }
                     else if (PAPER_SIZE == 12)
                     {
-                        if (LinesPerPage + HeaderDecLines >= LinesIn12Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
+                        if (LinesPerPage + HeaderDecLines + (IsLocal ? 3 : 2) > LinesIn12Inch) { IsNewPageToCreate = true; LinesPerPage = 0; }
                     }
 
                     if (IsLocal == true)
@@ -290,10 +290,9 @@ namespace GstBilling.Printing.DayBook
                         Printdoc.AppendLine(To_Print1);
                     }
 
-                    // No form feed after the last bill, so the footer can share its page. This
-                    // check uses the index of the whole table, so later rows that do not print can
-                    // still let a break happen.
-                    if (IsNewPageToCreate == true && NoOfRows < dtData.Rows.Count - 1)
+                    // A form feed is written whenever a page break is pending, so a break on the
+                    // last bill also moves the footer to a fresh page.
+                    if (IsNewPageToCreate == true)
                     {
                         Printdoc.AppendLine(formfeed);
                     }
