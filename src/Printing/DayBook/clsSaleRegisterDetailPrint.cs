@@ -271,12 +271,12 @@ namespace GstBilling.Printing.DayBook
 
                     #region check a Existance of Page
 
-                    // The page is marked full before the current row is written, so this row still
-                    // goes on the current page and the next one starts a fresh page after a form
-                    // feed.
+                    // The page is marked full before the current row is written, when one more row
+                    // of the same size would not fit below it. This row still goes on the current
+                    // page and the next one starts a fresh page after a form feed.
                     if (PAPER_SIZE == 6)
                     {
-                        if (linesUsed + hLine >= LinesIn6Inch)
+                        if (linesUsed + hLine + (IsLocal ? 3 : 2) > LinesIn6Inch)
                         {
                             isStartInNewPage = true;
                             linesUsed = 0;
@@ -284,7 +284,7 @@ namespace GstBilling.Printing.DayBook
                     }
                     else if (PAPER_SIZE == 8)
                     {
-                        if (linesUsed + hLine >= LinesIn8Inch)
+                        if (linesUsed + hLine + (IsLocal ? 3 : 2) > LinesIn8Inch)
                         {
                             isStartInNewPage = true;
                             linesUsed = 0;
@@ -292,7 +292,7 @@ namespace GstBilling.Printing.DayBook
                     }
                     else if (PAPER_SIZE == 12)
                     {
-                        if (linesUsed + hLine >= LinesIn12Inch)
+                        if (linesUsed + hLine + (IsLocal ? 3 : 2) > LinesIn12Inch)
                         {
                             isStartInNewPage = true;
                             linesUsed = 0;
@@ -323,9 +323,9 @@ namespace GstBilling.Printing.DayBook
                         sbStringBuilder.AppendLine(lineToPrint);
                         sbStringBuilder.AppendLine(lineToPrint1);
                     }
-                    // No form feed is written after the last row, because the footer logic below
-                    // decides whether a final break is needed.
-                    if (isStartInNewPage == true && i < dtData.Rows.Count - 1)
+                    // A form feed is written whenever a page break is pending, so a break on the
+                    // last row also moves the footer to a fresh page.
+                    if (isStartInNewPage == true)
                         sbStringBuilder.AppendLine(formfeed);
                     
                 }
