@@ -261,13 +261,13 @@ namespace GstBilling.Printing.DayBook
                     IsHeadderPrint = false;
                 }
 
-                // A page is full once detail lines plus header overhead reach the lines for the
-                // paper size. With 6 header lines, two-line local rows and a 40-line page, the
-                // break comes after the 17th row (34 + 6 = 40). Any PAPER_SIZE other than 6, 8 or
-                // 12 never breaks a page here.
+                // A page is full once one more row would no longer fit below the detail lines and
+                // header overhead. With 6 header lines, two-line local rows and a 40-line page, the
+                // break comes after the 17th row (34 + 6 + 2 > 40). Any PAPER_SIZE other than 6, 8
+                // or 12 never breaks a page here.
                 if (this.PAPER_SIZE == 6)
                 {
-                    if (lastRow + LineCountHeaderCols >= LinesIn6Inch)
+                    if (lastRow + LineCountHeaderCols + (IsLocal ? 2 : 1) > LinesIn6Inch)
                     {
                         IsHeadderPrint = true;
                         lastRow = 0;
@@ -275,7 +275,7 @@ namespace GstBilling.Printing.DayBook
                 }
                 else if (this.PAPER_SIZE == 8)
                 {
-                    if (lastRow + LineCountHeaderCols >= LinesIn8Inch)
+                    if (lastRow + LineCountHeaderCols + (IsLocal ? 2 : 1) > LinesIn8Inch)
                     {
                         IsHeadderPrint = true;
                         lastRow = 0;
@@ -283,7 +283,7 @@ namespace GstBilling.Printing.DayBook
                 }
                 else if (this.PAPER_SIZE == 12)
                 {
-                    if (lastRow + LineCountHeaderCols >= LinesIn12Inch)
+                    if (lastRow + LineCountHeaderCols + (IsLocal ? 2 : 1) > LinesIn12Inch)
                     {
                         IsHeadderPrint = true;
                         lastRow = 0;
@@ -346,9 +346,9 @@ namespace GstBilling.Printing.DayBook
                     sbDetail.AppendLine(strLine);
                 }
                 
-                // A form feed follows only when a break is pending and more rows remain, so the
-                // last row never leaves an empty page before the footer.
-                if (IsHeadderPrint == true && i < this.dtData.Rows.Count - 1) //new page
+                // A form feed follows whenever a break is pending, so a break on the last row also
+                // moves the footer to a fresh page.
+                if (IsHeadderPrint == true) //new page
                     sbDetail.AppendLine(formfeed);
              
             }    
@@ -371,9 +371,9 @@ namespace GstBilling.Printing.DayBook
             else
                 lineRemaining = LinesIn12Inch;
 
-            // Lines still free on the last page. When a break was just triggered, lastRow is 0 and
-            // the header overhead is subtracted even though no new header was printed; with 6
-            // header lines on a 40-line page, 34 lines count as free.
+            // Lines still free on the last page. When a break was just triggered, a form feed was
+            // written and lastRow is 0, and the header overhead is subtracted even though no new
+            // header was printed; with 6 header lines on a 40-line page, 34 lines count as free.
             int lastLine = lineRemaining - (lastRow + LineCountHeaderCols);
 
 
