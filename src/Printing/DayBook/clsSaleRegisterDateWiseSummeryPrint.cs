@@ -223,14 +223,15 @@ namespace GstBilling.Printing.DayBook
                 }
 
 
-                // A full page sets the flag for the next row rather than breaking now, so the
-                // current row still prints on this page. For example, with a head of 10 lines and
-                // a 36-line page, the local counter reaches 26 on the thirteenth row and that row
-                // is the last on the page. A paper size other than 6, 8 or 12 never triggers a
-                // break here, yet the footer check below falls back to the 12-inch length.
+                // When one more row would not fit, the flag is set for the next row rather than
+                // breaking now, so the current row still prints on this page. For example, with a
+                // head of 10 lines and a 36-line page, the local counter reaches 26 on the
+                // thirteenth row and that row is the last on the page. A paper size other than 6,
+                // 8 or 12 never triggers a break here, yet the footer check below falls back to the
+                // 12-inch length.
                 if (PAPER_SIZE == 6)
                 {
-                    if ((CurrentLineIs + LinesInHead) >= clsDotMatrixCommand.LinesIn6Inch)
+                    if ((CurrentLineIs + LinesInHead + (IsLocal ? 2 : 1)) > clsDotMatrixCommand.LinesIn6Inch)
                     {
                         newPage = true;
                         CurrentLineIs = 0;
@@ -238,7 +239,7 @@ namespace GstBilling.Printing.DayBook
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if ((CurrentLineIs + LinesInHead) >= clsDotMatrixCommand.LinesIn8Inch)
+                    if ((CurrentLineIs + LinesInHead + (IsLocal ? 2 : 1)) > clsDotMatrixCommand.LinesIn8Inch)
                     {
                         newPage = true;
                         CurrentLineIs = 0;
@@ -246,7 +247,7 @@ namespace GstBilling.Printing.DayBook
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if ((CurrentLineIs + LinesInHead) >= clsDotMatrixCommand.LinesIn12Inch)
+                    if ((CurrentLineIs + LinesInHead + (IsLocal ? 2 : 1)) > clsDotMatrixCommand.LinesIn12Inch)
                     {
                         newPage = true;
                         CurrentLineIs = 0;
@@ -298,10 +299,9 @@ namespace GstBilling.Printing.DayBook
                     strPrint.AppendLine(row1);
                 }
 
-                // The form feed is written only when another row follows. After the last row the
-                // footer logic decides whether a feed is needed, which avoids a blank page before
-                // the totals.
-                if (newPage && i < dtData.Rows.Count - 1)
+                // The form feed is written whenever a break is pending, so a break on the last row
+                // also moves the footer to a fresh page.
+                if (newPage)
                     strPrint.AppendLine(clsDotMatrixCommand.formfeed);
             }
 
@@ -316,9 +316,9 @@ namespace GstBilling.Printing.DayBook
             else if (PAPER_SIZE == 8) totalLinesPerpage = clsDotMatrixCommand.LinesIn8Inch;
             else totalLinesPerpage = clsDotMatrixCommand.LinesIn12Inch;
 
-            // When the last row filled the page, the counter was reset to zero, so the remaining
-            // space is computed as though a fresh page had begun, although no feed or header has
-            // been written for it yet.
+            // When the last row filled the page, the counter was reset to zero and a form feed
+            // written, so the remaining space is that of a fresh page, although no header has been
+            // written on it.
             int remainingespn = totalLinesPerpage - (CurrentLineIs + LinesInHead);
             // When the footer plus its leading separator does not fit in the remaining lines, it
             // moves to a new page. That page gets no header or column titles.
