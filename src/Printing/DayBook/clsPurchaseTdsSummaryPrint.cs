@@ -140,32 +140,30 @@ namespace GstBilling.Printing.DayBook
                     sb.Append(getHeader().ToString());
                     sb.Append(AddColumns().ToString());
                     isPrint = false;
+                    ln = 0;
                 }
 
                 if (PAPER_SIZE == 6)
                 {
-                    // The row that reaches the page length still prints on the current page; the
-                    // header is repeated before the next row.
-                    if (ln + nooflines >= LinesIn6Inch)
+                    // The check counts this row too, so the row that reaches the page length still
+                    // prints on the current page; the header is repeated before the next row.
+                    if (ln + 1 + nooflines >= LinesIn6Inch)
                     {
                         isPrint = true;
-                        ln = 0;
                     }
                 }
                 else if (PAPER_SIZE == 8)
                 {
-                    if (ln + nooflines >= LinesIn8Inch)
+                    if (ln + 1 + nooflines >= LinesIn8Inch)
                     {
                         isPrint = true;
-                        ln = 0;
                     }
                 }
                 else if (PAPER_SIZE == 12)
                 {
-                    if (ln + nooflines >= LinesIn12Inch)
+                    if (ln + 1 + nooflines >= LinesIn12Inch)
                     {
                         isPrint = true;
-                        ln = 0;
                     }
                 }
 
