@@ -117,7 +117,6 @@ namespace GstBilling.AiocdMtd
                 .Where(y => y.Field<int>("PMS_ID") == P_CODE
                & y.Field<string>("F_WHATTODO") == "R"
                 & y.Field<DateTime>("F_DATE") < date & y.Field<bool>("F_CANCEL") == false 
-                & y.Field<string>("F_QNT") != ""
                 & rg.IsMatch(y.Field<string>("F_QNT")))
                 .Sum(x => Convert.ToDecimal(x.Field<string>("F_QNT")));
 
@@ -141,7 +140,6 @@ namespace GstBilling.AiocdMtd
                 .Where(y => y.Field<int>("PMS_ID") == P_CODE
                 & y.Field<string>("F_WHATTODO") != "R"
                 & y.Field<DateTime>("F_DATE") < date & y.Field<bool>("F_CANCEL") == false
-                & y.Field<string>("F_QNT") != ""
                 & rg.IsMatch(y.Field<string>("F_QNT")))
                 .Sum(x => Convert.ToDecimal(x.Field<string>("F_QNT")));
 
