@@ -248,7 +248,7 @@ namespace GstBilling.AppClass
                 if (c.Equals(' '))
                     continue;
 
-                return String.IsNullOrEmpty(returnValue.Trim('.')) ? 0 : Convert.ToDouble(returnValue);
+                break;
             }
 
             if (!String.IsNullOrEmpty(returnValue.Trim('.')))
