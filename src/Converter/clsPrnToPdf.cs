@@ -374,9 +374,10 @@ namespace GstBilling.Converter
             {
 
                
-                if (linechange)
+                // Past 590pt, near the right edge of an A4 page, continuation text also wraps to a
+                // new line starting at x = 15.
+                if (linechange || rect.X > 590)
                 {
-                    
                     rect.X = 15;
                     if (Yconst - _y < doc.Bottom)
                     {
@@ -385,23 +386,6 @@ namespace GstBilling.Converter
                     }
                     rect.Y = Yconst - _y;
                     _y += 9.2f;
-                }
-                else
-                {
-                   
-                    // Past 590pt, near the right edge of an A4 page, continuation text wraps to a
-                    // new line starting at x = 15.
-                    if (rect.X > 590)
-                    {
-                        rect.X = 15;
-                        if (Yconst - _y < doc.Bottom)
-                        {
-                            doc.NewPage();
-                            _y = 12;
-                        }
-                        rect.Y = Yconst - _y;
-                        _y += 9.2f;
-                    }
                 }
 
                 cb.BeginText();
