@@ -369,17 +369,12 @@ namespace GstBilling.DatabaseTools
         private void btnTransfer_Click(object sender, EventArgs e)
         {
 
-            // The global database is set before the checked-count test. The branch that returns
-            // early puts it back to what it was before.
-            string dbBefore = DbClass.clsConMember.db;
-            DbClass.clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_NEXT;
             PIT objPittDyn = new PIT();
             Int32 TransferedCount = 0;
 
             if (clsGridCalculation.getCheckedRowCount(gridMain, "Select") == 0)
             {
                 MessageBox.Show("Please Select Invoice First.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                DbClass.clsConMember.db = dbBefore;
                 return;
             }
             else
@@ -392,7 +387,7 @@ namespace GstBilling.DatabaseTools
                     {
 
                         // GetPITDetailByID reads through the global database name, so the name is
-                        // set back to the current year for every selected row.
+                        // set to the current year for every selected row.
                         DbClass.clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_CURRENT;
                         PIT objPitt = new PIT();
                         objPitt.ID = Convert.ToInt32(dgr.Cells["id"].Value);

@@ -328,8 +328,6 @@ namespace GstBilling.DatabaseTools
         private void btnTransfer_Click(object sender, EventArgs e)
         {
 
-            string dbBefore = clsConMember.db;
-            clsConMember.db = clsStaticMemberYT_Split.DATA_BASE_NEXT;
 
             int count = 0;
 
@@ -378,7 +376,6 @@ namespace GstBilling.DatabaseTools
             }
             else
             {
-                clsConMember.db = dbBefore;
                 MessageBox.Show("Please Select Invoice First.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
