@@ -301,24 +301,12 @@ namespace GstBilling.DatabaseTools
                         // Must run before P_QNT is reduced: AMOUNT uses the original quantity,
                         // e.g. 10 × 25 = 250.
                         objP.AMOUNT = objP.P_QNT * objP.F_QNT;
-                        // With F_BQNT13 the remaining quantity is kept. Otherwise the remaining
-                        // quantity is kept, floored at zero, e.g. 100 - 30 + 0 = 70.
-                        if (objP.F_BQNT13 > 0)
-                        {
-                            objP.P_QNT = (objP.P_QNT - objP.F_QNT13 + objP.F_BQNT13);
-                            objP.F_QNT13 = 0;
-                            objP.F_BQNT13 = 0;
-                        }
-                        else
-                        {
-                            objP.P_QNT = (objP.P_QNT - objP.F_QNT13 + objP.F_BQNT13);
-                            objP.F_QNT13 = 0;
-                            objP.F_BQNT13 = 0;
-                            if (objP.P_QNT < 0)
-                            {
-                                objP.P_QNT = 0;
-                            }
-                        }
+                        // The remaining quantity is kept, e.g. 100 - 30 + 0 = 70. It is floored at
+                        // zero only when there is no F_BQNT13.
+                        objP.P_QNT = (objP.P_QNT - objP.F_QNT13 + objP.F_BQNT13);
+                        if (objP.P_QNT < 0 && objP.F_BQNT13 <= 0) objP.P_QNT = 0;
+                        objP.F_QNT13 = 0;
+                        objP.F_BQNT13 = 0;
                         objP.SavePPT_DyncCon(conNext);
                         a++;
                     }
