@@ -24,7 +24,8 @@ namespace GstBilling.AppClass
             csbg.F_BILLNO = sbt.BILL_NO;
             csbg.SBT_ID = SBT_ID;
             csbg.ExemputedSale = sbt.F_SGSTAM0;
-            if (sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST || sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST)
+            bool isIgstBill = sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST || sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST;
+            if (isIgstBill)
             {
                 csbg.TaxVal5 = sbt.F_IGSTAM5;
                 csbg.TaxVal12 = sbt.F_IGSTAM12;
@@ -103,9 +104,8 @@ namespace GstBilling.AppClass
                 fat.SaveFAT();
             }
             // IGST bill types post one tax row per rate. All other bill types post separate CGST
-            // and SGST rows. The same bill-type test chose which fields were loaded above, so the
-            // two branches must stay in step.
-            if (sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST || sbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST)             
+            // and SGST rows. isIgstBill also chose which fields were loaded above.
+            if (isIgstBill)
             {
                 // A tax row is written only when the taxable value for that rate is non-zero. A
                 // rate with tax but no taxable value is skipped entirely.
