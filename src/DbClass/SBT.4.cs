@@ -35,8 +35,6 @@ namespace GstBilling.DbClass
                 if (IsDateOrder)
                 {
                     // With IsThisDateOnly the WHERE clause uses F_DATE=@F_DATE, one exact day.
-                    // Every branch under this flag adds @F_DATE itself, which is why the shared
-                    // step near the end skips it for this flag.
                     if (IsThisDateOnly)
                     {
                         // When this setting is true the day's rows come newest first by ID. When
@@ -71,7 +69,6 @@ namespace GstBilling.DbClass
                                 // split follows whatever firm is currently set as the estimate
                                 // firm.
                                 cmd.Parameters.AddWithValue("@BNAME_ID", clsStaticMember.getFirmIdOfEstimate());
-                                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                             }
                             else if (billFormat == clsSaleStaticMember.BILL_FORMAT_CHALLAN_ONLY)
                             {
@@ -92,7 +89,6 @@ namespace GstBilling.DbClass
                                 // use the same id or some rows would fall in neither list, or in
                                 // both.
                                 cmd.Parameters.AddWithValue("@BNAME_ID", clsStaticMember.getFirmIdOfEstimate());
-                                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                             }
                             else
                             {
@@ -108,8 +104,6 @@ namespace GstBilling.DbClass
                                 " SBT.F_IGSTAM28 AS [IGST AMT.28%], SBT.F_IGST28 AS [IGST 28%],SBT.SHIP_VAL AS [SHIP.VAL],SBT.SHIP_CGST AS [SHIP.CGST],SBT.SHIP_SGST AS [SHIP.SGST] ,SBT.SHIP_IGST AS [SHIP.IGST],SBT.ID,SBT.F_BILLTYPE AS [Bill Type]," +
                                 " RIGHT(CONVERT(VARCHAR, SBT.F_TIME,100),7) AS [Time], SBT.F_CANCEL AS [Cancel]" +
                                 " FROM  SBT INNER JOIN AMS ON SBT.AMS_ID = AMS.ID WHERE SBT.M_ID=@M_ID AND SBT.CASH_CRDT=@CASH_CRDT AND SBT.F_BILLTYPE=@F_BILLTYPE AND SBT.F_DATE=@F_DATE ORDER BY ID DESC", con);
-
-                                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                             }
                         }
                         else
@@ -132,7 +126,6 @@ namespace GstBilling.DbClass
                                 " FROM  SBT INNER JOIN AMS ON SBT.AMS_ID = AMS.ID WHERE SBT.M_ID=@M_ID AND SBT.CASH_CRDT=@CASH_CRDT AND SBT.F_BILLTYPE=@F_BILLTYPE AND SBT.F_DATE=@F_DATE AND SBT.BNAME_ID!=@BNAME_ID ORDER BY SBT.F_DATE,SBT.BILL_NO ASC", con);
 
                                 cmd.Parameters.AddWithValue("@BNAME_ID", clsStaticMember.getFirmIdOfEstimate());
-                                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                             }
                             else if (billFormat == clsSaleStaticMember.BILL_FORMAT_CHALLAN_ONLY)
                             {
@@ -149,7 +142,6 @@ namespace GstBilling.DbClass
                                 " FROM  SBT INNER JOIN AMS ON SBT.AMS_ID = AMS.ID WHERE SBT.M_ID=@M_ID AND SBT.CASH_CRDT=@CASH_CRDT AND SBT.F_BILLTYPE=@F_BILLTYPE AND SBT.F_DATE=@F_DATE AND SBT.BNAME_ID=@BNAME_ID ORDER BY SBT.F_DATE,SBT.BILL_NO ASC", con);
 
                                 cmd.Parameters.AddWithValue("@BNAME_ID", clsStaticMember.getFirmIdOfEstimate());
-                                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                             }
                             else
                             {
@@ -166,10 +158,6 @@ namespace GstBilling.DbClass
                                 " SBT.F_IGSTAM28 AS [IGST AMT.28%], SBT.F_IGST28 AS [IGST 28%],SBT.SHIP_VAL AS [SHIP.VAL],SBT.SHIP_CGST AS [SHIP.CGST],SBT.SHIP_SGST AS [SHIP.SGST] ,SBT.SHIP_IGST AS [SHIP.IGST],SBT.ID,SBT.F_BILLTYPE AS [Bill Type]," +
                                 " RIGHT(CONVERT(VARCHAR, SBT.F_TIME,100),7) AS [Time], SBT.F_CANCEL AS [Cancel]" +
                                 " FROM  SBT INNER JOIN AMS ON SBT.AMS_ID = AMS.ID WHERE SBT.M_ID=@M_ID AND SBT.CASH_CRDT=@CASH_CRDT AND SBT.F_BILLTYPE=@F_BILLTYPE AND SBT.F_DATE=@F_DATE ORDER BY SBT.F_DATE,SBT.BILL_NO DESC", con);
-
-                                // This is the only parameter this branch needs besides the shared
-                                // ones, since there is no firm filter.
-                                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                             }
                         }
                     }
@@ -195,7 +183,7 @@ namespace GstBilling.DbClass
 
                                 // Only the firm id is added here. Adding @F_DATE as well would put
                                 // two parameters with the same name on the command, because the
-                                // shared step adds it for this flag.
+                                // shared step always adds it.
                                 cmd.Parameters.AddWithValue("@BNAME_ID", clsStaticMember.getFirmIdOfEstimate());
                             }
                             else if (billFormat == clsSaleStaticMember.BILL_FORMAT_CHALLAN_ONLY)
@@ -386,18 +374,13 @@ namespace GstBilling.DbClass
                     }
                 }
 
-                // These three parameters appear in every query text, so they are added once here
+                // These four parameters appear in every query text, so they are added once here
                 // after the branch has built the command. Every branch assigns cmd, so it is
                 // always set by this point.
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@CASH_CRDT", CASH_CRDT.ToString());
                 cmd.Parameters.AddWithValue("@F_BILLTYPE", F_BILLTYPE.ToString());
-
-                // @F_DATE is added here only for the "from this date on" case, because the
-                // single-day branches have already added it. The parameter must be on the command
-                // exactly once, so its placement here and in those branches must change together.
-                if (!IsDateOrder || !IsThisDateOnly)
-                    cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
+                cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
                 
                 // The connection is opened only after the command is fully built, so no time is
                 // spent holding it open while the query text is chosen.
