@@ -1466,7 +1466,7 @@ namespace GstBilling.Entry
                     }
                     if (columnName == "cgstRate")
                     {
-                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()), 0))
+                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, 0))
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong CGST Rate.");
@@ -1475,7 +1475,7 @@ namespace GstBilling.Entry
                     }
                     else if (columnName == "sgstRate")
                     {
-                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()), 1))
+                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, 1))
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong SGST Rate.");
@@ -1484,7 +1484,7 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()), 2))
+                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, 2))
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong IGST Rate.");

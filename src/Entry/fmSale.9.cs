@@ -607,14 +607,14 @@ namespace GstBilling.Entry
                     }
                     if(columnName == "cgst")
                     {
-                        if (clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()),0) == false)
+                        if (clsStaticMember.IsGstValid(gstValue,0) == false)
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong CGST.");
                         }
                     }else if (columnName == "sgst")
                     {
-                        if (clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()), 1) == false)
+                        if (clsStaticMember.IsGstValid(gstValue, 1) == false)
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong SGST.");
@@ -622,7 +622,7 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        if (clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()),2) == false)
+                        if (clsStaticMember.IsGstValid(gstValue,2) == false)
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong IGST.");

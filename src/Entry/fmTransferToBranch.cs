@@ -2110,7 +2110,7 @@ namespace GstBilling.Entry
                         {
                             // The second argument selects the tax kind as used here: 0 for CGST, 1
                             // for SGST, 2 for IGST.
-                            if (!clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()), 0))
+                            if (!clsStaticMember.IsGstValid(gstValue, 0))
                             {
                                 e.Cancel = true;
                                 this.ShowMessage("Wrong CGST.");
@@ -2118,13 +2118,13 @@ namespace GstBilling.Entry
                         }
                         else if (name == "sgst")
                         {
-                            if (!clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()), 1))
+                            if (!clsStaticMember.IsGstValid(gstValue, 1))
                             {
                                 e.Cancel = true;
                                 this.ShowMessage("Wrong SGST.");
                             }
                         }
-                        else if (!clsStaticMember.IsGstValid(Convert.ToDecimal(e.FormattedValue.ToString()), 2))
+                        else if (!clsStaticMember.IsGstValid(gstValue, 2))
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong IGST.");
