@@ -543,16 +543,8 @@ namespace GstBilling.Entry
                 }
                 else if (cgst == 0)
                 {
-                    if (igst != 0)
-                    {
-                        gr.Cells["cgst"].Value = igst / 2;
-                        gr.Cells["sgst"].Value = igst / 2;
-                    }
-                    else
-                    {
-                        gr.Cells["cgst"].Value = 0;
-                        gr.Cells["sgst"].Value = 0;
-                    }
+                    gr.Cells["cgst"].Value = igst / 2;
+                    gr.Cells["sgst"].Value = igst / 2;
                 }
                 else
                 {
