@@ -92,7 +92,7 @@ namespace GstBilling.Entry
             decimal amtAfDis1 = 0;
 
             decimal frate = 0;
-            if (dr["F_DISC"] != null && dr["F_DISC"] != DBNull.Value)
+            if (dr["F_DISC"] != DBNull.Value)
             {
                 DIS1 = System.Convert.ToDecimal(dr["F_DISC"]);
             }

@@ -1454,9 +1454,9 @@ namespace GstBilling.Entry
                         // Imported rows are always normal rows with no stock location.
                         gr.Cells["stockLoc"].Value = "";
 
-                        decimal cgst = (dr["cgstRate"] == null || dr["cgstRate"] == DBNull.Value) ? 0 : Convert.ToDecimal(dr["cgstRate"]);
-                        decimal sgst = (dr["sgstRate"] == null || dr["sgstRate"] == DBNull.Value) ? 0 : Convert.ToDecimal(dr["sgstRate"]);
-                        decimal igst = (dr["igstRate"] == null || dr["igstRate"] == DBNull.Value) ? 0 : Convert.ToDecimal(dr["igstRate"]);
+                        decimal cgst = dr["cgstRate"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["cgstRate"]);
+                        decimal sgst = dr["sgstRate"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["sgstRate"]);
+                        decimal igst = dr["igstRate"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["igstRate"]);
 
                         // Both tax modes get filled so the row works either way. An IGST of 18 is
                         // split into 9 and 9. A CGST of 6 gives an IGST of 12; this is taken from
