@@ -730,7 +730,7 @@ namespace GstBilling.DbClass
             if (F_EXUP != null)
             {
                 where += " AND PPT.F_EXUP=@F_EXUP";
-                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP?.ToString());
+                cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.Value.ToString());
             }
             return where;
         }
