@@ -128,7 +128,6 @@ namespace GstBilling.DbClass
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    ID = Convert.ToInt32(dr["ID"]);
                     SPS_ID = dr["SPS_ID"] == DBNull.Value ? (int?)null : Convert.ToInt32(dr["SPS_ID"]);
                     COL = dr["COL"] as string;
                     TXT = dr["TXT"] as string;
