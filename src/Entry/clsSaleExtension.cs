@@ -1277,40 +1277,29 @@ namespace GstBilling.Entry
                 }
                 // The limit is the stock shown when the item was picked, not a fresh read, so two
                 // open bills can both pass this check.
-                if (enteredQnt <= oldStock)
+                if (enteredQnt > oldStock)
                 {
-                    decimal @qnt = -qnt_m_recsto + enteredQnt;
-                    objPpt.F_QNT13 = @qnt;
-                    objPpt.updateStockNF();
-                    gridMain.CurrentRow.Cells["lqnt"].Value = (enteredQnt < 0 ? enteredQnt * -1 : enteredQnt);
-                }
-                else
-                {
-                    // With minus stock allowed the user may go on below stock, and the change is
-                    // booked as usual.
-                    if (clsStaticMember.IS_MINUS_STK)
-                    {
-                        DialogResult dr = MessageBox.Show("Low Stock, Want To Continue?", "Sale", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                        if (dr == DialogResult.No)
-                        {
-                            gridMain.BeginEdit(true);
-                            e.Cancel = true;
-                        }
-                        else
-                        {
-                            decimal @qnt = -qnt_m_recsto + enteredQnt;
-                            objPpt.F_QNT13 = @qnt;
-                            objPpt.updateStockNF();
-                            gridMain.CurrentRow.Cells["lqnt"].Value = (enteredQnt < 0 ? enteredQnt * -1 : enteredQnt);
-                        }
-                    }
-                    else
+                    if (!clsStaticMember.IS_MINUS_STK)
                     {
                         MessageBox.Show("Low Stock.", "Sale", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         gridMain.BeginEdit(true);
                         e.Cancel = true;
+                        return;
+                    }
+                    // With minus stock allowed the user may go on below stock, and the change is
+                    // booked as usual.
+                    DialogResult dr = MessageBox.Show("Low Stock, Want To Continue?", "Sale", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                    if (dr == DialogResult.No)
+                    {
+                        gridMain.BeginEdit(true);
+                        e.Cancel = true;
+                        return;
                     }
                 }
+                decimal @qnt = -qnt_m_recsto + enteredQnt;
+                objPpt.F_QNT13 = @qnt;
+                objPpt.updateStockNF();
+                gridMain.CurrentRow.Cells["lqnt"].Value = (enteredQnt < 0 ? enteredQnt * -1 : enteredQnt);
             }
             else
             {
