@@ -39,10 +39,10 @@ namespace GstBilling.GstReports.Gstr2
                     //json of ctin
                     jsonText += ctinStart + "\"" + dtB2bCtin.Rows[ictin]["GSTIN of Supplier"].ToString() + "\"";
                     //get each ctin
-                    DataTable dtB2bInv = getB2bInvByCtin(dtMain, dtB2bCtin.Rows[ictin]["GSTIN of Supplier"].ToString());
                     DataView ctinView = new DataView(dtMain);
                     ctinView.RowFilter = "[GSTIN of Supplier]='" + escapeFilterValue(dtB2bCtin.Rows[ictin]["GSTIN of Supplier"].ToString()) + "'";
                     DataTable dtCtinRows = ctinView.ToTable();
+                    DataTable dtB2bInv = getB2bInvByCtin(dtCtinRows, dtB2bCtin.Rows[ictin]["GSTIN of Supplier"].ToString());
                     //each ctin start 
                     jsonText += invStart;  //ctin start
 
