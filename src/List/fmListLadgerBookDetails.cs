@@ -270,15 +270,11 @@ namespace GstBilling.List
 
             if (e.KeyCode == Keys.Escape)
             {
-                if (pnlPartyList.Visible)
-                    pnlPartyList.Hide();
-                else
-                {
-                    // IsRequired is turned off before closing, and txtPartyName_Enter turns it
-                    // back on.
-                    txtPartyName.IsRequired = false;
-                    Close();
-                }
+                // An open party list never gets here: fmLadgerBookDetails_KeyDown (KeyPreview)
+                // hides it and marks Escape handled. IsRequired is turned off before closing,
+                // and txtPartyName_Enter turns it back on.
+                txtPartyName.IsRequired = false;
+                Close();
             }
         }
 

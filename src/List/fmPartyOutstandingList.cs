@@ -227,11 +227,8 @@ namespace GstBilling.List
             }
             else if (e.KeyCode == Keys.Escape)
             {
-                if (this.pnlPartyList.Visible)
-                {
-                    this.pnlPartyList.Hide();
-                    return;
-                }
+                // An open party list never gets here: fmLadgerBookDetails_KeyDown (KeyPreview)
+                // hides it and marks Escape handled.
                 this.txtPartyName.IsRequired = false;
                 base.Close();
             }
