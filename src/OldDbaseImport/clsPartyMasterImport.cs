@@ -243,10 +243,6 @@ namespace GstBilling.OldDbaseImport
                                     // per-row catch then skips only that row.
                                     objAms.STATE_CD = clsStaticMember.getStateIdByCode(Convert.ToInt32(dr["F_STATCD"]));
                                 }
-                                else
-                                {
-                                    objAms.STATE_CD = clsStaticMember.getStateIdByCode(clsStaticMember.STATE_CODE);
-                                }
                                 int AMS_ID = objAms.SaveAMS_Import();
                                 if (AMS_ID > 0)
                                 {
@@ -341,10 +337,6 @@ namespace GstBilling.OldDbaseImport
                                         }
                                     }
                                 }
-                                else
-                                {
-                                    objAms.STATE_CD = clsStaticMember.getStateIdByCode(clsStaticMember.STATE_CODE);
-                                }
                                 int AMS_ID = objAms.SaveAMS_Import();
                                 if (AMS_ID > 0)
                                 {
@@ -435,10 +427,6 @@ namespace GstBilling.OldDbaseImport
                                 else if (dr["F_STATCD"] != DBNull.Value && dr["F_STATCD"].ToString() != "")
                                 {
                                     objAms.STATE_CD = clsStaticMember.getStateIdByCode(Convert.ToInt32(dr["F_STATCD"]));
-                                }
-                                else
-                                {
-                                    objAms.STATE_CD = clsStaticMember.getStateIdByCode(clsStaticMember.STATE_CODE);
                                 }
                                 int AMS_ID = objAms.SaveAMS_Import();
                                 if (AMS_ID > 0)
