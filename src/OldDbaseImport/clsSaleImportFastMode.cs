@@ -418,9 +418,11 @@ namespace GstBilling.OldDbaseImport
                     // Interstate types take the IGST taxable values and IGST amounts. All others
                     // take the combined CGST/SGST taxable values and the separate CGST and SGST
                     // amounts. An empty F_BILLTYPE string would throw here.
-                    if (drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST
-                        || drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST || drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_IGST
-                        || drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_PLAIN_IGST)
+                    char billType = drSale["F_BILLTYPE"].ToString()[0];
+                    bool isIgst = billType == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || billType == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST
+                        || billType == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST || billType == clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_IGST
+                        || billType == clsSbtEntryMember.F_BILLTYPE_PLAIN_IGST;
+                    if (isIgst)
                     {
                         objVal.TaxVal5 = Convert.ToDecimal(drSale["F_IGSTAM5"]);
                         objVal.TaxVal12 = Convert.ToDecimal(drSale["F_IGSTAM12"]);
@@ -597,11 +599,8 @@ namespace GstBilling.OldDbaseImport
                     #region Setting FAT Value
                     // Only the IGST bill types (wholesale, distribution, retail, services and
                     // plain) post through IGST accounts. Every other type goes through the
-                    // CGST/SGST branch below. This test must match the one that filled objVal
-                    // above, or the wrong tax fields will be posted.
-                    if (drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST
-                        || drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST || drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_OUTWARD_SERVICES_IGST
-                        || drSale["F_BILLTYPE"].ToString()[0] == clsSbtEntryMember.F_BILLTYPE_PLAIN_IGST) //Interstate Sale Entry
+                    // CGST/SGST branch below. isIgst is the same test that filled objVal above.
+                    if (isIgst) //Interstate Sale Entry
                     {
                         // Each slab posts only when its taxable value is non-zero. When it posts,
                         // it adds two credit rows: the taxable value to the slab's sales account
