@@ -24,7 +24,7 @@ namespace GstBilling.Json
                 string totalNumber = dtMain.Rows[i]["Total Number"].ToString();
                 string cancelled = dtMain.Rows[i]["Cancelled"].ToString();
                 // net_issue is Total Number minus Cancelled.
-                string netIssue = (Convert.ToDecimal(dtMain.Rows[i]["Total Number"]) - Convert.ToDecimal(dtMain.Rows[i]["Cancelled"])).ToString();
+                string netIssue = (Convert.ToDecimal(totalNumber) - Convert.ToDecimal(cancelled)).ToString();
                 if (i != 0)
                 {
                     docList = docList + ",{";
