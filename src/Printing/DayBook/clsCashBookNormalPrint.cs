@@ -166,7 +166,8 @@ namespace GstBilling.Printing.DayBook
                 line++;
                 accConcat = "";
                 dr = dtData.Rows[i];
-                if (dr["typ"].ToString() == nmCashBookNormal.DATE.ToString() || dr["typ"].ToString() == nmCashBookNormal.TOT.ToString())
+                string Tool = dr["typ"].ToString();
+                if (Tool == nmCashBookNormal.DATE.ToString() || Tool == nmCashBookNormal.TOT.ToString())
                 {
                     line += 2;
                 }
@@ -219,7 +220,6 @@ namespace GstBilling.Printing.DayBook
                             } 
                         }
                         
-                                string Tool = dr["typ"].ToString();
                                 if (Tool == nmCashBookNormal.DATE.ToString())
                                 {
                                    
