@@ -446,20 +446,9 @@ namespace GstBilling.Inventory
                         if (!bFlg)
                         { continue; }
                     }
-                    if (txtDivison.Text.Trim() != "")
-                    {
-                        bool bDivFlg = false;
-                        for (int j = 0; j < DevisionLst.Count; j++)
-                        {
-                            if (dr["P_DIVISION"].ToString() == DevisionLst[j])
-                            {
-                                bDivFlg = true;
-                                break;
-                            }
-                        }
-                        if (!bDivFlg)
-                        { continue; }
-                    }
+                    // Divisions are filtered the same way (List.Contains is an exact, ordinal match).
+                    if (txtDivison.Text.Trim() != "" && !DevisionLst.Contains(dr["P_DIVISION"].ToString()))
+                    { continue; }
                     // Rows come sorted by F_ORNO, so a change of order number means the previous
                     // order is finished and its total can be written. ordNo starts at 0, so the
                     // first row also lands here, but amt is still 0 then and no total row is
