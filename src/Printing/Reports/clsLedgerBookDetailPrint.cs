@@ -170,8 +170,8 @@ namespace GstBilling.Printing.Reports
             {
 
 
-                // i counts detail and C/F lines on the current page and is reset to 0 whenever a
-                // page break is decided.
+                // i counts detail and C/F lines on the current page and is reset to 0 at each form
+                // feed.
                 i = i + 1;
                 Row = "";
                 pRowPoReturn = dtData.Rows[j];
@@ -204,7 +204,6 @@ namespace GstBilling.Printing.Reports
                     if ((i + i_Header + 3) >= LinesIn6Inch)
                     {
                         IS_NEW_PAGE = true;
-                        i = 0;
                     }
                 }
                 else if (this.PAPER_SIZE == 8)
@@ -212,13 +211,11 @@ namespace GstBilling.Printing.Reports
                     if ((i + i_Header + 3) >= LinesIn8Inch)
                     {
                         IS_NEW_PAGE = true;
-                        i = 0;
                     }
                 }
                 else if (this.PAPER_SIZE == 12 && (i + i_Header + 3) >= LinesIn12Inch)
                 {
                     IS_NEW_PAGE = true;
-                    i = 0;
                 }
 
                 // The column widths are 12 + 65 + 14 + 14 + 17 plus four separating spaces, which
@@ -240,6 +237,7 @@ namespace GstBilling.Printing.Reports
                     StrReport.AppendLine("TOTAL  B/F  " + pRowPoReturn["bal"].ToString().PadLeft(114, ' '));
                     StrReport.AppendLine("".PadLeft(127, '─'));
                     StrReport.AppendLine(formfeed);
+                    i = 0;
                 }
             }
 
@@ -258,9 +256,9 @@ namespace GstBilling.Printing.Reports
             }
             // x is the number of lines left on the last page. If the footer does not fit, a form
             // feed comes first and the footer prints on a fresh page. When dtData is empty, no
-            // header is printed and x is pLines − i_Header. When the last row ended a page, only
-            // the 3 lines kept for the B/F block are left.
-            int x = (IS_NEW_PAGE && dtData.Rows.Count > 0) ? 3 : pLines - (i + i_Header);
+            // header is printed and x is pLines − i_Header. When the last row ended a page, i was
+            // not reset, so x is the 3 lines kept for the B/F block.
+            int x = pLines - (i + i_Header);
 
             if ((x) >= i_Footer)
             {
