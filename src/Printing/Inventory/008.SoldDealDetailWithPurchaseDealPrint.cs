@@ -169,7 +169,6 @@ namespace GstBilling.Printing.Inventory
                 if (string.IsNullOrEmpty(dr["free"].ToString()))
                 {
                     strP.AppendLine(bold_on + "Product Name : " + dr["pname"].ToString() + "       Packing : " + dr["sale"].ToString() + bold_off);
-                    l++;
                 }
                 else if (string.IsNullOrEmpty(dr["date"].ToString()) && !string.IsNullOrEmpty(dr["free"].ToString()))
                 {
@@ -182,7 +181,6 @@ namespace GstBilling.Printing.Inventory
                     strP.AppendLine("───────────────────────────────────────────────────────────────────────────────────────────────");
                     strP.AppendLine(s2);
                     strP.AppendLine("───────────────────────────────────────────────────────────────────────────────────────────────");
-                    l = l + 3;
                 }
                 else
                 {
@@ -198,8 +196,8 @@ namespace GstBilling.Printing.Inventory
                             clsStringFormating.removeIfMoreThanLength(dr["free"].ToString(), 7, "R");
 
                     strP.AppendLine(pLine);
-                    l++;
                 }
+                l += rowLines;
             }
 
             int FeedRemainingLines = 0;

@@ -186,7 +186,6 @@ namespace GstBilling.Printing.Inventory
                     strDetails.AppendLine("───────────────────────────────────────────────────────────────────────────────────────────────");
                     strDetails.AppendLine(totl);
                     strDetails.AppendLine("───────────────────────────────────────────────────────────────────────────────────────────────");
-                    countLines += 3;
                 }
                 else
                 {
@@ -199,8 +198,8 @@ namespace GstBilling.Printing.Inventory
                "│" + clsStringFormating.removeIfMoreThanLength(dr["free"].ToString(), 10, "R") +
                 "│" + clsStringFormating.removeIfMoreThanLength(dr["val"].ToString(), 11, "R");
                     strDetails.AppendLine(str);
-                    countLines += 1;
                 }
+                countLines += rowLines;
             }
             int totlLines = 0;
             if (PAPER_SIZE == 6)

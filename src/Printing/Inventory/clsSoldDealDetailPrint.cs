@@ -220,7 +220,6 @@ namespace GstBilling.Printing.Inventory
                 if (string.IsNullOrEmpty(dr["free"].ToString()))
                 {
                     sbDetails.AppendLine(bold_on + "Product Name : " + dr["pname"].ToString() + "       Packing : " + dr["sale"].ToString() + bold_off);
-                    counter++;
                 }
                 else if (string.IsNullOrEmpty(dr["date"].ToString()) && !string.IsNullOrEmpty(dr["free"].ToString()))
                 {
@@ -229,7 +228,6 @@ namespace GstBilling.Printing.Inventory
                     sbDetails.AppendLine(@"───────────────────────────────────────────────────────────────────────────────────────────────");
                     sbDetails.AppendLine(TotalLn);
                     sbDetails.AppendLine(@"───────────────────────────────────────────────────────────────────────────────────────────────");
-                    counter = counter + 3;
                 }
                 else
                 {
@@ -243,9 +241,8 @@ namespace GstBilling.Printing.Inventory
                                  + clsStringFormating.removeIfMoreThanLength(dr["rate"].ToString(), 10, "R") + "│"
                                  + clsStringFormating.removeIfMoreThanLength(dr["free"].ToString(), 7, "R");
                     sbDetails.AppendLine(writeline);
-
-                    counter++;
                 }
+                counter += rowLines;
             }
 
             int TotalLines=0;
