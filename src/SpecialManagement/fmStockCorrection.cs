@@ -829,8 +829,7 @@ namespace GstBilling.SpecialManagement
                 clsQueryClass.ExcuteQuery("UPDATE SPT SET F_RECSTO='" + _objPpt.F_RECSTO + "' WHERE ID='" + sptId + "'");
 
                 // Remove Q13 From The Old Batch
-                objPpt.ID = pptId;
-                objPpt.GetPPTDetailByID();
+                objPpt.F_RECSTO = oldRecsto;
                 objPpt.F_QNT13 = -diffQnt;
                 objPpt.updateStockNF();
             }
