@@ -66,7 +66,7 @@ namespace GstBilling.SpecialManagement
 
             // Ticks are applied after the rows exist, since they are matched against the filled
             // rows.
-            setMemberMainMenu();
+            setMemberTicks(gridMainMenu, clsMenuEntryMember.TYP_MAIN_MENU);
         }
 
 
@@ -272,34 +272,21 @@ namespace GstBilling.SpecialManagement
                     gridSubMenu.ReadOnly = false;
                 }
 
-                DataTable dtSub = null;
-                if (!isChecked)
-                {
-                    objMenu.EMP_ID = objEmp.ID;
-                    objMenu.TYP = clsMenuEntryMember.TYP_SUB_MENU;
-                    dtSub = objMenu.SelectAllByEmpAndTyp();
-                }
-
                 //update sub menu items
-                foreach (DataGridViewRow r in gridSubMenu.Rows)
+                if (isChecked)
                 {
-                    if (isChecked)
+                    foreach (DataGridViewRow r in gridSubMenu.Rows)
                     {
                         r.Cells["v"].Value = true;
                         // A ticked main menu saves each of its submenu entries as ticked.
                         saveMenu(clsMenuEntryMember.TYP_SUB_MENU, r.Cells["name"].Value.ToString(), true);
                     }
-                    else
-                    {
-                        // An unticked main menu shows the submenu ticks already stored.
-                        Boolean isStored = false;
-                        foreach (DataRow dr in dtSub.Rows)
-                        {
-                            if (dr["MENU_NME"].ToString() == r.Cells["name"].Value.ToString())
-                                isStored = true;
-                        }
-                        r.Cells["v"].Value = isStored;
-                    }
+                }
+                else
+                {
+                    // An unticked main menu shows the submenu ticks already stored. fillSubMenu
+                    // has just made the rows, so the others stay unticked.
+                    setMemberTicks(gridSubMenu, clsMenuEntryMember.TYP_SUB_MENU);
                 }
             }
 
@@ -408,23 +395,22 @@ namespace GstBilling.SpecialManagement
         #endregion
 
         /// <summary>
-        /// Restores only main menu ticks from storage. Submenu ticks are not loaded here.
+        /// Ticks the rows of grid that have a stored entry of type typ. Rows without one are left
+        /// as they are.
         /// </summary>
-        private void setMemberMainMenu()
+        private void setMemberTicks(DataGridView grid, String typ)
         {
             objMenu.EMP_ID = objEmp.ID;
-            objMenu.TYP = clsMenuEntryMember.TYP_MAIN_MENU;
+            objMenu.TYP = typ;
             DataTable dtMember = objMenu.SelectAllByEmpAndTyp();
-            String typ = "";
             String name = "";
             foreach (DataRow dr in dtMember.Rows)
             {
-                typ = dr["TYP"].ToString();
                 name = dr["MENU_NME"].ToString();
 
-                if (typ == clsMenuEntryMember.TYP_MAIN_MENU)
+                if (dr["TYP"].ToString() == typ)
                 {
-                    foreach (DataGridViewRow r in gridMainMenu.Rows)
+                    foreach (DataGridViewRow r in grid.Rows)
                     {
                         // Menu names are matched exactly against the item Name, not its displayed
                         // text.
