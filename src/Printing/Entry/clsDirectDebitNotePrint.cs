@@ -64,8 +64,9 @@ namespace GstBilling.Printing.Entry
                     // A fresh PrinterSettings supplies the default printer's name, and the raw text
                     // is sent once per copy; noOfCopy must fit in a short.
                     PrinterSettings printerSetting = new PrinterSettings(){Copies=Convert.ToInt16(noOfCopy)};
+                    StringBuilder rawText = clsStringFormating.removeUnicodeChar(sb);
                     for (int copy = 0; copy < printerSetting.Copies; copy++)
-                        RawPrinterHelper.Print(printerSetting.PrinterName, clsStringFormating.removeUnicodeChar(sb));
+                        RawPrinterHelper.Print(printerSetting.PrinterName, rawText);
                 }
                 else
                 {

@@ -69,8 +69,9 @@ namespace GstBilling.Printing.Entry
                 {
                     // The dot-matrix path sends raw text with unicode characters removed, once for
                     // each requested copy.
+                    StringBuilder rawText = clsStringFormating.removeUnicodeChar(finalPrn);
                     for (int copy = 0; copy < prntSetting.Copies; copy++)
-                        RawPrinterHelper.Print(printerName,clsStringFormating.removeUnicodeChar(finalPrn));
+                        RawPrinterHelper.Print(printerName,rawText);
                 }
                 else
                 {
