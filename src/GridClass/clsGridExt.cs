@@ -122,9 +122,9 @@ namespace GstBilling.GridClass
             return sb;
         }
 
-        private static string csvField(string value)
+        internal static string csvField(string value)
         {
-            if (value.Contains(",") || value.Contains("\"") || value.Contains("\n"))
+            if (value.Contains(",") || value.Contains("\"") || value.Contains("\r") || value.Contains("\n"))
             {
                 return "\"" + value.Replace("\"", "\"\"") + "\"";
             }

@@ -53,23 +53,16 @@ namespace GstBilling.Tally
                     // is the empty new-row placeholder.
                     for (int n = 0; n < gridMain.Rows.Count - 1; n++)
                     {
-                        strData.AppendLine(CsvField(gridMain.Rows[n].Cells[0].Value.ToString()) + "," +
-                           CsvField(gridMain.Rows[n].Cells[1].Value.ToString()) + "," +
-                           CsvField(gridMain.Rows[n].Cells[2].Value.ToString()) + "," +
-                           CsvField(gridMain.Rows[n].Cells[3].Value.ToString()));
+                        strData.AppendLine(clsGridExt.csvField(gridMain.Rows[n].Cells[0].Value.ToString()) + "," +
+                           clsGridExt.csvField(gridMain.Rows[n].Cells[1].Value.ToString()) + "," +
+                           clsGridExt.csvField(gridMain.Rows[n].Cells[2].Value.ToString()) + "," +
+                           clsGridExt.csvField(gridMain.Rows[n].Cells[3].Value.ToString()));
                     }
                     // Overwrites any existing file and writes UTF-8 without a byte order mark.
                     System.IO.File.WriteAllText(sfd.FileName, strData.ToString());
                     MessageBox.Show("Saved Successfully.");
                 }
             }
-        }
-
-        private static string CsvField(string s)
-        {
-            if (s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
-                return s;
-            return "\"" + s.Replace("\"", "\"\"") + "\"";
         }
 
         private IContainer components = null;
