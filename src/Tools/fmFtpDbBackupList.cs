@@ -42,7 +42,6 @@ namespace GstBilling.Tools
             bgDownloadFtp.WorkerReportsProgress = true;
         }
         BackgroundWorker bgDownloadFtp = new BackgroundWorker();
-        private bool IsDownloaded;
         string localFileFull = "";
         string folderPath = "";
         string remoteFileName = "";
@@ -66,8 +65,6 @@ namespace GstBilling.Tools
             System.IO.Stream ftpStream = null;
             System.IO.FileStream outputStream = null;
             int bufferSize = 2048;
-            // Reset on every run so an earlier success cannot carry over to a failed attempt.
-            IsDownloaded = false;
             try
             {
                 // Get the object used to communicate with the server.
@@ -114,9 +111,6 @@ namespace GstBilling.Tools
                     catch { }
                 }
 
-                // Set only after the whole stream is copied. Any exception skips it, and the
-                // completed handler then shows the error.
-                IsDownloaded = true;
                 outputStream.Close();
                 ftpStream.Close();
                 responce.Close();
@@ -124,7 +118,6 @@ namespace GstBilling.Tools
             }
             catch (Exception)
             {
-                IsDownloaded = false;
                 if (outputStream != null)
                 {
                     try { outputStream.Close(); } catch { }
@@ -148,32 +141,30 @@ namespace GstBilling.Tools
                 MessageBox.Show("Download Failed. " + e.Error.Message, "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            if (IsDownloaded)
+            // No error means DoWork copied the whole file.
+            if (!IsRestore)
             {
-                if (!IsRestore)
-                {
-                    MessageBox.Show("Download Completed Succesfully.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
-                }
+                MessageBox.Show("Download Completed Succesfully.", "RENDAREN", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
 
-                pnlWait.LblMessage.Text = "Unzipping, Please Wait...";
-                pnlWait.Show(); pnlWait.Enable(true); pnlWait.BringToFront();
-                // The following steps block the UI thread, so the new message is painted now.
+            pnlWait.LblMessage.Text = "Unzipping, Please Wait...";
+            pnlWait.Show(); pnlWait.Enable(true); pnlWait.BringToFront();
+            // The following steps block the UI thread, so the new message is painted now.
+            this.Refresh();
+
+            clsZip.uzip(localFileFull, folderPath);
+            // Only the archive is removed here. The extracted .BAK is deleted by Restore after
+            // a successful restore.
+            System.IO.File.Delete(localFileFull);
+
+            pnlWait.LblMessage.Text = "Taking Backup Before Restore, Please Wait...";
+            this.Refresh();
+            if (BackupBeforRestore())
+            {
+                pnlWait.LblMessage.Text = "Restoring Database, Please Wait...";
                 this.Refresh();
-
-                clsZip.uzip(localFileFull, folderPath);
-                // Only the archive is removed here. The extracted .BAK is deleted by Restore after
-                // a successful restore.
-                System.IO.File.Delete(localFileFull);
-
-                pnlWait.LblMessage.Text = "Taking Backup Before Restore, Please Wait...";
-                this.Refresh();
-                if (BackupBeforRestore())
-                {
-                    pnlWait.LblMessage.Text = "Restoring Database, Please Wait...";
-                    this.Refresh();
-                    Restore();
-                }
+                Restore();
             }
         }
         /// <summary>
