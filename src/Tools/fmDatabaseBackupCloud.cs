@@ -335,16 +335,12 @@ namespace GstBilling.Tools
                     {
                         BackUpDb(false, path, true);
                     }
-                    if (!IsBckSuccesfull)
+                    if (IsBckSuccesfull)
                     {
-                        this.progBackup.Hide();
-                        pnlWait.Hide();
-                        return;
+                        pnlWait.LblMessage.Text = "Making Zip File...";
+                        this.Refresh();
+                        zipBckFiles(path, false);
                     }
-
-                    pnlWait.LblMessage.Text = "Making Zip File...";
-                    this.Refresh();
-                    zipBckFiles(path, false);
                     this.progBackup.Hide();
                     pnlWait.Hide();
                     if (!IsBckSuccesfull)
