@@ -254,20 +254,11 @@ namespace GstBilling.UserCustomControl
 		}
 		private void txtRepNormal_Validating(object sender, CancelEventArgs e)
 		{
-			if (!string.IsNullOrEmpty(this.txtRepNormal.Text))
-			{
-				// Only the first character is checked, without regard to case, so "n", "r" and "f"
-				// are accepted.
-				string text = this.txtRepNormal.Text[0].ToString().ToUpper();
-				if (text != "N" && text != "R" && text != "F")
-				{
-					this.txtRepNormal.Focus();
-					this.ShowMessage("Please Fill N/R/F.");
-					e.Cancel = true;
-                    return;
-				}
-			}
-			else
+			// Only the first character is checked, without regard to case, so "n", "r" and "f"
+			// are accepted.
+			string text;
+			if (string.IsNullOrEmpty(this.txtRepNormal.Text) ||
+				(text = this.txtRepNormal.Text[0].ToString().ToUpper()) != "N" && text != "R" && text != "F")
 			{
 				this.txtRepNormal.Focus();
 				this.ShowMessage("Please Fill N/R/F.");
