@@ -343,19 +343,10 @@ namespace GstBilling.UserCustomControl
         /// </summary>
         private void txtDiscountPercent1_TextChanged(object sender, EventArgs e)
         {
-            if (txtDisPer1.Text.Trim() != "")
+            if (txtDisPer1.Text.Trim() != "" && Convert.ToDecimal(txtDisPer1.Text) != 0)
             {
-                bool isPer = Convert.ToDecimal(txtDisPer1.Text) != 0 ? true : false;
-                if (isPer)
-                {
-                    txtDisAmt1.Text = "0";
-                    txtDisAmt1.ReadOnly = true;
-
-                }
-                else
-                {
-                    txtDisAmt1.ReadOnly = false;
-                }
+                txtDisAmt1.Text = "0";
+                txtDisAmt1.ReadOnly = true;
             }
             else
             {
@@ -371,19 +362,10 @@ namespace GstBilling.UserCustomControl
         /// </summary>
         private void txtDiscountRupees1_TextChanged(object sender, EventArgs e)
         {
-            if (txtDisAmt1.Text.Trim() != "")
+            if (txtDisAmt1.Text.Trim() != "" && Convert.ToDecimal(txtDisAmt1.Text) != 0)
             {
-                bool isRupee = Convert.ToDecimal(txtDisAmt1.Text) != 0 ? true : false;
-                if (isRupee)
-                {
-                    txtDisPer1.Text = "0";
-                    txtDisPer1.ReadOnly = true;
-
-                }
-                else
-                {
-                    txtDisPer1.ReadOnly = false;
-                }
+                txtDisPer1.Text = "0";
+                txtDisPer1.ReadOnly = true;
             }
             else
             {
@@ -395,19 +377,10 @@ namespace GstBilling.UserCustomControl
 
         private void txtDiscountPercent2_TextChanged(object sender, EventArgs e)
         {
-            if (txtDisPer2.Text.Trim() != "")
+            if (txtDisPer2.Text.Trim() != "" && Convert.ToDecimal(txtDisPer2.Text) != 0)
             {
-                bool isPer = Convert.ToDecimal(txtDisPer2.Text) != 0 ? true : false;
-                if (isPer)
-                {
-                    txtDisAmt2.Text = "0";
-                    txtDisAmt2.ReadOnly = true;
-
-                }
-                else
-                {
-                    txtDisAmt2.ReadOnly = false;
-                }
+                txtDisAmt2.Text = "0";
+                txtDisAmt2.ReadOnly = true;
             }
             else
             {
@@ -444,19 +417,10 @@ namespace GstBilling.UserCustomControl
 
         private void txtDisAmt2_TextChanged(object sender, EventArgs e)
         {
-            if (txtDisAmt2.Text.Trim() != "")
+            if (txtDisAmt2.Text.Trim() != "" && Convert.ToDecimal(txtDisAmt2.Text) != 0)
             {
-                bool isRupee = Convert.ToDecimal(txtDisAmt2.Text) != 0 ? true : false;
-                if (isRupee)
-                {
-                    txtDisPer2.Text = "0";
-                    txtDisPer2.ReadOnly = true;
-
-                }
-                else
-                {
-                    txtDisPer2.ReadOnly = false;
-                }
+                txtDisPer2.Text = "0";
+                txtDisPer2.ReadOnly = true;
             }
             else
             {
