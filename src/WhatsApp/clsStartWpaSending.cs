@@ -146,7 +146,8 @@ namespace GstBilling.WhatsApp
                             }
                         }
                     }
-                    // The browser is closed only after the queue has been drained.
+                    // The browser is closed only after every unsent row has been tried once in
+                    // this run. A row that is still unsent stays in the queue.
                     Thread.Sleep(5000);
                     driver.Quit();
                 }
