@@ -80,7 +80,7 @@ namespace GstBilling.WhatsApp
         void run()
         {
             lstInvalidNumber = new List<string>();
-            List<int> lstTriedId = new List<int>();
+            HashSet<int> lstTriedId = new HashSet<int>();
             DataTable dtParty = objMsz.SelectAllMSZ_Unsent();
             if (dtParty.Rows.Count > 0)
             {
@@ -105,11 +105,7 @@ namespace GstBilling.WhatsApp
                         objMsz.ID = Convert.ToInt32(dr["ID"]);
                         objMsz.GetMSZDetailByID();
                         bool isInvalidchk = false;
-                        bool isTried = lstTriedId.Contains(objMsz.ID);
-                        if (!isTried)
-                        {
-                            lstTriedId.Add(objMsz.ID);
-                        }
+                        bool isTried = !lstTriedId.Add(objMsz.ID);
                         // Numbers already found invalid during this run are marked invalid
                         // straight away, without opening the chat page again. Both sides are
                         // trimmed before comparing, so stray spaces do not stop a match.
@@ -140,7 +136,7 @@ namespace GstBilling.WhatsApp
                         if (i == dtParty.Rows.Count - 1)
                         {
                             dtParty = objMsz.SelectAllMSZ_Unsent();
-                            if (dtParty.Rows.Count > 0 && dtParty.Rows.Cast<DataRow>().Any(r => !lstTriedId.Contains(Convert.ToInt32(r["ID"]))))
+                            if (dtParty.Rows.Cast<DataRow>().Any(r => !lstTriedId.Contains(Convert.ToInt32(r["ID"]))))
                             {
                                 i = -1;
                             }
