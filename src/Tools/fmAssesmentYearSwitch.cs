@@ -135,12 +135,8 @@ namespace GstBilling.Tools
                 cmbAssment.DataSource = dtbl;
                 cmbAssment.DisplayMember = "M_MIC";
                 cmbAssment.ValueMember = "M_ID";
-                if (dtbl != null && dtbl.Rows.Count > 0)
-                {
-                    // The first active year is preselected as soon as the list binds; the global
-                    // M_ID changes only when the user confirms the switch.
-                    cmbAssment.SelectedIndex = 0;
-                }
+                // Binding selects the first active year; the global M_ID changes only in
+                // btnSwitch_Click.
             }
             else
             {
