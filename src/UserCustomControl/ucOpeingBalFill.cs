@@ -196,7 +196,8 @@ namespace GstBilling.UserCustomControl
                 // An unset Debit/Credit cell counts as credit.
                 drcr = gridMain.Rows[i].Cells["drcr"].Value == null ? "C" : gridMain.Rows[i].Cells["drcr"].Value.ToString();
                 objOpBalExt.F_COMP = AppClass.clsStaticMember.getFirmSttype(Convert.ToInt32(row.Cells["bnameId"].Value));
-                amt = (gridMain.Rows[i].Cells["amt"].Value == null || Convert.IsDBNull(gridMain.Rows[i].Cells["amt"].Value) || gridMain.Rows[i].Cells["amt"].Value.ToString().Trim() == "") ? 0 : Convert.ToDecimal(gridMain.Rows[i].Cells["amt"].Value);
+                object amtValue = row.Cells["amt"].Value;
+                amt = string.IsNullOrWhiteSpace(Convert.ToString(amtValue)) ? 0 : Convert.ToDecimal(amtValue);
                 // The existing opening balance for this firm is deleted before the zero check. A
                 // zero amount therefore clears it, and saving again does not add a second one.
                 objOpBalExt.DeleteFat_OpeingBalance();
