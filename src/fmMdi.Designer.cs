@@ -525,7 +525,7 @@ namespace GstBilling
 
         private void updateBlankProductCompanyInProductMasterFileToolStripMenuItem1_Click(object sender, System.EventArgs e)
         {
-            System.Data.DataTable dt = DbClass.clsQueryClass.getDataTable("SELECT DISTINCT PMS_ID,F_MFD FROM PPT WHERE F_MFD<>'' AND LEN(F_MFD)>1");
+            System.Data.DataTable dt = DbClass.clsQueryClass.getDataTable("SELECT DISTINCT PMS_ID,F_MFD FROM PPT WHERE LEN(F_MFD)>1");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 int PMS_ID = Convert.ToInt32(dt.Rows[i]["PMS_ID"].ToString());
