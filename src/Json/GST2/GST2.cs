@@ -1,6 +1,6 @@
-// The GST2 namespaces that src/Entry/fmSale.8.cs names in its using directives. No type of theirs
-// is used anywhere in the program, so each is declared empty (GST2 and GST2.CreateInvoiceJson
-// come with the names inside them).
+// The GST2 namespaces that src/Entry/fmSale.QuestionGridAndModify.cs names in its using
+// directives. No type of theirs is used anywhere in the program, so each is declared empty (GST2
+// and GST2.CreateInvoiceJson come with the names inside them).
 
 namespace GST2.Commclass
 {
