@@ -22,8 +22,7 @@ namespace GstBilling.Entry
                 objFat.F_CONTROL = objmember.SBT_ID;
                 objFat.REF_NO = clsFatStaticMember.REF_NO_SALE;
                 objFat.F_DATE = dtInvDate.Value.Date;
-                // Convert.ToInt32 throws on a non-numeric objAms.ID. A null ID becomes 0.
-                objFat.V_NO = Convert.ToInt32(objAms.ID);
+                objFat.V_NO = objAms.ID;
                 // SelectedValue must be set, because ToString on null throws. "R" is the only
                 // value treated as credit, and every other value posts as cash.
                 if (cmbInvType.SelectedValue.ToString() == "R")
@@ -41,7 +40,7 @@ namespace GstBilling.Entry
                 objFat.F_COMP = objmember.F_STTYPE[0];
                 objFat.F_BDATE = dtInvDate.Value.Date;
                 objFat.F_BILLNO = objmember.F_BILLNO;
-                objFat.A_CODE = Convert.ToInt32(objAms.ID);
+                objFat.A_CODE = objAms.ID;
 
                 // The ID that getIdFromFatSaleBased leaves in objFat decides every save, modify or
                 // delete below. It must run after A_CODE and the other lookup fields are set, or
@@ -75,7 +74,7 @@ namespace GstBilling.Entry
                 //NON TAX ***************************************************************
                 if (objmember.ExemputedSale != 0)
                 {
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.GST_0_Percent_SALE_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.GST_0_Percent_SALE_Ac;
                     objFat.getIdFromFatSaleBased();
                     objFat.DBT_CDT = 'C';
                     objFat.AMOUNT = objmember.ExemputedSale;
@@ -88,7 +87,7 @@ namespace GstBilling.Entry
                 {
                     // A zero amount deletes any existing row for that account. A bill edited to
                     // drop a slab then leaves no stale ledger line behind.
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.GST_0_Percent_SALE_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.GST_0_Percent_SALE_Ac;
                     objFat.getIdFromFatSaleBased();
                     if (objFat.ID != 0)
                         objFat.DeleteFAT();
@@ -101,7 +100,7 @@ namespace GstBilling.Entry
                     // test.
                     if (objmember.TaxVal5 != 0)
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_SGST_5Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_SGST_5Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.TaxVal5;
@@ -111,7 +110,7 @@ namespace GstBilling.Entry
                             objFat.ModifyFAT();
                         // Cgst2 and Sgst2 are posted as they are. If TaxVal5 is non-zero, both
                         // rows are written even when one of these values is zero.
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_2Point5Percent_5Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_2Point5Percent_5Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Cgst2;
@@ -119,7 +118,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.SGST_2Point5Percent_5Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.SGST_2Point5Percent_5Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Sgst2;
@@ -132,15 +131,15 @@ namespace GstBilling.Entry
                     {
                         // All three accounts of the slab are cleared, not only the sale account,
                         // so no half of a split tax survives on its own.
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_SGST_5Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_SGST_5Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_2Point5Percent_5Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_2Point5Percent_5Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.SGST_2Point5Percent_5Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.SGST_2Point5Percent_5Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
@@ -148,7 +147,7 @@ namespace GstBilling.Entry
                     //CGST SGST 12 ***************
                     if (objmember.TaxVal12 != 0)
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_SGST_12Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_SGST_12Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.TaxVal12;
@@ -156,7 +155,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_6Percent_12Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_6Percent_12Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Cgst6;
@@ -164,7 +163,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.SGST_6Percent_12Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.SGST_6Percent_12Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Sgst6;
@@ -175,15 +174,15 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_SGST_12Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_SGST_12Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_6Percent_12Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_6Percent_12Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.SGST_6Percent_12Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.SGST_6Percent_12Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
@@ -191,7 +190,7 @@ namespace GstBilling.Entry
                     //CGST SGST 18 **************
                     if (objmember.TaxVal18 != 0)
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_SGST_18Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_SGST_18Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.TaxVal18;
@@ -199,7 +198,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_9Percent_18Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_9Percent_18Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Cgst9;
@@ -207,7 +206,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.SGST_9Percent_18Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.SGST_9Percent_18Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Sgst9;
@@ -218,15 +217,15 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_SGST_18Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_SGST_18Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_9Percent_18Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_9Percent_18Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.SGST_9Percent_18Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.SGST_9Percent_18Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
@@ -235,7 +234,7 @@ namespace GstBilling.Entry
                     //CGST SGST 28 ****************
                     if (objmember.TaxVal28 != 0)
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_SGST_28Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_SGST_28Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.TaxVal28;
@@ -243,7 +242,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_14Percent_28Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_14Percent_28Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Cgst14;
@@ -251,7 +250,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.SGST_14Percent_28Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.SGST_14Percent_28Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Sgst14;
@@ -262,15 +261,15 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_SGST_28Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_SGST_28Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CGST_14Percent_28Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.CGST_14Percent_28Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.SGST_14Percent_28Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.SGST_14Percent_28Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
@@ -281,7 +280,7 @@ namespace GstBilling.Entry
                     //*IGST 5
                     if (objmember.TaxVal5 != 0)
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_5Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_5Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.TaxVal5;
@@ -289,7 +288,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_5Percent__Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_5Percent__Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Igst5;
@@ -300,11 +299,11 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_5Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_5Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_5Percent__Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_5Percent__Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
@@ -312,7 +311,7 @@ namespace GstBilling.Entry
                     //*IGST 12
                     if (objmember.TaxVal12 != 0)
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_12Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_12Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.TaxVal12;
@@ -320,7 +319,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_12Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_12Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Igst12;
@@ -331,11 +330,11 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_12Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_12Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_12Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_12Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
@@ -343,7 +342,7 @@ namespace GstBilling.Entry
                     //*IGST 18
                     if (objmember.TaxVal18 != 0)
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_18Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_18Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.TaxVal18;
@@ -351,7 +350,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_18Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_18Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Igst18;
@@ -362,11 +361,11 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_18Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_18Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_18Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_18Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
@@ -374,7 +373,7 @@ namespace GstBilling.Entry
                     //*IGST 28
                     if (objmember.TaxVal28 != 0)
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_28Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_28Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.TaxVal28;
@@ -382,7 +381,7 @@ namespace GstBilling.Entry
                             objFat.SaveFAT();
                         else
                             objFat.ModifyFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_28Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_28Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         objFat.DBT_CDT = 'C';
                         objFat.AMOUNT = objmember.Igst28;
@@ -393,11 +392,11 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_28Percent_SALE_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_28Percent_SALE_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
-                        objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.IGST_28Percent_Ac);
+                        objFat.A_CODE = clsAmsStaticMember.IGST_28Percent_Ac;
                         objFat.getIdFromFatSaleBased();
                         if (objFat.ID != 0)
                             objFat.DeleteFAT();
@@ -406,7 +405,7 @@ namespace GstBilling.Entry
                 //TCS
                 if (objmember.TCS_075 != 0)
                 {
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.TCS_075Percent_Sale_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.TCS_075Percent_Sale_Ac;
                     objFat.getIdFromFatSaleBased();
                     objFat.DBT_CDT = 'C';
                     objFat.AMOUNT = objmember.TCS_075;
@@ -417,14 +416,14 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.TCS_075Percent_Sale_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.TCS_075Percent_Sale_Ac;
                     objFat.getIdFromFatSaleBased();
                     if (objFat.ID != 0)
                         objFat.DeleteFAT();
                 }
                 if (objmember.TCS_PNT1 != 0)
                 {
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.TCS_01Percent_Sale_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.TCS_01Percent_Sale_Ac;
                     objFat.getIdFromFatSaleBased();
                     objFat.DBT_CDT = 'C';
                     objFat.AMOUNT = objmember.TCS_PNT1;
@@ -435,7 +434,7 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.TCS_01Percent_Sale_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.TCS_01Percent_Sale_Ac;
                     objFat.getIdFromFatSaleBased();
                     if (objFat.ID != 0)
                         objFat.DeleteFAT();
@@ -443,7 +442,7 @@ namespace GstBilling.Entry
                 //CESS
                 if (objmember.F_CESSAMT != 0)
                 {
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CESS_On_Sale_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.CESS_On_Sale_Ac;
                     objFat.getIdFromFatSaleBased();
                     objFat.DBT_CDT = 'C';
                     objFat.AMOUNT = objmember.F_CESSAMT;
@@ -454,13 +453,13 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.CESS_On_Sale_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.CESS_On_Sale_Ac;
                     objFat.getIdFromFatSaleBased();
                     if (objFat.ID != 0)
                         objFat.DeleteFAT();
                 }
                 //Round Off
-                decimal RoundOff = Convert.ToDecimal(objmember.RoundOff);
+                decimal RoundOff = objmember.RoundOff;
                 if (RoundOff != 0)
                 {
                     // Rounding reverses the earlier narration wording: "By" for credit bills and
@@ -469,7 +468,7 @@ namespace GstBilling.Entry
                         objFat.PARTICULAR = "By Rounding Off Bill No. " + objmember.F_BILLNO;
                     else
                         objFat.PARTICULAR = "To Rounding Off Bill No. " + objmember.F_BILLNO;
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.Rounding_Off_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.Rounding_Off_Ac;
                     objFat.getIdFromFatSaleBased();
                     // The side follows the sign, but AMOUNT keeps that sign. A RoundOff of 0.40
                     // posts 'C' 0.40, and -0.30 posts 'D' -0.30.
@@ -485,7 +484,7 @@ namespace GstBilling.Entry
                 }
                 else
                 {
-                    objFat.A_CODE = Convert.ToInt32(clsAmsStaticMember.Rounding_Off_Ac);
+                    objFat.A_CODE = clsAmsStaticMember.Rounding_Off_Ac;
                     objFat.getIdFromFatSaleBased();
                     if (objFat.ID != 0)
                         objFat.DeleteFAT();
