@@ -223,7 +223,7 @@ namespace GstBilling.Entry
             // keeps whatever it held.
             if (objSbt.F_PCODE2 != 0)
             {
-                objSalesman.ID = Convert.ToInt32(objSbt.F_PCODE2);
+                objSalesman.ID = objSbt.F_PCODE2;
                 objSalesman.GetAMSDetailByID();
                 txtSalesman.Text = objSalesman.A_NAME + ", " + objSalesman.A_ADR;
             }
