@@ -653,7 +653,7 @@ namespace GstBilling.Entry
             {
                 if (IsIgst)
                 {
-                    decimal igstAfter = gridMain.Rows[e.RowIndex].Cells["igst"].Value == DBNull.Value ? (decimal)0.00 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["igst"].Value);
+                    decimal igstAfter = gridMain.Rows[e.RowIndex].Cells["igst"].Value == DBNull.Value ? 0 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["igst"].Value);
                     if (igstCellEnterValue != igstAfter)
                     {
                         gridMain.Enable(false);
@@ -668,7 +668,7 @@ namespace GstBilling.Entry
                 {
                     // The null test reads the same cgst cell that is converted, so a DBNull in
                     // cgst counts as zero.
-                    decimal cgstAfter = gridMain.Rows[e.RowIndex].Cells["cgst"].Value == DBNull.Value ? (decimal)0.00 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["cgst"].Value);
+                    decimal cgstAfter = gridMain.Rows[e.RowIndex].Cells["cgst"].Value == DBNull.Value ? 0 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["cgst"].Value);
                     if (cgstCellEnterValue != cgstAfter)
                     {
                         gridMain.Enable(false);
@@ -698,7 +698,7 @@ namespace GstBilling.Entry
                     {
                         if (headerText == "saleRate")
                         {
-                            decimal saleRateAfter = gridMain.Rows[e.RowIndex].Cells["saleRate"].Value == DBNull.Value ? (decimal)0.00 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["saleRate"].Value);
+                            decimal saleRateAfter = gridMain.Rows[e.RowIndex].Cells["saleRate"].Value == DBNull.Value ? 0 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["saleRate"].Value);
                             if (saleRateCellEnterValue != saleRateAfter)
                             {
                                 showBelowCastWarning();
@@ -718,7 +718,7 @@ namespace GstBilling.Entry
                         }
                         else if (headerText == "dis2")
                         {
-                            decimal dis2After = gridMain.Rows[e.RowIndex].Cells["dis2"].Value == DBNull.Value ? (decimal)0.00 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["dis2"].Value);
+                            decimal dis2After = gridMain.Rows[e.RowIndex].Cells["dis2"].Value == DBNull.Value ? 0 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["dis2"].Value);
                             if (dis2CellEnterValue != dis2After)
                             {
                                 showBelowCastWarning();
@@ -733,7 +733,7 @@ namespace GstBilling.Entry
 
                         if (pmsId != 0)
                         {
-                            decimal dis1After = gridMain.Rows[e.RowIndex].Cells["dis1"].Value == DBNull.Value ? (decimal)0.00 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["dis1"].Value);
+                            decimal dis1After = gridMain.Rows[e.RowIndex].Cells["dis1"].Value == DBNull.Value ? 0 : Convert.ToDecimal(gridMain.Rows[e.RowIndex].Cells["dis1"].Value);
                             if (dis1CellEnterValue != dis1After)
                             {
                                 //Show Message In case of purchase difference
