@@ -543,7 +543,7 @@ namespace GstBilling.Entry
                                     }
                                 }
 
-                                decimal qnt = (decimal)0.0;
+                                decimal qnt = 0;
                                 if (currentRow.Cells["qnt"].Value != null && currentRow.Cells["qnt"].Value != DBNull.Value && currentRow.Cells["qnt"].Value.ToString() != "")
                                 {
                                     qnt = Convert.ToDecimal(currentRow.Cells["qnt"].Value);
@@ -556,7 +556,7 @@ namespace GstBilling.Entry
 
                                 // Free goods need a non-zero quantity. For example, qnt 0 with
                                 // deal "2" is rejected.
-                                if (qnt == (decimal)0.0 && FreeQnt > 0)
+                                if (qnt == 0 && FreeQnt > 0)
                                 {
                                     e.Cancel = true;
                                     return;
