@@ -296,7 +296,7 @@ namespace GstBilling.Entry
         }
         public bool PreFilterMessage(ref Message m)
         {
-            if (m.Msg == 0x100) //Keydown
+            if (m.Msg == WM_KEYDOWN)
             {
                 DataGridViewRow drv = gridMain.CurrentRow;
                 Keys keyPressed = (Keys)(int)m.WParam & Keys.KeyCode;
