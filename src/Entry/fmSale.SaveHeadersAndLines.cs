@@ -50,7 +50,7 @@ namespace GstBilling.Entry
                 }
                 int SBT_ID = objFinalTotalList[i].SBT_ID;
                 string F_STTYPE = objFinalTotalList[i].F_STTYPE;
-                Char FINSURELOACALLY = ' ';
+                Char nrf = ' ';
                 // The last grid row is excluded because it is the blank new-entry row of an
                 // editable DataGridView.
                 for (int j = 0; j < gridMain.Rows.Count - 1; j++)
@@ -113,19 +113,19 @@ namespace GstBilling.Entry
 
                     // The flag takes the first character in upper case. Any value other than N, R
                     // or F, or a missing cell, is stored as N.
-                    FINSURELOACALLY = (row.Cells["nrf"].Value == null || row.Cells["nrf"].Value.ToString() == "") ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
-                    switch (FINSURELOACALLY)
+                    nrf = (row.Cells["nrf"].Value == null || row.Cells["nrf"].Value.ToString() == "") ? 'N' : row.Cells["nrf"].Value.ToString().ToUpper()[0];
+                    switch (nrf)
                     {
                         case 'N':
                         case 'R':
                         case 'F':
                             break;
                         default:
-                            FINSURELOACALLY = 'N';
+                            nrf = 'N';
                             break;
                     }
 
-                    objSpt.F_WHATTODO = FINSURELOACALLY;
+                    objSpt.F_WHATTODO = nrf;
                     objSpt.F_NETP = Convert.ToDecimal(row.Cells["profit"].Value);
                     objSpt.F_BILLTYPE = F_BILLTYPE;
                     objSpt.F_BOX = "B";
