@@ -744,16 +744,16 @@ namespace GstBilling.Entry
             {
                 if (gridMain.Columns[e.ColumnIndex].Name == "pck")
                 {
-                    String gridMainLastLevelColumnName = gridMain_LastLeveCell.OwningColumn.Name;
-                    if (gridMainLastLevelColumnName == "qnt" || gridMainLastLevelColumnName == "deal")
+                    String lastLeftColumnName = gridMain_LastLeveCell.OwningColumn.Name;
+                    if (lastLeftColumnName == "qnt" || lastLeftColumnName == "deal")
                     {
                         SendKeys.Send("{TAB}");
                     }
                 }
                 if (gridMain.Columns[e.ColumnIndex].Name == "cgst" || gridMain.Columns[e.ColumnIndex].Name == "sgst" || gridMain.Columns[e.ColumnIndex].Name == "igst")
                 {
-                    String gridMainLastLevelColumnName = gridMain_LastLeveCell.OwningColumn.Name;
-                    if (gridMainLastLevelColumnName == "saleRate" || gridMainLastLevelColumnName == "dis1" || gridMainLastLevelColumnName == "dis2" || gridMainLastLevelColumnName == "cgst")
+                    String lastLeftColumnName = gridMain_LastLeveCell.OwningColumn.Name;
+                    if (lastLeftColumnName == "saleRate" || lastLeftColumnName == "dis1" || lastLeftColumnName == "dis2" || lastLeftColumnName == "cgst")
                     {
                         SendKeys.Send("{TAB}");
                     }
