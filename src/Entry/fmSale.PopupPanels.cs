@@ -273,8 +273,7 @@ namespace GstBilling.Entry
 
         #endregion
 
-        #region "CHANGE: 15.6"
-        /*------------------------------------------------------------QTN_Change_15.6----------------------------------------------*/
+        #region "Sale rate list and shipping"
 
         private void pnlSaleRateList_onItemSelect(object sender, EventArgs e)
         {
@@ -295,7 +294,7 @@ namespace GstBilling.Entry
         }
         #endregion
 
-        #region "CHANGE: 15.7"
+        #region "E-way bill"
         //For EWay
 
         private void BtnEway_Click(object sender, EventArgs e)
@@ -402,7 +401,7 @@ namespace GstBilling.Entry
 
         #endregion
 
-        #region "CHANGE:15.8"
+        #region "Packing slip"
 
 
         private void BtnPackingSlip_Click(object sender, EventArgs e)
@@ -442,7 +441,7 @@ namespace GstBilling.Entry
         }
         #endregion
 
-        #region "CHANGE:15.13"
+        #region "Order list"
         private void GridOrd_KeyDown(object sender, KeyEventArgs e)
         {
             //gridOrd_KeyDown
@@ -486,7 +485,7 @@ namespace GstBilling.Entry
 
         #endregion
 
-        #region "CHANGE: 15.14 - 11-Jun-2018"
+        #region "Below-cost warning"
 
         private void BtnBelowCastOK_KeyDown(object sender, KeyEventArgs e)
         {
@@ -539,7 +538,7 @@ namespace GstBilling.Entry
 
         #endregion
 
-        #region "CHANGE: 15.15 - 18-Jun-2018"
+        #region "Earlier sales to party"
 
         private void gridSoldProduct_KeyDown(object sender, KeyEventArgs e)
         {
@@ -653,7 +652,6 @@ namespace GstBilling.Entry
         #endregion
 
 
-        #region "CHANGE:15.16"
         #region "CREDIT NOTE ADJUSTMENT"
 
         private void GridCr_KeyDown(object sender, KeyEventArgs e)
@@ -711,9 +709,7 @@ namespace GstBilling.Entry
             }
         }
         #endregion
-        #endregion
 
-        #region "CHANGE:15.17"
         #region "Exits Bill No"
         /// <summary>
         /// Marks the bill number as already used before asking for the password, so the unlock
@@ -846,10 +842,9 @@ namespace GstBilling.Entry
             }
         }
         #endregion
-        #endregion
 
 
-        #region "CHANGE:15.18"
+        #region "Salesman outstanding"
         private void pnlSalementOutsandingPnl_VisibleChanged(object sender, EventArgs e)
         {
             if (!pnlSalementOutsandingPnl.Visible && gridMain.Visible)
