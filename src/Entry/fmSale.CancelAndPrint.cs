@@ -118,10 +118,10 @@ namespace GstBilling.Entry
                // Only estimate-type bills post add/less against the rounding-off account. Every
                // other type posts it against AMS_ID3. The flag picks that counter account when the
                // entries are deleted below.
-               bool isCompEstimate = true;
+               bool isNotEstimate = true;
                if (objSbt.F_COMP == clsBnameEntryMember.F_STTYPE_ESTIMATE)
                {
-                   isCompEstimate = false;
+                   isNotEstimate = false;
                }
                if (amtOfParty == 0)
                {
@@ -204,7 +204,7 @@ namespace GstBilling.Entry
                                // A_CODE is switched to the counter account and the lookup is
                                // repeated with the other keys unchanged. This finds the second leg
                                // of the same journal entry.
-                               if (isCompEstimate)
+                               if (isNotEstimate)
                                {
                                    objFat.A_CODE = objSbt.AMS_ID3;
                                }
@@ -232,7 +232,7 @@ namespace GstBilling.Entry
                                objFat.F_BILLNO = objSbt.BILL_NO;
                                objFat.REF_NO = clsFatStaticMember.REF_NO_SALE_ADD_LESS;
                               
-                               if (isCompEstimate)
+                               if (isNotEstimate)
                                {
                                    objFat.A_CODE = objSbt.AMS_ID3;
                                }
