@@ -373,8 +373,8 @@ namespace GstBilling.Entry
                     // and the answer defaults to No.
                     if(gridMain.Enabled == false)
                     {
-                        DialogResult key = MessageBox.Show("Are You Want To Enable Main Grid?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                        if(key == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Are You Want To Enable Main Grid?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                        if(result == DialogResult.Yes)
                         {
                             gridMain.Enable();
                             gridMain.Focus();
@@ -386,8 +386,8 @@ namespace GstBilling.Entry
                 {
                     // Force close sets IsForceClose before Close so the closing handler can tell
                     // this apart from a normal close.
-                    DialogResult key = MessageBox.Show("Are You Want To Close Forcefully?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                    if (key == DialogResult.Yes)
+                    DialogResult result = MessageBox.Show("Are You Want To Close Forcefully?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                    if (result == DialogResult.Yes)
                     {
                         IsForceClose = true;
                         this.Close();
