@@ -13,7 +13,6 @@ using GstBilling.Printing;
 using GstBilling.EntryStaticMember;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using System.IO;
 
 namespace GstBilling.Entry
 {
