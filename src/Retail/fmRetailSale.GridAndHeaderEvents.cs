@@ -423,7 +423,7 @@ namespace GstBilling.Retail
                     {
                         // IsBcValid holding a non-empty string counts as false. Any other value
                         // (0, 1 or null) goes through Convert.ToBoolean, and null gives false.
-                        var bl = string.IsNullOrEmpty(row.Cells["IsBcValid"].Value as string)
+                        var isBcValid = string.IsNullOrEmpty(row.Cells["IsBcValid"].Value as string)
                             ? Convert.ToBoolean(row.Cells["IsBcValid"].Value)
                             : false;
 
@@ -431,7 +431,7 @@ namespace GstBilling.Retail
                         // The below-cost check runs once per line. IsBcValid is set to 1 before
                         // profit is tested, so the warning does not come back on later Tabs until
                         // the row is reopened and the flag reset to 0.
-                        if (!bl)
+                        if (!isBcValid)
                         {
                             row.Cells["IsBcValid"].Value = 1; // set for -ve
 

@@ -545,10 +545,10 @@ namespace GstBilling.Retail
             if (IsBillDateCheck == true)
             {
                 objSbt.M_ID = clsStaticMember.M_ID;
-                DateTime? b = objSbt.getMaxBillDate();
-                if (b.HasValue == true)
+                DateTime? maxBillDate = objSbt.getMaxBillDate();
+                if (maxBillDate.HasValue == true)
                 {
-                    if (dtInvDate.Value.Date < b)
+                    if (dtInvDate.Value.Date < maxBillDate)
                     {
                         MessageBox.Show("Wrong Date Selected.", "Sale", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         dtInvDate.Focus();
