@@ -393,8 +393,7 @@ namespace GstBilling.Retail
                     // failing.
                     var loose = dr["F_QNT"] == DBNull.Value ? "" : dr["F_QNT"].ToString();
                     int i;
-                    bool y = int.TryParse(loose, out i);
-                    if (y)
+                    if (int.TryParse(loose, out i))
                     {
                         gridMain.Rows[rowIndex].Cells["lfree"].Value = i;
                     }
@@ -813,8 +812,7 @@ namespace GstBilling.Retail
                 {
                     if ((gridMain.Visible == true) && gridMain.Focused)
                     {
-                        DataGridViewRow dgr = gridMain.CurrentRow;
-                        if (dgr != null)
+                        if (gridMain.CurrentRow != null)
                         {
                             if (gridMain.CurrentCell.OwningColumn.Name == "pname")
                             {
