@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
+using GstBilling.UserCustomControl;
 
 #endregion
 
@@ -89,11 +90,11 @@ namespace GstBilling.Retail
                     }
                     break;
                 case "GST%":
-                    // An empty GST% is accepted. A non-empty one must pass IsGstValid with 2 as
-                    // the second argument.
+                    // An empty GST% is accepted. A non-empty one must pass IsGstValid as an IGST
+                    // rate.
                     decimal typedGst;
                     if (!string.IsNullOrEmpty(e.FormattedValue.ToString()) &&
-                        (!decimal.TryParse(e.FormattedValue.ToString(), out typedGst) || !clsStaticMember.IsGstValid(typedGst,2)))
+                        (!decimal.TryParse(e.FormattedValue.ToString(), out typedGst) || !clsStaticMember.IsGstValid(typedGst,Tax_Type.IGST)))
                     {
                         e.Cancel = true;
                         this.ShowMessage("Wrong GST%.");
