@@ -90,9 +90,8 @@ namespace GstBilling.DatabaseTools
                             }
                         }
                         partyData = partyData + ")";
-                        string parStatus = partyStatus;
 
-                        if (clsQueryClass.ExcuteQuery("INSERT INTO AMS " + parStatus + " VALUES " + partyData) != 0)
+                        if (clsQueryClass.ExcuteQuery("INSERT INTO AMS " + partyStatus + " VALUES " + partyData) != 0)
                         {
                             count++;
                         }
@@ -299,9 +298,8 @@ namespace GstBilling.DatabaseTools
                             }
                         }
                         partyData = partyData + ")";
-                        string parStatus = partyStatus;
 
-                        if (clsQueryClass.ExcuteQuery("INSERT INTO AMS " + parStatus + " VALUES " + partyData) != 0)
+                        if (clsQueryClass.ExcuteQuery("INSERT INTO AMS " + partyStatus + " VALUES " + partyData) != 0)
                         {
                             count++;
                         }
