@@ -31,7 +31,7 @@ namespace GstBilling.DatabaseTools
                     dr["BAL_ID"] = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC);
                 }
 
-                string partyStatus = "(";
+                string insertColumns = "(";
                 int colCount = 0;
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
@@ -39,17 +39,17 @@ namespace GstBilling.DatabaseTools
                     {
                         if (colCount == 0)
                         {
-                            partyStatus = partyStatus + QuoteColumnName(dt.Columns[i].ColumnName);
+                            insertColumns = insertColumns + QuoteColumnName(dt.Columns[i].ColumnName);
                             colCount++;
                         }
                         else
                         {
 
-                            partyStatus = partyStatus + "," + QuoteColumnName(dt.Columns[i].ColumnName);
+                            insertColumns = insertColumns + "," + QuoteColumnName(dt.Columns[i].ColumnName);
                         }
                     }
                 }
-                partyStatus = partyStatus + ")";
+                insertColumns = insertColumns + ")";
 
                 int count = 0;
 
@@ -71,7 +71,7 @@ namespace GstBilling.DatabaseTools
 
                     if (dtDup.Rows.Count <= 0)
                     {
-                        string partyData = "(";
+                        string insertValues = "(";
                         int itemCount = 0;
                         for (int j = 0; j < dt.Columns.Count; j++)
                         {
@@ -79,19 +79,19 @@ namespace GstBilling.DatabaseTools
                             {
                                 if (itemCount == 0)
                                 {
-                                    partyData = partyData + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'","''") + "'");
+                                    insertValues = insertValues + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'","''") + "'");
                                     itemCount++;
                                 }
                                 else
                                 {
 
-                                    partyData = partyData + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
+                                    insertValues = insertValues + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                 }
                             }
                         }
-                        partyData = partyData + ")";
+                        insertValues = insertValues + ")";
 
-                        if (clsQueryClass.ExcuteQuery("INSERT INTO AMS " + partyStatus + " VALUES " + partyData) != 0)
+                        if (clsQueryClass.ExcuteQuery("INSERT INTO AMS " + insertColumns + " VALUES " + insertValues) != 0)
                         {
                             count++;
                         }
@@ -136,7 +136,7 @@ namespace GstBilling.DatabaseTools
                     dr["M_ID"] = clsStaticMember.M_ID;
                 }
 
-                string partyStatus = "(";
+                string insertColumns = "(";
                 int colCount = 0;
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
@@ -144,17 +144,17 @@ namespace GstBilling.DatabaseTools
                     {
                         if (colCount == 0)
                         {
-                            partyStatus = partyStatus + QuoteColumnName(dt.Columns[i].ColumnName);
+                            insertColumns = insertColumns + QuoteColumnName(dt.Columns[i].ColumnName);
                             colCount++;
                         }
                         else
                         {
 
-                            partyStatus = partyStatus + "," + QuoteColumnName(dt.Columns[i].ColumnName);
+                            insertColumns = insertColumns + "," + QuoteColumnName(dt.Columns[i].ColumnName);
                         }
                     }
                 }
-                partyStatus = partyStatus + ")";
+                insertColumns = insertColumns + ")";
 
                 int count = 0;
 
@@ -175,7 +175,7 @@ namespace GstBilling.DatabaseTools
 
                     if (dtDup.Rows.Count <= 0)
                     {
-                        string partyData = "(";
+                        string insertValues = "(";
                         int itemCount = 0;
                         for (int j = 0; j < dt.Columns.Count; j++)
                         {
@@ -183,18 +183,18 @@ namespace GstBilling.DatabaseTools
                             {
                                 if (itemCount == 0)
                                 {
-                                    partyData = partyData + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
+                                    insertValues = insertValues + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                     itemCount++;
                                 }
                                 else
                                 {
 
-                                    partyData = partyData + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
+                                    insertValues = insertValues + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                 }
                             }
                         }
-                        partyData = partyData + ")";
-                        if (clsQueryClass.ExcuteQuery("INSERT INTO PMS " + partyStatus + " VALUES " + partyData) != 0)
+                        insertValues = insertValues + ")";
+                        if (clsQueryClass.ExcuteQuery("INSERT INTO PMS " + insertColumns + " VALUES " + insertValues) != 0)
                         {
                             count++;
                         }
@@ -239,7 +239,7 @@ namespace GstBilling.DatabaseTools
                     dr["BAL_ID"] = clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS);
                 }
 
-                string partyStatus = "(";
+                string insertColumns = "(";
                 int colCount = 0;
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
@@ -247,17 +247,17 @@ namespace GstBilling.DatabaseTools
                     {
                         if (colCount == 0)
                         {
-                            partyStatus = partyStatus + QuoteColumnName(dt.Columns[i].ColumnName);
+                            insertColumns = insertColumns + QuoteColumnName(dt.Columns[i].ColumnName);
                             colCount++;
                         }
                         else
                         {
 
-                            partyStatus = partyStatus + "," + QuoteColumnName(dt.Columns[i].ColumnName);
+                            insertColumns = insertColumns + "," + QuoteColumnName(dt.Columns[i].ColumnName);
                         }
                     }
                 }
-                partyStatus = partyStatus + ")";
+                insertColumns = insertColumns + ")";
 
                 int count = 0;
 
@@ -279,7 +279,7 @@ namespace GstBilling.DatabaseTools
 
                     if (dtDup.Rows.Count <= 0)
                     {
-                        string partyData = "(";
+                        string insertValues = "(";
                         int itemCount = 0;
                         for (int j = 0; j < dt.Columns.Count; j++)
                         {
@@ -287,19 +287,19 @@ namespace GstBilling.DatabaseTools
                             {
                                 if (itemCount == 0)
                                 {
-                                    partyData = partyData + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
+                                    insertValues = insertValues + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                     itemCount++;
                                 }
                                 else
                                 {
 
-                                    partyData = partyData + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
+                                    insertValues = insertValues + "," + (dt.Rows[i].IsNull(j) ? "NULL" : "'" + dt.Rows[i].ItemArray[j].ToString().Replace("'", "''") + "'");
                                 }
                             }
                         }
-                        partyData = partyData + ")";
+                        insertValues = insertValues + ")";
 
-                        if (clsQueryClass.ExcuteQuery("INSERT INTO AMS " + partyStatus + " VALUES " + partyData) != 0)
+                        if (clsQueryClass.ExcuteQuery("INSERT INTO AMS " + insertColumns + " VALUES " + insertValues) != 0)
                         {
                             count++;
                         }
