@@ -495,10 +495,10 @@ namespace GstBilling.DatabaseTools
                 objSbt.ID = Convert.ToInt32(dr["F_ADJBILL"]);
                 objSbt.GetSBTDetailByID();
                 objFat.F_DATE = objRbt.F_ADJDATE;
-                objFat.F_BDATE = (DateTime?)objSbt.F_DATE.Date;
+                objFat.F_BDATE = objSbt.F_DATE.Date;
                 objFat.F_BILLNO = objSbt.BILL_NO;
                 objFat.V_NO = GstBilling.EntryStaticMember.clsAmsStaticMember.Breakage_Expiry_Settlement_Ac;
-                objFat.F_CONTROL = (int?)objSbt.ID;
+                objFat.F_CONTROL = objSbt.ID;
                 objFat.F_COMP = objSbt.F_COMP;
                 objFat.ENTRY = GstBilling.AppClass.clsFatStaticMember.CREDIT_NOTE_ADJSTMNT_ON_BILL;
                 objFat.REF_NO = objRbt.F_CRNOTE.Value.ToString();
