@@ -416,8 +416,8 @@ namespace GstBilling.DatabaseTools
             {
                 // The dbf path must be set before the dBase query object is created and used.
                 GstBilling.OldDbaseImport.clsDbaseImportStaticMember.dbfPath = FBD.SelectedPath;
-                GstBilling.OldDbaseImport.clsDbaseImportQueryClassDbase objTest = new GstBilling.OldDbaseImport.clsDbaseImportQueryClassDbase();
-                objTest.GetDataTableDbf("SELECT P_CODE,P_NAME FROM PMS25");
+                GstBilling.OldDbaseImport.clsDbaseImportQueryClassDbase dbase = new GstBilling.OldDbaseImport.clsDbaseImportQueryClassDbase();
+                dbase.GetDataTableDbf("SELECT P_CODE,P_NAME FROM PMS25");
                 DataTable tbl = GstBilling.DbClass.clsQueryClass.getDataTable("SELECT ID,P_DIVISION FROM PMS WHERE P_DIVISION='SU' OR P_DIVISION='IT'");
                 string iText = "PIT";
                 string sText = "PSU";
@@ -447,10 +447,10 @@ namespace GstBilling.DatabaseTools
                         }
                         // The code is checked against PMS25 first so an existing product code is
                         // not inserted twice.
-                        if (objTest.GetDataTableDbf("SELECT * FROM PMS25 WHERE P_CODE='" + prdCode + "'").Rows.Count == 0)
+                        if (dbase.GetDataTableDbf("SELECT * FROM PMS25 WHERE P_CODE='" + prdCode + "'").Rows.Count == 0)
                         {
-                            objTest.Ex_dbf("INSERT INTO PMS25(P_CODE,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST,F_MRP,F_MFD,F_ORMFD,F_STRATE,F_TRADE,F_PDEAL) VALUES ('" + prdCode + "','" + objPpt.P_NAME.Replace("'", "''") + "','" + objPpt.P_PACKING.Replace("'", "''") + "','" + objPpt.F_CGSTRATE + "','" + objPpt.F_SGSTRATE + "','" + objPpt.F_IGSTRATE + "','" + objPpt.F_MRP + "','" + objPpt.F_MFD + "','" + objPpt.F_ORMFD + "','" + objPpt.F_STRATE + "','" + objPpt.F_TRADE + "','" + objPpt.F_PDEAL + "')");
-                            objTest.Ex_dbf("INSERT INTO GSTST(P_CODE,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST,F_STDATE,F_HSN) VALUES ('" + prdCode + "','" + objPpt.P_NAME.Replace("'", "''") + "','" + objPpt.P_PACKING.Replace("'", "''") + "','" + objPpt.F_CGSTRATE + "','" + objPpt.F_SGSTRATE + "','" + objPpt.F_IGSTRATE + "','01/07/2017','" + objPpt.F_HSN + "')");
+                            dbase.Ex_dbf("INSERT INTO PMS25(P_CODE,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST,F_MRP,F_MFD,F_ORMFD,F_STRATE,F_TRADE,F_PDEAL) VALUES ('" + prdCode + "','" + objPpt.P_NAME.Replace("'", "''") + "','" + objPpt.P_PACKING.Replace("'", "''") + "','" + objPpt.F_CGSTRATE + "','" + objPpt.F_SGSTRATE + "','" + objPpt.F_IGSTRATE + "','" + objPpt.F_MRP + "','" + objPpt.F_MFD + "','" + objPpt.F_ORMFD + "','" + objPpt.F_STRATE + "','" + objPpt.F_TRADE + "','" + objPpt.F_PDEAL + "')");
+                            dbase.Ex_dbf("INSERT INTO GSTST(P_CODE,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST,F_STDATE,F_HSN) VALUES ('" + prdCode + "','" + objPpt.P_NAME.Replace("'", "''") + "','" + objPpt.P_PACKING.Replace("'", "''") + "','" + objPpt.F_CGSTRATE + "','" + objPpt.F_SGSTRATE + "','" + objPpt.F_IGSTRATE + "','01/07/2017','" + objPpt.F_HSN + "')");
                         }
                         else
                         {
@@ -463,8 +463,8 @@ namespace GstBilling.DatabaseTools
                         // last set.
                         objPms.ID = objPpt.PMS_ID;
                         objPms.GetPMSDetailByID();
-                        objTest.Ex_dbf("INSERT INTO PMS25(P_CODE,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST,F_MRP,F_MFD,F_ORMFD,F_STRATE,F_TRADE,F_PDEAL) VALUES ('" + prdCode + "','" + objPms.P_NAME.Replace("'", "''") + "','" + objPms.P_PACKING.Replace("'", "''") + "','" + objPms.F_CGST + "','" + objPms.F_SGST + "','" + objPms.F_IGST + "','" + objPms.F_MRP + "','" + objPms.F_MFD + "','" + objPms.F_ORMFD + "','" + objPms.F_STRATE + "','" + objPms.F_TRADE + "','" + objPms.F_PDEAL + "')");
-                        objTest.Ex_dbf("INSERT INTO GSTST(P_CODE,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST,F_STDATE) VALUES ('" + prdCode + "','" + objPms.P_NAME.Replace("'", "''") + "','" + objPms.P_PACKING.Replace("'", "''") + "','" + objPms.F_CGST + "','" + objPms.F_SGST + "','" + objPms.F_IGST + "','01/07/2017')");
+                        dbase.Ex_dbf("INSERT INTO PMS25(P_CODE,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST,F_MRP,F_MFD,F_ORMFD,F_STRATE,F_TRADE,F_PDEAL) VALUES ('" + prdCode + "','" + objPms.P_NAME.Replace("'", "''") + "','" + objPms.P_PACKING.Replace("'", "''") + "','" + objPms.F_CGST + "','" + objPms.F_SGST + "','" + objPms.F_IGST + "','" + objPms.F_MRP + "','" + objPms.F_MFD + "','" + objPms.F_ORMFD + "','" + objPms.F_STRATE + "','" + objPms.F_TRADE + "','" + objPms.F_PDEAL + "')");
+                        dbase.Ex_dbf("INSERT INTO GSTST(P_CODE,P_NAME,P_PACKING,F_CGST,F_SGST,F_IGST,F_STDATE) VALUES ('" + prdCode + "','" + objPms.P_NAME.Replace("'", "''") + "','" + objPms.P_PACKING.Replace("'", "''") + "','" + objPms.F_CGST + "','" + objPms.F_SGST + "','" + objPms.F_IGST + "','01/07/2017')");
                     }
                 }
                 MessageBox.Show("OK");
