@@ -165,7 +165,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal string getLastBillNo(string F_BILLTYPE_IN)
         {
-            string moid = "";
+            string result = "";
             try
             {
                 // MAX on BILL_NO compares text, not numbers, so "A9" ranks above "A10". Numbers
@@ -180,10 +180,10 @@ namespace GstBilling.DbClass
                 Object dr = cmd.ExecuteScalar();
                 con.Close();
                 // An aggregate always returns one row, so "no bills" arrives as DBNull rather than
-                // null. It leaves moid at "".
+                // null. It leaves result at "".
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (string)dr;
+                    result = (string)dr;
                 }
             }
             catch (Exception ex)
@@ -191,7 +191,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal string getLastBillNoRetail(string F_BILLTYPE_IN)
         {
-            string moid = "";
+            string result = "";
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX(BILL_NO) FROM SBT WHERE M_ID=@M_ID AND SBT.F_DATE>=@F_DATE AND SBT.BNAME_ID=@BNAME_ID AND F_BILLTYPE IN " + F_BILLTYPE_IN, con);
@@ -212,7 +212,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (string)dr;
+                    result = (string)dr;
                 }
             }
             catch (Exception ex)
@@ -220,7 +220,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return moid;
+            return result;
         }
         /// <summary>
         /// Last bill number for the current cash/credit and taxable series from F_DATE on,
@@ -228,7 +228,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal string getBillNoForPrinterSetting()
         {
-            string moid = "";
+            string result = "";
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX(BILL_NO) FROM SBT WHERE F_DATE>=@F_DATE AND M_ID=@M_ID AND CASH_CRDT=@CASH_CRDT AND BIL_TAXABL=@BIL_TAXABL AND BNAME_ID=@BNAME_ID", con);
@@ -242,14 +242,14 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (string)dr;
+                    result = (string)dr;
                 }
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal string getLastPartyVisit()
         {
-            string moid = "";
+            string result = "";
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT CONVERT(VARCHAR(10),MAX(F_DATE),103) FROM SBT WHERE M_ID=@M_ID AND AMS_ID=@AMS_ID", con);
@@ -269,14 +269,14 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (string)dr;
+                    result = (string)dr;
                 }
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal decimal totalCashSaleOnDay()
         {
-            decimal moid = 0;
+            decimal result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT SUM(BIL_TOT_AM) FROM SBT WHERE M_ID=@M_ID AND AMS_ID=@AMS_ID AND F_DATE=@F_DATE AND CASH_CRDT=@CASH_CRDT AND F_CANCEL=@F_CANCEL", con);
@@ -299,14 +299,14 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (decimal)dr;
+                    result = (decimal)dr;
                 }
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getSbtIdByFatDetails()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM SBT WHERE F_DATE=@F_DATE AND AMS_ID=@AMS_ID AND F_COMP=@F_COMP AND CASH_CRDT=@CASH_CRDT AND M_ID=@M_ID AND BILL_NO=@BILL_NO", con);
@@ -327,14 +327,14 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 con.Open();
-                moid =(int) cmd.ExecuteScalar();
+                result =(int) cmd.ExecuteScalar();
                 con.Close();
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getSbtIdByFatDetails_NoDate()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM SBT WHERE AMS_ID=@AMS_ID AND F_COMP=@F_COMP AND CASH_CRDT=@CASH_CRDT AND M_ID=@M_ID AND BILL_NO=@BILL_NO", con);
@@ -353,14 +353,14 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 con.Open();
-                moid = (int)cmd.ExecuteScalar();
+                result = (int)cmd.ExecuteScalar();
                 con.Close();
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getSbtIdByRbt()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM SBT WHERE AMS_ID=@AMS_ID AND F_COMP=@F_COMP AND M_ID=@M_ID AND BILL_NO=@BILL_NO", con);
@@ -378,14 +378,14 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 con.Open();
-                moid = (int)cmd.ExecuteScalar();
+                result = (int)cmd.ExecuteScalar();
                 con.Close();
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getSbtIdByDbn()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM SBT WHERE AMS_ID=@AMS_ID AND BNAME_ID=@BNAME_ID AND M_ID=@M_ID AND BILL_NO=@BILL_NO", con);
@@ -402,14 +402,14 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
                 cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO);
                 con.Open();
-                moid = (int)cmd.ExecuteScalar();
+                result = (int)cmd.ExecuteScalar();
                 con.Close();
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DateTime? getMaxBillDate()
         {
-            DateTime? moid = null;
+            DateTime? result = null;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX(F_DATE) FROM SBT WHERE M_ID=@M_ID", con);
@@ -427,14 +427,14 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (DateTime)dr;
+                    result = (DateTime)dr;
                 }
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DateTime? getMinBillDatePending()
         {
-            DateTime? moid = null;
+            DateTime? result = null;
             try
             {
                 SqlCommand cmd = null;
@@ -463,14 +463,14 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (DateTime)dr;
+                    result = (DateTime)dr;
                 }
             }
             catch
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -480,7 +480,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getMaxPendingDueDayOfParty()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX(DATEDIFF(DAY,F_DATE,GETDATE()))  FROM SBT WHERE CASH_CRDT=@CASH_CRDT AND AMS_ID=@AMS_ID AND M_ID=@M_ID AND (F_CANCEL='0') AND (BIL_TOT_AM-F_PDAMT!=0)", con);
@@ -492,7 +492,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (int)dr;
+                    result = (int)dr;
                 }
             }
             catch (Exception ex)
@@ -500,7 +500,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getLastSalesmenIdOfParty()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT TOP(1) F_PCODE2 FROM SBT WHERE M_ID=@M_ID AND AMS_ID=@AMS_ID ORDER BY ID DESC", con);
@@ -523,7 +523,7 @@ namespace GstBilling.DbClass
                 {
                     if (dr.GetType() != typeof(System.DBNull))
                     {
-                        moid = (int)dr;
+                        result = (int)dr;
                     }
                 }
             }
@@ -532,7 +532,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -614,7 +614,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getMaxSheetNo()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX( CONVERT(INT,F_QUOT) ) FROM SBT WHERE M_ID=@M_ID AND F_COMP=@F_COMP AND BIL_TAXABL=@BIL_TAXABL AND F_BILLTYPE=@F_BILLTYPE", con);
@@ -629,7 +629,7 @@ namespace GstBilling.DbClass
                 {
                     if (dr.GetType() != typeof(System.DBNull))
                     {
-                        moid = (int)dr;
+                        result = (int)dr;
                     }
                 }
             }
@@ -638,7 +638,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -647,7 +647,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal bool IsSheetNoExits()
         {
-            bool moid = false;
+            bool result = false;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM SBT WHERE M_ID=@M_ID AND F_COMP=@F_COMP AND BIL_TAXABL=@BIL_TAXABL AND F_BILLTYPE=@F_BILLTYPE AND F_QUOT=@F_QUOT", con);
@@ -661,7 +661,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (rc>0)
                 {
-                    moid = true;
+                    result = true;
                 }
             }
             catch (Exception ex)
@@ -669,7 +669,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -709,14 +709,14 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int updateNoOfPrint()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE SBT SET F_NOPR= IsNull(F_NOPR,0)+@F_NOPR WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", ID);
                 cmd.Parameters.AddWithValue("@F_NOPR", F_NOPR);
                 con.Open();
-                moid = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -724,7 +724,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -733,7 +733,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getNumberOfPrint()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT F_NOPR FROM SBT WHERE ID=@ID", con);
@@ -743,14 +743,14 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (dr.GetType() != typeof(System.DBNull))
                 {
-                    moid = (int)dr;
+                    result = (int)dr;
                 }
             }
             catch 
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
 
         /// <summary>
@@ -759,20 +759,20 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getBillCountOfParty()
         {
-            int moid = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(BILL_NO) FROM SBT WHERE AMS_ID=@AMS_ID", con);
                 cmd.Parameters.AddWithValue("@AMS_ID", AMS_ID);
                 con.Open();
-                moid = (int)cmd.ExecuteScalar();
+                result = (int)cmd.ExecuteScalar();
                 con.Close();
             }
             catch (Exception)
             {
                 con.Close();
             }
-            return moid;
+            return result;
         }
     }
 }
