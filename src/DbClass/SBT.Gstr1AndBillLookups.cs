@@ -85,7 +85,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT BILL_NO FROM SBT WHERE (BILL_NO LIKE @BILL_NO + '%') AND (SBT.F_DATE BETWEEN @STDT AND @ENDDT) AND (SBT.M_ID=@M_ID) AND (SBT.BNAME_ID=@BNAME_ID) AND (SBT.F_BILLTYPE IN (" + billType + ")) ORDER BY BILL_NO", con);
-                cmd.Parameters.AddWithValue("@BILL_NO", (object)BILL_NO ?? "");
+                cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO ?? "");
                 cmd.Parameters.AddWithValue("@STDT", F_DATE);
                 cmd.Parameters.AddWithValue("@ENDDT", ENDDT);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
@@ -114,7 +114,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(BILL_NO) FROM SBT WHERE (BILL_NO LIKE @BILL_NO + '%') AND (SBT.F_DATE BETWEEN @STDT AND @ENDDT) AND (SBT.M_ID=@M_ID) AND (SBT.BNAME_ID=@BNAME_ID) AND (SBT.F_BILLTYPE IN (" + billType + ")) AND F_CANCEL=@F_CANCEL", con);
-                cmd.Parameters.AddWithValue("@BILL_NO", (object)BILL_NO ?? "");
+                cmd.Parameters.AddWithValue("@BILL_NO", BILL_NO ?? "");
                 cmd.Parameters.AddWithValue("@STDT", F_DATE);
                 cmd.Parameters.AddWithValue("@ENDDT", ENDDT);
                 cmd.Parameters.AddWithValue("@M_ID", M_ID);
