@@ -200,7 +200,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal string getMaxBillNo(string F_BILLTYPE_IN)
         {
-            string BILL_NO=null;
+            string maxBillNo=null;
             try
             {
                 // F_BILLTYPE_IN is pasted into the SQL as-is, so it must be a complete
@@ -222,7 +222,7 @@ namespace GstBilling.DbClass
                 // NULL.
                 if(obj.GetType()!=typeof(DBNull))
                 {
-                    BILL_NO = (string)obj;
+                    maxBillNo = (string)obj;
                 }
             }
             catch 
@@ -230,7 +230,7 @@ namespace GstBilling.DbClass
                 con.Close();
             }
 
-            return BILL_NO;
+            return maxBillNo;
         }
         /// <summary>
         /// Same as getMaxBillNo but without the BIL_TAXABL filter, so taxable and non-taxable bills
@@ -238,7 +238,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal string getMaxBillNoDistContinue(string F_BILLTYPE_IN)
         {
-            string BILL_NO = null;
+            string maxBillNo = null;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT MAX(BILL_NO) FROM SBT WHERE BILL_NO LIKE @BILL_NO+'%' AND M_ID=@M_ID AND F_COMP=@F_COMP AND F_BILLTYPE IN " + F_BILLTYPE_IN + " AND (F_DATE BETWEEN @STDT AND @ENDDT)", con);
@@ -252,7 +252,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 if (obj.GetType() != typeof(DBNull))
                 {
-                    BILL_NO = (string)obj;
+                    maxBillNo = (string)obj;
                 }
             }
             catch
@@ -260,7 +260,7 @@ namespace GstBilling.DbClass
                 con.Close();
             }
 
-            return BILL_NO;
+            return maxBillNo;
         }
 
         /// <summary>
