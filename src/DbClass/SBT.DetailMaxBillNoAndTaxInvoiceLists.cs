@@ -170,7 +170,7 @@ namespace GstBilling.DbClass
                 DBTCDT_ADDLESS = dr[76] != DBNull.Value ? (char?)dr[76].ToString()[0] : null;
                 ADD_LESS = dr[77] != DBNull.Value ? (decimal)dr[77]: (decimal)0.00;
                 // A NULL time is replaced by the current clock time rather than left null.
-                F_TIME = dr[78] != DBNull.Value ? (DateTime?)dr[78] : (DateTime?)DateTime.Now;
+                F_TIME = dr[78] != DBNull.Value ? (DateTime?)dr[78] : DateTime.Now;
                 TCS1 = (decimal)dr[79];
                 TCS75 = (decimal)dr[80];
                 F_DIVISION = dr[81] == DBNull.Value ? "" : dr[81].ToString();
