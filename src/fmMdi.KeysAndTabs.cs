@@ -37,8 +37,9 @@ namespace GstBilling
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
-            // 0x100 is WM_KEYDOWN, so key-up and character messages always pass through untouched.
-            if (m.Msg == 0x100)
+            // Only WM_KEYDOWN is handled, so key-up and character messages always pass through
+            // untouched.
+            if (m.Msg == WM_KEYDOWN)
             {
                 // Masking with Keys.KeyCode drops the modifier bits, so Shift+Enter or Ctrl+Up are
                 // treated as plain Enter or Up here.
