@@ -203,7 +203,6 @@ namespace GstBilling
 
 
                 DateTime dt = DateTime.Now.AddDays(-1);
-                var date = Properties.Settings.Default.DailyAutoBackupDate;
                 // This overwrites the value set just above, so the comparison always uses the
                 // saved last-backup date.
                 dt = Properties.Settings.Default.DailyAutoBackupDate;
@@ -698,8 +697,7 @@ namespace GstBilling
             string fullDestPath = "";
             try
             {
-               string destPath = Application.StartupPath;
-                fullDestPath = destPath + "\\" + Guid.NewGuid().ToString() + System.IO.Path.GetExtension(sourceFile);
+                fullDestPath = Application.StartupPath + "\\" + Guid.NewGuid().ToString() + System.IO.Path.GetExtension(sourceFile);
                System.IO.File.Copy(sourceFile, fullDestPath, true);
             }
             catch (Exception)
