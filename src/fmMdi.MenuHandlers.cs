@@ -672,12 +672,12 @@ namespace GstBilling
             {
                 // An empty result means the copy failed, and the stored picture setting is then
                 // left unchanged.
-                string IsSaved = IsMdiImageSaved(openFileDialog1.FileName);
-                if (IsSaved != "")
+                string savedImagePath = SaveMdiImageCopy(openFileDialog1.FileName);
+                if (savedImagePath != "")
                 {
-                    GstBilling.Properties.Settings.Default.mdiImageFullName = IsSaved;
+                    GstBilling.Properties.Settings.Default.mdiImageFullName = savedImagePath;
                     GstBilling.Properties.Settings.Default.Save();
-                    this.BackgroundImage = System.Drawing.Image.FromStream(System.IO.File.OpenRead(IsSaved));
+                    this.BackgroundImage = System.Drawing.Image.FromStream(System.IO.File.OpenRead(savedImagePath));
                 }
                 else
                 {
@@ -692,7 +692,7 @@ namespace GstBilling
         /// keeping the original extension, so the copy never overwrites an existing file. It
         /// returns the full path on success, or an empty string on any failure.
         /// </summary>
-        private string IsMdiImageSaved(string sourceFile)
+        private string SaveMdiImageCopy(string sourceFile)
         {
             string fullDestPath = "";
             try
