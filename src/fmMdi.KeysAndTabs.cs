@@ -282,8 +282,8 @@ namespace GstBilling
             this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.DoubleBuffer, true);
 
             Screen s = Screen.PrimaryScreen;
-            tempHeight = s.Bounds.Width;
-            tempWidth = s.Bounds.Height;
+            primaryScreenWidth = s.Bounds.Width;
+            primaryScreenHeight = s.Bounds.Height;
             // Adds both frame borders to the working area so the client area fills the screen.
             Size = new Size(SystemInformation.WorkingArea.Width + (SystemInformation.FixedFrameBorderSize.Width * 2), SystemInformation.WorkingArea.Height + (SystemInformation.FixedFrameBorderSize.Height * 2));
 

@@ -24,8 +24,8 @@ namespace GstBilling
         /// <summary>
         /// Shared size values held statically for the whole application.
         /// </summary>
-        public static int tempHeight = 0;
-        public static int tempWidth = 0;
+        public static int primaryScreenWidth = 0;
+        public static int primaryScreenHeight = 0;
         public static bool IsClosingChecked = true;
 
         /// <summary>
