@@ -38,7 +38,7 @@ namespace GstBilling.Tools
     {
       this.InitializeComponent();
       this.pnlTitle = new ucFormHeaderPanel();
-      this.Controls.Add((Control) this.pnlTitle);
+      this.Controls.Add(this.pnlTitle);
       this.pnlTitle.LblTitle.Text = "Database Backup";
     }
 
@@ -46,43 +46,43 @@ namespace GstBilling.Tools
     {
       if (clsStaticMember.IS_LAN)
       {
-        int num1 = (int) MessageBox.Show("This Is LAN PC, Unable To Backup.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show("This Is LAN PC, Unable To Backup.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
-        string str1 = Path.GetPathRoot(Environment.SystemDirectory == "" ? "/" : Environment.SystemDirectory);
+        string systemRoot = Path.GetPathRoot(Environment.SystemDirectory == "" ? "/" : Environment.SystemDirectory);
         FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
         if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
           return;
-        string str2 = folderBrowserDialog.SelectedPath;
+        string path = folderBrowserDialog.SelectedPath;
         // Roots are compared as strings, for example "D:\" against "C:\", so any folder on the
         // system drive is refused.
-        if (Path.GetPathRoot(str2) == str1)
+        if (Path.GetPathRoot(path) == systemRoot)
         {
-          int num2 = (int) MessageBox.Show("Please Select Other Than Windows Drive.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          MessageBox.Show("Please Select Other Than Windows Drive.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else
         {
-          this.txtFolder.Text = str2;
+          this.txtFolder.Text = path;
           // Only a single-year backup is checked for space. It needs the database size plus 100
           // MB, so a 500 MB database needs 600 MB free.
           if (!this.chkAllYear.Checked)
           {
-            decimal num3 = clsDbExtension.getDbSizeInMb() + new decimal(100);
-            long totalFreeSpace = clsPath.getDriveInfo_Disk(str2).TotalFreeSpace;
-            if (clsPath.longToMb(totalFreeSpace) < Convert.ToDouble(num3))
+            decimal neededMb = clsDbExtension.getDbSizeInMb() + new decimal(100);
+            long totalFreeSpace = clsPath.getDriveInfo_Disk(path).TotalFreeSpace;
+            if (clsPath.longToMb(totalFreeSpace) < Convert.ToDouble(neededMb))
             {
-              int num4 = (int) MessageBox.Show("Not Enough Space.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+              MessageBox.Show("Not Enough Space.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
               return;
             }
           }
           if (string.IsNullOrEmpty(this.txtFolder.Text))
           {
-            GuiExtensionMethods.ShowMessage((Control) this, "Please Select Backup Path.");
+            GuiExtensionMethods.ShowMessage(this, "Please Select Backup Path.");
           }
           else if (!Directory.Exists(this.txtFolder.Text))
           {
-            GuiExtensionMethods.ShowMessage((Control) this, "Wrong Backup Path.");
+            GuiExtensionMethods.ShowMessage(this, "Wrong Backup Path.");
           }
           else
           {
@@ -118,12 +118,12 @@ namespace GstBilling.Tools
         for (int index = 0; index < clsStaticMember.dtDbListStartWith_MAIN.Rows.Count; ++index)
         {
           Backup backup = new Backup();
-          string str1 = clsStaticMember.dtDbListStartWith_MAIN.Rows[index]["NAME"].ToString();
-          clsDbExtension.shrinkDatabase(str1);
-          string str2 = folder + "\\" + clsFileNames.getManualBackupFileNameFull(str1);
+          string dbName = clsStaticMember.dtDbListStartWith_MAIN.Rows[index]["NAME"].ToString();
+          clsDbExtension.shrinkDatabase(dbName);
+          string backupFile = folder + "\\" + clsFileNames.getManualBackupFileNameFull(dbName);
           backup.Action = BackupActionType.Database;
-          backup.Database = str1;
-          backup.Devices.AddDevice(str2, DeviceType.File);
+          backup.Database = dbName;
+          backup.Devices.AddDevice(backupFile, DeviceType.File);
           // Progress restarts at 10 of 100 for each database; with a notification step of 10,
           // ProgressEventHandler moves it in tens.
           this.progBackup.Value = 0;
@@ -132,13 +132,13 @@ namespace GstBilling.Tools
           backup.PercentCompleteNotification = 10;
           backup.PercentComplete += new PercentCompleteEventHandler(this.ProgressEventHandler);
           backup.SqlBackup(clsConMgrSmo.GetServer());
-          clsDbLogExt.saveDbLog("Database Manual Bakcup. [" + str2 + "]", clsDbLogEntryMember.DBLOG);
-          this.bckFileList.Add(str2);
+          clsDbLogExt.saveDbLog("Database Manual Bakcup. [" + backupFile + "]", clsDbLogEntryMember.DBLOG);
+          this.bckFileList.Add(backupFile);
           this.IsBckSuccesfull = true;
         }
         if (IsMessage)
         {
-          int num1 = (int) MessageBox.Show("Database Backup Successfully.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          MessageBox.Show("Database Backup Successfully.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         // The FTP date is stored as a DateTime, the local date as display text that
         // setLastBackUpDate shows unchanged.
@@ -151,9 +151,8 @@ namespace GstBilling.Tools
       }
       catch (Exception ex)
       {
-        Exception exception = ex;
         this.IsBckSuccesfull = false;
-        int num1 = (int) MessageBox.Show(exception.ToString());
+        MessageBox.Show(ex.ToString());
       }
       finally
       {
@@ -177,21 +176,21 @@ namespace GstBilling.Tools
       {
         this.bckFileList = new List<string>();
         clsDbExtension.shrinkDatabase(clsConMember.db);
-        string str = folder + "\\" + clsFileNames.getManualBackupFileNameFull();
+        string backupFile = folder + "\\" + clsFileNames.getManualBackupFileNameFull();
         backup.Action = BackupActionType.Database;
         backup.Database = clsConMember.db;
-        backup.Devices.AddDevice(str, DeviceType.File);
+        backup.Devices.AddDevice(backupFile, DeviceType.File);
         this.progBackup.Value = 0;
         this.progBackup.Maximum = 100;
         this.progBackup.Value = 10;
         backup.PercentCompleteNotification = 10;
         backup.PercentComplete += new PercentCompleteEventHandler(this.ProgressEventHandler);
         backup.SqlBackup(clsConMgrSmo.GetServer());
-        this.bckFileList.Add(str);
+        this.bckFileList.Add(backupFile);
         this.IsBckSuccesfull = true;
         if (IsMessage)
         {
-          int num1 = (int) MessageBox.Show("Database Backup Successfully.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          MessageBox.Show("Database Backup Successfully.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         if (IsFtp)
           Settings.Default.lstLastFtpBackupDate = DateTime.Now;
@@ -201,13 +200,12 @@ namespace GstBilling.Tools
         this.setLastBackUpDate();
         // Here the log is written after the settings are saved; in BackUpDbAll it is written right
         // after each backup.
-        clsDbLogExt.saveDbLog("Database Manual Bakcup. [" + str + "]", clsDbLogEntryMember.DBLOG);
+        clsDbLogExt.saveDbLog("Database Manual Bakcup. [" + backupFile + "]", clsDbLogEntryMember.DBLOG);
       }
       catch (Exception ex)
       {
-        Exception exception = ex;
         this.IsBckSuccesfull = false;
-        int num1 = (int) MessageBox.Show(exception.ToString());
+        MessageBox.Show(ex.ToString());
       }
       finally
       {
@@ -236,18 +234,18 @@ namespace GstBilling.Tools
     {
       if (clsStaticMember.IS_LAN)
       {
-        int num1 = (int) MessageBox.Show("This Is LAN PC, Unable To Backup.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show("This Is LAN PC, Unable To Backup.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
-        string str = Path.GetPathRoot(Environment.SystemDirectory == "" ? "/" : Environment.SystemDirectory);
+        string systemRoot = Path.GetPathRoot(Environment.SystemDirectory == "" ? "/" : Environment.SystemDirectory);
         FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
         if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
           return;
         string path = folderBrowserDialog.SelectedPath;
-        if (Path.GetPathRoot(path) == str)
+        if (Path.GetPathRoot(path) == systemRoot)
         {
-          int num1 = (int) MessageBox.Show("Please Select Other Than Windows Drive.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          MessageBox.Show("Please Select Other Than Windows Drive.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else
         {
@@ -256,11 +254,11 @@ namespace GstBilling.Tools
           {
             // Zipping needs room for the backup and the archive together, since the backup file is
             // deleted only after zipping: a 500 MB database needs 2 × 500 + 100 = 1100 MB free.
-            decimal num2 = clsDbExtension.getDbSizeInMb() * new decimal(2) + new decimal(100);
+            decimal neededMb = clsDbExtension.getDbSizeInMb() * new decimal(2) + new decimal(100);
             long totalFreeSpace = clsPath.getDriveInfo_Disk(path).TotalFreeSpace;
-            if (clsPath.longToMb(totalFreeSpace) < Convert.ToDouble(num2))
+            if (clsPath.longToMb(totalFreeSpace) < Convert.ToDouble(neededMb))
             {
-              int num3 = (int) MessageBox.Show("Not Enough Space.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+              MessageBox.Show("Not Enough Space.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
               return;
             }
           }
@@ -269,11 +267,11 @@ namespace GstBilling.Tools
           this.IsBckSuccesfull = false;
           if (string.IsNullOrEmpty(this.txtFolder.Text))
           {
-            GuiExtensionMethods.ShowMessage((Control) this, "Please Select Backup Path.");
+            GuiExtensionMethods.ShowMessage(this, "Please Select Backup Path.");
           }
           else if (!Directory.Exists(this.txtFolder.Text))
           {
-            GuiExtensionMethods.ShowMessage((Control) this, "Wrong Backup Path.");
+            GuiExtensionMethods.ShowMessage(this, "Wrong Backup Path.");
           }
           else
           {
@@ -313,7 +311,7 @@ namespace GstBilling.Tools
             System.IO.File.Delete(this.bckFileList[index].ToString());
           if (IsMessage)
           {
-            int num = (int) MessageBox.Show("Database Backup Successfully.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Database Backup Successfully.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           }
         }
         else
@@ -326,13 +324,13 @@ namespace GstBilling.Tools
           System.IO.File.Delete(this.bckFileList[0].ToString());
           if (IsMessage)
           {
-            int num = (int) MessageBox.Show("Database Backup Successfully.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Database Backup Successfully.", "Database Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           }
         }
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.ToString());
+        MessageBox.Show(ex.ToString());
       }
     }
 
@@ -341,24 +339,24 @@ namespace GstBilling.Tools
     /// </summary>
     private bool IsFolderFoundInFtpList(string folderName, List<string> lst)
     {
-      bool flag = false;
+      bool found = false;
       try
       {
-        int num = 0;
-        while (num < lst.Count)
+        int index = 0;
+        while (index < lst.Count)
         {
-          if (folderName == lst[num].ToString())
+          if (folderName == lst[index].ToString())
           {
-            flag = true;
+            found = true;
             break;
           }
-          ++num;
+          ++index;
         }
       }
       catch
       {
       }
-      return flag;
+      return found;
     }
 
     protected override void Dispose(bool disposing)
@@ -444,16 +442,16 @@ namespace GstBilling.Tools
       this.label1.Size = new Size(150, 18);
       this.label1.TabIndex = 0;
       this.label1.Text = "Last Backup Date :";
-      this.groupBox1.Controls.Add((Control) this.pictureBox1);
-      this.groupBox1.Controls.Add((Control) this.button1);
-      this.groupBox1.Controls.Add((Control) this.progBackup);
-      this.groupBox1.Controls.Add((Control) this.btnClose);
-      this.groupBox1.Controls.Add((Control) this.btnBackup);
-      this.groupBox1.Controls.Add((Control) this.chkAllYear);
-      this.groupBox1.Controls.Add((Control) this.label1);
-      this.groupBox1.Controls.Add((Control) this.label2);
-      this.groupBox1.Controls.Add((Control) this.lblLastBackupDate);
-      this.groupBox1.Controls.Add((Control) this.txtFolder);
+      this.groupBox1.Controls.Add(this.pictureBox1);
+      this.groupBox1.Controls.Add(this.button1);
+      this.groupBox1.Controls.Add(this.progBackup);
+      this.groupBox1.Controls.Add(this.btnClose);
+      this.groupBox1.Controls.Add(this.btnBackup);
+      this.groupBox1.Controls.Add(this.chkAllYear);
+      this.groupBox1.Controls.Add(this.label1);
+      this.groupBox1.Controls.Add(this.label2);
+      this.groupBox1.Controls.Add(this.lblLastBackupDate);
+      this.groupBox1.Controls.Add(this.txtFolder);
       this.groupBox1.ForeColor = Color.FromArgb(192, 0, 0);
       this.groupBox1.Location = new Point(158, 40);
       this.groupBox1.Name = "groupBox1";
@@ -461,7 +459,7 @@ namespace GstBilling.Tools
       this.groupBox1.TabIndex = 1;
       this.groupBox1.TabStop = false;
       this.groupBox1.Text = "Local Backup";
-      this.pictureBox1.Image = (Image) Resources.thumb_256;
+      this.pictureBox1.Image = Resources.thumb_256;
       this.pictureBox1.Location = new Point(501, 21);
       this.pictureBox1.Name = "pictureBox1";
       this.pictureBox1.Size = new Size(174, 149);
@@ -483,7 +481,7 @@ namespace GstBilling.Tools
       this.BackColor = Color.WhiteSmoke;
       this.ClientSize = new Size(1016, 640);
       this.ControlBox = false;
-      this.Controls.Add((Control) this.groupBox1);
+      this.Controls.Add(this.groupBox1);
       this.Font = new Font("Verdana", 11.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.FormBorderStyle = FormBorderStyle.None;
       this.KeyPreview = true;
