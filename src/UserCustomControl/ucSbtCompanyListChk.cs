@@ -67,13 +67,13 @@ namespace GstBilling.UserCustomControl
       this.chkFieldList.Items.Clear();
       this.dt = this.objSbt.getAllDistinctCompany();
       this.dt.Columns.Add("CHK", typeof (bool));
-      int num = 0;
-      while (num < this.dt.Rows.Count)
+      int index = 0;
+      while (index < this.dt.Rows.Count)
       {
-        DataRow row = this.dt.Rows[num];
-        row["CHK"] = (object) false;
-        this.chkFieldList.Items.Add((object) row["F_COMPANY"].ToString(), false);
-        checked { ++num; }
+        DataRow row = this.dt.Rows[index];
+        row["CHK"] = false;
+        this.chkFieldList.Items.Add(row["F_COMPANY"].ToString(), false);
+        checked { ++index; }
       }
     }
 
@@ -93,7 +93,7 @@ namespace GstBilling.UserCustomControl
     {
       if (e.KeyCode == Keys.Escape)
       {
-        this.onOk(sender, (EventArgs) e);
+        this.onOk(sender, e);
       }
       else if (e.KeyCode == Keys.Space)
       {
@@ -108,12 +108,12 @@ namespace GstBilling.UserCustomControl
           return;
         if (this.chkFieldList.GetItemCheckState(this.chkFieldList.SelectedIndex) == CheckState.Checked)
         {
-          this.dt.Rows[this.chkFieldList.SelectedIndex]["CHK"] = (object) false;
+          this.dt.Rows[this.chkFieldList.SelectedIndex]["CHK"] = false;
           this.chkFieldList.SetItemChecked(this.chkFieldList.SelectedIndex, false);
         }
         else
         {
-          this.dt.Rows[this.chkFieldList.SelectedIndex]["CHK"] = (object) true;
+          this.dt.Rows[this.chkFieldList.SelectedIndex]["CHK"] = true;
           this.chkFieldList.SetItemChecked(this.chkFieldList.SelectedIndex, true);
         }
       }
@@ -140,7 +140,7 @@ namespace GstBilling.UserCustomControl
     {
       try
       {
-        this.dt.Rows[e.Index]["CHK"] = (object) e.NewValue;
+        this.dt.Rows[e.Index]["CHK"] = e.NewValue;
       }
       catch
       {
@@ -154,17 +154,17 @@ namespace GstBilling.UserCustomControl
 
     private void checkAll()
     {
-      int num1 = 0;
-      while (num1 < this.dt.Rows.Count)
+      int rowIndex = 0;
+      while (rowIndex < this.dt.Rows.Count)
       {
-        this.dt.Rows[num1]["CHK"] = (object) true;
-        checked { ++num1; }
+        this.dt.Rows[rowIndex]["CHK"] = true;
+        checked { ++rowIndex; }
       }
-      int num2 = 0;
-      while (num2 < this.chkFieldList.Items.Count)
+      int itemIndex = 0;
+      while (itemIndex < this.chkFieldList.Items.Count)
       {
-        this.chkFieldList.SetItemChecked(num2, true);
-        checked { ++num2; }
+        this.chkFieldList.SetItemChecked(itemIndex, true);
+        checked { ++itemIndex; }
       }
     }
 
@@ -175,17 +175,17 @@ namespace GstBilling.UserCustomControl
 
     private void uncheckAll()
     {
-      int num1 = 0;
-      while (num1 < this.dt.Rows.Count)
+      int rowIndex = 0;
+      while (rowIndex < this.dt.Rows.Count)
       {
-        this.dt.Rows[num1]["CHK"] = (object) false;
-        checked { ++num1; }
+        this.dt.Rows[rowIndex]["CHK"] = false;
+        checked { ++rowIndex; }
       }
-      int num2 = 0;
-      while (num2 < this.chkFieldList.Items.Count)
+      int itemIndex = 0;
+      while (itemIndex < this.chkFieldList.Items.Count)
       {
-        this.chkFieldList.SetItemChecked(num2, false);
-        checked { ++num2; }
+        this.chkFieldList.SetItemChecked(itemIndex, false);
+        checked { ++itemIndex; }
       }
     }
 
@@ -199,7 +199,7 @@ namespace GstBilling.UserCustomControl
         return;
       this.ctr.Focus();
       this.Hide();
-      this.itemSelectHandler((object) this, e);
+      this.itemSelectHandler(this, e);
     }
 
     private void btnClose_Click(object sender, EventArgs e)
@@ -266,10 +266,10 @@ namespace GstBilling.UserCustomControl
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.FromArgb(233, 247, 189);
       this.BorderStyle = BorderStyle.FixedSingle;
-      this.Controls.Add((Control) this.btnClose);
-      this.Controls.Add((Control) this.linkLabel2);
-      this.Controls.Add((Control) this.linkLabel1);
-      this.Controls.Add((Control) this.chkFieldList);
+      this.Controls.Add(this.btnClose);
+      this.Controls.Add(this.linkLabel2);
+      this.Controls.Add(this.linkLabel1);
+      this.Controls.Add(this.chkFieldList);
       this.Name = "ucSbtCompanyListChk";
       this.Size = new Size(298, 335);
       this.Load += new EventHandler(this.ucPrartyMasterFieldList_Load);
