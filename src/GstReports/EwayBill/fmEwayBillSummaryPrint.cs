@@ -66,13 +66,13 @@ namespace GstBilling.GstReports.EwayBill
       this.InitializeComponent();
       this.pnlHead.Hide();
       this.ucHeader = new UserCustomControl.ucFormHeaderPanel();
-      this.Controls.Add((Control) this.ucHeader);
+      this.Controls.Add(this.ucHeader);
       this.ucHeader.LblTitle.Text = "E-Way Bill";
       this.pnlStateSelction = new UserCustomControl.ucInteraVsInterState();
       // Overlays are centred on the form. For example, a form 1016 wide and a panel 400 wide give
       // x = (1016 - 400) / 2 = 308.
       this.pnlStateSelction.Location = new Point((this.Width - this.pnlStateSelction.Width) / 2, (this.Height - this.pnlStateSelction.Height) / 2);
-      this.Controls.Add((Control) this.pnlStateSelction);
+      this.Controls.Add(this.pnlStateSelction);
       this.pnlStateSelction.Hide();
       this.pnlStateSelction.BtnLocal.Click += new EventHandler(this.BtnLocal_Click);
       this.pnlStateSelction.BtnExup.Click += new EventHandler(this.BtnExup_Click);
@@ -82,7 +82,7 @@ namespace GstBilling.GstReports.EwayBill
       {
         this.ucFirmList = new UserCustomControl.ucFirmSelectSingle();
         this.ucFirmList.Location = new Point((this.Width - this.ucFirmList.Width) / 2, (this.Height - this.ucFirmList.Height) / 2);
-        this.Controls.Add((Control) this.ucFirmList);
+        this.Controls.Add(this.ucFirmList);
         this.ucFirmList.Show();
         this.ucFirmList.BringToFront();
         // VisibleChanged fires on both show and hide, so the handler must ignore the case where no
@@ -97,25 +97,25 @@ namespace GstBilling.GstReports.EwayBill
       }
       this.ucPartyList = new UserCustomControl.ucPartyListSimple();
       this.ucPartyList.Location = new Point((this.Width - this.ucPartyList.Width) / 2, (this.Height - this.ucPartyList.Height) / 2);
-      this.Controls.Add((Control) this.ucPartyList);
+      this.Controls.Add(this.ucPartyList);
       // The party list is tied to txtPartyName, the box it fills.
-      this.ucPartyList.ctr = (Control) this.txtPartyName;
+      this.ucPartyList.ctr = this.txtPartyName;
       this.ucPartyList.Hide();
       this.ucPartyList.onItemSelect += new EventHandler(this.ucPartyList_onItemSelect);
       this.pnlProductInBill = new UserCustomControl.ucProductInBill();
       this.pnlProductInBill.Location = new Point((this.Width - this.pnlProductInBill.Width) / 2, (this.Height - this.pnlProductInBill.Height) / 2);
-      this.Controls.Add((Control) this.pnlProductInBill);
+      this.Controls.Add(this.pnlProductInBill);
       this.pnlProductInBill.Grid.KeyDown += new KeyEventHandler(this.Grid_KeyDown);
       this.pnlPaperSize = new ucPaperSize();
       this.pnlPaperSize.Location = new Point((this.Width - this.pnlPaperSize.Width) / 2, (this.Height - this.pnlPaperSize.Height) / 2);
-      this.Controls.Add((Control) this.pnlPaperSize);
+      this.Controls.Add(this.pnlPaperSize);
       this.pnlPaperSize.Hide();
       this.pnlPaperSize.Btn6Inch.Click += new EventHandler(this.Btn6Inch_Click);
       this.pnlPaperSize.Btn8Inch.Click += new EventHandler(this.Btn8Inch_Click);
       this.pnlPaperSize.Btn12Inch.Click += new EventHandler(this.Btn12Inch_Click);
       this.pnlWantToPrint = new ucWantPrintPdfExcel();
       this.pnlWantToPrint.Location = new Point((this.Width - this.pnlWantToPrint.Width) / 2, (this.Height - this.pnlWantToPrint.Height) / 2);
-      this.Controls.Add((Control) this.pnlWantToPrint);
+      this.Controls.Add(this.pnlWantToPrint);
       this.pnlWantToPrint.Hide();
       this.pnlWantToPrint.BtnNotPrint.Click += new EventHandler(this.BtnPrintNo_Click);
       this.pnlWantToPrint.BtnPrint.Click += new EventHandler(this.BtnPrintYes_Click);
@@ -125,7 +125,7 @@ namespace GstBilling.GstReports.EwayBill
       // handlers. The form's Escape handling acts only on pnlWantToPrint, the grid path.
       this.pnlWantToPrintBillNo = new ucWantPrintPdfExcel();
       this.pnlWantToPrintBillNo.Location = new Point((this.Width - this.pnlWantToPrintBillNo.Width) / 2, (this.Height - this.pnlWantToPrintBillNo.Height) / 2);
-      this.Controls.Add((Control) this.pnlWantToPrintBillNo);
+      this.Controls.Add(this.pnlWantToPrintBillNo);
       this.pnlWantToPrintBillNo.Hide();
       this.pnlWantToPrintBillNo.BtnNotPrint.Click += new EventHandler(this.BtnPrintNo_Click);
       this.pnlWantToPrintBillNo.BtnPrint.Click += new EventHandler(this.BtnPrintYes_Click);
@@ -283,7 +283,7 @@ namespace GstBilling.GstReports.EwayBill
       {
         if (this.IsIgst)
         {
-          int num = (int) MessageBox.Show("State Code Not Matched.Select Party Again.", "Sale", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          MessageBox.Show("State Code Not Matched.Select Party Again.", "Sale", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           this.objAms.ID = 0;
           this.txtPartyName.Clear();
           this.txtPartyName.Focus();
@@ -292,7 +292,7 @@ namespace GstBilling.GstReports.EwayBill
       }
       else if (!this.IsIgst)
       {
-        int num = (int) MessageBox.Show("State Code Not Matched.Select Party Again.", "Sale", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show("State Code Not Matched.Select Party Again.", "Sale", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         this.objAms.ID = 0;
         this.txtPartyName.Clear();
         this.txtPartyName.Focus();
@@ -307,7 +307,7 @@ namespace GstBilling.GstReports.EwayBill
       this.gridQuestion.Hide();
       new clsBillTypeCombo().fillCombo(this.cmbInvType);
       // Default bill type comes from S_DV, and falls back to 'C' when it is null.
-      this.cmbInvType.SelectedValue = clsBsetStaticMember.S_DV != null ? (object) clsBsetStaticMember.S_DV : (object) "C";
+      this.cmbInvType.SelectedValue = clsBsetStaticMember.S_DV != null ? clsBsetStaticMember.S_DV : "C";
       this.pnlModifyPartyDateWise.Hide();
     }
 
@@ -439,21 +439,21 @@ namespace GstBilling.GstReports.EwayBill
       this.objSbt.F_DATE = GstBilling.AppClass.clsStaticMember.STDT;
       // Builds a quoted SQL-style list such as 'A','B' of the two bill types that belong to the
       // chosen sale kind.
-      string str = !this.IsIgst ? "'" + GstBilling.AppClass.clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL + "','" + GstBilling.AppClass.clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL + "'" : "'" + GstBilling.AppClass.clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST + "','" + GstBilling.AppClass.clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST + "'";
+      string billTypes = !this.IsIgst ? "'" + GstBilling.AppClass.clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL + "','" + GstBilling.AppClass.clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL + "'" : "'" + GstBilling.AppClass.clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST + "','" + GstBilling.AppClass.clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST + "'";
       DataTable invoiceCashOrCreditForEwayBill;
       // The first argument is false only when a party is chosen and its text is present, and true
       // otherwise.
       if (this.objAms.ID != 0 && !string.IsNullOrEmpty(this.txtPartyName.Text))
-        invoiceCashOrCreditForEwayBill = this.objSbt.getAllInvoiceCashOrCreditForEwayBill(false, str);
+        invoiceCashOrCreditForEwayBill = this.objSbt.getAllInvoiceCashOrCreditForEwayBill(false, billTypes);
       else
-        invoiceCashOrCreditForEwayBill = this.objSbt.getAllInvoiceCashOrCreditForEwayBill(true, str);
+        invoiceCashOrCreditForEwayBill = this.objSbt.getAllInvoiceCashOrCreditForEwayBill(true, billTypes);
       // The grid opens only when rows exist, so later CurrentRow reads on it have a row to work
       // with.
       if (invoiceCashOrCreditForEwayBill.Rows.Count > 0)
       {
         // The header stays disabled while the list is open; clearTxt turns it back on.
         this.pnlHead.Enable(false);
-        this.gridQuestion.DataSource = (object) invoiceCashOrCreditForEwayBill;
+        this.gridQuestion.DataSource = invoiceCashOrCreditForEwayBill;
         this.gridQuestion.PerformLayout();
         this.objExt.questionMarkGrid(this.gridQuestion, this.IsIgst, this.IsPartyWiseQuestionMark);
         this.pnlModifyPartyDateWise.Hide();
@@ -503,7 +503,7 @@ namespace GstBilling.GstReports.EwayBill
       this.dtInvDate.Enabled = true;
       this.Enable(true);
       this.txtInvNo.Clear();
-      this.cmbInvType.SelectedValue =  (object) 'C';
+      this.cmbInvType.SelectedValue =  'C';
       this.txtPartyName.Clear();
       this.objAms.ID = 0;
       this.cmbInvType.Enabled = true;
@@ -511,7 +511,7 @@ namespace GstBilling.GstReports.EwayBill
       this.pnlWantToPrint.Hide();
       this.dtInvDate.Enabled = true;
       this.dtInvDate.Focus();
-      this.cmbInvType.SelectedValue = (object)GstBilling.MemoryTable.clsBsetStaticMember.S_DV;
+      this.cmbInvType.SelectedValue = GstBilling.MemoryTable.clsBsetStaticMember.S_DV;
       clsDate.setCurrentMasked(this.dtInvDate);
     }
 
@@ -701,14 +701,14 @@ namespace GstBilling.GstReports.EwayBill
       this.SuspendLayout();
       this.pnlHead.BackColor = Color.Cornsilk;
       this.pnlHead.BorderStyle = BorderStyle.FixedSingle;
-      this.pnlHead.Controls.Add((Control) this.cmbInvType);
-      this.pnlHead.Controls.Add((Control) this.label9);
-      this.pnlHead.Controls.Add((Control) this.txtPartyName);
-      this.pnlHead.Controls.Add((Control) this.dtInvDate);
-      this.pnlHead.Controls.Add((Control) this.txtInvNo);
-      this.pnlHead.Controls.Add((Control) this.label6);
-      this.pnlHead.Controls.Add((Control) this.label2);
-      this.pnlHead.Controls.Add((Control) this.label1);
+      this.pnlHead.Controls.Add(this.cmbInvType);
+      this.pnlHead.Controls.Add(this.label9);
+      this.pnlHead.Controls.Add(this.txtPartyName);
+      this.pnlHead.Controls.Add(this.dtInvDate);
+      this.pnlHead.Controls.Add(this.txtInvNo);
+      this.pnlHead.Controls.Add(this.label6);
+      this.pnlHead.Controls.Add(this.label2);
+      this.pnlHead.Controls.Add(this.label1);
       this.pnlHead.Font = new Font("Verdana", 10.5f);
       this.pnlHead.Location = new Point(6, 39);
       this.pnlHead.Name = "pnlHead";
@@ -784,9 +784,9 @@ namespace GstBilling.GstReports.EwayBill
       this.label1.Text = "Bill No. :";
       this.pnlModifyPartyDateWise.BackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
       this.pnlModifyPartyDateWise.BorderStyle = BorderStyle.FixedSingle;
-      this.pnlModifyPartyDateWise.Controls.Add((Control) this.btnModifyDateWise);
-      this.pnlModifyPartyDateWise.Controls.Add((Control) this.btnModifyPartyWise);
-      this.pnlModifyPartyDateWise.Controls.Add((Control) this.bntModifyClose);
+      this.pnlModifyPartyDateWise.Controls.Add(this.btnModifyDateWise);
+      this.pnlModifyPartyDateWise.Controls.Add(this.btnModifyPartyWise);
+      this.pnlModifyPartyDateWise.Controls.Add(this.bntModifyClose);
       this.pnlModifyPartyDateWise.Location = new Point(279, 223);
       this.pnlModifyPartyDateWise.Name = "pnlModifyPartyDateWise";
       this.pnlModifyPartyDateWise.Size = new Size(458, 61);
@@ -839,9 +839,9 @@ namespace GstBilling.GstReports.EwayBill
       this.BackColor = Color.WhiteSmoke;
       this.ClientSize = new Size(1016, 640);
       this.ControlBox = false;
-      this.Controls.Add((Control) this.pnlModifyPartyDateWise);
-      this.Controls.Add((Control) this.pnlHead);
-      this.Controls.Add((Control) this.gridQuestion);
+      this.Controls.Add(this.pnlModifyPartyDateWise);
+      this.Controls.Add(this.pnlHead);
+      this.Controls.Add(this.gridQuestion);
       this.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.FormBorderStyle = FormBorderStyle.None;
       this.KeyPreview = true;
