@@ -139,8 +139,7 @@ namespace GstBilling.Printing
 
             string pattern = "(" + string.Join("|", repeatableDels.Select(d => Regex.Escape(d)).ToArray()) + ")";
             // Split the string using Regex.Split with the pattern.
-            string[] parts = Regex.Split(input, pattern);
-            result = parts;
+            result = Regex.Split(input, pattern);
         }
         /// <summary>
         /// Each control code is turned into a state change and returns an empty string so that it
@@ -505,8 +504,8 @@ namespace GstBilling.Printing
                             rect.X = newSetLocation;
                             g.DrawString(text, font, brush, rect);
                             RectangleF rectangle = _Region[0].GetBounds(g);
-                            int num4 = (int)rectangle.Height;
-                            _y += num4;
+                            int height = (int)rectangle.Height;
+                            _y += height;
                             isDoubleWidth = false;
                         }
                         else
@@ -514,8 +513,8 @@ namespace GstBilling.Printing
                             font = new Font(font.FontFamily, font.Size * 2f, FontStyle.Bold);
                             g.DrawString(text, font, brush, rect, format);
                             RectangleF rectangle = _Region[0].GetBounds(g);
-                            int num4 = (int)rectangle.Height;
-                            _y += num4;
+                            int height = (int)rectangle.Height;
+                            _y += height;
                             isDoubleWidth = false;
                         }
                     }
@@ -524,21 +523,21 @@ namespace GstBilling.Printing
                         font = new Font(font.FontFamily, font.Size * 2f, FontStyle.Bold);
                         g.DrawString(text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
-                        int num4 = (int)rectangle.Height;
+                        int height = (int)rectangle.Height;
                         RectangleF rectangle2 = _Region[0].GetBounds(g);
-                        int num5 = (int)rectangle2.Width;
-                        rect.X += num5 * 1.88f;
-                        rect.Width -= (float)num5;
-                        yChangeNewLine = num4;
+                        int width = (int)rectangle2.Width;
+                        rect.X += width * 1.88f;
+                        rect.Width -= width;
+                        yChangeNewLine = height;
                         isMidOn = false;
                     }
                     else
                     {
                         g.DrawString(text, font, brush, rect, format);
                         RectangleF rectangle2 = _Region[0].GetBounds(g);
-                        int num4 = (int)rectangle2.Width;
-                        rect.X += (float)num4;
-                        rect.Width -= (float)num4;
+                        int width = (int)rectangle2.Width;
+                        rect.X += width;
+                        rect.Width -= width;
                     }
                     // The images are drawn only once, on the tenth line counted since this
                     // instance was made, and only when the first file exists.
@@ -615,8 +614,8 @@ namespace GstBilling.Printing
                     else if (isMidOn)
                     {
                         rect.X = rect.X / 2;
-                        float xValue = (float)0.0;
-                        float yValue = (float)0.0;
+                        float xValue = 0.0f;
+                        float yValue = 0.0f;
                         if (style == 66)
                         {
                             xValue =2.0f;
@@ -636,11 +635,11 @@ namespace GstBilling.Printing
                         g.Transform = matrix;
                         drawString(g, text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
-                        float num4 = rectangle.Width; ;
+                        float width = rectangle.Width;
                         // X advances by twice the measured width plus the halved X, to leave room
                         // for text that was scaled about 1.7 times wide.
-                        rect.X += (num4 * 2) + rect.X;
-                        rect.Width -= num4;
+                        rect.X += (width * 2) + rect.X;
+                        rect.Width -= width;
                         isMidOn = false;
                     }
                     else if (isBold)
@@ -648,7 +647,7 @@ namespace GstBilling.Printing
                         float value = 0.0f; 
                         if (style == 66)
                         {
-                            value = (float)(1.0);
+                            value = 1.0f;
                         }
                         else
                         {
@@ -663,9 +662,9 @@ namespace GstBilling.Printing
                         g.Transform = matrix;
                         drawString(g, text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
-                        float num4 = rectangle.Width;
-                        rect.X += (float)num4;
-                        rect.Width -= (float)num4;
+                        float width = rectangle.Width;
+                        rect.X += width;
+                        rect.Width -= width;
                         // Bold is cleared after one piece, so a later piece on the same line needs
                         // a new bold code.
                         isBold = false;
@@ -678,18 +677,18 @@ namespace GstBilling.Printing
                         g.Transform = matrix;
                         drawString(g, text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
-                        float num4 = rectangle.Width;
+                        float width = rectangle.Width;
                         // X moves by 0.85 of the measured width to match the condensed horizontal
                         // scale, but the width shrinks by the full amount.
-                        rect.X += (float)(num4 * 0.85);
-                        rect.Width -= (float)num4;
+                        rect.X += (float)(width * 0.85);
+                        rect.Width -= width;
                     }
                     else
                     {
                         float value;
                         if (style == 66)
                         {
-                            value = (float)(1.0);
+                            value = 1.0f;
                         }
                         else
                         {
@@ -701,9 +700,9 @@ namespace GstBilling.Printing
                         g.Transform = matrix;
                         drawString(g, text, font, brush, rect, format);
                         RectangleF rectangle = _Region[0].GetBounds(g);
-                        float num4 = rectangle.Width;
-                        rect.X += (float)num4;
-                        rect.Width -= (float)num4;
+                        float width = rectangle.Width;
+                        rect.X += width;
+                        rect.Width -= width;
                     }
 
                 }
