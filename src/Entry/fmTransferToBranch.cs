@@ -291,9 +291,7 @@ namespace GstBilling.Entry
         {
             // S_BS of 0 means the paper size is asked each time; any other value is used directly
             // as the size.
-            int? s_BS = clsBsetStaticMember.S_BS;
-            int num = 0;
-            if ((s_BS.GetValueOrDefault() == num) && s_BS.HasValue)
+            if (clsBsetStaticMember.S_BS == 0)
             {
                 this.pnlPaperSize.Enable(true);
                 this.ucPrintPnl.Hide();
@@ -444,9 +442,7 @@ namespace GstBilling.Entry
             this.SBT_ID_QUESTION_GRD = this.objTbt.ID;
             if (clsPrintingComponent.IsRpcAvilable())
             {
-                int? s_BS = clsBsetStaticMember.S_BS;
-                int num = 0;
-                if ((s_BS.GetValueOrDefault() == num) && s_BS.HasValue)
+                if (clsBsetStaticMember.S_BS == 0)
                 {
                     this.noOfPrintCopy = 1;
                     this.pnlPaperSizeQuestionGrid.Enable(true);
@@ -774,9 +770,7 @@ namespace GstBilling.Entry
                 // The copy count is kept for the paper-size buttons, which print only after the
                 // choice.
                 this.noOfPrintCopy = copy;
-                int? s_BS = clsBsetStaticMember.S_BS;
-                int num2 = 0;
-                if ((s_BS.GetValueOrDefault() == num2) && s_BS.HasValue)
+                if (clsBsetStaticMember.S_BS == 0)
                 {
                     this.pnlPaperSize.Enable(true);
                     this.ucPrintPnl.Hide();
@@ -837,9 +831,7 @@ namespace GstBilling.Entry
                 if (clsPrintingComponent.IsRpcAvilable())
                 {
                     this.noOfPrintCopy = 1;
-                    int? s_BS = clsBsetStaticMember.S_BS;
-                    int num = 0;
-                    if ((s_BS.GetValueOrDefault() == num) && s_BS.HasValue)
+                    if (clsBsetStaticMember.S_BS == 0)
                     {
                         this.pnlPaperSizeQuestionGrid.Enable(true);
                         this.pnlPaperSizeQuestionGrid.Show();
@@ -932,21 +924,21 @@ namespace GstBilling.Entry
             // Acts only when the list's current cell is read-only.
             if (this.ucProdLstStck.GridSaleItem.CurrentCell.ReadOnly)
             {
-                string str = this.ucProdLstStck.GridSaleItem.CurrentRow.Cells["Expiry"].Value as string;
-                int num = 0;
-                int num2 = 0;
-                int num3 = DateTime.Now.Month;
+                string expiry = this.ucProdLstStck.GridSaleItem.CurrentRow.Cells["Expiry"].Value as string;
+                int expiryMonth = 0;
+                int expiryYear = 0;
+                int currentMonth = DateTime.Now.Month;
                 // Expiry is read as "MM/YY" and compared against the last two digits of the
                 // current year. Any value not exactly five characters long skips the check
                 // entirely.
-                int num4 = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2, 2));
-                if (!string.IsNullOrEmpty(str) && (str.Length == 5))
+                int currentYear = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2, 2));
+                if (!string.IsNullOrEmpty(expiry) && (expiry.Length == 5))
                 {
-                    num = Convert.ToInt32(str.Substring(0, 2));
-                    num2 = Convert.ToInt32(str.Substring(3, 2));
+                    expiryMonth = Convert.ToInt32(expiry.Substring(0, 2));
+                    expiryYear = Convert.ToInt32(expiry.Substring(3, 2));
                     // Expired means an earlier year, or the same year and an earlier month. Such a
                     // product is refused and the list closes without adding it.
-                    if ((num2 < num4) || ((num2 == num4) && (num < num3)))
+                    if ((expiryYear < currentYear) || ((expiryYear == currentYear) && (expiryMonth < currentMonth)))
                     {
                         MessageBox.Show("Select Item Is Expired, Unable To Sale.", "Expiry", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.ucProdLstStck.Hide();
@@ -955,9 +947,9 @@ namespace GstBilling.Entry
                     }
                     // A product expiring in the current month only gets a warning and is still
                     // added.
-                    if ((num == num3) && (num2 == num4))
+                    if ((expiryMonth == currentMonth) && (expiryYear == currentYear))
                     {
-                        MessageBox.Show("Select Item Is Going To Expire On " + clsDate.getMonthName(num) + ".", "Expiry", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Select Item Is Going To Expire On " + clsDate.getMonthName(expiryMonth) + ".", "Expiry", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
                 int pmsId = Convert.ToInt32(this.ucProdLstStck.GridSaleItem.CurrentRow.Cells["PMS_ID"].Value);
@@ -1224,10 +1216,10 @@ namespace GstBilling.Entry
                             string name = this.gridMain.CurrentCell.OwningColumn.Name;
                             if (((name == "qnt") || (name == "deal")) && (currentRow.Cells["recsto"].Value != null))
                             {
-                                string a = this.gridMain.CurrentCell.EditedFormattedValue.ToString();
+                                string editedText = this.gridMain.CurrentCell.EditedFormattedValue.ToString();
                                 // Only these four spellings count as zero. "00" or "0.000" are
                                 // treated as a quantity, and Escape is swallowed.
-                                if (((a == "") || (a == "0")) || ((a == "0.0") || (a == "0.00")))
+                                if (((editedText == "") || (editedText == "0")) || ((editedText == "0.0") || (editedText == "0.00")))
                                 {
                                     return false;
                                 }
@@ -1329,14 +1321,14 @@ namespace GstBilling.Entry
                     // and is suppressed.
                     if ((keyChar.ToString().ToUpper() == "B") && decimal.TryParse(box.Text, out typed))
                     {
-                        decimal d = Convert.ToDecimal(this.gridMain.CurrentRow.Cells["PPT_F_BOX"].Value);
-                        box.Text = (typed * d).ToString();
+                        decimal boxSize = Convert.ToDecimal(this.gridMain.CurrentRow.Cells["PPT_F_BOX"].Value);
+                        box.Text = (typed * boxSize).ToString();
                     }
                     keyChar = e.KeyChar;
                     if ((keyChar.ToString().ToUpper() == "C") && decimal.TryParse(box.Text, out typed))
                     {
-                        decimal d2 = Convert.ToDecimal(this.gridMain.CurrentRow.Cells["PPT_F_CASE"].Value);
-                        box.Text = (typed * d2).ToString();
+                        decimal caseSize = Convert.ToDecimal(this.gridMain.CurrentRow.Cells["PPT_F_CASE"].Value);
+                        box.Text = (typed * caseSize).ToString();
                     }
                     if (!regex.IsMatch(box.Text.Insert(box.SelectionStart, e.KeyChar.ToString()) + "1"))
                     {
@@ -1364,11 +1356,11 @@ namespace GstBilling.Entry
             {
                 if (this.gridMain.CurrentCell.OwningColumn.Name == "pname")
                 {
-                    string str = ((TextBox)sender).Text.Trim();
-                    if (str != "")
+                    string searchText = ((TextBox)sender).Text.Trim();
+                    if (searchText != "")
                     {
-                        string str2 = this.gridMain.CurrentRow.Cells["nrf"].Value.ToString().ToUpper();
-                        this.ucProdLstStck.fillList(str, str2, this.RETWHO, 0M);
+                        string nrf = this.gridMain.CurrentRow.Cells["nrf"].Value.ToString().ToUpper();
+                        this.ucProdLstStck.fillList(searchText, nrf, this.RETWHO, 0M);
                     }
                 }
             }
@@ -1398,13 +1390,13 @@ namespace GstBilling.Entry
             }
             else if (name == "qnt")
             {
-                decimal num = 0M;
+                decimal stock = 0M;
                 // Stock is read from the stored record on entering the quantity cell and kept in
                 // ostock.
                 this.objPpt.F_RECSTO = Convert.ToInt32(this.gridMain.CurrentRow.Cells["recsto"].Value);
-                num = this.objPpt.getCurrentStcokByRecsto();
-                this.gridMain.CurrentRow.Cells["ostock"].Value = num;
-                this.pnlStock.LblStock.Text = num.ToString("0.0");
+                stock = this.objPpt.getCurrentStcokByRecsto();
+                this.gridMain.CurrentRow.Cells["ostock"].Value = stock;
+                this.pnlStock.LblStock.Text = stock.ToString("0.0");
                 clsGridCellFormating.setControlLocationBelowCell(this.gridMain, this.pnlStock);
                 this.pnlStock.Show();
                 this.pnlStock.BringToFront();
@@ -1449,8 +1441,8 @@ namespace GstBilling.Entry
                 // A DBNull rate counts as 0. The value captured in gridMain_CellEnter is the
                 // baseline. Any difference asks for confirmation, and BtnNo_GstChange_Click
                 // restores that baseline.
-                decimal num = (this.gridMain.Rows[e.RowIndex].Cells["cgst"].Value == DBNull.Value) ? 0M : Convert.ToDecimal(this.gridMain.Rows[e.RowIndex].Cells["cgst"].Value);
-                if (this.cgstCellEnterValue != num)
+                decimal cgstValue = (this.gridMain.Rows[e.RowIndex].Cells["cgst"].Value == DBNull.Value) ? 0M : Convert.ToDecimal(this.gridMain.Rows[e.RowIndex].Cells["cgst"].Value);
+                if (this.cgstCellEnterValue != cgstValue)
                 {
                     // The grid stays disabled while the confirmation is open.
                     // pnlNoYesGstChange_VisibleChanged re-enables it on either answer.
@@ -1587,23 +1579,23 @@ namespace GstBilling.Entry
         /// </summary>
         private bool IsStockRecheckLanOK()
         {
-            bool flag = true;
+            bool allStockOk = true;
             for (int i = 0; i < this.gridMain.Rows.Count; i++)
             {
                 DataGridViewRow row = this.gridMain.Rows[i];
-                int num2 = 0;
+                int recsto = 0;
                 if (row.Cells["recsto"].Value != null)
                 {
-                    num2 = Convert.ToInt32(row.Cells["recsto"].Value);
-                    this.objPpt.F_RECSTO = num2;
+                    recsto = Convert.ToInt32(row.Cells["recsto"].Value);
+                    this.objPpt.F_RECSTO = recsto;
                     if (this.objPpt.getCurrentStcokByRecsto() < 0M)
                     {
-                        flag = false;
+                        allStockOk = false;
                         row.DefaultCellStyle.BackColor = Color.Pink;
                     }
                 }
             }
-            return flag;
+            return allStockOk;
         }
 
         private void gridMain_SelectionChanged(object sender, EventArgs e)
@@ -1785,11 +1777,11 @@ namespace GstBilling.Entry
                 this.gridMain.Rows[i].Cells["fillOk"].Value = "1";
                 this.gridMain.Rows[i].Cells["PPT_F_QNT"].Value = row["PPT_F_QNT"];
                 this.gridMain.Rows[i].Cells["mfd"].Value = row["F_MFD"];
-                string s = (row["F_QNT"] == DBNull.Value) ? "" : row["F_QNT"].ToString();
+                string freeQnt = (row["F_QNT"] == DBNull.Value) ? "" : row["F_QNT"].ToString();
                 int result = 0;
                 // A free quantity that is not a plain integer, such as "2+1", counts as 0 for
                 // lfree.
-                if (int.TryParse(s, out result))
+                if (int.TryParse(freeQnt, out result))
                 {
                     this.gridMain.Rows[i].Cells["lfree"].Value = result;
                 }
@@ -1886,10 +1878,8 @@ namespace GstBilling.Entry
                 DateTime? maxBillDate = this.objTbt.getMaxBillDate();
                 if (maxBillDate.HasValue)
                 {
-                    DateTime time = this.dtInvDate.Value;
-                    DateTime date = time.Date;
-                    DateTime? nullable3 = maxBillDate;
-                    if ((nullable3.HasValue ? (date < nullable3.GetValueOrDefault()) : false) && maxBillDate.HasValue)
+                    DateTime date = this.dtInvDate.Value.Date;
+                    if (date < maxBillDate)
                     {
                         MessageBox.Show("Wrong Date Selected.", "Transfer To Branch", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.dtInvDate.Focus();
@@ -1900,13 +1890,13 @@ namespace GstBilling.Entry
 
         private void modifyGridRowSelect()
         {
-            bool flag = Convert.ToBoolean(this.gridQuestion.CurrentRow.Cells["Cancel"].Value);
+            bool cancelled = Convert.ToBoolean(this.gridQuestion.CurrentRow.Cells["Cancel"].Value);
             this.ucBillAlreadyExits.Enable(true);
             this.ucBillAlreadyExits.Show();
             this.ucBillAlreadyExits.BringToFront();
             this.ucBillAlreadyExits.BtnCorrect.Focus();
             // Cancelled bills allow only print and close.
-            if (flag)
+            if (cancelled)
             {
                 this.ucBillAlreadyExits.BtnCorrect.Enabled = false;
                 this.ucBillAlreadyExits.BtnCancel.Enabled = false;
