@@ -282,10 +282,10 @@ namespace GstBilling.GstReports
             dtN.Columns["Cess Amount"].ReadOnly = false;
            
             DataRow dr, drx;
-            Boolean flag = false;
+            Boolean matched = false;
             for (int i = 0; i < dtR.Rows.Count; i++)
             {
-                flag = false;
+                matched = false;
                 dr = dtR.Rows[i];
                 for (int j = 0; j < dtN.Rows.Count; j++)
                 {
@@ -304,11 +304,11 @@ namespace GstBilling.GstReports
                         // AcceptChanges after each update commits the row, so the table carries no
                         // pending edits when it is bound.
                         dtN.AcceptChanges();
-                        flag = true;
+                        matched = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!matched)
                 {
                     drx = dtN.NewRow();
                     drx["HSN"] = dr["HSN"];
@@ -341,10 +341,10 @@ namespace GstBilling.GstReports
             dtN.Columns["State/UT Tax Amount"].ReadOnly = false;
              dtN.Columns["Cess Amount"].ReadOnly = false;
             DataRow dr, drx;
-            Boolean flag = false;
+            Boolean matched = false;
             for (int i = 0; i < dtR.Rows.Count; i++)
             {
-                flag = false;
+                matched = false;
                 dr = dtR.Rows[i];
                 for (int j = 0; j < dtN.Rows.Count; j++)
                 {
@@ -359,12 +359,12 @@ namespace GstBilling.GstReports
                         drx["State/UT Tax Amount"] = Convert.ToDecimal(drx["State/UT Tax Amount"]) + Convert.ToDecimal(dr["State/UT Tax Amount"]);
                         drx["Cess Amount"] = Convert.ToDecimal(drx["Cess Amount"]) + Convert.ToDecimal(dr["Cess Amount"]);
                         dtN.AcceptChanges();
-                        flag = true;
+                        matched = true;
                         break;
                     }
 
                 }
-                if (!flag)
+                if (!matched)
                 {
                     for (int j = 0; j < dtN.Rows.Count; j++)
                     {
@@ -380,13 +380,13 @@ namespace GstBilling.GstReports
                             drx["State/UT Tax Amount"] = Convert.ToDecimal(drx["State/UT Tax Amount"]) + Convert.ToDecimal(dr["State/UT Tax Amount"]);
                             drx["Cess Amount"] = Convert.ToDecimal(drx["Cess Amount"]) + Convert.ToDecimal(dr["Cess Amount"]);
                             dtN.AcceptChanges();
-                            flag = true;
+                            matched = true;
                             break;
                         }
 
                     }
                 }
-                if (!flag)
+                if (!matched)
                 {
                     MessageBox.Show("Wrong Goods Return(HSN Code/Rate) Item Found In RPT.", "HSN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -413,7 +413,7 @@ namespace GstBilling.GstReports
             DataRow dr;
             String _hsn1 = "";
             decimal gstRate1 = 0;
-            Boolean flag = false;
+            Boolean matched = false;
 
 
 
@@ -431,7 +431,7 @@ namespace GstBilling.GstReports
 
                 if (_hsn1 == _hsn && gstRate1 == gstRate)
                 {
-                    flag = true;
+                    matched = true;
 
                     dr["Total Quantity"] = Convert.ToDecimal(dr["Total Quantity"]) + qnt;
                     dr["Total Value"]=Convert.ToDecimal(dr["Total Value"]) + totValue;
@@ -446,7 +446,7 @@ namespace GstBilling.GstReports
                 }
             }
 
-            if (!flag)
+            if (!matched)
             {
                 dr = dt.NewRow();
                 dr["HSN"] = _hsn;
