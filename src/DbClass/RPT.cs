@@ -596,7 +596,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal bool IsSelfBrkgeAlreadyExits()
         {
-            bool flag = false;
+            bool exists = false;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM RPT WHERE BNAME_ID=@BNAME_ID AND RPT.M_ID=@M_ID AND F_ENTRY=@F_ENTRY AND F_RPTNO=@F_RPTNO", con);
@@ -609,7 +609,7 @@ namespace GstBilling.DbClass
                 int count = (int)cmd.ExecuteScalar();
                 if (count > 0)
                 {
-                    flag = true;
+                    exists = true;
                 }
                 con.Close();
             }
@@ -619,7 +619,7 @@ namespace GstBilling.DbClass
                 MessageBox.Show(ex.ToString());
             }
 
-            return flag;
+            return exists;
         }
         /// <summary>
         /// Deletes every line of one slip number for the branch, M_ID and entry type, across all
@@ -709,7 +709,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal bool IsSelfBrkgeFirstEntry()
         {
-            bool flag = true;
+            bool isFirst = true;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(ID) FROM RPT WHERE BNAME_ID=@BNAME_ID AND RPT.M_ID=@M_ID AND F_ENTRY=@F_ENTRY AND (F_DATE BETWEEN @STDT AND @ENDDT)", con);
@@ -723,7 +723,7 @@ namespace GstBilling.DbClass
                 int count = (int)cmd.ExecuteScalar();
                 if (count > 0)
                 {
-                    flag = false;
+                    isFirst = false;
                 }
                 con.Close();
             }
@@ -733,7 +733,7 @@ namespace GstBilling.DbClass
                 MessageBox.Show(ex.ToString());
             }
 
-            return flag;
+            return isFirst;
         }
         /// <summary>
         /// Returns the first character of a slip number used in the current period. Only the first
