@@ -9,7 +9,7 @@ using Xunit;
 namespace GstBilling.Tests
 {
     // The main window's menus walked from a logged-in fmMdi: each item that opens a screen,
-    // clicked, shows the screen JOBS.md names for it (a child of the main window, or a dialog),
+    // clicked, shows the screen Walk names for it (a child of the main window, or a dialog),
     // and each action item here shows its message. Items that open the same screen with another
     // argument are walked once; the Help actions, the calculator and the year label's menu are
     // MdiActionTests'; the PIN code, HSN and salt imports (a file to pick) are the import tests'.
