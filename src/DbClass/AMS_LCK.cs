@@ -19,7 +19,7 @@ namespace GstBilling.DbClass
          public string PROVIDER;
         internal int SaveAMS_LCK()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO AMS_LCK(AMS_ID,IS_LCK,F_TYPE,A_RESON,PROVIDER) VALUES(@AMS_ID,@IS_LCK,@F_TYPE,@A_RESON,@PROVIDER)", con);
@@ -29,7 +29,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@A_RESON", (object)this.A_RESON);
                 cmd.Parameters.AddWithValue("@PROVIDER", (object)this.PROVIDER);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -37,12 +37,12 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());  
             }
-            return iv_chk;
+            return result;
         }
 
         internal int ModifyAMS_LCK()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE AMS_LCK SET AMS_ID=@AMS_ID,IS_LCK=@IS_LCK,F_TYPE=@F_TYPE,A_RESON=@A_RESON,PROVIDER=@PROVIDER WHERE ID=@ID", con);
@@ -53,7 +53,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@A_RESON", (object)this.A_RESON);
                 cmd.Parameters.AddWithValue("@PROVIDER", (object)this.PROVIDER);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -61,18 +61,18 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());  
             }
-            return iv_chk;
+            return result;
         }
 
         internal int DeleteAMS_LCK()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM AMS_LCK WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", (object)this.ID);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -80,7 +80,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());  
             }
-            return iv_chk;
+            return result;
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int IsAlreadyExistByAmsIdAndProvider()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM AMS_LCK WHERE AMS_ID=@AMS_ID AND PROVIDER=@PROVIDER", con);
@@ -169,11 +169,11 @@ namespace GstBilling.DbClass
                 {
                     // Only the first match is taken if duplicates exist for the same party and
                     // provider.
-                    iv_chk = (int)dr[0];
+                    result = (int)dr[0];
                 }
                 else
                 {
-                    iv_chk = 0;
+                    result = 0;
                 }
                 con.Close();
               
@@ -184,7 +184,7 @@ namespace GstBilling.DbClass
                 MessageBox.Show(ex.ToString());   
             
             }
-            return iv_chk;
+            return result;
         }
 
     }

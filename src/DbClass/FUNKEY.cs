@@ -17,7 +17,7 @@ namespace GstBilling.DbClass
          public string REMARK;
         internal int SaveFUNKEY()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO FUNKEY(F_ENTRY,F_KEY,REMARK) VALUES(@F_ENTRY,@F_KEY,@REMARK)", con);
@@ -25,7 +25,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_KEY", (object)this.F_KEY);
                 cmd.Parameters.AddWithValue("@REMARK", (object)this.REMARK);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -33,12 +33,12 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());   
             }
-            return iv_chk;
+            return result;
         }
 
         internal int ModifyFUNKEY()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE FUNKEY SET F_ENTRY=@F_ENTRY,F_KEY=@F_KEY,REMARK=@REMARK WHERE ID=@ID", con);
@@ -47,7 +47,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_KEY", (object)this.F_KEY);
                 cmd.Parameters.AddWithValue("@REMARK", (object)this.REMARK);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -55,7 +55,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());   
             }
-            return iv_chk;
+            return result;
         }
 
         /// <summary>
@@ -64,20 +64,20 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int DeleteFUNKEY()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM FUNKEY WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", (object)this.ID);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch
             {
                 con.Close();
             }
-            return iv_chk;
+            return result;
         }
 
         /// <summary>

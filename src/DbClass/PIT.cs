@@ -118,7 +118,7 @@ namespace GstBilling.DbClass
             {
                 con = clsConMgr.GetConnecion();
             }
-            int tnr = 0;
+            int result = 0;
             try
             {
                 // The OUTPUT INSERTED.ID clause returns the new identity value as the scalar
@@ -204,7 +204,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return (tnr);
+            return (result);
         }
 
 
@@ -215,7 +215,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int SavePIT_DynCon(SqlConnection dynCon)
         {
-            int tnr = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO PIT(SHIP_VAL,SHIP_GST_PERC,SHIP_CGST,SHIP_SGST,SHIP_IGST,F_LASPDAMT,F_TDS,F_TCS75,F_EXPENSE,F_EXPNARR,TOT_DISC,F_FREIGHT,F_TCS,F_CRNOTE, F_CRDATE, F_DBNOTE, F_DBDATE,F_ACOF,F_HSN,F_EXUP,M_ID,INVOICE_NO,INV_DATE,AMS_ID,BNAME_ID,INV_CAL_AM,INV_DIS_AM,INV_ADJ_AM,INV_TOT_AM,F_RECDT,F_CACR,F_STTYPE,F_TGST0,F_TCSG5,F_SGST5,F_CGST5,F_TCSG12,F_SGST12,F_CGST12,F_TCSG18,F_SGST18,F_CGST18,F_TCSG28,F_SGST28,F_CGST28,F_IGSTAM5,F_IGST5,F_IGSTAM12,F_IGST12,F_IGSTAM18,F_IGST18,F_IGSTAM28,F_IGST28,F_GSTAMT,F_CESSAMT,F_DUEDT,F_REMARK,F_BILLTYPE,F_TQTY,F_REC_PIT,F_PDAMT,F_DISC,F_INT) output INSERTED.ID  VALUES(@SHIP_VAL,@SHIP_GST_PERC,@SHIP_CGST,@SHIP_SGST,@SHIP_IGST,@F_LASPDAMT,@F_TDS,@F_TCS75,@F_EXPENSE,@F_EXPNARR,@TOT_DISC,@F_FREIGHT,@F_TCS,@F_CRNOTE,@F_CRDATE,@F_DBNOTE,@F_DBDATE,@F_ACOF,@F_HSN,@F_EXUP,@M_ID,@INVOICE_NO,@INV_DATE,@AMS_ID,@BNAME_ID,@INV_CAL_AM,@INV_DIS_AM,@INV_ADJ_AM,@INV_TOT_AM,@F_RECDT,@F_CACR,@F_STTYPE,@F_TGST0,@F_TCSG5,@F_SGST5,@F_CGST5,@F_TCSG12,@F_SGST12,@F_CGST12,@F_TCSG18,@F_SGST18,@F_CGST18,@F_TCSG28,@F_SGST28,@F_CGST28,@F_IGSTAM5,@F_IGST5,@F_IGSTAM12,@F_IGST12,@F_IGSTAM18,@F_IGST18,@F_IGSTAM28,@F_IGST28,@F_GSTAMT,@F_CESSAMT,@F_DUEDT,@F_REMARK,@F_BILLTYPE,@F_TQTY,@F_REC_PIT,@F_PDAMT,@F_DISC,@F_INT)", dynCon); cmd.Parameters.AddWithValue("@F_EXUP", F_EXUP.ToString());
@@ -292,7 +292,7 @@ namespace GstBilling.DbClass
                 dynCon.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return (tnr);
+            return (result);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int ModifyPIT()
         {
-            int tnr = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE PIT SET SHIP_VAL=@SHIP_VAL,SHIP_GST_PERC=@SHIP_GST_PERC,SHIP_CGST=@SHIP_CGST,SHIP_SGST=@SHIP_SGST,SHIP_IGST=@SHIP_IGST,F_LASPDAMT=@F_LASPDAMT,F_TDS=@F_TDS,F_TCS75=@F_TCS75,F_EXPENSE=@F_EXPENSE,F_EXPNARR=@F_EXPNARR,TOT_DISC=@TOT_DISC,F_FREIGHT=@F_FREIGHT,F_TCS=@F_TCS,F_CRNOTE=@F_CRNOTE,F_CRDATE=@F_CRDATE,F_DBNOTE=@F_DBNOTE,F_DBDATE=@F_DBDATE,F_ACOF=@F_ACOF,F_HSN=@F_HSN,M_ID=@M_ID,INVOICE_NO=@INVOICE_NO,INV_DATE=@INV_DATE,AMS_ID=@AMS_ID,BNAME_ID=@BNAME_ID,INV_CAL_AM=@INV_CAL_AM,INV_DIS_AM=@INV_DIS_AM,INV_ADJ_AM=@INV_ADJ_AM,INV_TOT_AM=@INV_TOT_AM,F_RECDT=@F_RECDT,F_CACR=@F_CACR,F_STTYPE=@F_STTYPE,F_TGST0=@F_TGST0,F_TCSG5=@F_TCSG5,F_SGST5=@F_SGST5,F_CGST5=@F_CGST5,F_TCSG12=@F_TCSG12,F_SGST12=@F_SGST12,F_CGST12=@F_CGST12,F_TCSG18=@F_TCSG18,F_SGST18=@F_SGST18,F_CGST18=@F_CGST18,F_TCSG28=@F_TCSG28,F_SGST28=@F_SGST28,F_CGST28=@F_CGST28,F_IGSTAM5=@F_IGSTAM5,F_IGST5=@F_IGST5,F_IGSTAM12=@F_IGSTAM12,F_IGST12=@F_IGST12,F_IGSTAM18=@F_IGSTAM18,F_IGST18=@F_IGST18,F_IGSTAM28=@F_IGSTAM28,F_IGST28=@F_IGST28,F_GSTAMT=@F_GSTAMT,F_CESSAMT=@F_CESSAMT,F_DUEDT=@F_DUEDT,F_REMARK=@F_REMARK,F_BILLTYPE=@F_BILLTYPE,F_TQTY=@F_TQTY,F_REC_PIT=@F_REC_PIT,F_PDAMT=@F_PDAMT, F_DISC=@F_DISC,F_INT=@F_INT WHERE ID=@ID", con);
@@ -371,7 +371,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@SHIP_IGST", SHIP_IGST);
                 con.Open();
                 // The number of rows changed: 1 when the ID exists, 0 when no row has it.
-                tnr = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
 
             }
@@ -380,12 +380,12 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return (tnr);
+            return (result);
         }
 
         internal int DeletePIT()
         {
-            int tnr = 0;
+            int result = 0;
             try
             {
                 // Removes only the PIT row itself. Nothing here touches rows in other tables that
@@ -394,7 +394,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@ID", ID);
                 con.Open();
                 // The count is 0 when the ID is not found, and also when the delete fails.
-                tnr = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
 
             }
@@ -403,7 +403,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return (tnr);
+            return (result);
         }
 
         internal DataTable SelectAllPIT()
@@ -671,7 +671,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getIdFromPitByInvNo()
         {
-            int tnr = 0;
+            int result = 0;
             try
             {
                 
@@ -697,7 +697,7 @@ namespace GstBilling.DbClass
                     {
                         this.ID = 0;
                     }
-                    tnr++;
+                    result++;
                     con.Close();
                 
                 
@@ -707,7 +707,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return tnr;
+            return result;
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int getIdFromPitByInvNo_InwardServices()
         {
-            int tnr = 0;
+            int result = 0;
             try
             {
 
@@ -781,7 +781,7 @@ namespace GstBilling.DbClass
                     this.ID = 0;
                 }
                 // 1 means the lookup ran, not that a row was found. Check ID for that.
-                tnr++;
+                result++;
                 con.Close();
 
 
@@ -791,7 +791,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return tnr;
+            return result;
         }
 
         /// <summary>
@@ -909,14 +909,14 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int ModifyPitPaidAmt()
         {
-            int tnr = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE PIT SET F_PDAMT=F_PDAMT+@F_PDAMT WHERE ID=@ID",con);
                 cmd.Parameters.AddWithValue("@ID", ID);
                 cmd.Parameters.AddWithValue("@F_PDAMT", F_PDAMT);
                 con.Open();
-                tnr = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -924,7 +924,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return (tnr);
+            return (result);
         }
 
         /// <summary>
@@ -933,14 +933,14 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int ModifyPitDiscountAmt()
         {
-            int tnr = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE PIT SET F_DISC=F_DISC+@F_DISC WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", ID);
                 cmd.Parameters.AddWithValue("@F_DISC", F_DISC);
                 con.Open();
-                tnr = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -948,7 +948,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return (tnr);
+            return (result);
         }
 
         /// <summary>
@@ -957,14 +957,14 @@ namespace GstBilling.DbClass
         /// </summary>
         internal int ModifyPitIntAmt()
         {
-            int tnr = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE PIT SET F_INT=F_INT+@F_INT WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", ID);
                 cmd.Parameters.AddWithValue("@F_INT", F_INT);
                 con.Open();
-                tnr = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -972,7 +972,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return (tnr);
+            return (result);
         }
 
         /// <summary>

@@ -76,7 +76,7 @@ namespace GstBilling.DbClass
             {
                 con = clsConMgr.GetConnecion();
             }
-            int RtrEval = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO RBT(AC_ID,F_TRANSP,F_NOOFCASE,BNAME_ID,M_ID,F_DATE,F_RPTNO,AMOUNT,F_DISC,AMS_ID,F_PDISC,F_CRNOTE,F_TOTAMT,F_ITOT,F_ENTRY,F_ACRNOTE,F_TDISC,F_UPST,F_ADJAMT,F_ADJBILL,F_ADJDATE,F_DBNOTE,F_EXUP,F_CANCEL,F_DBGRNO,F_DBGRDT,F_MONTH,F_YEAR,F_REMARK,F_SGSTAM0,F_CGST5,F_CGST12,F_CGST18,F_CGST28,F_SGST5,F_SGST12,F_SGST18,F_SGST28,F_TCSG5,F_TCSG12,F_TCSG18,F_TCSG28,F_IGSTAM5,F_IGST5,F_IGSTAM12,F_IGST12,F_IGSTAM18,F_IGST18,F_IGSTAM28,F_IGST28) output INSERTED.ID  VALUES(@AC_ID,@F_TRANSP,@F_NOOFCASE,@BNAME_ID,@M_ID,@F_DATE,@F_RPTNO,@AMOUNT,@F_DISC,@AMS_ID,@F_PDISC,@F_CRNOTE,@F_TOTAMT,@F_ITOT,@F_ENTRY,@F_ACRNOTE,@F_TDISC,@F_UPST,@F_ADJAMT,@F_ADJBILL,@F_ADJDATE,@F_DBNOTE,@F_EXUP,@F_CANCEL,@F_DBGRNO,@F_DBGRDT,@F_MONTH,@F_YEAR,@F_REMARK,@F_SGSTAM0,@F_CGST5,@F_CGST12,@F_CGST18,@F_CGST28,@F_SGST5,@F_SGST12,@F_SGST18,@F_SGST28,@F_TCSG5,@F_TCSG12,@F_TCSG18,@F_TCSG28,@F_IGSTAM5,@F_IGST5,@F_IGSTAM12,@F_IGST12,@F_IGSTAM18,@F_IGST18,@F_IGSTAM28,@F_IGST28)", con);
@@ -140,7 +140,7 @@ namespace GstBilling.DbClass
                 con.Open();
                 // The INSERT uses OUTPUT INSERTED.ID, so ExecuteScalar returns the new row's ID;
                 // the cast to int assumes the ID column is an int.
-                RtrEval = (int)cmd.ExecuteScalar();
+                result = (int)cmd.ExecuteScalar();
                 con.Close();
             }
             catch (Exception ex)
@@ -152,12 +152,12 @@ namespace GstBilling.DbClass
             }
             // Returns 0 when the insert throws, because the catch block only shows a message box;
             // callers can treat 0 as "not saved".
-            return RtrEval;
+            return result;
         }
 
         internal int ModifyRBT()
         {
-            int RtrEval = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE RBT SET AC_ID=@AC_ID,F_TRANSP=@F_TRANSP,F_NOOFCASE=@F_NOOFCASE,BNAME_ID=@BNAME_ID,M_ID=@M_ID,F_DATE=@F_DATE,F_RPTNO=@F_RPTNO,AMOUNT=@AMOUNT,F_DISC=@F_DISC,AMS_ID=@AMS_ID,F_PDISC=@F_PDISC,F_CRNOTE=@F_CRNOTE,F_TOTAMT=@F_TOTAMT,F_ITOT=@F_ITOT,F_ENTRY=@F_ENTRY,F_ACRNOTE=@F_ACRNOTE,F_TDISC=@F_TDISC,F_UPST=@F_UPST,F_ADJAMT=@F_ADJAMT,F_ADJBILL=@F_ADJBILL,F_ADJDATE=@F_ADJDATE,F_DBNOTE=@F_DBNOTE,F_EXUP=@F_EXUP,F_CANCEL=@F_CANCEL,F_DBGRNO=@F_DBGRNO,F_DBGRDT=@F_DBGRDT,F_MONTH=@F_MONTH,F_YEAR=@F_YEAR,F_REMARK=@F_REMARK,F_SGSTAM0=@F_SGSTAM0,F_CGST5=@F_CGST5,F_CGST12=@F_CGST12,F_CGST18=@F_CGST18,F_CGST28=@F_CGST28,F_SGST5=@F_SGST5,F_SGST12=@F_SGST12,F_SGST18=@F_SGST18,F_SGST28=@F_SGST28,F_TCSG5=@F_TCSG5,F_TCSG12=@F_TCSG12,F_TCSG18=@F_TCSG18,F_TCSG28=@F_TCSG28,F_IGSTAM5=@F_IGSTAM5,F_IGST5=@F_IGST5,F_IGSTAM12=@F_IGSTAM12,F_IGST12=@F_IGST12,F_IGSTAM18=@F_IGSTAM18,F_IGST18=@F_IGST18,F_IGSTAM28=@F_IGSTAM28,F_IGST28=@F_IGST28 WHERE ID=@ID", con);
@@ -217,7 +217,7 @@ namespace GstBilling.DbClass
                 con.Open();
                 // Returns the number of rows updated: 1 when the ID matches, 0 when no row matches
                 // or when an exception was caught.
-                RtrEval = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -226,12 +226,12 @@ namespace GstBilling.DbClass
                 
                 MessageBox.Show(ex.ToString());
             }
-            return RtrEval;
+            return result;
         }
 
         internal int DeleteRBT()
         {
-            int RtrEval = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM RBT WHERE ID=@ID", con);
@@ -239,7 +239,7 @@ namespace GstBilling.DbClass
                 con.Open();
                 // Returns the number of rows deleted, so 0 means either that no row has this ID or
                 // that the delete failed.
-                RtrEval = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -247,7 +247,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());
             }
-            return RtrEval;
+            return result;
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace GstBilling.DbClass
         {
             // Returns rows affected; 0 both when nothing matched and when the command failed after
             // the error was shown.
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO YT(M_ID_FROM,M_ID_TO,F_ENTRY,UNQ) VALUES(@M_ID_FROM,@M_ID_TO,@F_ENTRY,@UNQ)", con);
@@ -32,7 +32,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@UNQ", (object)this.UNQ ?? DBNull.Value);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -40,12 +40,12 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());   
             }
-            return iv_chk;
+            return result;
         }
 
         internal int ModifyYT()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 // Updates by ID only; the ID field must be set first, or nothing changes and 0 is
@@ -57,7 +57,7 @@ namespace GstBilling.DbClass
                 cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@UNQ", (object)this.UNQ ?? DBNull.Value);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -65,18 +65,18 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());   
             }
-            return iv_chk;
+            return result;
         }
 
         internal int DeleteYT()
         {
-            int iv_chk = 0;
+            int result = 0;
             try
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM YT WHERE ID=@ID", con);
                 cmd.Parameters.AddWithValue("@ID", (object)this.ID);
                 con.Open();
-                iv_chk = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception ex)
@@ -84,7 +84,7 @@ namespace GstBilling.DbClass
                 con.Close();
                 MessageBox.Show(ex.ToString());  
             }
-            return iv_chk;
+            return result;
         }
 
         internal DataTable SelectAllYT()
