@@ -23,11 +23,11 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO AMS_LCK(AMS_ID,IS_LCK,F_TYPE,A_RESON,PROVIDER) VALUES(@AMS_ID,@IS_LCK,@F_TYPE,@A_RESON,@PROVIDER)", con);
-                cmd.Parameters.AddWithValue("@AMS_ID", (object)this.AMS_ID);
-                cmd.Parameters.AddWithValue("@IS_LCK", (object)this.IS_LCK);
-                cmd.Parameters.AddWithValue("@F_TYPE", (object)this.F_TYPE);
-                cmd.Parameters.AddWithValue("@A_RESON", (object)this.A_RESON);
-                cmd.Parameters.AddWithValue("@PROVIDER", (object)this.PROVIDER);
+                cmd.Parameters.AddWithValue("@AMS_ID", this.AMS_ID);
+                cmd.Parameters.AddWithValue("@IS_LCK", this.IS_LCK);
+                cmd.Parameters.AddWithValue("@F_TYPE", this.F_TYPE);
+                cmd.Parameters.AddWithValue("@A_RESON", this.A_RESON);
+                cmd.Parameters.AddWithValue("@PROVIDER", this.PROVIDER);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -46,12 +46,12 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE AMS_LCK SET AMS_ID=@AMS_ID,IS_LCK=@IS_LCK,F_TYPE=@F_TYPE,A_RESON=@A_RESON,PROVIDER=@PROVIDER WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
-                cmd.Parameters.AddWithValue("@AMS_ID", (object)this.AMS_ID);
-                cmd.Parameters.AddWithValue("@IS_LCK", (object)this.IS_LCK);
-                cmd.Parameters.AddWithValue("@F_TYPE", (object)this.F_TYPE);
-                cmd.Parameters.AddWithValue("@A_RESON", (object)this.A_RESON);
-                cmd.Parameters.AddWithValue("@PROVIDER", (object)this.PROVIDER);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
+                cmd.Parameters.AddWithValue("@AMS_ID", this.AMS_ID);
+                cmd.Parameters.AddWithValue("@IS_LCK", this.IS_LCK);
+                cmd.Parameters.AddWithValue("@F_TYPE", this.F_TYPE);
+                cmd.Parameters.AddWithValue("@A_RESON", this.A_RESON);
+                cmd.Parameters.AddWithValue("@PROVIDER", this.PROVIDER);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -70,7 +70,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM AMS_LCK WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -136,7 +136,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID,AMS_ID,IS_LCK,F_TYPE,A_RESON,PROVIDER FROM AMS_LCK WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();

@@ -466,13 +466,13 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO" + "" +
                     " AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND F_CONTROL=@F_CONTROL", con);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -493,14 +493,14 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE REF_NO=@REF_NO AND M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO" + "" +
                     " AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND F_CONTROL=@F_CONTROL", con);
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -525,12 +525,12 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO" + "" +
                     " AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO", con);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -609,12 +609,12 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_DATE=@F_DATE AND V_NO=@V_NO AND (ENTRY='RP' OR  ENTRY='CP')" + "" +
                     " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE", con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
 
                 con.Open();
 
@@ -650,8 +650,8 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE A_CODE=@A_CODE AND F_CONTROL=@F_CONTROL AND" +
                     " (ENTRY='"+clsFatStaticMember.CASH_PURCHASE+"' OR ENTRY='"+clsFatStaticMember.CREDIT_PURCHASE+"')", con);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -676,13 +676,13 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_DATE=@F_DATE AND V_NO=@V_NO AND ENTRY=@ENTRY" 
                     +" AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -707,12 +707,12 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_DATE=@F_DATE AND V_NO=@V_NO AND (ENTRY='RS' OR  ENTRY='CS')" 
                     +" AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -737,12 +737,12 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_DATE=@F_DATE AND V_NO=@V_NO AND (ENTRY='RS' OR  ENTRY='CS')" 
                     +" AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -767,14 +767,14 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE F_DATE=@F_DATE AND V_NO=@V_NO AND (ENTRY='RS' OR  ENTRY='CS')" + 
                     " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND F_CONTROL=@F_CONTROL AND M_ID=@M_ID AND REF_NO=@REF_NO", con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
-                cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
+                cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -804,11 +804,11 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_DATE=@F_DATE AND V_NO IS NULL AND (ENTRY='RS' OR  ENTRY='CS')" 
                 +" AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -837,13 +837,13 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE"+
                     " GID=@GID AND M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND F_CONTROL=@F_CONTROL",
                     con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
-                cmd.Parameters.AddWithValue("@GID", (object)this.GID);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
+                cmd.Parameters.AddWithValue("@GID", this.GID);
                 con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
@@ -863,13 +863,13 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE F_CONTROL=@F_CONTROL AND M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND REF_NO=@REF_NO",
                     con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
-                cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
+                cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
+                cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
                 con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
@@ -893,12 +893,12 @@ namespace GstBilling.DbClass
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND REF_NO=@REF_NO",
                     con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
-                cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
+                cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
+                cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
@@ -919,14 +919,14 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO AND ENTRY=@ENTRY AND F_COMP=@F_COMP" +
                     " AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND F_CONTROL=@F_CONTROL",
                     con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
+                cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -947,14 +947,14 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO AND ENTRY=@ENTRY AND F_COMP=@F_COMP" +
                     " AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND F_CONTROL=@F_CONTROL",
                     con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
+                cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -975,14 +975,14 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE F_DATE=@F_DATE AND V_NO=@V_NO AND ENTRY=@ENTRY AND F_CONTROL=@F_CONTROL AND F_COMP=@F_COMP" +
                     " AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND REF_NO=@REF_NO",
                     con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
+                cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1011,9 +1011,9 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_CONTROL=@F_CONTROL AND A_CODE=@A_CODE" +
                     " AND ENTRY=@ENTRY",
                     con);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1044,12 +1044,12 @@ namespace GstBilling.DbClass
                     " AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT AND AMOUNT=@AMOUNT",
                     con);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
-                cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
+                cmd.Parameters.AddWithValue("@AMOUNT", this.AMOUNT);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1076,12 +1076,12 @@ namespace GstBilling.DbClass
                     " AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT AND AMOUNT=@AMOUNT",
                     con);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
-                cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
-                cmd.Parameters.AddWithValue("@GID", (object)this.GID);
+                cmd.Parameters.AddWithValue("@AMOUNT", this.AMOUNT);
+                cmd.Parameters.AddWithValue("@GID", this.GID);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1107,11 +1107,11 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_CONTROL=@F_CONTROL AND A_CODE=@A_CODE" +
                     " AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT AND AMOUNT=@AMOUNT",
                     con);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
-                cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
+                cmd.Parameters.AddWithValue("@AMOUNT", this.AMOUNT);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1141,12 +1141,12 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE REF_NO=@REF_NO AND F_CONTROL=@F_CONTROL AND A_CODE=@A_CODE" +
                     " AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT AND AMOUNT=@AMOUNT",
                     con);
-                cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
-                cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
+                cmd.Parameters.AddWithValue("@AMOUNT", this.AMOUNT);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1176,14 +1176,14 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_BILLNO=@F_BILLNO AND M_ID=@M_ID AND F_COMP=@F_COMP AND GID=@GID AND REF_NO=@REF_NO" +
                     " AND A_CODE=@A_CODE AND ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT",
                     con);
-                cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
+                cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@REF_NO", (object)this.REF_NO);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@REF_NO", this.REF_NO);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
-                cmd.Parameters.AddWithValue("@GID", (object)this.GID);
+                cmd.Parameters.AddWithValue("@GID", this.GID);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1209,13 +1209,13 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE ENTRY=@ENTRY AND F_DATE=@F_DATE AND V_NO=@V_NO" +
                     " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND A_CODE=@A_CODE",
                     con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1246,12 +1246,12 @@ namespace GstBilling.DbClass
                     " ENTRY=@ENTRY AND F_DATE=@F_DATE" +
                     " AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO ",
                     con);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
-                cmd.Parameters.AddWithValue("@PARTICULAR", (object)this.PARTICULAR);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
+                cmd.Parameters.AddWithValue("@PARTICULAR", this.PARTICULAR);
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
                 rdr.Read();
@@ -1358,9 +1358,9 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("SELECT ID FROM FAT WHERE F_CONTROL=@F_CONTROL AND F_DATE=@F_DATE AND" +
                     " ENTRY=@ENTRY AND DBT_CDT=@DBT_CDT ",
                     con);
-                cmd.Parameters.AddWithValue("@F_CONTROL", (object)this.F_CONTROL);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_CONTROL", this.F_CONTROL);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 con.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -1755,8 +1755,8 @@ namespace GstBilling.DbClass
                 // is shown as dd/mm/yyyy text. Rows on the same date come back in no fixed order.
                 SqlCommand cmd = new SqlCommand("SELECT TOP(5) CONVERT(VARCHAR(10), F_DATE,103) AS F_DATE,PARTICULAR,AMOUNT FROM FAT WHERE M_ID=" + "@M_ID" + " AND A_CODE="+"@A_CODE"
                     +" AND DBT_CDT="+"@DBT_CDT"+" ORDER BY CAST(F_DATE AS DATETIME) DESC",con);
-                cmd.Parameters.AddWithValue("@A_CODE", (object)this.A_CODE);
-                cmd.Parameters.AddWithValue("@M_ID", (object)this.M_ID);
+                cmd.Parameters.AddWithValue("@A_CODE", this.A_CODE);
+                cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
                 cmd.Parameters.AddWithValue("@DBT_CDT", (object)this.DBT_CDT?.ToString());
                 con.Open();
                 SqlDataReader Reader = cmd.ExecuteReader();
@@ -2183,13 +2183,13 @@ namespace GstBilling.DbClass
                 SqlCommand cmd = new SqlCommand("DELETE FROM FAT WHERE M_ID=@M_ID AND F_DATE=@F_DATE AND V_NO=@V_NO" + "" +
                     " AND ENTRY=@ENTRY AND F_COMP=@F_COMP AND F_BDATE=@F_BDATE AND F_BILLNO=@F_BILLNO AND AMOUNT=@AMOUNT", con);
                 cmd.Parameters.AddWithValue("@M_ID", this.M_ID);
-                cmd.Parameters.AddWithValue("@F_DATE", (object)this.F_DATE);
-                cmd.Parameters.AddWithValue("@V_NO", (object)this.V_NO);
-                cmd.Parameters.AddWithValue("@ENTRY", (object)this.ENTRY);
+                cmd.Parameters.AddWithValue("@F_DATE", this.F_DATE);
+                cmd.Parameters.AddWithValue("@V_NO", this.V_NO);
+                cmd.Parameters.AddWithValue("@ENTRY", this.ENTRY);
                 cmd.Parameters.AddWithValue("@F_COMP", (object)this.F_COMP?.ToString());
-                cmd.Parameters.AddWithValue("@F_BDATE", (object)this.F_BDATE);
-                cmd.Parameters.AddWithValue("@F_BILLNO", (object)this.F_BILLNO);
-                cmd.Parameters.AddWithValue("@AMOUNT", (object)this.AMOUNT);
+                cmd.Parameters.AddWithValue("@F_BDATE", this.F_BDATE);
+                cmd.Parameters.AddWithValue("@F_BILLNO", this.F_BILLNO);
+                cmd.Parameters.AddWithValue("@AMOUNT", this.AMOUNT);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();

@@ -21,9 +21,9 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("INSERT INTO FUNKEY(F_ENTRY,F_KEY,REMARK) VALUES(@F_ENTRY,@F_KEY,@REMARK)", con);
-                cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY);
-                cmd.Parameters.AddWithValue("@F_KEY", (object)this.F_KEY);
-                cmd.Parameters.AddWithValue("@REMARK", (object)this.REMARK);
+                cmd.Parameters.AddWithValue("@F_ENTRY", this.F_ENTRY);
+                cmd.Parameters.AddWithValue("@F_KEY", this.F_KEY);
+                cmd.Parameters.AddWithValue("@REMARK", this.REMARK);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -42,10 +42,10 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("UPDATE FUNKEY SET F_ENTRY=@F_ENTRY,F_KEY=@F_KEY,REMARK=@REMARK WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
-                cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY);
-                cmd.Parameters.AddWithValue("@F_KEY", (object)this.F_KEY);
-                cmd.Parameters.AddWithValue("@REMARK", (object)this.REMARK);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
+                cmd.Parameters.AddWithValue("@F_ENTRY", this.F_ENTRY);
+                cmd.Parameters.AddWithValue("@F_KEY", this.F_KEY);
+                cmd.Parameters.AddWithValue("@REMARK", this.REMARK);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -68,7 +68,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM FUNKEY WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -132,7 +132,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID,F_ENTRY,F_KEY,REMARK FROM FUNKEY WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();

@@ -51,7 +51,7 @@ namespace GstBilling.DbClass
                 // Updates by ID only; the ID field must be set first, or nothing changes and 0 is
                 // returned.
                 SqlCommand cmd = new SqlCommand("UPDATE YT SET M_ID_FROM=@M_ID_FROM,M_ID_TO=@M_ID_TO,F_ENTRY=@F_ENTRY,UNQ=@UNQ WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
                 cmd.Parameters.AddWithValue("@M_ID_FROM", (object)this.M_ID_FROM ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@M_ID_TO", (object)this.M_ID_TO ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@F_ENTRY", (object)this.F_ENTRY ?? DBNull.Value);
@@ -74,7 +74,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("DELETE FROM YT WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
                 con.Open();
                 result = cmd.ExecuteNonQuery();
                 con.Close();
@@ -116,7 +116,7 @@ namespace GstBilling.DbClass
             try
             {
                 SqlCommand cmd = new SqlCommand("SELECT ID,M_ID_FROM,M_ID_TO,F_ENTRY,UNQ FROM YT WHERE ID=@ID", con);
-                cmd.Parameters.AddWithValue("@ID", (object)this.ID);
+                cmd.Parameters.AddWithValue("@ID", this.ID);
                 con.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
                 dr.Read();
