@@ -154,7 +154,7 @@ namespace GstBilling
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "ucJsonlExportOption";
             this.Size = new System.Drawing.Size(428, 143);
-            this.Load += new System.EventHandler(this.ucExcelExportOption_Load);
+            this.Load += new System.EventHandler(this.ucJsonlExportOption_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

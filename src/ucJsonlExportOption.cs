@@ -35,7 +35,7 @@ namespace GstBilling
         /// Counts must be set before Load runs, because they are read only here. Ticking a box
         /// raises CheckedChanged, which writes that section's shared export flag.
         /// </summary>
-        private void ucExcelExportOption_Load(object sender, EventArgs e)
+        private void ucJsonlExportOption_Load(object sender, EventArgs e)
         {
             if (B2bCount > 0)
             {

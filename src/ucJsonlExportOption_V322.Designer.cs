@@ -170,7 +170,7 @@ namespace GstBilling
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "ucJsonlExportOption_V322";
             this.Size = new System.Drawing.Size(488, 143);
-            this.Load += new System.EventHandler(this.ucExcelExportOption_Load);
+            this.Load += new System.EventHandler(this.ucJsonlExportOption_V322_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -39,7 +39,7 @@ namespace GstBilling
         /// unticks and disables its box. Boxes start unticked, so setting Checked false raises no
         /// CheckedChanged, and the shared flag for an empty section keeps its earlier value.
         /// </summary>
-        private void ucExcelExportOption_Load(object sender, EventArgs e)
+        private void ucJsonlExportOption_V322_Load(object sender, EventArgs e)
         {
 
             if (B2bCount > 0)
