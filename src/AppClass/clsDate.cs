@@ -146,7 +146,7 @@ namespace GstBilling.AppClass
         /// </summary>
         internal static DateTime getMaxDateOfMonth(string _month, string _assesmentYearFull)
         {
-            int assIssue;
+            int year;
             int month = 0;
 
             // The month name is parsed with the current culture, so it must match what
@@ -156,14 +156,14 @@ namespace GstBilling.AppClass
 
             //detrmine year
             if (month > 0 && month < 4)
-                assIssue = Convert.ToInt32(_assesmentYearFull.Split('-')[1]);
+                year = Convert.ToInt32(_assesmentYearFull.Split('-')[1]);
             else
-                assIssue = Convert.ToInt32(_assesmentYearFull.Split('-')[0]);
+                year = Convert.ToInt32(_assesmentYearFull.Split('-')[0]);
 
-            DateTime week = DateTime.ParseExact(_month, "MMMM", CultureInfo.CurrentCulture);
-            month = week.Month;
+            DateTime monthDate = DateTime.ParseExact(_month, "MMMM", CultureInfo.CurrentCulture);
+            month = monthDate.Month;
 
-            return clsDate.getDateFormStr_British(DateTime.DaysInMonth(assIssue, month) + "/" + month.ToString("00") + "/" + assIssue);
+            return clsDate.getDateFormStr_British(DateTime.DaysInMonth(year, month) + "/" + month.ToString("00") + "/" + year);
         }
 
         #endregion
