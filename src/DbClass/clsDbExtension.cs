@@ -11,14 +11,12 @@ namespace GstBilling.DbClass
         /// </summary>
         internal static DataTable getAssmentYearByDbName()
         {
-            DataTable dt = clsQueryClassDynmicConn.getDataTable("SELECT NAME,REPLACE(REPLACE(NAME,'MAIN_',''),'_','-')  AS ID FROM SYS.DATABASES WHERE NAME LIKE 'MAIN_2%' ORDER BY NAME DESC", clsConMgr.GetConnecionDynmicPredict("master"));
-            return dt;
+            return clsQueryClassDynmicConn.getDataTable("SELECT NAME,REPLACE(REPLACE(NAME,'MAIN_',''),'_','-')  AS ID FROM SYS.DATABASES WHERE NAME LIKE 'MAIN_2%' ORDER BY NAME DESC", clsConMgr.GetConnecionDynmicPredict("master"));
         }
 
         internal static DataTable getDbName()
         {
-            DataTable dt = clsQueryClassDynmicConn.getDataTable("SELECT NAME FROM SYS.DATABASES WHERE NAME LIKE 'MAIN_2%' ORDER BY NAME DESC", clsConMgr.GetConnecionDynmicPredict("master"));
-            return dt;
+            return clsQueryClassDynmicConn.getDataTable("SELECT NAME FROM SYS.DATABASES WHERE NAME LIKE 'MAIN_2%' ORDER BY NAME DESC", clsConMgr.GetConnecionDynmicPredict("master"));
         }
 
         internal static decimal getDbSizeInMb()
