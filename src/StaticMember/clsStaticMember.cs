@@ -217,8 +217,7 @@ namespace GstBilling.AppClass
         {
             try
             {
-                var res = dtStateList.AsEnumerable().Where(r => r.Field<Int32>("ID") == id).Select(r => r.Field<Int32>("S_CODE")).First();
-                return res;
+                return dtStateList.AsEnumerable().Where(r => r.Field<Int32>("ID") == id).Select(r => r.Field<Int32>("S_CODE")).First();
             }
             catch (Exception ex)
             {
