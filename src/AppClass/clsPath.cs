@@ -116,8 +116,7 @@ namespace GstBilling.AppClass
         internal static DriveInfo getDriveInfo(string fullPath)
         {
             FileInfo fileInfo = new FileInfo(fullPath);
-            DriveInfo info = new DriveInfo(fileInfo.Directory.Root.FullName);
-            return info;
+            return new DriveInfo(fileInfo.Directory.Root.FullName);
         }
 
         internal static DriveInfo getDriveInfo_Disk(string disk)
