@@ -26,8 +26,7 @@ namespace GstBilling.DbClass
                 ServerConn = new ServerConnection(clsConMember.server, clsConMember.id, clsConMember.password);
             }
 
-            Microsoft.SqlServer.Management.Smo.Server server = new Microsoft.SqlServer.Management.Smo.Server(ServerConn);
-            return server;
+            return new Microsoft.SqlServer.Management.Smo.Server(ServerConn);
         }
         #endregion
     }
