@@ -171,12 +171,12 @@ namespace GstBilling.AppClass
         /// The path argument holds the remote file path. Returns 0 on failure, which cannot be told
         /// apart from an empty file.
         /// </summary>
-        internal static long GetFileSize(string ipAdr, string fullFileSize, string userName, string password)
+        internal static long GetFileSize(string ipAdr, string remoteFilePath, string userName, string password)
         {
             long fileSize = 0;
             try
             {
-                FtpWebRequest request = WebRequest.Create(new System.Uri(string.Format("ftp://{0}/{1}", ipAdr, fullFileSize))) as FtpWebRequest;
+                FtpWebRequest request = WebRequest.Create(new System.Uri(string.Format("ftp://{0}/{1}", ipAdr, remoteFilePath))) as FtpWebRequest;
                 request.Method = WebRequestMethods.Ftp.GetFileSize;
 
                 request.UseBinary = true;
