@@ -71,10 +71,10 @@ namespace GstBilling.AppClass
         /// <summary>
         /// Divides a byte count by 1048576, so 5242880 gives 5.0.
         /// </summary>
-        internal static double longToMb(long kb)
+        internal static double longToMb(long bytes)
         {
             // 1024 kbytes is a Megabyte
-            return kb / 1048576.0;
+            return bytes / 1048576.0;
         }
 
 
