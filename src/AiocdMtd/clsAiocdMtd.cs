@@ -113,8 +113,8 @@ namespace GstBilling.AiocdMtd
 			FileInfo[] array = files;
 			foreach (FileInfo fileInfo in array)
 			{
-				string text = clsUploadAiocdMtd.Upload(fileInfo.FullName);
-				if (text.Contains("uploaded succesfully"))
+				string reply = clsUploadAiocdMtd.Upload(fileInfo.FullName);
+				if (reply.Contains("uploaded succesfully"))
 				{
 					if (File.Exists(uploadedFolder + "\\" + fileInfo.Name))
 					{
@@ -122,7 +122,7 @@ namespace GstBilling.AiocdMtd
 					}
 					File.Move(fileInfo.FullName, uploadedFolder + "\\" + fileInfo.Name);
 				}
-				else if (text.Contains("File already exist"))
+				else if (reply.Contains("File already exist"))
 				{
 					if (File.Exists(uploadedFolder + "\\" + fileInfo.Name))
 					{
@@ -211,14 +211,14 @@ namespace GstBilling.AiocdMtd
 			DateTime now = DateTime.Now;
 			int day = now.Day;
 			now = DateTime.Now;
-			int num = now.Month;
+			int month = now.Month;
 			now = DateTime.Now;
-			int num2 = now.Year;
+			int year = now.Year;
 			// Passing today's day as the exclusive end stops the loop at yesterday. On the 10th
 			// this makes files ending on the 1st to the 9th.
 			int loopEnd = day;
-			clsDate.getDateFormStr_British(day.ToString("00") + "/" + num.ToString("00") + "/" + num2.ToString("0000"));
-			finalMakeDataBetweenDate(loopEnd, num, num2, saveFolder);
+			clsDate.getDateFormStr_British(day.ToString("00") + "/" + month.ToString("00") + "/" + year.ToString("0000"));
+			finalMakeDataBetweenDate(loopEnd, month, year, saveFolder);
 		}
 
 		private void make1To30LoopPrivousMonth()
@@ -243,15 +243,15 @@ namespace GstBilling.AiocdMtd
 		private void finalMakeDataBetweenDate(int loopEnd, int month, int year, string saveFolder)
 		{
 			clsAiocdStaticMember.stdt = clsDate.getDateFormStr_British("01/" + month.ToString("00") + "/" + year.ToString("0000"));
-			string text = "";
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
+			string stockFileName = "";
+			string customerFileName = "";
+			string saleFileName = "";
+			string pincodeFileName = "";
+			string periodName = "";
 			for (int i = 1; i < loopEnd; i++)
 			{
 				clsAiocdStaticMember.endt = clsDate.getDateFormStr_British(i.ToString("00") + "/" + month.ToString("00") + "/" + year.ToString("0000"));
-				string[] obj = new string[6]
+				string[] stockFileNameParts = new string[6]
 				{
 					"S",
 					null,
@@ -261,15 +261,15 @@ namespace GstBilling.AiocdMtd
 					null
 				};
 				DateTime dateTime = clsAiocdStaticMember.stdt;
-				obj[1] = dateTime.Day.ToString("00");
+				stockFileNameParts[1] = dateTime.Day.ToString("00");
 				dateTime = clsAiocdStaticMember.endt;
-				obj[2] = dateTime.Day.ToString("00");
-				obj[3] = month.ToString("00");
+				stockFileNameParts[2] = dateTime.Day.ToString("00");
+				stockFileNameParts[3] = month.ToString("00");
 				// Drops the first two digits of the year, so 2024 becomes "24".
-				obj[4] = year.ToString().Remove(0, 2);
-				obj[5] = ".txt";
-				text = string.Concat(obj);
-				string[] obj2 = new string[6]
+				stockFileNameParts[4] = year.ToString().Remove(0, 2);
+				stockFileNameParts[5] = ".txt";
+				stockFileName = string.Concat(stockFileNameParts);
+				string[] customerFileNameParts = new string[6]
 				{
 					"C",
 					null,
@@ -279,14 +279,14 @@ namespace GstBilling.AiocdMtd
 					null
 				};
 				dateTime = clsAiocdStaticMember.stdt;
-				obj2[1] = dateTime.Day.ToString("00");
+				customerFileNameParts[1] = dateTime.Day.ToString("00");
 				dateTime = clsAiocdStaticMember.endt;
-				obj2[2] = dateTime.Day.ToString("00");
-				obj2[3] = month.ToString("00");
-				obj2[4] = year.ToString().Remove(0, 2);
-				obj2[5] = ".txt";
-				text2 = string.Concat(obj2);
-				string[] obj3 = new string[6]
+				customerFileNameParts[2] = dateTime.Day.ToString("00");
+				customerFileNameParts[3] = month.ToString("00");
+				customerFileNameParts[4] = year.ToString().Remove(0, 2);
+				customerFileNameParts[5] = ".txt";
+				customerFileName = string.Concat(customerFileNameParts);
+				string[] saleFileNameParts = new string[6]
 				{
 					"P",
 					null,
@@ -296,14 +296,14 @@ namespace GstBilling.AiocdMtd
 					null
 				};
 				dateTime = clsAiocdStaticMember.stdt;
-				obj3[1] = dateTime.Day.ToString("00");
+				saleFileNameParts[1] = dateTime.Day.ToString("00");
 				dateTime = clsAiocdStaticMember.endt;
-				obj3[2] = dateTime.Day.ToString("00");
-				obj3[3] = month.ToString("00");
-				obj3[4] = year.ToString().Remove(0, 2);
-				obj3[5] = ".txt";
-				text3 = string.Concat(obj3);
-				string[] obj4 = new string[6]
+				saleFileNameParts[2] = dateTime.Day.ToString("00");
+				saleFileNameParts[3] = month.ToString("00");
+				saleFileNameParts[4] = year.ToString().Remove(0, 2);
+				saleFileNameParts[5] = ".txt";
+				saleFileName = string.Concat(saleFileNameParts);
+				string[] pincodeFileNameParts = new string[6]
 				{
 					"PC",
 					null,
@@ -313,24 +313,24 @@ namespace GstBilling.AiocdMtd
 					null
 				};
 				dateTime = clsAiocdStaticMember.stdt;
-				obj4[1] = dateTime.Day.ToString("00");
+				pincodeFileNameParts[1] = dateTime.Day.ToString("00");
 				dateTime = clsAiocdStaticMember.endt;
-				obj4[2] = dateTime.Day.ToString("00");
-				obj4[3] = month.ToString("00");
-				obj4[4] = year.ToString().Remove(0, 2);
-				obj4[5] = ".txt";
-				text4 = string.Concat(obj4);
+				pincodeFileNameParts[2] = dateTime.Day.ToString("00");
+				pincodeFileNameParts[3] = month.ToString("00");
+				pincodeFileNameParts[4] = year.ToString().Remove(0, 2);
+				pincodeFileNameParts[5] = ".txt";
+				pincodeFileName = string.Concat(pincodeFileNameParts);
 				dateTime = clsAiocdStaticMember.stdt;
-				string text6 = dateTime.Day.ToString("00");
+				string startDay = dateTime.Day.ToString("00");
 				dateTime = clsAiocdStaticMember.endt;
 				// The zip and folder name is "S" + start day + end day + month + yy. For 1 to 9
 				// March 2024 that gives S01090324, and a remake of the same period overwrites the
 				// same name.
-				text5 = "S" + text6 + dateTime.Day.ToString("00") + month.ToString("00") + year.ToString().Remove(0, 2);
-				string text7 = saveFolder + text5 + "\\";
-				if (!Directory.Exists(text7))
+				periodName = "S" + startDay + dateTime.Day.ToString("00") + month.ToString("00") + year.ToString().Remove(0, 2);
+				string periodFolder = saveFolder + periodName + "\\";
+				if (!Directory.Exists(periodFolder))
 				{
-					Directory.CreateDirectory(text7);
+					Directory.CreateDirectory(periodFolder);
 				}
 				if (objMtd.IS_SAS)
 				{
@@ -338,13 +338,13 @@ namespace GstBilling.AiocdMtd
 					grdH1 = clsH1BetweenDate.fillGridBetweenDate(dtPpt, dtSpt, dtRpt, dtTpt, dtSptDeal, dtDpt);
 					makeH2FromH1();
 					makeH3Grid();
-					makeDataToCsv(text7 + text);
+					makeDataToCsv(periodFolder + stockFileName);
 				}
 				if (!objMtd.IS_AMS)
 				{
 					StringBuilder stringBuilder = new StringBuilder();
 					stringBuilder = clsCustomerMasterHeadFoot.AddHead(stringBuilder);
-					File.WriteAllText(text7 + text2, stringBuilder.ToString());
+					File.WriteAllText(periodFolder + customerFileName, stringBuilder.ToString());
 				}
 				// The customer, pincode and sale files are written as a header only, and only when
 				// the matching IS_ flag is false.
@@ -352,18 +352,18 @@ namespace GstBilling.AiocdMtd
 				{
 					StringBuilder stringBuilder2 = new StringBuilder();
 					stringBuilder2 = clsPincodeWiseHeadFoot.AddHead(stringBuilder2);
-					File.WriteAllText(text7 + text4, stringBuilder2.ToString());
+					File.WriteAllText(periodFolder + pincodeFileName, stringBuilder2.ToString());
 				}
 				if (!objMtd.IS_SALE)
 				{
 					StringBuilder stringBuilder3 = new StringBuilder();
 					stringBuilder3 = clsSaleDataHeadFoot.AddHead(stringBuilder3);
-					File.WriteAllText(text7 + text3, stringBuilder3.ToString());
+					File.WriteAllText(periodFolder + saleFileName, stringBuilder3.ToString());
 				}
-				if (Directory.Exists(text7))
+				if (Directory.Exists(periodFolder))
 				{
-					clsZip.zipFolder(saveFolder + text5, saveFolder + text5 + ".zip");
-					Directory.Delete(text7, true);
+					clsZip.zipFolder(saveFolder + periodName, saveFolder + periodName + ".zip");
+					Directory.Delete(periodFolder, true);
 				}
 			}
 		}
@@ -375,13 +375,13 @@ namespace GstBilling.AiocdMtd
 		private void finalMakeDataBetween_Two_Date(int loopEnd, int month, int year, string saveFolder)
 		{
 			clsAiocdStaticMember.stdt = clsDate.getDateFormStr_British("01/" + month.ToString("00") + "/" + year.ToString("0000"));
-			string text = "";
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
+			string stockFileName = "";
+			string customerFileName = "";
+			string saleFileName = "";
+			string pincodeFileName = "";
+			string periodName = "";
 			clsAiocdStaticMember.endt = clsDate.getDateFormStr_British(loopEnd.ToString("00") + "/" + month.ToString("00") + "/" + year.ToString("0000"));
-			string[] obj = new string[6]
+			string[] stockFileNameParts = new string[6]
 			{
 				"S",
 				null,
@@ -391,14 +391,14 @@ namespace GstBilling.AiocdMtd
 				null
 			};
 			DateTime dateTime = clsAiocdStaticMember.stdt;
-			obj[1] = dateTime.Day.ToString("00");
+			stockFileNameParts[1] = dateTime.Day.ToString("00");
 			dateTime = clsAiocdStaticMember.endt;
-			obj[2] = dateTime.Day.ToString("00");
-			obj[3] = month.ToString("00");
-			obj[4] = year.ToString().Remove(0, 2);
-			obj[5] = ".txt";
-			text = string.Concat(obj);
-			string[] obj2 = new string[6]
+			stockFileNameParts[2] = dateTime.Day.ToString("00");
+			stockFileNameParts[3] = month.ToString("00");
+			stockFileNameParts[4] = year.ToString().Remove(0, 2);
+			stockFileNameParts[5] = ".txt";
+			stockFileName = string.Concat(stockFileNameParts);
+			string[] customerFileNameParts = new string[6]
 			{
 				"C",
 				null,
@@ -408,14 +408,14 @@ namespace GstBilling.AiocdMtd
 				null
 			};
 			dateTime = clsAiocdStaticMember.stdt;
-			obj2[1] = dateTime.Day.ToString("00");
+			customerFileNameParts[1] = dateTime.Day.ToString("00");
 			dateTime = clsAiocdStaticMember.endt;
-			obj2[2] = dateTime.Day.ToString("00");
-			obj2[3] = month.ToString("00");
-			obj2[4] = year.ToString().Remove(0, 2);
-			obj2[5] = ".txt";
-			text2 = string.Concat(obj2);
-			string[] obj3 = new string[6]
+			customerFileNameParts[2] = dateTime.Day.ToString("00");
+			customerFileNameParts[3] = month.ToString("00");
+			customerFileNameParts[4] = year.ToString().Remove(0, 2);
+			customerFileNameParts[5] = ".txt";
+			customerFileName = string.Concat(customerFileNameParts);
+			string[] saleFileNameParts = new string[6]
 			{
 				"P",
 				null,
@@ -425,14 +425,14 @@ namespace GstBilling.AiocdMtd
 				null
 			};
 			dateTime = clsAiocdStaticMember.stdt;
-			obj3[1] = dateTime.Day.ToString("00");
+			saleFileNameParts[1] = dateTime.Day.ToString("00");
 			dateTime = clsAiocdStaticMember.endt;
-			obj3[2] = dateTime.Day.ToString("00");
-			obj3[3] = month.ToString("00");
-			obj3[4] = year.ToString().Remove(0, 2);
-			obj3[5] = ".txt";
-			text3 = string.Concat(obj3);
-			string[] obj4 = new string[6]
+			saleFileNameParts[2] = dateTime.Day.ToString("00");
+			saleFileNameParts[3] = month.ToString("00");
+			saleFileNameParts[4] = year.ToString().Remove(0, 2);
+			saleFileNameParts[5] = ".txt";
+			saleFileName = string.Concat(saleFileNameParts);
+			string[] pincodeFileNameParts = new string[6]
 			{
 				"PC",
 				null,
@@ -442,21 +442,21 @@ namespace GstBilling.AiocdMtd
 				null
 			};
 			dateTime = clsAiocdStaticMember.stdt;
-			obj4[1] = dateTime.Day.ToString("00");
+			pincodeFileNameParts[1] = dateTime.Day.ToString("00");
 			dateTime = clsAiocdStaticMember.endt;
-			obj4[2] = dateTime.Day.ToString("00");
-			obj4[3] = month.ToString("00");
-			obj4[4] = year.ToString().Remove(0, 2);
-			obj4[5] = ".txt";
-			text4 = string.Concat(obj4);
+			pincodeFileNameParts[2] = dateTime.Day.ToString("00");
+			pincodeFileNameParts[3] = month.ToString("00");
+			pincodeFileNameParts[4] = year.ToString().Remove(0, 2);
+			pincodeFileNameParts[5] = ".txt";
+			pincodeFileName = string.Concat(pincodeFileNameParts);
 			dateTime = clsAiocdStaticMember.stdt;
-			string text6 = dateTime.Day.ToString("00");
+			string startDay = dateTime.Day.ToString("00");
 			dateTime = clsAiocdStaticMember.endt;
-			text5 = "S" + text6 + dateTime.Day.ToString("00") + month.ToString("00") + year.ToString().Remove(0, 2);
-			string text7 = saveFolder + text5 + "\\";
-			if (!Directory.Exists(text7))
+			periodName = "S" + startDay + dateTime.Day.ToString("00") + month.ToString("00") + year.ToString().Remove(0, 2);
+			string periodFolder = saveFolder + periodName + "\\";
+			if (!Directory.Exists(periodFolder))
 			{
-				Directory.CreateDirectory(text7);
+				Directory.CreateDirectory(periodFolder);
 			}
 			if (objMtd.IS_SAS)
 			{
@@ -464,30 +464,30 @@ namespace GstBilling.AiocdMtd
 				grdH1 = clsH1BetweenDate.fillGridBetweenDate(dtPpt, dtSpt, dtRpt, dtTpt, dtSptDeal, dtDpt);
 				makeH2FromH1();
 				makeH3Grid();
-				makeDataToCsv(text7 + text);
+				makeDataToCsv(periodFolder + stockFileName);
 			}
 			if (!objMtd.IS_AMS)
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				stringBuilder = clsCustomerMasterHeadFoot.AddHead(stringBuilder);
-				File.WriteAllText(text7 + text2, stringBuilder.ToString());
+				File.WriteAllText(periodFolder + customerFileName, stringBuilder.ToString());
 			}
 			if (!objMtd.IS_PIN)
 			{
 				StringBuilder stringBuilder2 = new StringBuilder();
 				stringBuilder2 = clsPincodeWiseHeadFoot.AddHead(stringBuilder2);
-				File.WriteAllText(text7 + text4, stringBuilder2.ToString());
+				File.WriteAllText(periodFolder + pincodeFileName, stringBuilder2.ToString());
 			}
 			if (!objMtd.IS_SALE)
 			{
 				StringBuilder stringBuilder3 = new StringBuilder();
 				stringBuilder3 = clsSaleDataHeadFoot.AddHead(stringBuilder3);
-				File.WriteAllText(text7 + text3, stringBuilder3.ToString());
+				File.WriteAllText(periodFolder + saleFileName, stringBuilder3.ToString());
 			}
-			if (Directory.Exists(text7))
+			if (Directory.Exists(periodFolder))
 			{
-				clsZip.zipFolder(saveFolder + text5, saveFolder + text5 + ".zip");
-				Directory.Delete(text7, true);
+				clsZip.zipFolder(saveFolder + periodName, saveFolder + periodName + ".zip");
+				Directory.Delete(periodFolder, true);
 			}
 		}
 
@@ -506,32 +506,32 @@ namespace GstBilling.AiocdMtd
 			dataTable.Columns.Add("BATCH", typeof(string));
 			dataTable.Columns.Add("EXP", typeof(string));
 			dataTable.Columns.Add("CLOSING", typeof(string));
-			int num = 0;
+			int i = 0;
 			while (true)
 			{
-				if (num < grdH1.Rows.Count)
+				if (i < grdH1.Rows.Count)
 				{
 					DataRow dataRow = dataTable.Rows.Add();
 					dataRow["T2"] = "T2";
-					dataRow["SL"] = num + 1;
-					dataRow["P_NAME"] = grdH1.Rows[num]["P_NAME"];
-					dataRow["P_PACKING"] = grdH1.Rows[num]["P_PACKING"];
+					dataRow["SL"] = i + 1;
+					dataRow["P_NAME"] = grdH1.Rows[i]["P_NAME"];
+					dataRow["P_PACKING"] = grdH1.Rows[i]["P_PACKING"];
 					dataRow["UPC"] = "";
-					DataRow dataRow2 = clsDataTableWorkOpening.getPptFilterOrderTop(dtPpt, Convert.ToInt32(grdH1.Rows[num]["PMS_ID"]));
-					if (dataRow2 != null)
+					DataRow topPptRow = clsDataTableWorkOpening.getPptFilterOrderTop(dtPpt, Convert.ToInt32(grdH1.Rows[i]["PMS_ID"]));
+					if (topPptRow != null)
 					{
-						dataRow["BATCH"] = dataRow2["BAT_NO"];
-						if (dataRow2["F_EXPDT"] != DBNull.Value)
+						dataRow["BATCH"] = topPptRow["BAT_NO"];
+						if (topPptRow["F_EXPDT"] != DBNull.Value)
 						{
-							dataRow["EXP"] = getExptDone(dataRow2["F_EXPDT"].ToString());
+							dataRow["EXP"] = getExptDone(topPptRow["F_EXPDT"].ToString());
 						}
 						else
 						{
 							dataRow["EXP"] = "";
 						}
 					}
-					dataRow["CLOSING"] = grdH1.Rows[num]["CLOSE_QNT"];
-					num++;
+					dataRow["CLOSING"] = grdH1.Rows[i]["CLOSE_QNT"];
+					i++;
 					continue;
 				}
 				break;
@@ -546,21 +546,21 @@ namespace GstBilling.AiocdMtd
 		/// </summary>
 		private string getExptDone(string exp)
 		{
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			string empty3 = string.Empty;
+			string month = string.Empty;
+			string result = string.Empty;
+			string year = string.Empty;
 			try
 			{
-				string[] array = exp.Split('/');
-				empty = array[0];
-				empty3 = ("20" + exp.Split('/')[1]);
-				int num = DateTime.DaysInMonth(Convert.ToInt32(empty3), Convert.ToInt32(empty));
-				empty2 = num.ToString("00") + empty + empty3;
-				return empty2;
+				string[] parts = exp.Split('/');
+				month = parts[0];
+				year = ("20" + exp.Split('/')[1]);
+				int lastDay = DateTime.DaysInMonth(Convert.ToInt32(year), Convert.ToInt32(month));
+				result = lastDay.ToString("00") + month + year;
+				return result;
 			}
 			catch
 			{
-				return empty2;
+				return result;
 			}
 		}
 
