@@ -110,8 +110,7 @@ namespace GstBilling.AiocdMtd
 		{
 			DirectoryInfo directoryInfo = new DirectoryInfo(saveFolder);
 			FileInfo[] files = directoryInfo.GetFiles("*.zip");
-			FileInfo[] array = files;
-			foreach (FileInfo fileInfo in array)
+			foreach (FileInfo fileInfo in files)
 			{
 				string reply = clsUploadAiocdMtd.Upload(fileInfo.FullName);
 				if (reply.Contains("uploaded succesfully"))
@@ -225,7 +224,7 @@ namespace GstBilling.AiocdMtd
 		{
 			DateTime now = DateTime.Now;
 			DateTime now2 = DateTime.Now;
-			DateTime dateTime = now.AddDays(-((double)now2.Day));
+			DateTime dateTime = now.AddDays(-now2.Day);
 			int month = dateTime.Month;
 			int year = dateTime.Year;
 			// No +1 here, because finalMakeDataBetween_Two_Date treats its argument as the last
