@@ -256,9 +256,9 @@ namespace GstBilling.UserCustomControl
 		{
 			// Only the first character is checked, without regard to case, so "n", "r" and "f"
 			// are accepted.
-			string text;
+			string firstLetter;
 			if (string.IsNullOrEmpty(this.txtRepNormal.Text) ||
-				(text = this.txtRepNormal.Text[0].ToString().ToUpper()) != "N" && text != "R" && text != "F")
+				(firstLetter = this.txtRepNormal.Text[0].ToString().ToUpper()) != "N" && firstLetter != "R" && firstLetter != "F")
 			{
 				this.txtRepNormal.Focus();
 				this.ShowMessage("Please Fill N/R/F.");
@@ -363,18 +363,18 @@ namespace GstBilling.UserCustomControl
 				// at least 4. For example, "1234" passes in the second case but fails in the
 				// first.
 				int f_TURNOVER_PRV_YR = clsPrinterStaticMember.F_TURNOVER_PRV_YR;
-				int num;
+				int minHsnLength;
 				if (f_TURNOVER_PRV_YR == 4)
 				{
-					num = 6;
+					minHsnLength = 6;
 				}
 				else
 				{
-					num = 4;
+					minHsnLength = 4;
 				}
-				if (this.txtHsnCode.Text.Trim().Length < num)
+				if (this.txtHsnCode.Text.Trim().Length < minHsnLength)
 				{
-					MessageBox.Show("Required HSN Lenght Is " + num + ".", "HSN/SAC", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show("Required HSN Lenght Is " + minHsnLength + ".", "HSN/SAC", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					e.Cancel = true;
 				}
 			}
