@@ -324,7 +324,7 @@ namespace GstBilling.UserCustomControl
 				if (clsStaticMember.APP_TYPE == clsAppSetEntryMember.APP_TYPE_PHARAM_RETAIL && this.PACKING != null && this.PACKING.Trim() != "")
 				{
 					int unitFromPacking = clsProductPacking.getUnitFromPacking(this.PACKING);
-					if (Convert.ToDecimal(this.txtUnitUnit.Text) != (decimal)unitFromPacking)
+					if (Convert.ToDecimal(this.txtUnitUnit.Text) != unitFromPacking)
 					{
 						// No is the default button, so pressing Enter at this prompt rejects the
 						// unit and keeps focus.
@@ -362,9 +362,8 @@ namespace GstBilling.UserCustomControl
 				// When F_TURNOVER_PRV_YR is 4 an HSN code needs at least 6 characters, otherwise
 				// at least 4. For example, "1234" passes in the second case but fails in the
 				// first.
-				int f_TURNOVER_PRV_YR = clsPrinterStaticMember.F_TURNOVER_PRV_YR;
 				int minHsnLength;
-				if (f_TURNOVER_PRV_YR == 4)
+				if (clsPrinterStaticMember.F_TURNOVER_PRV_YR == 4)
 				{
 					minHsnLength = 6;
 				}
