@@ -246,23 +246,23 @@ namespace GstBilling.DatabaseTools
 			for (int i = 0; i < dt.Rows.Count; i++)
 			{
 				DataRow dataRow = dt.Rows[i];
-				decimal d = default(decimal);
-				decimal num = default(decimal);
-				d = Convert.ToDecimal(dataRow["INV_TOT_AM"]);
+				decimal billAmt = default(decimal);
+				decimal paidAmt = default(decimal);
+				billAmt = Convert.ToDecimal(dataRow["INV_TOT_AM"]);
 				_ = Convert.ToDecimal(dataRow["F_PDAMT"]);
 				// Paid is the negated sum of FAT amounts booked against this bill number for the
 				// party, leaving out ENTRY 'RP'. If those entries total -300, paid shows 300.
 				// Single quotes in the invoice number are doubled so they stay inside the SQL
 				// literal.
-				num = -clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FAT WHERE A_CODE='" + dataRow["AMS_ID"] + "' AND M_ID='" + clsStaticMember.M_ID + "' AND F_BILLNO='" + dataRow["INVOICE_NO"].ToString().Replace("'", "''") + "' AND ENTRY!='RP'");
+				paidAmt = -clsQueryClass.ExecuteScalerDecimal("SELECT SUM(AMOUNT) FROM FAT WHERE A_CODE='" + dataRow["AMS_ID"] + "' AND M_ID='" + clsStaticMember.M_ID + "' AND F_BILLNO='" + dataRow["INVOICE_NO"].ToString().Replace("'", "''") + "' AND ENTRY!='RP'");
 				gridMain.Rows.Add();
 				DataGridViewRow dataGridViewRow = gridMain.Rows[gridMain.Rows.Count - 1];
 				dataGridViewRow.Cells["pname"].Value = dataRow["ADR"];
 				dataGridViewRow.Cells["billNo"].Value = dataRow["INVOICE_NO"];
 				dataGridViewRow.Cells["billAmt"].Value = dataRow["INV_TOT_AM"];
 				// Pending is bill minus paid: a 1000 bill with 300 paid shows 700.
-				dataGridViewRow.Cells["pendingAmt"].Value = d - num;
-				dataGridViewRow.Cells["paidAmt"].Value = num;
+				dataGridViewRow.Cells["pendingAmt"].Value = billAmt - paidAmt;
+				dataGridViewRow.Cells["paidAmt"].Value = paidAmt;
 				dataGridViewRow.Cells["ID"].Value = dataRow["ID"];
 			}
 		}
