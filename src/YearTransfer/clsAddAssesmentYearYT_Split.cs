@@ -21,10 +21,10 @@ namespace GstBilling.YearTransfer
 			clsAcadmic.GetAcdmicById();
 			// M_MIC is expected to be "yyyy-yyyy". Both parts are incremented, so "2023-2024"
 			// gives the database name MAIN_2024_2025 and a period from 01/04/2024 to 31/03/2025.
-			string[] array = clsAcadmic.M_MIC.Split('-');
-			int num = Convert.ToInt32(array[0]) + 1;
-			int num2 = Convert.ToInt32(array[1]) + 1;
-			clsStaticMemberYT_Split.DATA_BASE_NEXT = "MAIN_" + num + "_" + num2;
+			string[] yearParts = clsAcadmic.M_MIC.Split('-');
+			int nextStartYear = Convert.ToInt32(yearParts[0]) + 1;
+			int nextEndYear = Convert.ToInt32(yearParts[1]) + 1;
+			clsStaticMemberYT_Split.DATA_BASE_NEXT = "MAIN_" + nextStartYear + "_" + nextEndYear;
 			createDatabase(clsStaticMemberYT_Split.DATA_BASE_NEXT);
 			// Switches the connection to the new database before the period is modified, so
 			// ModifyAcadmic updates the copied record under the same M_ID. The current database is
@@ -33,9 +33,9 @@ namespace GstBilling.YearTransfer
 			clsAcadmic = new clsAcadmic();
 			clsAcadmic.M_ID = clsStaticMemberYT_Split.M_ID_CURRENT;
 			clsAcadmic.GetAcdmicById();
-			clsAcadmic.M_MIC = num + "-" + num2;
-			clsAcadmic.M_STDT = clsDate.getDateFormStr_British("01/04/" + num);
-			clsAcadmic.M_ENDDT = clsDate.getDateFormStr_British("31/03/" + num2);
+			clsAcadmic.M_MIC = nextStartYear + "-" + nextEndYear;
+			clsAcadmic.M_STDT = clsDate.getDateFormStr_British("01/04/" + nextStartYear);
+			clsAcadmic.M_ENDDT = clsDate.getDateFormStr_British("31/03/" + nextEndYear);
 			clsAcadmic.M_ISCLOSE = false;
 			clsAcadmic.ModifyAcadmic();
 			clsStaticMemberYT_Split.M_ID_NEXT = clsAcadmic.M_ID;
@@ -50,15 +50,15 @@ namespace GstBilling.YearTransfer
 		private void createDatabase(string orginalDbNewName)
 		{
 			string firstWithoutWindowsDrive = clsPath.getFirstWithoutWindowsDrive();
-			string text = firstWithoutWindowsDrive + "NEXT.BAK";
-			if (File.Exists(text))
+			string backupFile = firstWithoutWindowsDrive + "NEXT.BAK";
+			if (File.Exists(backupFile))
 			{
-				File.Delete(text);
+				File.Delete(backupFile);
 			}
-			clsDatabaseBackupRestore.backup(text);
+			clsDatabaseBackupRestore.backup(backupFile);
 			clsQueryClass.ExcuteQuery("CREATE DATABASE " + clsStaticMemberYT_Split.TEMP_DB_NAME);
 			SqlConnection con = clsConMgr.GetConnecionDynmic(clsConMember.server, "MASTER", clsConMember.security, clsConMember.id, clsConMember.password);
-			clsDatabaseBackupRestore.RestoreYearTransfer(text, clsStaticMemberYT_Split.TEMP_DB_NAME, con, clsConMember.db, clsStaticMemberYT_Split.DATA_BASE_CURRENT);
+			clsDatabaseBackupRestore.RestoreYearTransfer(backupFile, clsStaticMemberYT_Split.TEMP_DB_NAME, con, clsConMember.db, clsStaticMemberYT_Split.DATA_BASE_CURRENT);
 			clsQueryClass.ExcuteQuery("ALTER DATABASE " + clsStaticMemberYT_Split.TEMP_DB_NAME + " MODIFY NAME =" + orginalDbNewName);
 		}
 	}
