@@ -45,14 +45,14 @@ namespace GstBilling.PharmaRack.DataWork
 			dataTable.Columns["SalesmanCode"].MaxLength = 7;
 			for (int k = 0; k < assignListByProviderMoreDetails.Rows.Count; k++)
 			{
-				DataRow dataRow2 = assignListByProviderMoreDetails.Rows[k];
+				DataRow assignRow = assignListByProviderMoreDetails.Rows[k];
 				for (int l = 0; l < dataTable.Rows.Count; l++)
 				{
-					if (dataRow2["AMS_ID"].ToString() == dataTable.Rows[l]["PartyCode"].ToString())
+					if (assignRow["AMS_ID"].ToString() == dataTable.Rows[l]["PartyCode"].ToString())
 					{
 						dataRow = dataTable.Rows[l];
-						dataRow["SalesmanCode"] = dataRow2["SALESMEN_ID"].ToString();
-						dataRow["SalesmanName"] = dataRow2["SALESMAN"].ToString();
+						dataRow["SalesmanCode"] = assignRow["SALESMEN_ID"].ToString();
+						dataRow["SalesmanName"] = assignRow["SALESMAN"].ToString();
 						break;
 					}
 				}
