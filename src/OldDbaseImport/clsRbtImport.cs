@@ -112,7 +112,7 @@ namespace GstBilling.OldDbaseImport
                                         cFat.F_BDATE = cSbt.F_DATE.Date;
                                         cFat.F_BILLNO = cSbt.BILL_NO;
 
-                                        cFat.V_NO = (int)clsAmsStaticMember.Breakage_Expiry_Settlement_Ac;
+                                        cFat.V_NO = clsAmsStaticMember.Breakage_Expiry_Settlement_Ac;
                                         cFat.F_CONTROL = cSbt.ID;
                                         cFat.F_COMP = _sttype;
                                         cFat.ENTRY =clsFatStaticMember.CREDIT_NOTE_ADJSTMNT_ON_BILL;
@@ -125,7 +125,7 @@ namespace GstBilling.OldDbaseImport
                                         // settlement account debited with its negative, so each
                                         // adjustment saves two FAT rows that sum to zero.
                                         cFat.SaveFAT();
-                                        cFat.A_CODE = (int)clsAmsStaticMember.Breakage_Expiry_Settlement_Ac;
+                                        cFat.A_CODE = clsAmsStaticMember.Breakage_Expiry_Settlement_Ac;
                                         cFat.DBT_CDT = 'D';
                                         cFat.PARTICULAR = "To Credit Note " + cRbt.F_CRNOTE.ToString() + " Adjuste On Bill No." + cSbt.BILL_NO;
                                         cFat.AMOUNT = -cRbt.F_TOTAMT;
