@@ -407,11 +407,11 @@ namespace GstBilling.UserCustomControl
             }
             else if (bal >= 0)
             {
-                return ((decimal)bal).ToString("0.0") + " CR";
+                return bal.ToString("0.0") + " CR";
             }
             else
             {
-                return (((decimal)bal) * new decimal(-1)).ToString("0.0") + " DB";
+                return (bal * new decimal(-1)).ToString("0.0") + " DB";
             }
         }
 
