@@ -191,11 +191,11 @@ namespace GstBilling.AiocdMtd
 			// Subtracting today's day number from today lands on the last day of the previous
 			// month. For example, 15 Mar 2024 minus 15 days gives 29 Feb 2024, and 3 Jan 2024
 			// gives 31 Dec 2023, so the year rolls back too.
-			DateTime dateTime2 = DateTime.Today;
+			DateTime previousMonthEnd = DateTime.Today;
 			DateTime now = DateTime.Now;
-			dateTime2 = dateTime2.AddDays(-now.Day);
-			month = dateTime2.Month;
-			year = dateTime2.Year;
+			previousMonthEnd = previousMonthEnd.AddDays(-now.Day);
+			month = previousMonthEnd.Month;
+			year = previousMonthEnd.Year;
 			// Adds one because finalMakeDataBetweenDate loops while i < loopEnd. For February 2024
 			// the value is 30, which covers days 1 to 29.
 			int day = DateTime.DaysInMonth(year, month) + 1;
@@ -341,23 +341,23 @@ namespace GstBilling.AiocdMtd
 				}
 				if (!objMtd.IS_AMS)
 				{
-					StringBuilder stringBuilder = new StringBuilder();
-					stringBuilder = clsCustomerMasterHeadFoot.AddHead(stringBuilder);
-					File.WriteAllText(periodFolder + customerFileName, stringBuilder.ToString());
+					StringBuilder customerText = new StringBuilder();
+					customerText = clsCustomerMasterHeadFoot.AddHead(customerText);
+					File.WriteAllText(periodFolder + customerFileName, customerText.ToString());
 				}
 				// The customer, pincode and sale files are written as a header only, and only when
 				// the matching IS_ flag is false.
 				if (!objMtd.IS_PIN)
 				{
-					StringBuilder stringBuilder2 = new StringBuilder();
-					stringBuilder2 = clsPincodeWiseHeadFoot.AddHead(stringBuilder2);
-					File.WriteAllText(periodFolder + pincodeFileName, stringBuilder2.ToString());
+					StringBuilder pincodeText = new StringBuilder();
+					pincodeText = clsPincodeWiseHeadFoot.AddHead(pincodeText);
+					File.WriteAllText(periodFolder + pincodeFileName, pincodeText.ToString());
 				}
 				if (!objMtd.IS_SALE)
 				{
-					StringBuilder stringBuilder3 = new StringBuilder();
-					stringBuilder3 = clsSaleDataHeadFoot.AddHead(stringBuilder3);
-					File.WriteAllText(periodFolder + saleFileName, stringBuilder3.ToString());
+					StringBuilder saleText = new StringBuilder();
+					saleText = clsSaleDataHeadFoot.AddHead(saleText);
+					File.WriteAllText(periodFolder + saleFileName, saleText.ToString());
 				}
 				if (Directory.Exists(periodFolder))
 				{
@@ -467,21 +467,21 @@ namespace GstBilling.AiocdMtd
 			}
 			if (!objMtd.IS_AMS)
 			{
-				StringBuilder stringBuilder = new StringBuilder();
-				stringBuilder = clsCustomerMasterHeadFoot.AddHead(stringBuilder);
-				File.WriteAllText(periodFolder + customerFileName, stringBuilder.ToString());
+				StringBuilder customerText = new StringBuilder();
+				customerText = clsCustomerMasterHeadFoot.AddHead(customerText);
+				File.WriteAllText(periodFolder + customerFileName, customerText.ToString());
 			}
 			if (!objMtd.IS_PIN)
 			{
-				StringBuilder stringBuilder2 = new StringBuilder();
-				stringBuilder2 = clsPincodeWiseHeadFoot.AddHead(stringBuilder2);
-				File.WriteAllText(periodFolder + pincodeFileName, stringBuilder2.ToString());
+				StringBuilder pincodeText = new StringBuilder();
+				pincodeText = clsPincodeWiseHeadFoot.AddHead(pincodeText);
+				File.WriteAllText(periodFolder + pincodeFileName, pincodeText.ToString());
 			}
 			if (!objMtd.IS_SALE)
 			{
-				StringBuilder stringBuilder3 = new StringBuilder();
-				stringBuilder3 = clsSaleDataHeadFoot.AddHead(stringBuilder3);
-				File.WriteAllText(periodFolder + saleFileName, stringBuilder3.ToString());
+				StringBuilder saleText = new StringBuilder();
+				saleText = clsSaleDataHeadFoot.AddHead(saleText);
+				File.WriteAllText(periodFolder + saleFileName, saleText.ToString());
 			}
 			if (Directory.Exists(periodFolder))
 			{
