@@ -42,7 +42,7 @@ namespace GstBilling.DatabaseTools
             for (int LoopVar = 0; LoopVar < (DayCount); LoopVar++)
             {
                 {
-                    var withBlock = this.gridMain;
+                    var grid = this.gridMain;
                     // StartDate goes into the SQL as DateTime.ToString() text in the current
                     // culture. Dt is reused for every voucher type below.
                     System.Data.DataTable Dt = DbClass.clsQueryClass.getDataTable($@"SELECT * FROM FAT WHERE M_ID='{AppClass.clsStaticMember.M_ID}' AND (ENTRY='{AppClass.clsFatStaticMember.CREDIT_PURCHASE}' ) AND F_DATE='{StartDate}' ORDER BY F_BILLNO");
@@ -57,22 +57,22 @@ namespace GstBilling.DatabaseTools
                                 // This relies on AllowUserToAddRows being false, which gridColumn
                                 // sets. Otherwise the last row would be the new-row placeholder
                                 // rather than the row just added.
-                                withBlock.Rows.Add();
-                                var withBlock1 = withBlock.Rows[withBlock.Rows.Count - 1];
+                                grid.Rows.Add();
+                                var newRow = grid.Rows[grid.Rows.Count - 1];
                                 // Cell keys must match the column names added in gridColumn, or
                                 // the indexer throws.
-                                withBlock1.Cells["ID"].Value = Dt.Rows[i]["ID"];
-                                withBlock1.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
-                                withBlock1.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
-                                withBlock1.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
-                                withBlock1.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
-                                withBlock1.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
-                                withBlock1.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
-                                withBlock1.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
-                                withBlock1.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
-                                withBlock1.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
-                                withBlock1.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
-                                withBlock1.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
+                                newRow.Cells["ID"].Value = Dt.Rows[i]["ID"];
+                                newRow.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
+                                newRow.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
+                                newRow.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
+                                newRow.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
+                                newRow.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
+                                newRow.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
+                                newRow.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
+                                newRow.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
+                                newRow.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
+                                newRow.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
+                                newRow.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
                             }
                         }
                     }
@@ -84,20 +84,20 @@ namespace GstBilling.DatabaseTools
                         for (int i = 0; i < (Dt.Rows.Count); i++)
                         {
                             {
-                                withBlock.Rows.Add();
-                                var withBlock2 = withBlock.Rows[withBlock.Rows.Count - 1];
-                                withBlock2.Cells["ID"].Value = Dt.Rows[i]["ID"];
-                                withBlock2.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
-                                withBlock2.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
-                                withBlock2.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
-                                withBlock2.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
-                                withBlock2.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
-                                withBlock2.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
-                                withBlock2.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
-                                withBlock2.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
-                                withBlock2.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
-                                withBlock2.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
-                                withBlock2.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
+                                grid.Rows.Add();
+                                var newRow = grid.Rows[grid.Rows.Count - 1];
+                                newRow.Cells["ID"].Value = Dt.Rows[i]["ID"];
+                                newRow.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
+                                newRow.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
+                                newRow.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
+                                newRow.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
+                                newRow.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
+                                newRow.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
+                                newRow.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
+                                newRow.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
+                                newRow.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
+                                newRow.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
+                                newRow.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
                             }
                         }
                     }
@@ -107,20 +107,20 @@ namespace GstBilling.DatabaseTools
                         for (int i = 0; i < (Dt.Rows.Count); i++)
                         {
                             {
-                                withBlock.Rows.Add();
-                                var withBlock3 = withBlock.Rows[withBlock.Rows.Count - 1];
-                                withBlock3.Cells["ID"].Value = Dt.Rows[i]["ID"];
-                                withBlock3.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
-                                withBlock3.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
-                                withBlock3.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
-                                withBlock3.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
-                                withBlock3.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
-                                withBlock3.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
-                                withBlock3.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
-                                withBlock3.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
-                                withBlock3.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
-                                withBlock3.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
-                                withBlock3.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
+                                grid.Rows.Add();
+                                var newRow = grid.Rows[grid.Rows.Count - 1];
+                                newRow.Cells["ID"].Value = Dt.Rows[i]["ID"];
+                                newRow.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
+                                newRow.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
+                                newRow.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
+                                newRow.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
+                                newRow.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
+                                newRow.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
+                                newRow.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
+                                newRow.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
+                                newRow.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
+                                newRow.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
+                                newRow.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
                             }
                         }
                     }
@@ -130,20 +130,20 @@ namespace GstBilling.DatabaseTools
                         for (int i = 0; i < (Dt.Rows.Count); i++)
                         {
                             {
-                                withBlock.Rows.Add();
-                                var withBlock4 = withBlock.Rows[withBlock.Rows.Count - 1];
-                                withBlock4.Cells["ID"].Value = Dt.Rows[i]["ID"];
-                                withBlock4.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
-                                withBlock4.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
-                                withBlock4.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
-                                withBlock4.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
-                                withBlock4.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
-                                withBlock4.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
-                                withBlock4.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
-                                withBlock4.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
-                                withBlock4.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
-                                withBlock4.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
-                                withBlock4.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
+                                grid.Rows.Add();
+                                var newRow = grid.Rows[grid.Rows.Count - 1];
+                                newRow.Cells["ID"].Value = Dt.Rows[i]["ID"];
+                                newRow.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
+                                newRow.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
+                                newRow.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
+                                newRow.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
+                                newRow.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
+                                newRow.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
+                                newRow.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
+                                newRow.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
+                                newRow.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
+                                newRow.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
+                                newRow.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
                             }
                         }
                     }
@@ -153,20 +153,20 @@ namespace GstBilling.DatabaseTools
                         for (int i = 0; i < (Dt.Rows.Count); i++)
                         {
                             {
-                                withBlock.Rows.Add();
-                                var withBlock5 = withBlock.Rows[withBlock.Rows.Count - 1];
-                                withBlock5.Cells["ID"].Value = Dt.Rows[i]["ID"];
-                                withBlock5.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
-                                withBlock5.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
-                                withBlock5.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
-                                withBlock5.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
-                                withBlock5.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
-                                withBlock5.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
-                                withBlock5.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
-                                withBlock5.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
-                                withBlock5.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
-                                withBlock5.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
-                                withBlock5.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
+                                grid.Rows.Add();
+                                var newRow = grid.Rows[grid.Rows.Count - 1];
+                                newRow.Cells["ID"].Value = Dt.Rows[i]["ID"];
+                                newRow.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
+                                newRow.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
+                                newRow.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
+                                newRow.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
+                                newRow.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
+                                newRow.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
+                                newRow.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
+                                newRow.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
+                                newRow.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
+                                newRow.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
+                                newRow.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
                             }
                         }
                     }
@@ -176,20 +176,20 @@ namespace GstBilling.DatabaseTools
                         for (int i = 0; i < (Dt.Rows.Count); i++)
                         {
                             {
-                                withBlock.Rows.Add();
-                                var withBlock6 = withBlock.Rows[withBlock.Rows.Count - 1];
-                                withBlock6.Cells["ID"].Value = Dt.Rows[i]["ID"];
-                                withBlock6.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
-                                withBlock6.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
-                                withBlock6.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
-                                withBlock6.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
-                                withBlock6.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
-                                withBlock6.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
-                                withBlock6.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
-                                withBlock6.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
-                                withBlock6.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
-                                withBlock6.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
-                                withBlock6.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
+                                grid.Rows.Add();
+                                var newRow = grid.Rows[grid.Rows.Count - 1];
+                                newRow.Cells["ID"].Value = Dt.Rows[i]["ID"];
+                                newRow.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
+                                newRow.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
+                                newRow.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
+                                newRow.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
+                                newRow.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
+                                newRow.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
+                                newRow.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
+                                newRow.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
+                                newRow.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
+                                newRow.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
+                                newRow.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
                             }
                         }
                     }
@@ -199,20 +199,20 @@ namespace GstBilling.DatabaseTools
                         for (int i = 0; i < (Dt.Rows.Count); i++)
                         {
                             {
-                                withBlock.Rows.Add();
-                                var withBlock7 = withBlock.Rows[withBlock.Rows.Count - 1];
-                                withBlock7.Cells["ID"].Value = Dt.Rows[i]["ID"];
-                                withBlock7.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
-                                withBlock7.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
-                                withBlock7.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
-                                withBlock7.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
-                                withBlock7.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
-                                withBlock7.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
-                                withBlock7.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
-                                withBlock7.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
-                                withBlock7.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
-                                withBlock7.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
-                                withBlock7.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
+                                grid.Rows.Add();
+                                var newRow = grid.Rows[grid.Rows.Count - 1];
+                                newRow.Cells["ID"].Value = Dt.Rows[i]["ID"];
+                                newRow.Cells["F_DATE"].Value = Dt.Rows[i]["F_DATE"];
+                                newRow.Cells["V_NO"].Value = Dt.Rows[i]["V_NO"];
+                                newRow.Cells["A_CODE"].Value = Dt.Rows[i]["A_CODE"];
+                                newRow.Cells["ENTRY"].Value = Dt.Rows[i]["ENTRY"];
+                                newRow.Cells["PARTICULAR"].Value = Dt.Rows[i]["PARTICULAR"];
+                                newRow.Cells["DBT_CDT"].Value = Dt.Rows[i]["DBT_CDT"];
+                                newRow.Cells["AMOUNT"].Value = Dt.Rows[i]["AMOUNT"];
+                                newRow.Cells["F_COMP"].Value = Dt.Rows[i]["F_COMP"];
+                                newRow.Cells["F_BDATE"].Value = Dt.Rows[i]["F_BDATE"];
+                                newRow.Cells["F_BILLNO"].Value = Dt.Rows[i]["F_BILLNO"];
+                                newRow.Cells["REF_NO"].Value = Dt.Rows[i]["REF_NO"];
                             }
                         }
                     }
@@ -248,19 +248,19 @@ namespace GstBilling.DatabaseTools
         void gridColumn()
         {
             {
-                var withBlock = this.gridMain;
-                withBlock.Columns.Add("ID", "ID");
-                withBlock.Columns.Add("F_DATE", "F_DATE");
-                withBlock.Columns.Add("V_NO", "V_NO");
-                withBlock.Columns.Add("A_CODE", "A_CODE");
-                withBlock.Columns.Add("ENTRY", "ENTRY");
-                withBlock.Columns.Add("PARTICULAR", "PARTICULAR");
-                withBlock.Columns.Add("DBT_CDT", "DBT_CDT");
-                withBlock.Columns.Add("AMOUNT", "AMOUNT");
-                withBlock.Columns.Add("F_COMP", "F_COMP");
-                withBlock.Columns.Add("F_BDATE", "F_BDATE");
-                withBlock.Columns.Add("F_BILLNO", "F_BILLNO");
-                withBlock.Columns.Add("REF_NO", "REF_NO");
+                var grid = this.gridMain;
+                grid.Columns.Add("ID", "ID");
+                grid.Columns.Add("F_DATE", "F_DATE");
+                grid.Columns.Add("V_NO", "V_NO");
+                grid.Columns.Add("A_CODE", "A_CODE");
+                grid.Columns.Add("ENTRY", "ENTRY");
+                grid.Columns.Add("PARTICULAR", "PARTICULAR");
+                grid.Columns.Add("DBT_CDT", "DBT_CDT");
+                grid.Columns.Add("AMOUNT", "AMOUNT");
+                grid.Columns.Add("F_COMP", "F_COMP");
+                grid.Columns.Add("F_BDATE", "F_BDATE");
+                grid.Columns.Add("F_BILLNO", "F_BILLNO");
+                grid.Columns.Add("REF_NO", "REF_NO");
             }
             // Called after all twelve columns exist, so the design pass sees every one of them.
             clsGridDesign.GridDesign_Purchase_FillColumn(this.gridMain, false);
