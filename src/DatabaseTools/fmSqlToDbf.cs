@@ -95,11 +95,11 @@ namespace GstBilling.DatabaseTools
                 // Cuts the trailing comma. With no columns it cuts the "(" instead.
                 sqlFildDes = sqlFildDes.Substring(0, sqlFildDes.Length - 1) + ")";
                 {
-                    var withBlock = new OleDbConnection(GetConnection(path));
+                    var dbfCon = new OleDbConnection(GetConnection(path));
                     {
                         OleDbCommand sCmd = new OleDbCommand();
-                        sCmd.Connection = withBlock;
-                        withBlock.Open();
+                        sCmd.Connection = dbfCon;
+                        dbfCon.Open();
 
                         sCmd.CommandText = sqlFildDes;
                         sCmd.ExecuteNonQuery();
@@ -117,7 +117,7 @@ namespace GstBilling.DatabaseTools
                             sCmd.ExecuteNonQuery();
                         }
 
-                        withBlock.Close();
+                        dbfCon.Close();
                     }
                 }
             }
