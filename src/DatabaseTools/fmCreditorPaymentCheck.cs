@@ -162,7 +162,7 @@ namespace GstBilling.DatabaseTools
 			DataTable dt = clsQueryClass.getDataTable(sQry);
 			if (dt.Rows.Count > 0)
 			{
-				decimal partyBAlAMt = 0m;
+				decimal billAmt = 0m;
 				decimal totalPaid = 0m;
 				decimal cashPayment = 0m;
 				decimal chqPayment = 0m;
@@ -178,7 +178,7 @@ namespace GstBilling.DatabaseTools
 					// bill before they are called.
 					objPit.ID = Convert.ToInt32(dr["ID"]);
 					objPit.GetPITDetailByID();
-					partyBAlAMt = Convert.ToDecimal(dr["INV_TOT_AM"]);
+					billAmt = Convert.ToDecimal(dr["INV_TOT_AM"]);
 					totalPaid = Convert.ToDecimal(dr["F_PDAMT"]);
 					cashPayment = getCashRealisationPayment();
 					chqPayment = getChequeRealisationPayment();
@@ -189,7 +189,7 @@ namespace GstBilling.DatabaseTools
 					totalPayment = cashPayment + chqPayment + journalPayment + cnPayment;
 					// A bill is listed when the paid amount differs from the bill total, or from
 					// the sum of the four payment sources.
-					if (totalPaid != partyBAlAMt || !(totalPaid == totalPayment))
+					if (totalPaid != billAmt || !(totalPaid == totalPayment))
 					{
 						// Skip bills with nothing recorded and nothing paid, such as plain unpaid
 						// bills.
