@@ -451,7 +451,7 @@ namespace GstBilling.Entry
             // setItemDetailToGrid or an import first.
             ucPurchaseItemDetail.BatchNo = gr.Cells["batno"].Value.ToString();
             ucPurchaseItemDetail.Expiry = gr.Cells["expdt"].Value.ToString();
-            ucPurchaseItemDetail.MfgDT = gr.Cells["mfgdt"].Value == null ? "" : gr.Cells["mfgdt"].Value.ToString().ToString();
+            ucPurchaseItemDetail.MfgDT = gr.Cells["mfgdt"].Value == null ? "" : gr.Cells["mfgdt"].Value.ToString();
             ucPurchaseItemDetail.Mfd = gr.Cells["mfg"].Value == null ? "" : gr.Cells["mfg"].Value.ToString();
             ucPurchaseItemDetail.OrMfd = gr.Cells["ormfg"].Value == null ? "" : gr.Cells["ormfg"].Value.ToString();
             ucPurchaseItemDetail.Cgst = gr.Cells["cgst"].Value == null ? 0 : Convert.ToDecimal(gr.Cells["cgst"].Value);
