@@ -493,7 +493,7 @@ namespace GstBilling.Entry
 
 						// For invoice type "R", warns when the amount already paid on the existing
 						// bill exceeds the new total.
-						if ((string)cmbInvType.SelectedValue.ToString() == "R")
+						if (cmbInvType.SelectedValue.ToString() == "R")
 						{
 							if (lstBillTotal[timeToRun].SBT_ID != 0)
 							{
