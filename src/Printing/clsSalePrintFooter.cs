@@ -362,7 +362,7 @@ namespace GstBilling.Printing
 
             // Loads the firm details into static memory. The GSTIN checks below read
             // clsBnameMemory.N_GSTIN right after this call, so the load must come first.
-            clsBnameMemory.getDetailByBnameId((int)objSbt.BNAME_ID);
+            clsBnameMemory.getDetailByBnameId(objSbt.BNAME_ID);
             if (PackingSlip_SptSerial == 0)
             {
                 string RPTEXT = "";
@@ -783,7 +783,7 @@ namespace GstBilling.Printing
             // salesman code. Its name is read from static memory loaded just before it is used.
             if (clsBsetStaticMember.S_PSMN && objSbt.F_PCODE2 != 0)
             {
-                clsAmsMemory.getDetailById((int)objSbt.F_PCODE2);
+                clsAmsMemory.getDetailById(objSbt.F_PCODE2);
                 Printstr.AppendLine(cpi12_on + "Salesman : " + clsAmsMemory.A_NAME + cpi12_off);
             }
             return Printstr;
