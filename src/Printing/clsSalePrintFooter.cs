@@ -62,10 +62,10 @@ namespace GstBilling.Printing
             decimal partybalanceamt=0;
             if (clsBsetStaticMember.S_PPBIE)
             {
-                FAT Tect = new FAT() { M_ID = clsStaticMember.M_ID, A_CODE = objSbt.AMS_ID };
-                partybalanceamt = Tect.getPartyBalance();
+                FAT objFat = new FAT() { M_ID = clsStaticMember.M_ID, A_CODE = objSbt.AMS_ID };
+                partybalanceamt = objFat.getPartyBalance();
             }
-            SPT Tsb = new SPT { SBT_ID = objSbt.ID };
+            SPT objSpt = new SPT { SBT_ID = objSbt.ID };
             decimal TotTaxAmt = objSbt.F_TCSG5 + objSbt.F_TCSG12 + objSbt.F_TCSG18 + objSbt.F_TCSG28
                         + objSbt.F_IGSTAM5 + objSbt.F_IGSTAM12 + objSbt.F_IGSTAM18 + objSbt.F_IGSTAM28;
             decimal SalAmt = objSbt.F_TCSG5 + objSbt.F_TCSG12 + objSbt.F_TCSG18 + objSbt.F_TCSG28
@@ -84,15 +84,15 @@ namespace GstBilling.Printing
             {
                 if (!IS_PAAKA)
                 {
-                    Tsb.F_DATE = objSbt.F_DATE;
-                    Tsb.F_SERIAL = PackingSlip_SptSerial;
-                    Tsb.F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL;
-                    decimal amt = Tsb.getTotalAmountBySerialWhatToDo();
-                    Tsb.F_WHATTODO = clsSptEntryMember.F_WHATTODO_REPLACEMENT;
+                    objSpt.F_DATE = objSbt.F_DATE;
+                    objSpt.F_SERIAL = PackingSlip_SptSerial;
+                    objSpt.F_WHATTODO = clsSptEntryMember.F_WHATTODO_NORMAL;
+                    decimal amt = objSpt.getTotalAmountBySerialWhatToDo();
+                    objSpt.F_WHATTODO = clsSptEntryMember.F_WHATTODO_REPLACEMENT;
                     // Replacement lines on the same slip are subtracted from the normal lines, so
                     // the slip total is net of replacements. For example, 1500.00 normal minus
                     // 200.00 replacement gives 1300.00.
-                    amt = amt - Tsb.getTotalAmountBySerialWhatToDo();
+                    amt = amt - objSpt.getTotalAmountBySerialWhatToDo();
                     totalAmt = amt;
                     ReqAmt = Math.Round(totalAmt);
                     // ROUND is the amount added to reach the rounded total and may be negative.
@@ -100,7 +100,7 @@ namespace GstBilling.Printing
                     // giving -0.40. Math.Round on a decimal uses banker's rounding, so 1234.50
                     // becomes 1234, not 1235.
                     ROUND = ReqAmt - totalAmt;
-                    totalItem = Tsb.getTotalItemInBillBySerial();
+                    totalItem = objSpt.getTotalItemInBillBySerial();
                 }
             }
             // Chooses the first line. An IS_PAAKA bill shows the taxable total, a normal bill
@@ -114,7 +114,7 @@ namespace GstBilling.Printing
                     if (IS_LASER)
                     {
 
-                        Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(Tsb.getTotalItemInBill().ToString(), 5));
+                        Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(objSpt.getTotalItemInBill().ToString(), 5));
                         // F_SGSTAM0 is printed as the exempted amount only when it is positive.
                         // Otherwise blanks of the same width keep the "Total-->" column aligned:
                         // 20+10=30 on laser, 16+9=25 on dot-matrix.
@@ -133,7 +133,7 @@ namespace GstBilling.Printing
                     }
                     else
                     {
-                        Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(Tsb.getTotalItemInBill().ToString(), 5));
+                        Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(objSpt.getTotalItemInBill().ToString(), 5));
                         PrintAmt = objSbt.F_SGSTAM0;
                         if (PrintAmt > 0)
                         {
@@ -152,14 +152,14 @@ namespace GstBilling.Printing
                 {
                     if (IS_LASER)
                     {
-                        Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(Tsb.getTotalItemInBill().ToString(), 5));
+                        Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(objSpt.getTotalItemInBill().ToString(), 5));
                         Printstr.Append("".PadLeft(30, ' '));
                         Printstr.Append("Total-->".PadLeft(20, ' ') + objSbt.F_SGSTAM0.ToString().PadLeft(10));
                         Printstr.AppendLine();
                     }
                     else
                     {
-                        Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(Tsb.getTotalItemInBill().ToString(), 5));
+                        Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(objSpt.getTotalItemInBill().ToString(), 5));
                         Printstr.Append("".PadLeft(25, ' '));
                         Printstr.Append("Total-->".PadLeft(20, ' ') + objSbt.F_SGSTAM0.ToString().PadLeft(10));
                         Printstr.AppendLine();
@@ -171,7 +171,7 @@ namespace GstBilling.Printing
             {
                 if (IS_LASER)
                 {
-                    Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(Tsb.getTotalItemInBill().ToString(), 5));
+                    Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(objSpt.getTotalItemInBill().ToString(), 5));
                     Printstr.Append("".PadLeft(30, ' '));
                     // BIL_TOT_AM already includes round-off, so subtracting F_ROUND shows the
                     // unrounded sum. For example, 1235.00 - 0.40 prints 1234.60.
@@ -180,7 +180,7 @@ namespace GstBilling.Printing
                 }
                 else
                 {
-                    Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(Tsb.getTotalItemInBill().ToString(), 5));
+                    Printstr.Append(cpi15_off + "Total No. of Item :" + GetFormatedTextLeft(objSpt.getTotalItemInBill().ToString(), 5));
                     Printstr.AppendLine("Total-->".PadLeft(32, ' ') + (objSbt.BIL_TOT_AM - objSbt.F_ROUND).ToString().PadLeft(10));
                 }
             }
