@@ -84,11 +84,11 @@ namespace GstBilling.CSV.DayBook
                 }
             
 
-            string Niodo = "";         
-            Niodo = "List of Uncleared Bills As On " + DATE.ToString("dd/MM/yyyy");
+            string title = "";         
+            title = "List of Uncleared Bills As On " + DATE.ToString("dd/MM/yyyy");
 
 
-            sb.AppendLine("H,"+Niodo);
+            sb.AppendLine("H,"+title);
             return sb;
         }
 
