@@ -269,7 +269,6 @@ namespace GstBilling.DayBook
             int days = DateTime.DaysInMonth(year, Convert.ToInt32(my.Split('/')[0]));
             DateTime stDt = clsDate.getDateFormStr_British("01/" + my);
             DateTime endDt = clsDate.getDateFormStr_British(days.ToString("00") + "/" + my);
-            DateTime StartStart = stDt;
 
             // The opening balance is read again for the firm selected at the time of the call.
             objCashBookExt.F_DATE = clsStaticMember.STDT;
@@ -290,7 +289,7 @@ namespace GstBilling.DayBook
 
             // Each day runs two scalar queries. A 31-day month makes 62 queries plus one for the
             // opening balance.
-            for (DateTime dt = StartStart; dt.Date <= endDt.Date; dt = dt.AddDays(1))
+            for (DateTime dt = stDt; dt.Date <= endDt.Date; dt = dt.AddDays(1))
             {
                 openingBalForMonth = opeingBal - clsQueryClass.ExecuteScalerDecimal(sb.ToString() + " AND F_DATE<'" + dt + "'");
                 closingBalForMonth = opeingBal - clsQueryClass.ExecuteScalerDecimal(sb.ToString() + " AND F_DATE<='" + dt + "'");
