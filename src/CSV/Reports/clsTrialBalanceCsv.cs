@@ -47,9 +47,8 @@ namespace GstBilling.CSV.Reports
                 string headeradd = clsBnameMemory.N_ADD + ", " + clsBnameMemory.N_CITY;
                 csvBuilder.AppendLine("H," + headeradd);
             }
-            string headerNarr =  NARR;
             // The narration line is written even when NARR is empty, giving a blank header line.
-            csvBuilder.AppendLine("H," + headerNarr);
+            csvBuilder.AppendLine("H," + NARR);
             return csvBuilder;
         }
         StringBuilder getDetails()
