@@ -240,7 +240,7 @@ namespace GstBilling.Entry
             if (sptFree.Contains("+"))
             {
                 strQ = sptFree.Split('+');
-                gr.Cells["pureqnt"].Value = GstBilling.Calculations.clsDealCalculation.pdealmethodforposstive(Convert.ToDecimal(strQ[0]), Convert.ToDecimal(strQ[1]), Convert.ToDecimal(sptQnt));
+                gr.Cells["pureqnt"].Value = GstBilling.Calculations.clsDealCalculation.pdealmethodforposstive(Convert.ToDecimal(strQ[0]), Convert.ToDecimal(strQ[1]), sptQnt);
                
             }
             else

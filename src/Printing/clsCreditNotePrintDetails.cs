@@ -196,7 +196,7 @@ namespace GstBilling.Printing
 
                 // The total already includes this row. A new page shows the total minus this row,
                 // which is the sum up to the previous page's last row.
-                currGrandTotal += Convert.ToDecimal(productAmt);
+                currGrandTotal += productAmt;
 
                 // Set at the start and after each page break, so a fresh header is written before
                 // the next row.

@@ -245,9 +245,9 @@ namespace GstBilling.Printing
                 //for total carry forword amount
                 currentAmt = Convert.ToDecimal(dr["F_CGSTAMT"]);
                 if (dr["F_WHATTODO"].ToString()[0] == clsSptEntryMember.F_WHATTODO_NORMAL)
-                    totalCarryForwardAmt += Convert.ToDecimal(currentAmt);
+                    totalCarryForwardAmt += currentAmt;
                 else if (dr["F_WHATTODO"].ToString()[0] == clsSptEntryMember.F_WHATTODO_REPLACEMENT)
-                    totalCarryForwardAmt -= Convert.ToDecimal(currentAmt);
+                    totalCarryForwardAmt -= currentAmt;
 
                 //last product: move to next page when the footer does not fit
                 if (!isLastCarryForwardDone && j == temptDt.Rows.Count - 1 && !isNewPage)

@@ -156,7 +156,7 @@ namespace GstBilling.Printing
                 // with rows 100, 50 and 30 and a break after the second row, the third page shows
                 // 180 - 30 = 150.
                 AmountBeforeNextPage = Convert.ToDecimal(dr["AMOUNT"]);
-                TotalAmount += Convert.ToDecimal(AmountBeforeNextPage);
+                TotalAmount += AmountBeforeNextPage;
 
                 if (Flag_FooterPrintAtBottom)//flag to print header
                 {

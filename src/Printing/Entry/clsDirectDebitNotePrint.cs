@@ -275,7 +275,7 @@ namespace GstBilling.Printing.Entry
                 // The running total uses only the IGST amount column, or only the CGST amount
                 // column; it is the carried-forward figure and is separate from the grand total,
                 // which comes from the note's own total.
-                grandTotAMT = grandTotAMT + Convert.ToDecimal(baseAmt);
+                grandTotAMT = grandTotAMT + baseAmt;
                 if (IS_NEW_PAGE)
                 {
                     showPageNo++;

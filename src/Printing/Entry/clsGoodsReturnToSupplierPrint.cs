@@ -329,7 +329,7 @@ namespace GstBilling.Printing.Entry
                 srtItemRow = "";
                 DataRow dr = dt.Rows[i];
                 gstAmt = Convert.ToDecimal(dr["F_GSTAMT"]);
-                PerPageAmt += Convert.ToDecimal(gstAmt);
+                PerPageAmt += gstAmt;
                 
                 ////Add Row
                 if (isNewPage == true)

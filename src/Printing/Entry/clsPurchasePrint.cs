@@ -270,7 +270,7 @@ namespace GstBilling.Printing.Entry
                 // carried-forward figure at the top of a page subtracts that row. For example,
                 // rows of 10 and 20 followed by a break carry 30 forward, and the next row of 5
                 // makes the total 35, printing 35-5=30.
-                runningTotal += Convert.ToDecimal(taxAmount);
+                runningTotal += taxAmount;
                 if (isNewPage)
                 {
                     pageNo++;

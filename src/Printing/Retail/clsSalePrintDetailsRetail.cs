@@ -233,7 +233,7 @@ namespace GstBilling.Printing.Retail
 
                 if (drSPT["F_WHATTODO"].ToString() != "R")
                 {
-                    ActTotal = ActTotal + Convert.ToDecimal(SubTotal);
+                    ActTotal = ActTotal + SubTotal;
                 }
                 if (isPrintHeaderOnceOnly)
                 {
