@@ -1323,7 +1323,7 @@ namespace GstBilling.Entry
             decimal enteredFree = 0;
             if (result == true)
             {
-                enteredFree = (decimal)number;
+                enteredFree = number;
             }
             decimal oldStock = Convert.ToDecimal(gridMain.CurrentRow.Cells["ostock"].Value) -
                 (gridMain.CurrentRow.Cells["qnt"].EditedFormattedValue == "" ? 0 : Convert.ToDecimal(gridMain.CurrentRow.Cells["qnt"].EditedFormattedValue));
@@ -1393,7 +1393,7 @@ namespace GstBilling.Entry
             bool result = Int32.TryParse(feeEnteredTypeCast, out number);
             if (result == true)
             {
-                decimal enteredFree = (decimal)number;
+                decimal enteredFree = number;
                 decimal qnt_m_recsto = Convert.ToDecimal(gridMain.CurrentRow.Cells["lfree"].Value);
                 string nrf_type = gridMain.CurrentRow.Cells["nrf"].Value == null ? "N" : gridMain.CurrentRow.Cells["nrf"].Value.ToString().ToUpper();
                 objPpt.F_RECSTO = Convert.ToInt32(gridMain.CurrentRow.Cells["recsto"].Value);
@@ -1458,7 +1458,7 @@ namespace GstBilling.Entry
                     bool result = Int32.TryParse(feeEnteredTypeCast, out number);
                     if (result == true)
                     {
-                        decimal enteredFree = (decimal)number;
+                        decimal enteredFree = number;
                         string nrf_type = gr.Cells["nrf"].Value == null ? "N" : gr.Cells["nrf"].Value.ToString().ToUpper();
                         objPpt.F_RECSTO = Convert.ToInt32(gr.Cells["recsto"].Value);
                         if (nrf_type != "R")
@@ -1557,7 +1557,7 @@ namespace GstBilling.Entry
                 bool result = Int32.TryParse(feeEnteredTypeCast, out number);
                 if (result == true)
                 {
-                    decimal enteredFree = (decimal)number;
+                    decimal enteredFree = number;
                     string nrf_type = gr.Cells["nrf"].Value == null ? "N" : gr.Cells["nrf"].Value.ToString().ToUpper();
                     objPpt.F_RECSTO = Convert.ToInt32(gr.Cells["recsto"].Value);
                     if (nrf_type != "R")
