@@ -792,7 +792,7 @@ namespace GstBilling.Entry
             decimal tCellFree = 0;
             if (isV)
             {
-                tCellFree = (decimal)cell;
+                tCellFree = cell;
             }
 
             // The free quantity is limited by what is left after the quantity being edited.
@@ -868,7 +868,7 @@ namespace GstBilling.Entry
             bool isV = Int32.TryParse(value, out val);
             if (isV)
             {
-                decimal tCellFree = (decimal)val;
+                decimal tCellFree = val;
 
                 decimal tOldFree = Convert.ToDecimal(gridMain.CurrentRow.Cells["lfree"].Value);
 
@@ -935,7 +935,7 @@ namespace GstBilling.Entry
                     bool isV = Int32.TryParse(cellValue, out cell);
                     if (isV)
                     {
-                        decimal FREE = (decimal)cell;
+                        decimal FREE = cell;
                         string tNRF = gr.Cells["nrf"].Value == null ? "N" : gr.Cells["nrf"].Value.ToString().ToUpper();
                         objPpt.F_RECSTO = Convert.ToInt32(gr.Cells["recsto"].Value);
                         if (tNRF != "R")
@@ -1018,7 +1018,7 @@ namespace GstBilling.Entry
                 bool isV = Int32.TryParse(cellValue, out cell);
                 if (isV)
                 {
-                    decimal FREE = (decimal)cell;
+                    decimal FREE = cell;
                     string tNRF = gr.Cells["nrf"].Value == null ? "N" : gr.Cells["nrf"].Value.ToString().ToUpper();
                     objPpt.F_RECSTO = Convert.ToInt32(gr.Cells["recsto"].Value);
                     if (tNRF != "R")
