@@ -1061,7 +1061,7 @@ namespace GstBilling.Retail
             int qnt; bool is_number = int.TryParse(value1, out qnt);
             if (is_number == true)
             {
-                decimal iQnt = (decimal)qnt;//deal
+                decimal iQnt = qnt;//deal
                 decimal oQnt = Convert.ToDecimal(gridMain.CurrentRow.Cells["lfree"].Value);//old deal (lfree)
                 string nrf = gridMain.CurrentRow.Cells["nrf"].Value == null ? "N" : gridMain.CurrentRow.Cells["nrf"].Value.ToString().ToUpper();
 
@@ -1163,7 +1163,7 @@ namespace GstBilling.Retail
                     int qnt; bool is_number = int.TryParse(value1, out qnt);
                     if (is_number == true)
                     {
-                        decimal iQnt = (decimal)qnt;//ReturnQnt                    
+                        decimal iQnt = qnt;//ReturnQnt                    
                         string nrf = current.Cells["nrf"].Value == null ? "N" : current.Cells["nrf"].Value.ToString().ToUpper();
                         objPpt.F_RECSTO = Convert.ToInt32(current.Cells["recsto"].Value);
 
