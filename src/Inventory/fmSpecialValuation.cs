@@ -512,7 +512,7 @@ namespace GstBilling.Inventory
                         Thread.Sleep(10);
                         // Next(1, 10) excludes the upper bound, so each starting quantity is a
                         // whole number from 1 to 9.
-                        closeStock = (decimal)new Random().Next(1, 10);
+                        closeStock = new Random().Next(1, 10);
                         DataRow dr = dtBillFillValuation.Rows[irow];
                         objExt.PMS_ID = Convert.ToInt32(dr["PMS_ID"]);
 
@@ -571,7 +571,7 @@ namespace GstBilling.Inventory
                             if (gridRow.Cells["okSum"].Value.ToString() == "1")
                             {
                                 Thread.Sleep(5);
-                                closeStock = (decimal)new Random().Next(1, 10);
+                                closeStock = new Random().Next(1, 10);
                                 var rate = Convert.ToDecimal(gridRow.Cells["rate"].Value);
                                 slock = Convert.ToDecimal(gridRow.Cells["close"].Value);
                                 slvalue = Convert.ToDecimal(gridRow.Cells["value"].Value);
