@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GstBilling.AppClass;
+using GstBilling.UserCustomControl;
 
 namespace GstBilling.Entry
 {
@@ -1466,7 +1467,7 @@ namespace GstBilling.Entry
                     }
                     if (columnName == "cgstRate")
                     {
-                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, 0))
+                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, Tax_Type.CGST))
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong CGST Rate.");
@@ -1475,7 +1476,7 @@ namespace GstBilling.Entry
                     }
                     else if (columnName == "sgstRate")
                     {
-                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, 1))
+                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, Tax_Type.SGST))
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong SGST Rate.");
@@ -1484,7 +1485,7 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, 2))
+                        if (!GstBilling.AppClass.clsStaticMember.IsGstValid(gstRate, Tax_Type.IGST))
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong IGST Rate.");
