@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GstBilling.AppClass;
 using GstBilling.DbClass;
 using GstBilling.GridClass;
+using GstBilling.UserCustomControl;
 
 namespace GstBilling.Master
 {
@@ -93,7 +94,7 @@ namespace GstBilling.Master
                 return;
             }
             decimal gst = getDecimal(txtGst);
-            if (clsStaticMember.dtGstMain != null && !clsStaticMember.IsGstValid(gst, 2))
+            if (clsStaticMember.dtGstMain != null && !clsStaticMember.IsGstValid(gst, Tax_Type.IGST))
             {
                 MessageBox.Show("GST Rate Is Not In GST Master.", "Product Master", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtGst.Focus();
