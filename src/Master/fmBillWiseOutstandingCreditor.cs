@@ -597,8 +597,7 @@ namespace GstBilling.Master
             objPit.F_STTYPE = F_STTYPE;
             // The next sheet is the highest existing sheet for this M_ID and F_STTYPE plus one.
             // Example: with sheets up to 4, this returns 5.
-            int intMaxSheetNo = objPit.getMaxSheetNo() + 1;
-            return intMaxSheetNo;
+            return objPit.getMaxSheetNo() + 1;
         }
         private void txtSheetNo_KeyDown(object sender, KeyEventArgs e)
         {
