@@ -16,8 +16,7 @@ namespace GstBilling.Printing
         {
             BNAME_ID = objRbt.BNAME_ID.Value;
             clsCreditNotePrintDetails creditNoteDetail = new clsCreditNotePrintDetails();
-            StringBuilder print = creditNoteDetail.getDetails(objRbt, pageSize);
-            return print;
+            return creditNoteDetail.getDetails(objRbt, pageSize);
         }
         //Send credit note print to printer
        public void printToPrinter(RBT objRbt, int pageSize, int noOfCopy)

@@ -41,8 +41,7 @@ namespace GstBilling.Printing
            // BNAME_ID is kept on the instance so printToPrinter can look up the printer type for
            // the same business name after the text is built.
            BNAME_ID = objSbt.BNAME_ID;
-           StringBuilder Str = getDetails(objSbt, pageSize);
-           return Str;
+           return getDetails(objSbt, pageSize);
        }
 
        internal void printToPrinter(int SBT_ID, int pageSize,int noOfCopy)
@@ -91,8 +90,7 @@ namespace GstBilling.Printing
 
            // Preview and laser output always use the 12-inch page layout, whatever page size is
            // used for raw printing.
-           PrintDocument pd = objLpr.PrintToLaser(getPrn(SBT_ID, 12), false);
-           return pd;
+           return objLpr.PrintToLaser(getPrn(SBT_ID, 12), false);
        }
 
        /// <summary>

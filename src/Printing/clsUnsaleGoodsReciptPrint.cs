@@ -20,8 +20,7 @@ namespace GstBilling.Printing
         public StringBuilder genratePrn(DbClass.RPT objRpt, int pageSize)
         {
             BNAME_ID = objRpt.BNAME_ID;
-            StringBuilder _Print = new clsUnsaleGoodsReciptPrintingDetails().getDetails(objRpt, pageSize);
-            return _Print;
+            return new clsUnsaleGoodsReciptPrintingDetails().getDetails(objRpt, pageSize);
         }
 
         public void printToPrinter(DbClass.RPT objRpt, int pageSize, int noOfCopy)
