@@ -35,8 +35,7 @@ internal class clsCashBookPrint : clsDotMatrixCommand
     {
         objFat.ID = FAT_ID;
         objFat.GetFATDetailByID();
-        StringBuilder sbPrintData = getDetails();
-        return sbPrintData;
+        return getDetails();
     }
 
     //function used to call print command

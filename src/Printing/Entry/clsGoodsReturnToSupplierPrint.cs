@@ -46,8 +46,7 @@ namespace GstBilling.Printing.Entry
                 IS_IGST = true;
             }
 
-            StringBuilder strPrn = getDetails();
-            return strPrn;
+            return getDetails();
         }
         /// <summary>
         /// Prints the note on the default printer from PrinterSettings. Any exception is shown in a

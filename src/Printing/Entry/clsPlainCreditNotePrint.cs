@@ -58,8 +58,7 @@ namespace GstBilling.Printing.Entry
             // dot-matrix and any other value selects laser.
             clsPrinterStaticMember.getDetailByBnameId(clsBnameMemory.ID);
             IS_LASER = (clsPrinterStaticMember.F_PRINTER == 'D' ? false : true);
-            StringBuilder PrintCommand = getDetails();
-            return PrintCommand;
+            return getDetails();
         }
         /// <summary>
         /// Dot-matrix output goes raw to the default printer with Unicode removed. Laser output is

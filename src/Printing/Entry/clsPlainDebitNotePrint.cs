@@ -61,8 +61,7 @@ internal class clsPlainDebitNotePrint : clsDotMatrixCommand
 
 
 
-        StringBuilder sbPrintData = getDetails();
-        return sbPrintData;
+        return getDetails();
     }
 
     //function used to call print command

@@ -53,8 +53,7 @@ namespace GstBilling.Printing.Entry
             {
                 this.IS_IGST = true;
             }
-            StringBuilder details = this.getDetails();
-            return details;
+            return this.getDetails();
         }
 
         public void printToPrinter(int PIT_ID, int _pageSize, int noOfCopy)
