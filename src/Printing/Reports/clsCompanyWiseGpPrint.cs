@@ -27,8 +27,7 @@ namespace GstBilling.Printing.Reports
         /// </summary>
         internal StringBuilder genratePrn()
         {
-            StringBuilder prn = getDetails();
-            return prn;
+            return getDetails();
         }
         internal void printToPrinter()
         {

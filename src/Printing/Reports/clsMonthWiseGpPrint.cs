@@ -34,8 +34,7 @@ namespace GstBilling.Printing.Reports
         /// </summary>
         internal StringBuilder genratePrn()
         {            
-            StringBuilder myString = getDetails();
-            return myString;
+            return getDetails();
 
         }
 

@@ -27,8 +27,7 @@ namespace GstBilling.Printing.Reports
         //----------------MAIN PRINT SECTION---------------
         internal StringBuilder genratePrn()
         {
-            StringBuilder StrPrint = getDetails();
-            return StrPrint;
+            return getDetails();
         }
         //----------------Print TO The Printer
         internal void printToPrinter()

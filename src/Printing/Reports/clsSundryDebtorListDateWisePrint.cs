@@ -22,8 +22,7 @@ namespace GstBilling.Printing.Reports
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
 
         internal void printToPrinter()

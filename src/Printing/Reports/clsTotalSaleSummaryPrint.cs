@@ -25,8 +25,7 @@ namespace GstBilling.Printing.Reports
         internal StringBuilder genratePrn()
         {
 
-            StringBuilder SB = getDetails();
-            return SB;
+            return getDetails();
         }
 
         #endregion
