@@ -21,8 +21,7 @@ namespace GstBilling.Printing.DayBook
 
         internal System.Text.StringBuilder genratePrn()
         {
-            System.Text.StringBuilder prn = getDetails();
-            return prn;
+            return getDetails();
         }
         internal void printToPrinter()
         {

@@ -31,8 +31,7 @@ namespace GstBilling.Printing.DayBook
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder strB = getDetails();
-            return strB;
+            return getDetails();
         }
 
         /// <summary>

@@ -35,8 +35,7 @@ namespace GstBilling.Printing.DayBook
         {
             clsPrinterStaticMember.getDetailByBnameId(BNAME_ID);
             IS_LASER = clsPrinterStaticMember.F_PRINTER == 'D' ? false : true;
-            StringBuilder prn= getDetails();
-            return prn;
+            return getDetails();
         }
 
         /// <summary>

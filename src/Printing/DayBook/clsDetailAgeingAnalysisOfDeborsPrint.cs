@@ -45,8 +45,7 @@ namespace GstBilling.Printing.DayBook
         /// </summary>
         internal StringBuilder genratePrn()
         {
-            StringBuilder b = getDetails();
-            return b;
+            return getDetails();
         }
 
         internal void printToPrinter()

@@ -35,8 +35,7 @@ namespace GstBilling.Printing.DayBook
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder Fstr = getDetails();
-            return Fstr;
+            return getDetails();
         }
 
 

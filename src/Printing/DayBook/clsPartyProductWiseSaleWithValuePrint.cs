@@ -23,8 +23,7 @@ namespace GstBilling.Printing.DayBook
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder sbData = this.getDetails();
-            return sbData;
+            return this.getDetails();
         }
 
         internal void printToPrinter()

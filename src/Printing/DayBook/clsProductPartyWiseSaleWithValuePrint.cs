@@ -30,8 +30,7 @@ namespace GstBilling.Printing.DayBook
         #region Print using dot matrix Section
         internal StringBuilder genratePrn()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
         /// <summary>
         /// For a firm id of 0, printer settings come from the first firm. 'D' prints raw text;

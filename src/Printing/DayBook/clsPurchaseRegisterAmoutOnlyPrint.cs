@@ -219,8 +219,7 @@ namespace GstBilling.Printing.DayBook
         /// </summary>
         private StringBuilder getFooter()
         {
-            StringBuilder sb_Footer = new StringBuilder();
-            return sb_Footer;
+            return new StringBuilder();
         }
     }
 }

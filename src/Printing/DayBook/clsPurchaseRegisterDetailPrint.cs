@@ -62,8 +62,7 @@ namespace GstBilling.Printing.DayBook
 
         internal System.Text.StringBuilder genratePrn()
         {
-            System.Text.StringBuilder s = getDetails();
-            return s;
+            return getDetails();
         }
 
         /// <summary>

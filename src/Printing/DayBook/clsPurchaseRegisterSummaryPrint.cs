@@ -55,8 +55,7 @@ namespace GstBilling.Printing.DayBook
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder sb1 = getDetails();
-            return sb1;
+            return getDetails();
         }
 
         internal void printToPrinter()

@@ -64,8 +64,7 @@ namespace GstBilling.Printing.DayBook
         /// </summary>
         internal StringBuilder genratePrn()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
         /// <summary>
         /// Printer settings are loaded for the firm after the text is built. F_PRINTER 'D' sends

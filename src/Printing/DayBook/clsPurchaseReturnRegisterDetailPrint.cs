@@ -51,8 +51,7 @@ namespace GstBilling.Printing.DayBook
         
         internal StringBuilder genratePrn()
         {            
-            StringBuilder sbPrint = this.getDetails();
-            return sbPrint;
+            return this.getDetails();
         }
 
         /// <summary>

@@ -68,8 +68,7 @@ namespace GstBilling.Printing.DayBook
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder sb = this.getDetails();
-            return sb;
+            return this.getDetails();
         }
 
         #endregion

@@ -33,8 +33,7 @@ namespace GstBilling.Printing.DayBook
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
 
         internal void printToPrinter()
@@ -212,8 +211,7 @@ namespace GstBilling.Printing.DayBook
 
         private StringBuilder getFooter()
         {
-            StringBuilder sb = new StringBuilder();
-            return sb;
+            return new StringBuilder();
         }
     }
 }

@@ -23,8 +23,7 @@ namespace GstBilling.Printing.DayBook
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder _param = getDetails();
-            return _param;
+            return getDetails();
         }
 
         internal void printToPrinter()

@@ -26,8 +26,7 @@ namespace GstBilling.Printing.DayBook
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder prn = getDetails();
-            return prn;
+            return getDetails();
         }
 
         internal void printToPrinter()

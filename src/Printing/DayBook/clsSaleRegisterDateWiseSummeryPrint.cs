@@ -41,8 +41,7 @@ namespace GstBilling.Printing.DayBook
         /// </summary>
         internal StringBuilder genratePrn()
         {
-            StringBuilder strPrn = getDetails();
-            return strPrn;
+            return getDetails();
         }
 
         /// <summary>
