@@ -20,8 +20,7 @@ namespace GstBilling.Printing.Inventory
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder strBil = getDetails();
-            return strBil;
+            return getDetails();
         }
 
         internal void printToPrinter()
@@ -222,8 +221,7 @@ namespace GstBilling.Printing.Inventory
 
         StringBuilder getFooter()
         {
-            StringBuilder strBil = new StringBuilder();
-            return strBil;
+            return new StringBuilder();
         }
     }
 }

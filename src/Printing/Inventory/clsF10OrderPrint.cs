@@ -22,8 +22,7 @@ namespace GstBilling.Printing.Inventory
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder sbPrn = getDetails();
-            return sbPrn;
+            return getDetails();
         }
 
         /// <summary>

@@ -20,8 +20,7 @@ namespace GstBilling.Printing.Inventory
         internal DataTable dtData;
         internal System.Text.StringBuilder genratePrn()
         {
-            System.Text.StringBuilder prn = getDetails();
-            return prn;
+            return getDetails();
         }
         /// <summary>
         /// Any exception while building or printing is shown in a message box and not rethrown, so
@@ -281,8 +280,7 @@ namespace GstBilling.Printing.Inventory
         /// </summary>
         System.Text.StringBuilder getFooter()
         {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            return sb;
+            return new System.Text.StringBuilder();
         }
     }
 }

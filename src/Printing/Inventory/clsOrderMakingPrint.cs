@@ -42,8 +42,7 @@ namespace GstBilling.Printing.Inventory
         /// </summary>
         internal StringBuilder genratePrn()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
 
         #endregion

@@ -22,8 +22,7 @@ namespace GstBilling.Printing.Inventory
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder strBil = getDetails();
-            return strBil;
+            return getDetails();
         }
 
         internal void printToPrinter()
@@ -232,8 +231,7 @@ namespace GstBilling.Printing.Inventory
 
         StringBuilder getFooter()
         {
-            StringBuilder strBil = new StringBuilder();
-            return strBil;
+            return new StringBuilder();
         }
     }
 }

@@ -23,8 +23,7 @@ namespace GstBilling.Printing.Inventory
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder strBil = getDetails();
-            return strBil;
+            return getDetails();
         }
 
         internal void printToPrinter()

@@ -35,8 +35,7 @@ namespace GstBilling.Printing.Inventory
     /// </summary>
     internal StringBuilder genratePrn()
     {
-      StringBuilder dPrintData = getDetails();
-      return dPrintData;
+      return getDetails();
     }
 
     /// <summary>

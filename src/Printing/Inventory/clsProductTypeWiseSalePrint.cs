@@ -18,8 +18,7 @@ namespace GstBilling.Printing.Inventory
         internal decimal TOTAL = 0;
         internal StringBuilder genratePrn()
         {
-            StringBuilder str = getDetails();
-            return str;
+            return getDetails();
         }
 
         internal void printToPrinter()
@@ -260,8 +259,7 @@ namespace GstBilling.Printing.Inventory
 
         StringBuilder getFooter()
         {
-            StringBuilder str = new StringBuilder();
-            return str;
+            return new StringBuilder();
         }
 
 

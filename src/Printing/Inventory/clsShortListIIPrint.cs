@@ -30,8 +30,7 @@ namespace GstBilling.Printing.Inventory
 
         internal StringBuilder genratePrn()
         {
-            StringBuilder receipt = getDetails();
-            return receipt;
+            return getDetails();
         }
 
         internal void printToPrinter()

@@ -284,8 +284,7 @@ namespace GstBilling.Printing.Inventory
         /// </summary>
         private StringBuilder getFooter()
         {
-            StringBuilder strBuild_ = new StringBuilder();
-            return strBuild_;
+            return new StringBuilder();
         }
     }
 }

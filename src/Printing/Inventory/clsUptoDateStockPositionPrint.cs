@@ -31,8 +31,7 @@ namespace GstBilling.Printing.Inventory
         /// </summary>
         internal StringBuilder genratePrn()
         {
-            StringBuilder BAL1 = getDetails();
-            return BAL1;
+            return getDetails();
         }
         /// <summary>
         /// Any failure is shown to the user in a message box and is not thrown on, so callers
@@ -246,8 +245,7 @@ namespace GstBilling.Printing.Inventory
         }
         StringBuilder getFooter()
         {
-            StringBuilder Str0 = new StringBuilder();
-            return Str0;
+            return new StringBuilder();
         }
 
     }
