@@ -23,8 +23,7 @@ namespace GstBilling.Printing.GstReports
             objSbt.ID = SBT_ID;
             objSbt.GetSBTDetailByID();
             BNAME_ID = objSbt.BNAME_ID;
-            StringBuilder print = getDetails(objSbt, pageSize);
-            return print;
+            return getDetails(objSbt, pageSize);
         }
 
         internal void printToPrinter(int SBT_ID, int pageSize, int noOfCopy)

@@ -25,8 +25,7 @@ namespace GstBilling.Printing.Listing
         /// </summary>
         internal System.Text.StringBuilder genratePrn()
         {
-            System.Text.StringBuilder s = getDetails();
-            return s;
+            return getDetails();
         }
 
         internal void printToPrinter()

@@ -20,8 +20,7 @@ namespace GstBilling.Printing.SpecialManagement
         internal string TOTAL_DIFF;
         internal StringBuilder genratePrn()
         {
-           StringBuilder sb= getDetails();
-            return sb;
+           return getDetails();
         }
         internal void printToPrinter()
         {
