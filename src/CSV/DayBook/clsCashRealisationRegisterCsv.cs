@@ -20,8 +20,7 @@ namespace GstBilling.CSV.DayBook
        
         internal StringBuilder genrateCsv()                                 //public method to generate csv file
         {
-            StringBuilder csv = getDetails();
-            return csv;
+            return getDetails();
         }
 
         private StringBuilder AddColumns()                                  // function to add csv columns

@@ -22,8 +22,7 @@ namespace GstBilling.CSV.DayBook
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sbFinal = getDetails();
-            return sbFinal;
+            return getDetails();
         }
 
 

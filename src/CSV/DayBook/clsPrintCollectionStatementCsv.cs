@@ -25,8 +25,7 @@ namespace GstBilling.CSV.DayBook
         /// </summary>
         internal StringBuilder genrateCsv()
         {
-            StringBuilder _StrBilder = this.getDetails();
-            return _StrBilder;
+            return this.getDetails();
         }
 
         /// <summary>

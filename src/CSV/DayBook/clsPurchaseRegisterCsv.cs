@@ -50,8 +50,7 @@ namespace GstBilling.CSV.DayBook
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sbFinal = getDetails();
-            return sbFinal;
+            return getDetails();
         }
 
 

@@ -18,8 +18,7 @@ namespace GstBilling.CSV.DayBook
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder str = getDetails();
-            return str;
+            return getDetails();
         }
         private StringBuilder AddColumns()
         {

@@ -20,8 +20,7 @@ namespace GstBilling.CSV.DayBook
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder csvBuilder = getDetails();
-            return csvBuilder;
+            return getDetails();
         }
         StringBuilder AddColumns()
         {

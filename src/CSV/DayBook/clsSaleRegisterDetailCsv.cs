@@ -67,8 +67,7 @@ namespace GstBilling.CSV.DayBook
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
 
         StringBuilder AddColumns()

@@ -27,8 +27,7 @@ namespace GstBilling.CSV.DayBook
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder rtStr = getDetails();
-            return rtStr;
+            return getDetails();
         }
 
         private StringBuilder AddColumns()

@@ -21,8 +21,7 @@ namespace GstBilling.CSV.DayBook
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder _StrBilder = this.getDetails();
-            return _StrBilder;
+            return this.getDetails();
         }
 
         private StringBuilder AddColumns()

@@ -19,8 +19,7 @@ namespace GstBilling.CSV.GstReports
         internal SBT objSbt;
         internal StringBuilder genrateCsv()                                 //public method to generate csv file
         {
-            StringBuilder csv = getDetails();
-            return csv;
+            return getDetails();
         }
 
         private StringBuilder AddColumns()                                  // function to add csv columns

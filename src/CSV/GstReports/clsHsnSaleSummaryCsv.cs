@@ -18,8 +18,7 @@ namespace GstBilling.CSV.GstReports
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder csvData = getDetails();
-            return csvData;
+            return getDetails();
         }
 
         private StringBuilder AddColumns()

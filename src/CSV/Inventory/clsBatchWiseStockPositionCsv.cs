@@ -15,8 +15,7 @@ namespace GstBilling.CSV.Inventory
         /// </summary>
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
         private StringBuilder AddColumns()
         {

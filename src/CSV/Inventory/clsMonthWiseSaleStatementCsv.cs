@@ -22,8 +22,7 @@ namespace GstBilling.CSV.Inventory
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder strData=getDetails();
-            return strData;
+            return getDetails();
         }
         /// <summary>
         /// The type line and the caption line must keep the same count of fields as each R row: two

@@ -16,8 +16,7 @@ namespace GstBilling.CSV.Inventory
         internal string F_TYP;
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sbDetail = getDetails();
-            return sbDetail;
+            return getDetails();
         }
 
         //Add Columns

@@ -22,8 +22,7 @@ namespace GstBilling.CSV.Inventory
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sb = getDetails(); 
-            return sb;
+            return getDetails();
         }
 
         private StringBuilder AddColumns()

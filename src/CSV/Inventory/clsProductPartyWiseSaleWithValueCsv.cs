@@ -20,8 +20,7 @@ namespace GstBilling.CSV.Inventory
         internal string TOTAL;
         internal StringBuilder genrateCsv()
         {
-            StringBuilder csvStr = getDetails();
-            return csvStr;
+            return getDetails();
         }
         private StringBuilder AddColumns()
         {

@@ -21,8 +21,7 @@ namespace GstBilling.CSV.Inventory
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder strCsv = getDetails();
-            return strCsv;
+            return getDetails();
         }
 
         private StringBuilder AddColumns()

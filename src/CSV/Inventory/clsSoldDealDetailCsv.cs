@@ -18,8 +18,7 @@ namespace GstBilling.CSV.Inventory
         /// </summary>
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sbCSV = getDetails();
-            return sbCSV;
+            return getDetails();
         }
         private StringBuilder AddColumns()
         {

@@ -21,8 +21,7 @@ namespace GstBilling.CSV.Inventory
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
         private StringBuilder AddColumns()
         {

@@ -25,8 +25,7 @@ namespace GstBilling.CSV.Inventory
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
 
         StringBuilder AddColumns()

@@ -21,8 +21,7 @@ namespace GstBilling.CSV.Inventory
         internal string Special = "";
         internal StringBuilder genrateCsv()
         {
-            StringBuilder csvStr = getDetails();
-            return csvStr;
+            return getDetails();
         }
         private StringBuilder AddColumns()
         {

@@ -18,8 +18,7 @@ namespace GstBilling.CSV.Inventory
         internal string COMPANY;
         internal DataTable dtData;
         internal StringBuilder genrateCsv() {
-            StringBuilder str = getDetails();
-            return str;
+            return getDetails();
         }
         private StringBuilder AddColumns()
         {

@@ -16,8 +16,7 @@ namespace GstBilling.CSV.Inventory {
         internal DataTable dtData;
 
         internal StringBuilder genrateCsv() {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
         #endregion
 

@@ -14,8 +14,7 @@ namespace GstBilling.CSV.List {
         internal DataTable dtData;
 
         internal StringBuilder genrateCsv() {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
         #endregion
 

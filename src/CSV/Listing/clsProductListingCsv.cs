@@ -17,8 +17,7 @@ namespace GstBilling.CSV.Listing
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder csvBuilder = getDetails();
-            return csvBuilder;
+            return getDetails();
         }
         StringBuilder AddColumns()
         {

@@ -25,8 +25,7 @@ namespace GstBilling.CSV.Reports
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder sbFinal = getDetails();
-            return sbFinal;
+            return getDetails();
         }
 
 

@@ -21,8 +21,7 @@ namespace GstBilling.CSV.Reports
 
         internal StringBuilder genrateCsv()
         {
-            StringBuilder csvBuilder = getDetails();
-            return csvBuilder;
+            return getDetails();
         }
         StringBuilder AddColumns()
         {
