@@ -198,7 +198,7 @@ namespace GstBilling.Reports
         {
             
             Application.AddMessageFilter(this);
-            dtStdt.Value = (DateTime)clsStaticMember.STDT;
+            dtStdt.Value = clsStaticMember.STDT;
             gridColumn();
             if ((pnlFirmList != null) && pnlFirmList.Visible)
             {
