@@ -141,13 +141,13 @@ namespace GstBilling.Printing.Reports
                 GstBilling.MemoryTable.clsPrinterStaticMember.getDetailByBnameId(GstBilling.AppClass.clsStaticMember.getFirmIdOfFirstPakaa());
             }
             IS_LASER = GstBilling.MemoryTable.clsPrinterStaticMember.F_PRINTER == 'D' ? false : true;
-            StringBuilder _myTextInYou = getHeader();
-            StringBuilder _myTextInYou2 = AddColumns();
-            StringBuilder _myTextInYou5 = getFooter();            
+            StringBuilder header = getHeader();
+            StringBuilder columns = AddColumns();
+            StringBuilder footer = getFooter();            
             // The header count takes one less than its newlines to allow for the page command at
             // its start.
-            int centerStrLines=System.Text.RegularExpressions.Regex.Matches(_myTextInYou.ToString(), System.Environment.NewLine).Count-1+ System.Text.RegularExpressions.Regex.Matches(_myTextInYou2.ToString(), System.Environment.NewLine).Count;                     
-            int bottomStrLines = System.Text.RegularExpressions.Regex.Matches(_myTextInYou5.ToString(), System.Environment.NewLine).Count;
+            int centerStrLines=System.Text.RegularExpressions.Regex.Matches(header.ToString(), System.Environment.NewLine).Count-1+ System.Text.RegularExpressions.Regex.Matches(columns.ToString(), System.Environment.NewLine).Count;                     
+            int bottomStrLines = System.Text.RegularExpressions.Regex.Matches(footer.ToString(), System.Environment.NewLine).Count;
             StringBuilder _myString = new StringBuilder();
             int lineCount = 0;            
             DataRow dr;
@@ -223,12 +223,12 @@ namespace GstBilling.Printing.Reports
             int restLine = maxLine - (lineCount + centerStrLines);
             if (restLine >= bottomStrLines)
             {                
-                _myString.Append(_myTextInYou5.ToString());
+                _myString.Append(footer.ToString());
             }
             else
             {
                 _myString.AppendLine(formfeed);
-                _myString.Append(_myTextInYou5.ToString());
+                _myString.Append(footer.ToString());
             }
             // Ends with a form feed so the next print starts on a fresh page.
             _myString.Append(formfeed);            
