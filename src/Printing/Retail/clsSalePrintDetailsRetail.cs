@@ -220,7 +220,7 @@ namespace GstBilling.Printing.Retail
             Int32 k = 0;
             decimal ActTotal = 0;
             int ColLen;
-            int jjj = 0;
+            int itemNo = 0;
             for (int i = 0; i < dtSptClone.Rows.Count; i++)
             {
                 detailLines++;
@@ -306,7 +306,7 @@ namespace GstBilling.Printing.Retail
 
                 if (drSPT["F_WHATTODO"].ToString()[0] != 'R')
                 {
-                    jjj++;
+                    itemNo++;
                     for (int j = 0; j < dtPpt.Rows.Count; j++)
                     {
                         //Add plus on columns in right align. Ex Discuount column.
@@ -334,8 +334,8 @@ namespace GstBilling.Printing.Retail
                         catch
                         {
                             // If the field cannot be read or converted, the printed-row counter
-                            // jjj is shown in that column, padded to its width.
-                            detailjoin = detailjoin + jjj.ToString().PadLeft(Convert.ToInt32(dtPpt.Rows[j].ItemArray[4]), ' ');
+                            // itemNo is shown in that column, padded to its width.
+                            detailjoin = detailjoin + itemNo.ToString().PadLeft(Convert.ToInt32(dtPpt.Rows[j].ItemArray[4]), ' ');
                         }
                     }
                 }
