@@ -149,7 +149,7 @@ namespace GstBilling.Printing
            top1 = "".PadLeft(112, '─');
            bot1 = "".PadLeft(112, '─');
 
-           string ccc = Columns;
+           string upperHeading = Columns;
 
 
            // Columns starts with a separator that is removed when printed, so every position
@@ -164,11 +164,12 @@ namespace GstBilling.Printing
                }
            }
 
-           // ccc holds only the upper heading text. If it is blank, no title needed two lines.
-           ccc = ccc.Replace("│", "");
+           // upperHeading holds only the upper heading text. If it is blank, no title needed two
+           // lines.
+           upperHeading = upperHeading.Replace("│", "");
 
            Str.AppendLine(cpi12_on + top1);
-           if (ccc.Trim() != "")
+           if (upperHeading.Trim() != "")
            {
                // The upper heading line is printed only when some title wraps. Otherwise the
                // header stays one line shorter.
