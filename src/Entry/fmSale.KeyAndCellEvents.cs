@@ -16,6 +16,7 @@ using iTextSharp.text.pdf;
 using System.Text.RegularExpressions;
 using GstBilling.CustomControl;
 using System.Drawing.Printing;
+using GstBilling.UserCustomControl;
 namespace GstBilling.Entry
 {
     public partial class fmSale : Form, IMessageFilter
@@ -607,14 +608,14 @@ namespace GstBilling.Entry
                     }
                     if(columnName == "cgst")
                     {
-                        if (clsStaticMember.IsGstValid(gstValue,0) == false)
+                        if (clsStaticMember.IsGstValid(gstValue, Tax_Type.CGST) == false)
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong CGST.");
                         }
                     }else if (columnName == "sgst")
                     {
-                        if (clsStaticMember.IsGstValid(gstValue, 1) == false)
+                        if (clsStaticMember.IsGstValid(gstValue, Tax_Type.SGST) == false)
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong SGST.");
@@ -622,7 +623,7 @@ namespace GstBilling.Entry
                     }
                     else
                     {
-                        if (clsStaticMember.IsGstValid(gstValue,2) == false)
+                        if (clsStaticMember.IsGstValid(gstValue, Tax_Type.IGST) == false)
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong IGST.");

@@ -2100,7 +2100,7 @@ namespace GstBilling.Entry
                         {
                             // The second argument selects the tax kind as used here: 0 for CGST, 1
                             // for SGST, 2 for IGST.
-                            if (!clsStaticMember.IsGstValid(gstValue, 0))
+                            if (!clsStaticMember.IsGstValid(gstValue, Tax_Type.CGST))
                             {
                                 e.Cancel = true;
                                 this.ShowMessage("Wrong CGST.");
@@ -2108,13 +2108,13 @@ namespace GstBilling.Entry
                         }
                         else if (name == "sgst")
                         {
-                            if (!clsStaticMember.IsGstValid(gstValue, 1))
+                            if (!clsStaticMember.IsGstValid(gstValue, Tax_Type.SGST))
                             {
                                 e.Cancel = true;
                                 this.ShowMessage("Wrong SGST.");
                             }
                         }
-                        else if (!clsStaticMember.IsGstValid(gstValue, 2))
+                        else if (!clsStaticMember.IsGstValid(gstValue, Tax_Type.IGST))
                         {
                             e.Cancel = true;
                             this.ShowMessage("Wrong IGST.");

@@ -218,7 +218,7 @@ namespace GstBilling.UserCustomControl
         {
             if (!string.IsNullOrEmpty(txtCgst.Text))
             {
-                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtCgst.Text), 0))
+                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtCgst.Text), Tax_Type.CGST))
                 {
                     e.Cancel = true;
                     txtCgst.Focus();
@@ -234,7 +234,7 @@ namespace GstBilling.UserCustomControl
             if (!string.IsNullOrEmpty(txtSgst.Text))
             {
                 // SGST goes through the same check with its own second argument.
-                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtSgst.Text), 1))
+                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtSgst.Text), Tax_Type.SGST))
                 {
                     e.Cancel = true;
                     txtSgst.Focus();
@@ -249,7 +249,7 @@ namespace GstBilling.UserCustomControl
         {
             if (!string.IsNullOrEmpty(txtIgst.Text))
             {
-                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtIgst.Text), 2))
+                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtIgst.Text), Tax_Type.IGST))
                 {
                     e.Cancel = true;
                     txtIgst.Focus();

@@ -274,7 +274,7 @@ namespace GstBilling.UserCustomControl
         {
             if (!String.IsNullOrEmpty(txtCgst.Text))
             {
-                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtCgst.Text), 0))
+                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtCgst.Text), Tax_Type.CGST))
                 {
                     e.Cancel = true;
                     txtCgst.Focus();
@@ -292,7 +292,7 @@ namespace GstBilling.UserCustomControl
         {
             if (!String.IsNullOrEmpty(txtSgst.Text))
             {
-                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtSgst.Text), 1))
+                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtSgst.Text), Tax_Type.SGST))
                 {
                     e.Cancel = true;
                     txtSgst.Focus();
@@ -308,7 +308,7 @@ namespace GstBilling.UserCustomControl
         {
             if (!String.IsNullOrEmpty(txtIgst.Text))
             {
-                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtIgst.Text), 2))
+                if (!clsStaticMember.IsGstValid(Convert.ToDecimal(txtIgst.Text), Tax_Type.IGST))
                 {
                     e.Cancel = true;
                     txtIgst.Focus();
