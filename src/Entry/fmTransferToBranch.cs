@@ -1179,8 +1179,7 @@ namespace GstBilling.Entry
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
-            // 0x100 is the same value as the WM_KEYDOWN constant (256) declared above.
-            if (m.Msg == 0x100L)
+            if (m.Msg == WM_KEYDOWN)
             {
                 // WParam carries the virtual-key code. Masking with Keys.KeyCode drops modifier
                 // bits, so Down and Tab match with or without Shift or Ctrl.
