@@ -140,7 +140,7 @@ namespace GstBilling.GstReports.Gstr2
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "ucGstr2JsonlExportOption";
             this.Size = new System.Drawing.Size(465, 143);
-            this.Load += new System.EventHandler(this.ucExcelExportOption_Load);
+            this.Load += new System.EventHandler(this.ucGstr2JsonlExportOption_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -11,7 +11,7 @@ namespace GstBilling.GstReports.Gstr2
             InitializeComponent();
         }
 
-        private void ucExcelExportOption_Load(object sender, EventArgs e)
+        private void ucGstr2JsonlExportOption_Load(object sender, EventArgs e)
         {
             // Each box starts unchecked, so checking it here raises CheckedChanged and sets its
             // static flag; all four sections default to export.
