@@ -580,8 +580,7 @@ namespace GstBilling.GstReports
         }
         private StringBuilder genratePrn()
         {
-            StringBuilder sb = getDetails();
-            return sb;
+            return getDetails();
         }
         private void printToPrinter()
         {

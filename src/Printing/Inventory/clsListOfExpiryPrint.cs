@@ -29,8 +29,7 @@ namespace GstBilling.Printing.Inventory
       
         internal StringBuilder genratePrn()
         {
-            StringBuilder strPrint = getDetails();
-            return strPrint;
+            return getDetails();
         }
         
         internal void printToPrinter()

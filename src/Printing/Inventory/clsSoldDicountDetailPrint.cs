@@ -22,8 +22,7 @@ namespace GstBilling.Printing.Inventory
         
         internal StringBuilder genratePrn()
         {
-            StringBuilder strPrint = getDetails();
-            return strPrint;
+            return getDetails();
         }
 
         /// <summary>

@@ -27,8 +27,7 @@ namespace GstBilling.Printing.Reports
        
         internal StringBuilder genratePrn()
         {
-            StringBuilder strPrint = getDetails();
-            return strPrint;
+            return getDetails();
         }
        
         internal void printToPrinter()
