@@ -552,7 +552,7 @@ namespace GstBilling.AiocdMtd
 			{
 				string[] parts = exp.Split('/');
 				month = parts[0];
-				year = ("20" + exp.Split('/')[1]);
+				year = ("20" + parts[1]);
 				int lastDay = DateTime.DaysInMonth(Convert.ToInt32(year), Convert.ToInt32(month));
 				result = lastDay.ToString("00") + month + year;
 				return result;
