@@ -281,7 +281,7 @@ namespace GstBilling.Common
             }
             else if (clsStaticMember.APP_TYPE == clsAppSetEntryMember.APP_TYPE_PHARAM_RETAIL)
             {
-                objFm = new GstBilling.Retail.fmRetailSale(clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_LOCAL);
+                objFm = new GstBilling.Retail.fmRetailSale(clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST);
             }
             else if (clsStaticMember.APP_TYPE == clsAppSetEntryMember.APP_TYPE_PAINT)
             {
