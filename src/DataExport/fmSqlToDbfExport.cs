@@ -144,5 +144,14 @@ namespace GstBilling.DataExport
         {
 
         }
+
+        private void fmSqlToDbfExport_KeyDown(object sender, KeyEventArgs e)
+        {
+            // The form has no border or control box: Escape closes it.
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.Close();
+            }
+        }
     }
 }

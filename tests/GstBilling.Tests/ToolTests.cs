@@ -713,6 +713,25 @@ namespace GstBilling.Tests
             Assert.Equal(6m, clsQueryClass.ExecuteScalerDecimal("SELECT F_CGST FROM SPT WHERE BILL_NO='T1'"));
         }
         [Fact]
+        public void ExportToolStartsItsExportAndClosesOnEscape()
+        {
+            using (DatabaseTools.fmDbToolMultiple tool = new DatabaseTools.fmDbToolMultiple())
+            {
+                tool.Show();
+                Find<Button>(tool, "button5").PerformClick();
+                DataExport.fmSqlToDbfExport fm = Application.OpenForms.OfType<DataExport.fmSqlToDbfExport>().Single();
+                Button export = Find<Button>(fm, "button1");
+                // The codes go to the dBase writer, which opens its folder through OLE DB: Mono has none.
+                Exception ex = Record.Exception(() => export.PerformClick());
+                Assert.Contains("DataSetIntoDBF", ex.StackTrace);
+                // Escape pressed on the button reaches the form, which previews the keys.
+                Message key = Message.Create(export.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                object[] args = { key };
+                typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(export, args);
+                Assert.True(fm.IsDisposed);
+            }
+        }
+        [Fact]
         public void PurchaseRowsWithNoSaleAreDeletedAndSoldOnesKept()
         {
             // A sale line with no batch number comes before the sale of batch 901.
