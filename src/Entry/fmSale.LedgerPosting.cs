@@ -529,8 +529,8 @@ namespace GstBilling.Entry
                 objSbt.F_FRAMT = 0;
                 objSbt.F_NOOFCASE = 0;
                 objSbt.F_REMARK = "";
-                pnlDistributionCourier.clearTxt();
             }
+            pnlDistributionCourier.clearTxt();
         }
         /// <summary>
         /// Runs only when a bill is being modified. A new bill keeps whatever the panel already
