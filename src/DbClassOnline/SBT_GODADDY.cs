@@ -230,7 +230,7 @@ namespace GstBilling.DbClassOnline
             {
                // Style 103 formats the date as text in dd/mm/yyyy form, so this column sorts as
                // text and not as a date.
-               SqlCommand com = new SqlCommand("SELECT  BNAME.ID, SBT.ID AS SBT_ID, (BNAME.N_NAME+', '+BNAME.N_ADR+','+BNAME.N_CITY) AS ADR, BNAME.N_GSTIN, BNAME.N_MOBILE, CONVERT(VARCHAR(10),SBT.F_DATE,103) AS F_DATE, SBT.BILL_NO, SBT.BIL_TOT_AMT, SBT.SPT, SBT.CRDT FROM BNAME INNER JOIN SBT ON BNAME.ID = SBT.BNAME_ID WHERE SBT.N_GSTIN=@N_GSTIN AND F_DATE>=@F_DATE AND (IS_NOTFID IS NULL OR IS_NOTFID=@IS_NOTFID)",con);
+               SqlCommand com = new SqlCommand("SELECT  BNAME.ID, SBT.ID AS SBT_ID, (BNAME.N_NAME+', '+BNAME.N_ADR+','+BNAME.N_CITY) AS ADR, BNAME.N_GSTIN, BNAME.N_MOBILE, CONVERT(VARCHAR(10),SBT.F_DATE,103) AS F_DATE, SBT.BILL_NO, SBT.BIL_TOT_AMT, SBT.SPT, SBT.CRDT FROM BNAME INNER JOIN SBT ON BNAME.N_GSTIN = SBT.BNAME_ID WHERE SBT.N_GSTIN=@N_GSTIN AND F_DATE>=@F_DATE AND (IS_NOTFID IS NULL OR IS_NOTFID=@IS_NOTFID)",con);
                 com.Parameters.AddWithValue("@N_GSTIN", this.N_GSTIN);
                 com.Parameters.AddWithValue("@F_DATE", this.F_DATE);
                 com.Parameters.AddWithValue("@IS_NOTFID", this.IS_NOTFID);

@@ -275,6 +275,13 @@ namespace GstBilling.Tests
             Assert.StartsWith("H,RENDAREN,U1," + DateTime.Today.ToString("ddMMyyyy"), csv);
             Assert.Contains("T,CIPLA," + pms + ",CETRIZ 10,10 TAB,3", csv);
 
+            // On the buyer's side (its firm's GSTIN the party's) the bill is found for the notice.
+            clsQueryClass.ExcuteQuery("UPDATE BNAME SET N_GSTIN='09AAAPA0001A1Z4' WHERE ID=1");
+            new clsMdiLoad().fillFirmMain();
+            DataRow notice = DbClassOnline.clsPurchaseImportOnNet.getUnImportedPurchase(false).Rows.Cast<DataRow>().Single();
+            Assert.Equal("U1", notice["BILL_NO"]);
+            Assert.StartsWith("MY FIRM, ", notice["ADR"].ToString());
+
             // The failed FTP sends were reported locally; the error upload sends them on once.
             ErrorReporting.clsErrorReportOnnet.uploadError();
             ErrorReporting.clsErrorReportOnnet.uploadError();
