@@ -439,9 +439,10 @@ namespace GstBilling.Entry
             SBT objsbt = new SBT();
             objsbt.ID = MODIFY_SBT_ID;
             objsbt.GetSBTDetailByID();
-                    // The lookup takes the current screen date and note number together with the
-                    // snapshot of the original party and bill.
-                    objFat.F_DATE = dtDate.Value.Date;
+                    // The lookup takes the stored note's date (objDbn is not yet refilled from the
+                    // screen) and the note number together with the snapshot of the original party
+                    // and bill.
+                    objFat.F_DATE = objDbn.F_DATE;
                     objFat.V_NO = MODIFY_AMS_ID;
                     objFat.F_COMP = F_STTYPE;
                     objFat.F_BDATE = objsbt.F_DATE.Date;

@@ -440,9 +440,9 @@ namespace GstBilling.Entry
             DbClass.PIT objPit = new DbClass.PIT();
             objPit.ID = MODIFY_PIT_ID;
             objPit.GetPITDetailByID();
-            // The date and reference number come from the screen as it is now, while the bill and
-            // party come from the MODIFY_ fields.
-            objFat.F_DATE = dtDate.Value.Date;
+            // The date comes from the stored note (objDbn is not yet refilled from the screen),
+            // the reference number from the screen, and the bill and party from the MODIFY_ fields.
+            objFat.F_DATE = objDbn.F_DATE;
             objFat.V_NO = MODIFY_AMS_ID;
             objFat.F_COMP = F_STTYPE;
             objFat.F_BDATE = objPit.INV_DATE.Date;
