@@ -456,8 +456,13 @@ namespace GstBilling.Entry
         #region Update Paid Amount in sbt Table
         private void updateSbtPaidAmt()
         {
-            decimal balAmt = MODIFY_PDAMT - Convert.ToDecimal(txtAmt.Text);
-            objSbt.F_PDAMT = -balAmt;
+            // The stored amount (none for a new note) comes off the bill it was set against,
+            // which in correct mode need not be the bill now chosen.
+            SBT objsbt = new SBT();
+            objsbt.ID = MODIFY_SBT_ID;
+            objsbt.F_PDAMT = -MODIFY_PDAMT;
+            objsbt.ModifySbtPaidAmt();
+            objSbt.F_PDAMT = Convert.ToDecimal(txtAmt.Text);
             objSbt.ModifySbtPaidAmt();
         }
         #endregion

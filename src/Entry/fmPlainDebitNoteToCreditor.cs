@@ -455,8 +455,13 @@ namespace GstBilling.Entry
 
         void updatePitPaidAmt()
         {
-            decimal newAmt = MODIFY_PDAMT - Convert.ToDecimal(txtAmt.Text);
-            objPit.F_PDAMT = -newAmt;
+            // The stored amount (none for a new note) comes off the bill it was set against,
+            // which in correct mode need not be the bill now chosen.
+            DbClass.PIT objpit = new DbClass.PIT();
+            objpit.ID = MODIFY_PIT_ID;
+            objpit.F_PDAMT = -MODIFY_PDAMT;
+            objpit.ModifyPitPaidAmt();
+            objPit.F_PDAMT = Convert.ToDecimal(txtAmt.Text);
             objPit.ModifyPitPaidAmt();
         }
 
