@@ -558,6 +558,37 @@ namespace GstBilling.Tests
             Assert.Equal(new object[] { 224m, 112m }, clsQueryClass.getDataTable("SELECT BIL_TOT_AM FROM SBT ORDER BY BILL_NO").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
         }
         [Fact]
+        public void MargLedgerImportPostsADebitAsADebitAndACreditAsACredit()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME) VALUES(1,'ZZ LEDGER PARTY')");
+            int party = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ LEDGER PARTY'");
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS_OLD(AMS_CODE,AMS_ID) VALUES('L001'," + party + ")");
+            string folder = Path.Combine(Path.GetTempPath(), "gstbilling_tools_marg_ledger");
+            Directory.CreateDirectory(folder);
+            // Two journal rows of the party: a debit of 100 and a credit of 40.
+            WriteDbf(Path.Combine(folder, "GLEDGER.DBF"),
+                new[] { new[] { "BOOK", "C", "1" }, new[] { "DATE", "D", "8" }, new[] { "CODE", "C", "8" }, new[] { "CODE1", "C", "8" }, new[] { "REMARK1", "C", "20" },
+                    new[] { "REMARK2", "C", "20" }, new[] { "DEBIT", "N", "12", "2" }, new[] { "CREDIT", "N", "12", "2" } },
+                new object[] { "J", "20260420", "L001", "", "DR NOTE", "", 100, 0 },
+                new object[] { "J", "20260421", "L001", "", "CR NOTE", "", 0, 40 });
+            using (DataImport.fmMargDataImport fm = new DataImport.fmMargDataImport())
+            {
+                Find<TextBox>(fm, "txtDbfPath").Text = folder;
+                fm.Show();
+                Find<CheckBox>(fm, "chkPendings").Checked = true;
+                Find<Button>(fm, "btnImport").PerformClick();
+                System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)fm.GetType().GetField("bgWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                DateTime until = DateTime.Now.AddMinutes(1);
+                while ((worker.IsBusy || !fm.Enabled) && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+            }
+            // A debit is kept negative and marked D, a credit positive and marked C.
+            Assert.Equal(new object[] { "D", -100m, "C", 40m }, clsQueryClass.getDataTable("SELECT DBT_CDT, AMOUNT FROM FAT WHERE A_CODE=" + party + " ORDER BY F_DATE").Rows.Cast<DataRow>()
+                .SelectMany(r => new object[] { r["DBT_CDT"].ToString(), r["AMOUNT"] }).ToArray());
+        }
+        [Fact]
         public void DbaseSaleImportPostsAnInterStateRetailBillThroughItsIgstAccounts()
         {
             // A retail bill to another state, on credit: 100 taxable at 12% IGST, as the dBase

@@ -48,17 +48,17 @@ namespace GstBilling.DataImport.Marg
                     debitAmount = Convert.ToDecimal(dr["DEBIT"]);
                     creditAmount = Convert.ToDecimal(dr["CREDIT"]);
 
-                    // A positive DEBIT wins when both sides are set. The debit is stored as a
-                    // positive amount marked 'C'. A credit is stored negated and marked 'D'.
+                    // A positive DEBIT wins when both sides are set. The debit is stored
+                    // negated and marked 'D'. A credit is stored as a positive amount marked 'C'.
                     if (debitAmount > 0)
                     {
-                        objFat.AMOUNT = debitAmount;
-                        objFat.DBT_CDT = 'C';
+                        objFat.AMOUNT = -debitAmount;
+                        objFat.DBT_CDT = 'D';
                     }
                     else if (creditAmount > 0)
                     {
-                        objFat.AMOUNT = -creditAmount;
-                        objFat.DBT_CDT = 'D';
+                        objFat.AMOUNT = creditAmount;
+                        objFat.DBT_CDT = 'C';
                     }
                     // Rows with neither side positive are never saved.
                     if (objFat.AMOUNT != 0)
