@@ -190,8 +190,9 @@ namespace GstBilling.GstReports
             dr["Note Date"] = dtTemp.Rows[i]["F_DATE"];
             dr["Note Type"] = "C";
 
-            // Place of supply is always built from state code 9, whatever the note holds.
-            dr["Place Of Supply"] = getStateOfSupply(9);
+            // Place of supply is the party's state; a party with none takes STATE_CODE (9 unless
+            // changed), as B2CS does.
+            dr["Place Of Supply"] = getStateOfSupply(dtTemp.Rows[i]["STATE_CD"] == DBNull.Value ? AppClass.clsStaticMember.STATE_CODE : AppClass.clsStaticMember.getStateCodeById(Convert.ToInt32(dtTemp.Rows[i]["STATE_CD"])));
 
             dr["Note Value"] = dtTemp.Rows[i]["INVVAL"];
 
