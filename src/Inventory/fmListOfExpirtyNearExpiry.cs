@@ -301,11 +301,11 @@ namespace GstBilling.Inventory
             }
             else if (cmbSorting.SelectedIndex == 1)
             {
-                strSql.Append(" ORDER BY AMS.A_NAME");
+                strSql.Append(" ORDER BY PPT.F_MFD,AMS.A_NAME");
             }
             else if (cmbSorting.SelectedIndex == 2)
             {
-                strSql.Append(" ORDER BY PPT.F_MFD,AMS.A_NAME");
+                strSql.Append(" ORDER BY AMS.A_NAME");
             }
             DataTable dt = clsQueryClass.getDataTable(strSql.ToString());
             if (dt.Rows.Count > 0)

@@ -914,6 +914,29 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void NearExpiryListSortsCompanyWiseByTheMakerAndSupplierWiseByTheSupplier()
+        {
+            // Beside CROCIN (GSK, from RAM MEDICALS, 12/26): AZEE (ABBOTT, from ZZ PHARMA, 11/26).
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,IS_TCS,A_PAN,A_PONO,A_PODT,BAL_ID) VALUES(1,'ZZ PHARMA','MAIN ROAD','LUCKNOW',0,'','','20250401'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ")");
+            new PPT
+            {
+                M_ID = 1, PMS_ID = pmsId, AMS_ID = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='ZZ PHARMA'"), P_NAME = "AZEE", P_PACKING = "6 TAB", BAT_NO = "A1", F_EXPDT = "11/26",
+                P_QNT = 5, F_QNT = 60, F_MFD = "ABBOTT", F_RECSTO = 2, F_STTYPE = 'F', F_CACR = ' ', F_NORMAL = 'N', F_WHATREP = ' ', F_EXUP = 'U', F_DATE = new DateTime(2025, 5, 2), F_RECDT = new DateTime(2025, 5, 2)
+            }.SavePPT();
+            fmListOfExpirtyNearExpiry fm = Show<fmListOfExpirtyNearExpiry>();
+            SetDates(fm, new DateTime(2026, 10, 1), new DateTime(2026, 12, 31));
+            ComboBox sorting = Find<ComboBox>(fm, "cmbSorting");
+            string[] products(string sort)
+            {
+                sorting.SelectedItem = sort;
+                PressShow(fm);
+                return Find<DataGridView>(fm, "gridMain").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["batch"].Value != null).Select(r => r.Cells["pname"].Value.ToString()).ToArray();
+            }
+            Assert.Equal(new[] { "AZEE", "CROCIN" }, products("Company Wise"));
+            Assert.Equal(new[] { "CROCIN", "AZEE" }, products("Supplier Wise"));
+        }
+
+        [Fact]
         public void ProductLedgerRunsTheClosingStockAndExportsIt()
         {
             fmProductLedger fm = Show<fmProductLedger>();
