@@ -492,6 +492,11 @@ namespace GstBilling.DbClass
             return getQnt("SUM(SPT.S_QNT) AS S_QNT", "SPT.F_DATE>=@F_DATE AND SPT.F_WHATTODO<>@F_WHATTODO");
         }
 
+        internal DataTable getAllFQNT_NormalFree_FromDate()
+        {
+            return getQnt("CAST(SUM(CAST(SPT.F_QNT AS INT)) AS INT) AS F_QNT", "SPT.F_DATE>=@F_DATE AND SPT.F_WHATTODO<>@F_WHATTODO AND " + FREE_QNT);
+        }
+
         /// <summary>
         /// Each sale line from F_DATE to ENDDT (of the firm BNAME_ID_SBT when set) that is or is
         /// not of the kind F_WHATTODO, with its deal or free quantity (F_QNT).

@@ -498,7 +498,7 @@ private void fillGrid()
         // back by Days. For example, an order date of the 10th with Days 7 makes it the 3rd.
         objSpt.F_DATE = dtDate.Value.AddDays(-Days);
         objExt.dtSptSqntNormalInDays = objSpt.getAllSQNT_NormalFree_FromDate();
-        objExt.dtSptFqntNormalInDays = objSpt.getAllFQNT_NormalFree_ByDate();
+        objExt.dtSptFqntNormalInDays = objSpt.getAllFQNT_NormalFree_FromDate();
     }
 
     gridMain.Rows.Clear();

@@ -1341,6 +1341,9 @@ namespace GstBilling.Tests
             Assert.Equal(7m, Convert.ToDecimal(row.Cells["ordqnt"].Value));
             Assert.Empty(Rows(fm, "pname", "DOLO"));
             Assert.Equal("156.80", Find<Label>(fm, "lblTotal").Text);
+            // The free quantity of the 30 days is read from their first day on: the 1 free of 10 May.
+            Func<Form, object> freeInDays = f => ((clsOrderMakingExt)f.GetType().GetField("objExt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).dtSptFqntNormalInDays.Rows[0]["F_QNT"];
+            Assert.Equal(1, Convert.ToInt32(freeInDays(fm)));
 
             Find<Button>(fm, "btnSave").PerformClick();
             DataRow saved = clsQueryClass.getDataTable("SELECT * FROM ORD").Rows.Cast<DataRow>().Single();
