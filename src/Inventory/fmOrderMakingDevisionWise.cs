@@ -475,7 +475,7 @@ namespace GstBilling.Inventory
                 // those still use the order date. For example, the 10th with Days 7 gives the 3rd.
                 objSpt.F_DATE = dtDate.Value.AddDays(-Convert.ToInt32(txtDays.Text));
                 objExt.dtSptSqntNormalInDays = objSpt.getAllSQNT_NormalFree_FromDate();
-                objExt.dtSptFqntNormalInDays = objSpt.getAllFQNT_NormalFree_ByDate();
+                objExt.dtSptFqntNormalInDays = objSpt.getAllFQNT_NormalFree_FromDate();
             }
 
             #endregion

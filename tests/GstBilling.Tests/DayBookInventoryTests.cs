@@ -1381,6 +1381,7 @@ namespace GstBilling.Tests
             Pick(division, "SHIV", "txtPartyName");
             Assert.Equal(7m, Convert.ToDecimal(Rows(division, "pname", "CROCIN").Single().Cells["ordqnt"].Value));
             Assert.Equal(0m, Convert.ToDecimal(Rows(division, "pname", "DOLO").Single().Cells["ordqnt"].Value));
+            Assert.Equal(1, Convert.ToInt32(freeInDays(division)));
             Find<Button>(division, "btnSave").PerformClick();
             Assert.Equal(7m, Convert.ToDecimal(clsQueryClass.getDataTable("SELECT F_QTY FROM ORD WHERE F_TYP='" + EntryStaticMember.clsOrdStaticMember.F_TYP_DIVISION + "'").Rows[0][0]));
             Assert.All(messages, m => Assert.Contains("This Supplier Only?", m));
