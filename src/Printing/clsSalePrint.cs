@@ -88,19 +88,26 @@ namespace GstBilling.Printing
                     // Printing runs on a background thread so the form stays responsive; the
                     // threads of a sale's several bills print one after another (under Mono two
                     // drawing at once lost a page or ended the program). Errors raised on that
-                    // thread are not caught by the catch below, and the print job can be cut off
-                    // if the app exits.
+                    // thread are shown by its own catch, as the catch below shows the others, and
+                    // the print job can be cut off if the app exits.
                     Thread printThread = new Thread(() =>
                     {
                         Thread.CurrentThread.Priority = ThreadPriority.Highest;
                         Thread.CurrentThread.IsBackground = true;
 
-                        lock (printLock)
+                        try
                         {
-                            PrintDocument Printdoc = objLaser.PrintToLaser(sb, false);
-                            // Convert.ToInt16 throws if noOfCopy is above 32767.
-                            Printdoc.PrinterSettings.Copies =Convert.ToInt16( noOfCopy);
-                            Printdoc.Print();
+                            lock (printLock)
+                            {
+                                PrintDocument Printdoc = objLaser.PrintToLaser(sb, false);
+                                // Convert.ToInt16 throws if noOfCopy is above 32767.
+                                Printdoc.PrinterSettings.Copies =Convert.ToInt16( noOfCopy);
+                                Printdoc.Print();
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
                         }
                     });
 
