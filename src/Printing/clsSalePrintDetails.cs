@@ -243,7 +243,7 @@ namespace GstBilling.Printing
                 DataRow dr = temptDt.Rows[j];
 
                 //for total carry forword amount
-                currentAmt = Convert.ToDecimal(dr["F_CGSTAMT"]);
+                currentAmt = Convert.ToDecimal(dr["F_CGSTAMT"]) + Convert.ToDecimal(dr["F_IGSTAMT"]);
                 if (dr["F_WHATTODO"].ToString()[0] == clsSptEntryMember.F_WHATTODO_NORMAL)
                     totalCarryForwardAmt += currentAmt;
                 else if (dr["F_WHATTODO"].ToString()[0] == clsSptEntryMember.F_WHATTODO_REPLACEMENT)

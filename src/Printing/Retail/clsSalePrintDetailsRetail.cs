@@ -227,9 +227,10 @@ namespace GstBilling.Printing.Retail
                 detailjoin = "";
                 drSPT = dtSptClone.Rows[i];
 
-                // The running total is taken from F_CGSTAMT. Rows with F_WHATTODO "R" are left out
+                // The running total is taken from the taxable amount, F_CGSTAMT on a local bill and
+                // F_IGSTAMT on an IGST bill (the other is 0). Rows with F_WHATTODO "R" are left out
                 // of it and are not printed.
-                decimal SubTotal = Convert.ToDecimal(drSPT["F_CGSTAMT"]);
+                decimal SubTotal = Convert.ToDecimal(drSPT["F_CGSTAMT"]) + Convert.ToDecimal(drSPT["F_IGSTAMT"]);
 
                 if (drSPT["F_WHATTODO"].ToString() != "R")
                 {
