@@ -267,7 +267,7 @@ namespace GstBilling.Printing
                         linesCount = 0;
                         isLastCarryForwardDone = true;
                         sbFinal.AppendLine("".PadLeft(136, '─'));
-                        sbFinal.AppendLine("Total Carried Forward To Next Page-->" + totalCarryForwardAmt);
+                        sbFinal.AppendLine("Total Carried Forward To Next Page-->" + (totalCarryForwardAmt - currentAmt));
                         sbFinal.AppendLine("".PadLeft(136, '─'));
                         sbFinal.AppendLine(formfeed);
                     }
