@@ -269,6 +269,7 @@ namespace GstBilling.Printing
             printFont = new Font("Courier New", 10,
                FontStyle.Regular);
             cpiWoring = 10;
+            style = PRINT_STYLE;
 
             // Split by newline characters - handles both \n and \r\n
             string[] lines = sb.ToString().Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
