@@ -7,6 +7,10 @@ namespace GstBilling.PharmaRack
 {
     class clsSaveOrderToDbPharmaRack
     {
+        // One generator for every order: new ones made within the same tick share its seed and
+        // give the same values.
+        static readonly Random generator = new Random();
+
         /// <summary>
         /// Returns the number of line items saved across all orders; duplicates are not counted.
         /// </summary>
@@ -28,7 +32,6 @@ namespace GstBilling.PharmaRack
                 string SALESMEN_CODE = (string)jInformation["SalesmanCode"];
                 // One ERP_REFID per order, shared by all its lines: an eight-digit value from
                 // 10000000 to 99999998.
-                var generator = new Random();
                 var orderID = generator.Next(10000000, 99999999);
                 JArray jItemDetails = (JArray)jInformation["OrderDetails"];
                 for (int j = 0; j < jItemDetails.Count; j++)

@@ -11,6 +11,10 @@ namespace GstBilling.Retailio
 {
     class clsSaveOrderToDbRetailio
     {
+        // One generator for every order: new ones made within the same tick share its seed and
+        // give the same values.
+        static readonly Random rnd1 = new Random();
+
         /// <summary>
         /// Parses a downloaded order feed and saves each order item as its own EORDER row; any
         /// parse or conversion error aborts the remaining orders and is shown in a message box.
@@ -37,7 +41,6 @@ namespace GstBilling.Retailio
                     
                     // One random reference per order, shared by all of its items; values fall in
                     // 10000000 to 99999999.
-                    Random rnd1 = new Random();
                     int rand1 = rnd1.Next(10000000, 99999999);  
                     JArray jorderItems = (JArray)joOrder1["orderItems"];              
 
