@@ -22,11 +22,6 @@ namespace GstBilling.SpecialManagement
                 {
                     try
                     {
-                        // Every stored code is deleted before the JSON rows are inserted, so this
-                        // branch replaces the whole list rather than merging.
-                        DbClass.HSNLST cHSNLST = new DbClass.HSNLST();
-                        cHSNLST.DeleteAll();
-
                         string jsonStr = File.ReadAllText(openFile.FileName);
                         var serializer = new JavaScriptSerializer();
                         // A file longer than this many characters makes Deserialize throw, and the
@@ -53,6 +48,10 @@ namespace GstBilling.SpecialManagement
                             dtHSNLST.Rows.Add(drHsnLst);
                             recordCount++;
                         }
+                        // Every stored code is deleted once the whole file is read, before its rows
+                        // are inserted, so this branch replaces the whole list rather than merging.
+                        DbClass.HSNLST cHSNLST = new DbClass.HSNLST();
+                        cHSNLST.DeleteAll();
                         sqlDAHsnLst.Update(dtHSNLST);
                         AppClass.clsMdiLoad cMdiLoad = new AppClass.clsMdiLoad();
                         // The cached list is reloaded so the counts and lookups see the new rows.

@@ -228,6 +228,27 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void HsnListImportKeepsTheStoredCodesWhenTheFileDoesNotReadAndReplacesThemWhenItDoes()
+        {
+            // A file cut short shows its error and leaves the stored codes; a whole one replaces
+            // them.
+            clsQueryClass.ExcuteQuery("DELETE FROM HSNLST");
+            clsQueryClass.ExcuteQuery("INSERT INTO HSNLST(CODE,TXT) VALUES('3004','MEDICAMENTS')");
+            string file = Path.Combine(Path.GetTempPath(), "MDI_HSN.json");
+            File.WriteAllText(file, "[{\"c\":\"3003\",\"n\":");
+            pickFile = file;
+            item("hSNListImportToolStripMenuItem1").PerformClick();
+            Assert.Single(messages);
+            Assert.Equal("3004", clsQueryClass.getDataTable("SELECT CODE FROM HSNLST").Rows.Cast<System.Data.DataRow>().Single()["CODE"]);
+
+            File.WriteAllText(file, "[{\"c\":\"3003\",\"n\":\"MIXED\"},{\"c\":\"3004\",\"n\":\"MEDICAMENTS\"}]");
+            pickFile = file;
+            item("hSNListImportToolStripMenuItem1").PerformClick();
+            Assert.Contains("2 --> HSN Code Imported Successfully.", messages.Last());
+            Assert.Equal(2, clsStaticMember.dtHsnLst.Rows.Count);
+        }
+
+        [Fact]
         public void YearLabelMenuSetsTheThemeAndTheMainMenuPicture()
         {
             // The notice label that would cover the year label is hidden.
