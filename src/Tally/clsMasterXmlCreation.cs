@@ -36,17 +36,16 @@ namespace GstBilling.Tally
                     // closed after the LEDGER element below.
                     returnStrBuld.Append("<TALLYMESSAGE xmlns:UDF=" + quos + "TallyUDF" + quos + ">");
 
-                    // Only name, address, mobile and head escape '&'; city, district and state
-                    // only swap '"' for '_', and GSTIN and PIN are copied as read, so any
-                    // XML-special character in those fields reaches the output unchanged.
+                    // Name, address, mobile and head escape '&'; city, district and state escape
+                    // '&', '<' and '>'; GSTIN and PIN are copied as read.
                     string strName = dt.Rows[i]["A_NAME"].ToString().Replace('"', '_').Replace("&", "&amp;");
                     string strAdress01 = dt.Rows[i]["A_ADR"].ToString().Replace('"', '_').Replace("&", "&amp;");
                     ////ADDR.2
                     string strAdress02 = "";
                     ////CITY
-                    string strCity = dt.Rows[i]["A_CITY"].ToString().Replace('"', '_');
+                    string strCity = dt.Rows[i]["A_CITY"].ToString().Replace('"', '_').Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
                     ////DISTRICT
-                    string strDistrict = dt.Rows[i]["A_DIST"].ToString().Replace('"', '_');
+                    string strDistrict = dt.Rows[i]["A_DIST"].ToString().Replace('"', '_').Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
                     ////MOBILE
                     string strMobile = dt.Rows[i]["A_MOBILE"].ToString().Replace('"', '_').Replace("&", "&amp;");
                     ////GST Number
@@ -55,7 +54,7 @@ namespace GstBilling.Tally
                     string strPicode = dt.Rows[i]["A_PIN"].ToString();
 
                     ////Party State
-                    string strState = dt.Rows[i]["S_NAME"].ToString().Replace('"', '_');
+                    string strState = dt.Rows[i]["S_NAME"].ToString().Replace('"', '_').Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
                     ////Party / Ladger HEAD
                     string strHead = clsConvertHeadTally.getConvertedHead(strHead = dt.Rows[i]["F_HEADS"].ToString()).Replace("&", "&amp;");
 

@@ -207,6 +207,7 @@ namespace GstBilling.Tests
         public void TallyXmlHoldsThePartyLedgersAndTheSaleVouchersAndListsTheBillsThatDoNotAddUp()
         {
             int ams = AddParty("SHYAM STORES", "09AAAPA0001A1Z4");
+            clsQueryClass.ExcuteQuery("UPDATE AMS SET A_CITY='RAM & SHYAM NAGAR',A_DIST='LUCKNOW <EAST>' WHERE ID=" + ams);
             int pms = AddProductWithStock("AZITHRO 250", new DateTime(2026, 5, 1), 10);
             AddSale("T1", new DateTime(2026, 5, 10), ams, pms, 2, 112);
             int wrong = AddSale("T2", new DateTime(2026, 5, 11), ams, pms, 1, 112);
@@ -221,6 +222,7 @@ namespace GstBilling.Tests
             XElement ledger = masters.Descendants("LEDGER").First(l => (string)l.Attribute("NAME") == "SHYAM STORES");
             Assert.Equal("Sundry Debtors", (string)ledger.Element("PARENT"));
             Assert.Equal("09AAAPA0001A1Z4", (string)ledger.Element("PARTYGSTIN"));
+            Assert.Equal(new[] { "MAIN ROAD", "", "RAM & SHYAM NAGAR", "LUCKNOW <EAST>" }, ledger.Descendants("ADDRESS").Select(a => a.Value));
             Assert.Equal("MY FIRM", (string)masters.Descendants("SVCURRENTCOMPANY").Single());
 
             XDocument sales = XDocument.Parse(clsSaleAccountOnly.SaleVouchor().ToString());
