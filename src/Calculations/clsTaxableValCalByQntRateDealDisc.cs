@@ -8,7 +8,8 @@ namespace GstBilling.Calculations
     class clsTaxableValCalByQntRateDealDisc
     {
         /// <summary>
-        /// Applies the deal, then the counter discount; any parse error returns 0.
+        /// Applies the deal, then the counter discount; a deal whose numbers do not parse is
+        /// left out, as text of no deal form is.
         /// </summary>
         internal static decimal getTaxableVal(decimal qnt, string deal, decimal discount, decimal saleRate)
         {
@@ -20,15 +21,19 @@ namespace GstBilling.Calculations
                 if (deal.Contains("+"))
                 {
                     String[] strlist = deal.Split('+');
-                    qty = clsDealCalculation.pdealmethodforposstive(Convert.ToDecimal(strlist[0]), Convert.ToDecimal(strlist[1]), qnt);
+                    decimal left, right;
+                    if (decimal.TryParse(strlist[0], out left) && decimal.TryParse(strlist[1], out right))
+                    {
+                        qty = clsDealCalculation.pdealmethodforposstive(left, right, qnt);
+                    }
                 }
                 decimal amt = 0;
+                decimal per;
                 // A deal ending in % takes that percent off; 100 at 10% gives 90.
-                if (deal.Contains("%"))
+                if (deal.Contains("%") && decimal.TryParse(deal.Remove(deal.Length - 1), out per))
                 {
                     amt = qty * saleRate;
-                    decimal dis = decimal.Parse(deal.Remove(deal.Length - 1));
-                    decimal disc4deal = amt * dis * 0.01m;
+                    decimal disc4deal = amt * per * 0.01m;
                     amt2 = amt - disc4deal;
                 }
                else  if (Regex.IsMatch(deal, @"^\d+\.\d{0,2}$"))

@@ -175,7 +175,8 @@ namespace GstBilling.Entry
             if (pDeal.Contains("+"))
             {
                  strp = pDeal.Split('+');
-                gr.Cells["pureQnt"].Value = clsDealCalculation.pdealmethodforposstive(Convert.ToDecimal(strp[0]), Convert.ToDecimal(strp[1]), qnt);
+                Decimal left, right;
+                gr.Cells["pureQnt"].Value = decimal.TryParse(strp[0], out left) && decimal.TryParse(strp[1], out right) ? clsDealCalculation.pdealmethodforposstive(left, right, qnt) : qnt;
             }
             else
             {
@@ -188,10 +189,9 @@ namespace GstBilling.Entry
             Decimal puredQnt = Convert.ToDecimal(gr.Cells["pureQnt"].Value);
             // A deal ending in "%" cuts the gross by that percent: 10 × 50 = 500 gross, a "5%"
             // deal leaves 475.00.
-            if (pDeal.Contains("%"))
+            if (pDeal.Contains("%") && decimal.TryParse(pDeal.Remove(pDeal.Length - 1), out pDealper))
             {
                 grossAmt = puredQnt * Rate;
-                pDealper = decimal.Parse(pDeal.Remove(pDeal.Length - 1));
                 subPercentAmt = (grossAmt * pDealper) * 0.01M;
                 gr.Cells["amtAfterDeal"].Value = (grossAmt - subPercentAmt).ToString("0.00");
             }
