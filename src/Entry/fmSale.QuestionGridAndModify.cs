@@ -428,8 +428,12 @@ namespace GstBilling.Entry
             MODIFY_AMS_ID = 0;
             ucBillExitsBillNo.Hide();
             IsStateCodeMatchedOnModify = true;
-            // Deletes the file at spsFile; File.Delete does nothing if that file does not exist.
-            File.Delete(spsFile);
+            // Deletes the file at spsFile; File.Delete does nothing if that file does not exist,
+            // but refuses the empty name spsFile keeps until a party is picked for a new bill.
+            if (spsFile != "")
+            {
+                File.Delete(spsFile);
+            }
             IsPendingToListSecondFirmShown = false;
             IsCreditNoteListSecondFirmShown = false;
             IsSaveInProccess = false;

@@ -311,8 +311,9 @@ namespace GstBilling.Entry
 			}
 
 			// The temporary sale file is removed before numbering; the bill's rows are now held by
-			// the saving steps below.
-			File.Delete(spsFile);
+			// the saving steps below. A bill opened for correction on a fresh screen has none.
+			if (spsFile != "")
+				File.Delete(spsFile);
 			// Splits the grid into one bill per series and assigns numbers; zero-total bills are
 			// then dropped.
 			objFinalTotalList = objSaleExt.genrateBillNo(objAms, gridMain, cmbInvType.SelectedValue.ToString()[0], IsIgst, dtInvDate.Value.Date);
