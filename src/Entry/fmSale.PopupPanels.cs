@@ -72,7 +72,7 @@ namespace GstBilling.Entry
         /// </summary>
         private void PE1_BtnContinue_Click(object sender, EventArgs e)
         {
-            if (pnlPassEdit1.TxtPassword.Text == "VI")
+            if (pnlPassEdit1.TxtPassword.Text == Properties.Settings.Default.SaleEditPassword)
             {
                 pnlPassEdit1.Hide();
                 if (IsAlreadyExitsBillNo == true)
@@ -130,7 +130,7 @@ namespace GstBilling.Entry
         /// </summary>
         private void PE2_BtnContinue_Click(object sender, EventArgs e)
         {
-            if (pnlPassEdit2.TxtPassword.Text == "VI")
+            if (pnlPassEdit2.TxtPassword.Text == Properties.Settings.Default.SaleEditPassword)
             {
                 pnlPassEdit2.Hide();
                 if (IsAlreadyExitsBillNo == true)

@@ -432,5 +432,17 @@ namespace GstBilling.Properties {
                 this["WpaAttachedImage"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("VI")]
+        public string SaleEditPassword {
+            get {
+                return ((string)(this["SaleEditPassword"]));
+            }
+            set {
+                this["SaleEditPassword"] = value;
+            }
+        }
     }
 }
