@@ -265,12 +265,12 @@ namespace GstBilling.DbClass
 
         /// <summary>
         /// The lines of the bill SBT_ID in their order, with the product's name, packing, company,
-        /// code and division and the batch's trade rate, manufacturing date, net rate (PPT_F_QNT),
-        /// stock, case and unit.
+        /// code, division and salt and the batch's trade rate, manufacturing date, net rate
+        /// (PPT_F_QNT), stock, case and unit.
         /// </summary>
         internal DataTable SelectAllSPT_by_SbtId()
         {
-            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PMS.P_CODE, PMS.P_DIVISION AS F_DIVISION, PPT.F_TRADE, PPT.F_MFDDT, PPT.F_QNT AS PPT_F_QNT, " +
+            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PMS.P_CODE, PMS.P_DIVISION AS F_DIVISION, PMS.SALT_ID, PPT.F_TRADE, PPT.F_MFDDT, PPT.F_QNT AS PPT_F_QNT, " +
                 "(PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13) AS Stock, PPT.F_CASE, PPT.F_UNIT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
                 "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.SBT_ID=@SBT_ID ORDER BY SPT.ID", con);
             cmd.Parameters.AddWithValue("@SBT_ID", (object)SBT_ID ?? DBNull.Value);
@@ -329,7 +329,7 @@ namespace GstBilling.DbClass
         /// </summary>
         internal DataTable SelectAllSPT_by_Series()
         {
-            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PMS.P_CODE, PMS.P_DIVISION AS F_DIVISION, PPT.F_TRADE, PPT.F_MFDDT, PPT.F_QNT AS PPT_F_QNT, " +
+            SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.F_MFD, PMS.P_CODE, PMS.P_DIVISION AS F_DIVISION, PMS.SALT_ID, PPT.F_TRADE, PPT.F_MFDDT, PPT.F_QNT AS PPT_F_QNT, " +
                 "(PPT.P_QNT-PPT.F_QNT13+PPT.F_BQNT13) AS Stock, PPT.F_CASE, PPT.F_UNIT FROM SPT INNER JOIN PMS ON SPT.PMS_ID=PMS.ID " +
                 "LEFT JOIN PPT ON SPT.F_RECSTO=PPT.F_RECSTO WHERE SPT.F_DATE=@F_DATE AND SPT.F_SERIAL=@F_SERIAL ORDER BY SPT.ID", con);
             cmd.Parameters.AddWithValue("@F_DATE", F_DATE);
