@@ -33,7 +33,7 @@ namespace GstBilling.DbClass
             DataTable dt = new DataTable();
             using (SqlConnection con = clsConMgr_Ret.GetConnecion())
             {
-                SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.P_CODE, PMS.F_MFD, PMS.P_DIVISION AS F_DIVISION FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID INNER JOIN PMS ON SPT.PMS_ID = PMS.ID WHERE SBT.F_CANCEL=0 AND SPT.IS_BILMK=0 AND SPT.F_BILLTYPE=@F_BILLTYPE AND SBT.M_ID=@M_ID ORDER BY SPT.SBT_ID, SPT.ID", con);
+                SqlCommand cmd = new SqlCommand("SELECT SPT.*, PMS.P_NAME, PMS.P_PACKING, PMS.P_CODE, PMS.F_MFD, PMS.P_DIVISION AS F_DIVISION, PMS.F_CASE FROM SPT INNER JOIN SBT ON SPT.SBT_ID = SBT.ID INNER JOIN PMS ON SPT.PMS_ID = PMS.ID WHERE SBT.F_CANCEL=0 AND SPT.IS_BILMK=0 AND SPT.F_BILLTYPE=@F_BILLTYPE AND SBT.M_ID=@M_ID ORDER BY SPT.SBT_ID, SPT.ID", con);
                 cmd.Parameters.AddWithValue("@F_BILLTYPE", clsSptEntryMember.F_BILLTYPE_RETAIL_SALE.ToString());
                 cmd.Parameters.AddWithValue("@M_ID", clsStaticMember.M_ID);
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
