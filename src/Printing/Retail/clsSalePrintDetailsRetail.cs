@@ -126,7 +126,8 @@ namespace GstBilling.Printing.Retail
         /// </summary>
         private DataTable removeCsgtSgstColumn(Db.SBT objSbt, DataTable dtSpsCol)
         {
-            if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST)
+            if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST
+                || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST)
             {
                 // Rows are deleted from the end so the indexes still to be visited do not shift.
                 for (int i = dtSpsCol.Rows.Count - 1; i >= 0; i--)
