@@ -130,7 +130,8 @@ namespace GstBilling.Printing
         /// </summary>
         private DataTable removeCsgtSgstColumn(SBT objSbt, DataTable dtSpsCol)
         {
-            if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST) //wholsale,disctibution bill
+            if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_IGST || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_IGST
+                || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST) //wholsale,disctibution,retail IGST bill
             {
                 for (int i = dtSpsCol.Rows.Count - 1; i >= 0; i--)
                 {
@@ -142,7 +143,7 @@ namespace GstBilling.Printing
                     }
                 }
             }
-            else //for retail bill
+            else //for local bill
             {
                 for (int i = dtSpsCol.Rows.Count - 1; i >= 0; i--)
                 {
