@@ -203,10 +203,10 @@ namespace GstBilling.Printing
             {
                 if (IS_LASER)
                 {
-                    // Local wholesale and distribution bills print split CGST and SGST lines.
+                    // Local wholesale, distribution and retail bills print split CGST and SGST lines.
                     // Every other bill type prints IGST lines. Each slab is printed only when its
                     // base amount is positive, so slabs with no taxable value are left out.
-                    if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL)
+                    if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_LOCAL)
                     {
                         if (objSbt.F_TCSG5 > 0)
                         {
@@ -267,7 +267,7 @@ namespace GstBilling.Printing
                 }
                 else
                 {
-                    if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL)
+                    if (objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_WHOLE_SALE_LOCAL || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_DISTRIBUTION_LOCAL || objSbt.F_BILLTYPE == clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_LOCAL)
                     {
                         if (objSbt.F_TCSG5 > 0)
                         {

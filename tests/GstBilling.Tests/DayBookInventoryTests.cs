@@ -1086,18 +1086,18 @@ namespace GstBilling.Tests
         [Fact]
         public void PrintDailyBillsPrintsTheTickedBillsOneAfterAnotherAndCountsThePrint()
         {
-            // The bill and print settings the main window loads, which the sale print reads. Four
-            // bills of a line each on the next day (the fourth a retail IGST one), all ticked as
+            // The bill and print settings the main window loads, which the sale print reads. Five
+            // bills of a line each on the next day (the last a retail IGST and a local retail one), all ticked as
             // listed, printed on 8 inch paper: a page each, and each counted as printed.
             clsMdiLoad load = new clsMdiLoad();
             load.fillBsetStaticMember();
             Setting.clsUpdateDatabase.makePrintStyleIfNotExits();
             load.fillSalePrintSetting();
             load.fillPrinterAll();
-            foreach (string no in new[] { "P00041", "P00042", "P00043", "P00044" })
+            foreach (string no in new[] { "P00041", "P00042", "P00043", "P00044", "P00045" })
             {
-                char type = no == "P00044" ? clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST : 'N';
-                int id = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = no, F_DATE = Day.AddDays(1), CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = type, DBTCDT_ADDLESS = ' ', F_CANCEL = false, BIL_TOT_AM = 28 }.SaveSBT();
+                char type = no == "P00044" ? clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_IGST : no == "P00045" ? clsSbtEntryMember.F_BILLTYPE_RETAIL_SALE_LOCAL : 'N';
+                int id = new SBT { M_ID = 1, BNAME_ID = 1, AMS_ID = partyId, BILL_NO = no, F_DATE = Day.AddDays(1), CASH_CRDT = 'R', BIL_TAXABL = 'Y', F_COMP = 'F', F_BILLTYPE = type, DBTCDT_ADDLESS = ' ', F_CANCEL = false, BIL_TOT_AM = 28, F_TCSG12 = 25, F_CGST12 = 1.5m, F_SGST12 = 1.5m }.SaveSBT();
                 new SPT
                 {
                     M_ID = 1, SBT_ID = id, PMS_ID = pmsId, BAT_NO = "B1", S_QNT = 1, F_QNT = "0", F_RATE = 25, F_MRP = 30, F_DATE = Day.AddDays(1), F_RECSTO = 1, F_CGSTRATE = 6, F_SGSTRATE = 6, F_IGSTRATE = 12,
@@ -1119,6 +1119,8 @@ namespace GstBilling.Tests
             // The retail IGST bill's line has the IGST rate (12%) after the CGST + SGST one, as an
             // inter-state wholesale bill's has.
             Assert.True(Printed(start, "SerialNo:P00044", "0.0012.0012.00"));
+            // The local retail bill's tax is summed as CGST and SGST, as a local wholesale bill's is.
+            Assert.True(Printed(start, "SerialNo:P00045", "CGST@6%"));
         }
 
         [Fact]
