@@ -1087,8 +1087,9 @@ namespace GstBilling.Tests
         public void PrintDailyBillsPrintsTheTickedBillsOneAfterAnotherAndCountsThePrint()
         {
             // The bill and print settings the main window loads, which the sale print reads. Five
-            // bills of a line each on the next day (the last a retail IGST and a local retail one), all ticked as
-            // listed, printed on 8 inch paper: a page each, and each counted as printed.
+            // bills of a line each on the next day (the last two a retail IGST and a local retail
+            // one), all ticked as listed, printed on 8 inch paper: a page each, and each counted
+            // as printed.
             clsMdiLoad load = new clsMdiLoad();
             load.fillBsetStaticMember();
             Setting.clsUpdateDatabase.makePrintStyleIfNotExits();

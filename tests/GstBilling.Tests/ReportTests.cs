@@ -28,6 +28,15 @@ namespace GstBilling.Tests
             Assert.StartsWith(clsDotMatrixCommand.escCNull, clsDotMatrixCommand.page6);
         }
 
+        // Mono's print controllers want an installed printer, so a page is drawn the way a
+        // controller draws it: PrintPage on a letter page with margins of 50.
+        internal static PrintPageEventArgs DrawPage(PrintDocument pd, Graphics g)
+        {
+            PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), pd.DefaultPageSettings);
+            typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pd, new object[] { e });
+            return e;
+        }
+
         [Fact]
         public void LaserPrintStartsANewPageAfterAFormFeed()
         {
@@ -42,9 +51,6 @@ namespace GstBilling.Tests
             sb.Append(clsDotMatrixCommand.formfeed);
 
             PrintDocument pd = new laserPrint().PrintToLaser(sb, false);
-            // Mono's print controllers want an installed printer, so the pages are drawn here the
-            // way a controller draws them: PrintPage on one page after another.
-            MethodInfo onPrintPage = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
             int pages = 0;
             using (Bitmap bmp = new Bitmap(850, 1100))
             using (Graphics g = Graphics.FromImage(bmp))
@@ -52,8 +58,7 @@ namespace GstBilling.Tests
                 PrintPageEventArgs e;
                 do
                 {
-                    e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), pd.DefaultPageSettings);
-                    onPrintPage.Invoke(pd, new object[] { e });
+                    e = DrawPage(pd, g);
                     pages++;
                 }
                 while (e.HasMorePages && pages < 10);
