@@ -308,12 +308,12 @@ namespace GstBilling.Printing
                 g.ScaleTransform(0.72f, 0.72f);
             }
             // The watermark firm is chosen from the third line, which in the header above is the
-            // firm name; fewer than three lines throws here.
-            if (fileAr[2].Contains("SAMPLE WHOLESALE CO"))
+            // firm name; a text of fewer than three lines has no watermark.
+            if (fileAr.Count > 2 && fileAr[2].Contains("SAMPLE WHOLESALE CO"))
                 IsFirmA = true;
-            else if (fileAr[2].Contains("CONTOSO MEDICAL SUPPLY"))
+            else if (fileAr.Count > 2 && fileAr[2].Contains("CONTOSO MEDICAL SUPPLY"))
                 IsFirmB = true;
-            else if (fileAr[2].Contains("FABRIKAM MEDICINE HOUSE"))
+            else if (fileAr.Count > 2 && fileAr[2].Contains("FABRIKAM MEDICINE HOUSE"))
                 IsFirmC = true;
 
             if (IsFirmA)

@@ -67,6 +67,16 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void LaserPrintDrawsATextOfOneLine()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("Trial Balance 4321.00");
+            using (Bitmap bmp = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(bmp))
+                Assert.False(DrawPage(new laserPrint().PrintToLaser(sb, false), g).HasMorePages);
+        }
+
+        [Fact]
         public void LaserPrintPrintsToTheVirtualPdfPrinter()
         {
             DateTime start = DateTime.Now.AddSeconds(-2);
