@@ -392,10 +392,9 @@ namespace GstBilling.Printing
             {
                 if (FallingFlag)
                 {
-                    // Another page is requested only if a line is left after the form feed, and _y
-                    // goes back near the top for it; reading past the last line throws and is
-                    // ignored.
-                    if (fileAr[j] != " ")
+                    // Another page is requested only if a line is left after the form feed, past
+                    // the one-space lines that are skipped, and _y goes back near the top for it.
+                    if (fileAr.Skip(j).Any(line => line != " "))
                     {
                         e.HasMorePages = true;
                         _y = 12f; 

@@ -67,6 +67,25 @@ namespace GstBilling.Tests
         }
 
         [Fact]
+        public void LaserPrintStartsANewPageWhenAOneSpaceLineFollowsTheFormFeed()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("FIRM");
+            sb.AppendLine("1 Cash 100.00");
+            sb.AppendLine(clsDotMatrixCommand.formfeed);
+            sb.AppendLine(" ");
+            sb.AppendLine("2 Bank 50.00");
+            sb.Append(clsDotMatrixCommand.formfeed);
+            PrintDocument pd = new laserPrint().PrintToLaser(sb, false);
+            using (Bitmap bmp = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                Assert.True(DrawPage(pd, g).HasMorePages);
+                Assert.False(DrawPage(pd, g).HasMorePages);
+            }
+        }
+
+        [Fact]
         public void LaserPrintDrawsATextOfOneLine()
         {
             StringBuilder sb = new StringBuilder();
