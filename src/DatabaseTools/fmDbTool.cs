@@ -369,7 +369,7 @@ namespace GstBilling.DatabaseTools
                                 }
                                 else
                                 {
-                                    row = row + "'" + dt.Rows[i2].ItemArray[i1].ToString().Replace("'", "''") + "'";
+                                    row = row + (dt.Rows[i2].IsNull(i1) ? "NULL" : "'" + dt.Rows[i2].ItemArray[i1].ToString().Replace("'", "''") + "'");
 
                                 }
 
@@ -383,7 +383,7 @@ namespace GstBilling.DatabaseTools
                                 }
                                 else
                                 {
-                                    row = row + ",'" + dt.Rows[i2].ItemArray[i1].ToString().Replace("'", "''") + "'";
+                                    row = row + "," + (dt.Rows[i2].IsNull(i1) ? "NULL" : "'" + dt.Rows[i2].ItemArray[i1].ToString().Replace("'", "''") + "'");
                                 }
 
                             }
@@ -686,7 +686,7 @@ namespace GstBilling.DatabaseTools
                                 }
                                 else
                                 {
-                                    row = row + "'" + dt.Rows[i2].ItemArray[i1].ToString().Replace("'", "''") + "'";
+                                    row = row + (dt.Rows[i2].IsNull(i1) ? "NULL" : "'" + dt.Rows[i2].ItemArray[i1].ToString().Replace("'", "''") + "'");
 
                                 }
 
@@ -700,7 +700,7 @@ namespace GstBilling.DatabaseTools
                                 }
                                 else
                                 {
-                                    row = row + ",'" + dt.Rows[i2].ItemArray[i1].ToString().Replace("'", "''") + "'";
+                                    row = row + "," + (dt.Rows[i2].IsNull(i1) ? "NULL" : "'" + dt.Rows[i2].ItemArray[i1].ToString().Replace("'", "''") + "'");
                                 }
 
                             }

@@ -22,6 +22,8 @@ namespace GstBilling.Tests
         // Answers every message box with Yes (OK for the plain ones) and keeps the text of each.
         private readonly Timer answer = new Timer { Interval = 50 };
         private readonly List<string> messages = new List<string>();
+        // The file name the next file dialog is given.
+        private string pickFile;
 
         public ToolTests()
         {
@@ -34,6 +36,14 @@ namespace GstBilling.Tests
                         messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f) as string)));
                         f.DialogResult = DialogResult.Yes;
+                    }
+                    else if (f.GetType().Name == "DialogForm" && pickFile != null)
+                    {
+                        // The file dialog: the file name typed in and Save or Open pressed.
+                        object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = pickFile;
+                        pickFile = null;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                     }
                 }
             };
@@ -742,6 +752,27 @@ namespace GstBilling.Tests
                 Find<Button>(fm, "btnUpdate").PerformClick();
             }
             Assert.Equal(6m, clsQueryClass.ExecuteScalerDecimal("SELECT F_CGST FROM SPT WHERE BILL_NO='T1'"));
+        }
+        [Fact]
+        public void PurchaseInvoiceXmlCarriesAnEmptyMrpBackEmpty()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,INVOICE_NO,P_NAME,F_MRP) VALUES(1,'X1','ZPRICED',10)");
+            clsQueryClass.ExcuteQuery("INSERT INTO PPT(M_ID,INVOICE_NO,P_NAME) VALUES(1,'X1','ZUNPRICED')");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+
+            using (DatabaseTools.fmDbTool tool = new DatabaseTools.fmDbTool())
+            {
+                tool.Show();
+                Find<TextBox>(tool, "txtPptXmlInvoiceNo").Text = "X1";
+                pickFile = file;
+                Find<Button>(tool, "button58").PerformClick();
+                clsQueryClass.ExcuteQuery("DELETE FROM PPT");
+                pickFile = file;
+                Find<Button>(tool, "button59").PerformClick();
+            }
+            DataTable dt = clsQueryClass.getDataTable("SELECT P_NAME,F_MRP FROM PPT ORDER BY P_NAME");
+            Assert.Equal(new[] { "ZPRICED", "ZUNPRICED" }, dt.Rows.Cast<DataRow>().Select(r => r["P_NAME"].ToString()));
+            Assert.Equal(DBNull.Value, dt.Rows[1]["F_MRP"]);
         }
         [Fact]
         public void ExportToolStartsItsExportAndClosesOnEscape()
