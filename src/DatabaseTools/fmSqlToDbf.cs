@@ -61,7 +61,7 @@ namespace GstBilling.DatabaseTools
                             }
                         case "System.Boolean":
                             {
-                                type = "varchar(1)";
+                                type = "varchar(10)";
                                 break;
                             }
                         case "System.Int32":
