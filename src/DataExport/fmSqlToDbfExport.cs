@@ -129,8 +129,9 @@ namespace GstBilling.DataExport
         private static string GetConnection()
         {
             // Jet's dBASE driver treats the Data Source folder as the database, so each table
-            // becomes a file in that folder.
-            return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\;Extended Properties=dBASE IV;";
+            // becomes a file in that folder: the program's own, as a user who is not elevated may
+            // not create files in the drive root.
+            return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + ";Extended Properties=dBASE IV;";
             
         }
 
