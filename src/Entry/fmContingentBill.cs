@@ -142,6 +142,7 @@ namespace GstBilling.Entry
             gridQuestion.Columns.Add("bno", "Bill No.");
             gridQuestion.Columns.Add("bdate", "Bill Date");
             gridQuestion.Columns.Add("amt", "Amount");
+            gridQuestion.Columns.Add("station", "Station");
 
 
             gridQuestion.Columns["vno"].Width = 300;
@@ -149,6 +150,7 @@ namespace GstBilling.Entry
             gridQuestion.Columns["bno"].Width = 300;
             gridQuestion.Columns["bdate"].Width = 110;
             gridQuestion.Columns["amt"].Width = 110;
+            gridQuestion.Columns["station"].Visible = false;
 
 
             gridQuestion.Columns["amt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -424,6 +426,7 @@ namespace GstBilling.Entry
                     dgvRow.Cells["bno"].Value = dRow["BILL_NO"];
                     dgvRow.Cells["bdate"].Value = dRow["BILL_DATE"];
                     dgvRow.Cells["amt"].Value = dRow["AMOUNT"];
+                    dgvRow.Cells["station"].Value = dRow["STATION"];
                 }
 
                 gridQuestion.PerformLayout();
@@ -452,6 +455,7 @@ namespace GstBilling.Entry
             objCgb.VOUCHER_DATE = clsDate.getDateFormStr_British(dRow.Cells["vdate"].Value.ToString());
             objCgb.BILL_NO = dRow.Cells["bno"].Value.ToString();
             objCgb.BILL_DATE = clsDate.getDateFormStr_British(dRow.Cells["bdate"].Value.ToString());
+            objCgb.STATION = dRow.Cells["station"].Value.ToString();
 
             txtVoucherNo.Text = objCgb.VOUCHER_NO;
             dtVoucherDate.Value = objCgb.VOUCHER_DATE.Value;
