@@ -244,6 +244,7 @@ namespace GstBilling.Entry
                     {
                         this.ShowMessage("Bank Id Not Found...");
                     }
+                    BANK_ID_MOD = objBank.ID;
                 }
 
             }
