@@ -204,11 +204,11 @@ namespace GstBilling.DbClass
             DataTable dtbl = new DataTable();
             try
             {
-                // DISTINCT collapses the per-bill rows into one line per claim. AMOUNT and STATION
-                // are part of the DISTINCT, so rows in one group with different amounts or
-                // stations show as separate lines.
+                // DISTINCT collapses the per-bill rows into one line per claim. AMOUNT, STATION and
+                // the period are part of the DISTINCT, so rows in one group that differ in any of
+                // them show as separate lines.
                 SqlCommand cmd = new SqlCommand("SELECT "
-         + " DISTINCT VOUCHER_NO,CONVERT(VARCHAR(10),VOUCHER_DATE,103) AS VOUCHER_DATE,BILL_NO,CONVERT(VARCHAR(10),BILL_DATE,103) AS BILL_DATE, AMOUNT, STATION FROM CGB", con);
+         + " DISTINCT VOUCHER_NO,CONVERT(VARCHAR(10),VOUCHER_DATE,103) AS VOUCHER_DATE,BILL_NO,CONVERT(VARCHAR(10),BILL_DATE,103) AS BILL_DATE, AMOUNT, STATION, CONVERT(VARCHAR(10),ST_DT,103) AS ST_DT, CONVERT(VARCHAR(10),ENDDT,103) AS ENDDT FROM CGB", con);
 
                 con.Open();
                 SqlDataReader sqlReader = cmd.ExecuteReader();

@@ -143,6 +143,8 @@ namespace GstBilling.Entry
             gridQuestion.Columns.Add("bdate", "Bill Date");
             gridQuestion.Columns.Add("amt", "Amount");
             gridQuestion.Columns.Add("station", "Station");
+            gridQuestion.Columns.Add("stdt", "From");
+            gridQuestion.Columns.Add("enddt", "To");
 
 
             gridQuestion.Columns["vno"].Width = 300;
@@ -151,6 +153,8 @@ namespace GstBilling.Entry
             gridQuestion.Columns["bdate"].Width = 110;
             gridQuestion.Columns["amt"].Width = 110;
             gridQuestion.Columns["station"].Visible = false;
+            gridQuestion.Columns["stdt"].Visible = false;
+            gridQuestion.Columns["enddt"].Visible = false;
 
 
             gridQuestion.Columns["amt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -427,6 +431,8 @@ namespace GstBilling.Entry
                     dgvRow.Cells["bdate"].Value = dRow["BILL_DATE"];
                     dgvRow.Cells["amt"].Value = dRow["AMOUNT"];
                     dgvRow.Cells["station"].Value = dRow["STATION"];
+                    dgvRow.Cells["stdt"].Value = dRow["ST_DT"];
+                    dgvRow.Cells["enddt"].Value = dRow["ENDDT"];
                 }
 
                 gridQuestion.PerformLayout();
@@ -456,12 +462,16 @@ namespace GstBilling.Entry
             objCgb.BILL_NO = dRow.Cells["bno"].Value.ToString();
             objCgb.BILL_DATE = clsDate.getDateFormStr_British(dRow.Cells["bdate"].Value.ToString());
             objCgb.STATION = dRow.Cells["station"].Value.ToString();
+            objCgb.ST_DT = clsDate.getDateFormStr_British(dRow.Cells["stdt"].Value.ToString());
+            objCgb.ENDDT = clsDate.getDateFormStr_British(dRow.Cells["enddt"].Value.ToString());
 
             txtVoucherNo.Text = objCgb.VOUCHER_NO;
             dtVoucherDate.Value = objCgb.VOUCHER_DATE.Value;
             txtContigentBill.Text = objCgb.BILL_NO;
             dtContigentDate.Value = objCgb.BILL_DATE.Value;
             txtStation.Text = objCgb.STATION;
+            dtSt.Value = objCgb.ST_DT.Value;
+            dtEnd.Value = objCgb.ENDDT.Value;
 
             fillSaveBillFromCGB();
             pnlQuestion.Hide();
