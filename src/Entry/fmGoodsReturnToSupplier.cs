@@ -325,23 +325,25 @@ namespace GstBilling.Entry
 
         private void pnlTrnsportDetail_KeyDown(object sender, KeyEventArgs e)
         {
-            // Escape leaves the transport panel without saving. IsSaveInProcess is still false, so
-            // Save can be pressed again.
+            // Escape leaves the transport panel without saving. IsSaveInProcess is false again
+            // afterwards, so Save can be pressed again.
             if (e.KeyCode == Keys.Escape)
             {
                 this.Enable(true);
+                IsSaveInProcess = true;
                 pnlTrnsportDetail.Hide();
                 this.gridMain.Focus();
+                IsSaveInProcess = false;
             }
         }
         /// <summary>
         /// Leaving the remark box, the last field of the transport panel, is what commits the note.
         /// IsSaveInProcess lets this run once per entry, since focus can leave the box more than
-        /// once, and only clearTxt resets it.
+        /// once, and after a write only clearTxt resets it. Moving back with Shift+Tab does not write.
         /// </summary>
         private void TxtRemark_Leave(object sender, EventArgs e)
         {
-            if (!IsSaveInProcess)
+            if (!IsSaveInProcess && (Control.ModifierKeys & Keys.Shift) != Keys.Shift)
             {
                 IsSaveInProcess = true;
             }
