@@ -2303,6 +2303,7 @@ namespace GstBilling.Entry
             catch (Exception ex)
             {
                 clsErrorReportToLocal.Report("Sale getFinalTotal----" + ex.ToString());
+                throw;
             }
             return objBillList;
         }
