@@ -260,7 +260,7 @@ namespace GstBilling.List
             new SqlDataAdapter(cmd).Fill(dt);
             // Payments are loaded once per refresh for the whole M_ID, and getPaidAmt searches
             // them in memory.
-            dtPaid = DbClass.clsQueryClass.getDataTable("SELECT ID,F_BILLNO,CONVERT(VARCHAR(10),F_BDATE,103) AS F_BDATE,AMOUNT FROM FTA WHERE DBT_CDT='C' AND M_ID='" + clsStaticMember.M_ID + "' AND F_BILLNO IS NOT NULL");
+            dtPaid = DbClass.clsQueryClass.getDataTable("SELECT ID,A_CODE,F_BILLNO,CONVERT(VARCHAR(10),F_BDATE,103) AS F_BDATE,AMOUNT FROM FTA WHERE DBT_CDT='C' AND M_ID='" + clsStaticMember.M_ID + "' AND F_BILLNO IS NOT NULL");
             if (dt.Rows.Count > 0)
             {
                 decimal billamt = 0;
@@ -281,9 +281,8 @@ namespace GstBilling.List
                         dayTotal();
                     }
                     billamt = Convert.ToDecimal(row["AMOUNT"]);
-                    // Payments are matched to a bill by bill number and date text only, not by
-                    // party.
-                    paidamt = getPaidAmt(row["F_BILLNO"].ToString(), row["F_BDATE"].ToString());
+                    // Payments are matched to a bill by party, bill number and date text.
+                    paidamt = getPaidAmt(partyid, row["F_BILLNO"].ToString(), row["F_BDATE"].ToString());
 
                     // Bills with a zero or negative balance are left out and add nothing to the
                     // party subtotal. Example: a bill of 1000 with 400 paid adds a 600 row, and
@@ -338,12 +337,13 @@ namespace GstBilling.List
             }
         }
 
-        decimal getPaidAmt(string billNo, string billDt)
+        decimal getPaidAmt(int partyId, string billNo, string billDt)
         {
             try
             {
                 IEnumerable<DataRow> list1 = dtPaid.AsEnumerable().Where(r =>
-                                                            r.Field<string>("F_BILLNO") == billNo
+                                                            r.Field<int?>("A_CODE") == partyId
+                                                            && r.Field<string>("F_BILLNO") == billNo
                                                             && r.Field<string>("F_BDATE") == billDt);
 
                 // The sum over no matching rows is 0, so a bill with no payments shows 0 paid.

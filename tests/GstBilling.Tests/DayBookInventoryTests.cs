@@ -618,6 +618,10 @@ namespace GstBilling.Tests
             // Cash bill 5 of 300, put on the party's list on 10 May; 100 of it paid.
             new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.CASH_BILL_TO_LIST, DBT_CDT = 'D', AMOUNT = -300, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day, PARTICULAR = "" }.SaveFTA();
             new FTA { M_ID = 1, A_CODE = partyId, ENTRY = clsFtaEntryMember.WRITE_TO_LEDGER, DBT_CDT = 'C', AMOUNT = 100, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day.AddDays(5), PARTICULAR = "" }.SaveFTA();
+            // Another party's 40 paid on its own bill 5 of that day doesn't come off this one.
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,A_NAME,A_ADR,A_CITY,IS_TCS,A_PAN,A_PONO,A_PODT,BAL_ID) VALUES(1,'SHYAM MEDICALS','STATION ROAD','LUCKNOW',0,'','','20250401'," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_DEBTOR_AC) + ")");
+            int otherId = clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='SHYAM MEDICALS'");
+            new FTA { M_ID = 1, A_CODE = otherId, ENTRY = clsFtaEntryMember.WRITE_TO_LEDGER, DBT_CDT = 'C', AMOUNT = 40, F_BILLNO = "5", F_BDATE = Day, F_DATE = Day.AddDays(5), PARTICULAR = "" }.SaveFTA();
             List.fmPartyOutstandingList fm = Show<List.fmPartyOutstandingList>();
             PressShow(fm);
             DataGridViewRow bill = Rows(fm, "billNo", "5").Single();
