@@ -10,8 +10,8 @@ namespace GstBilling.ErrorReporting
     class clsDbChangesLog
     {
         /// <summary>
-        /// Runs on a separate background thread and returns at once, so the copy may happen after
-        /// the caller goes on to change the row; a query failure is not reported to the caller.
+        /// Runs on a separate background thread and waits for it, so the copy is made before the
+        /// caller goes on to change the row; a query failure is not reported to the caller.
         /// </summary>
         internal static void sbtModify(int SBT_ID,string MOD_NRR)
         {
@@ -27,6 +27,7 @@ namespace GstBilling.ErrorReporting
 
             });
             thread2.Start();
+            thread2.Join();
         }
 
 
@@ -45,6 +46,7 @@ namespace GstBilling.ErrorReporting
 
             });
             thread2.Start();
+            thread2.Join();
         }
 
 
@@ -63,6 +65,7 @@ namespace GstBilling.ErrorReporting
 
             });
             thread2.Start();
+            thread2.Join();
         }
     }
 }
