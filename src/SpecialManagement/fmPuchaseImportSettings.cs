@@ -417,14 +417,15 @@ namespace GstBilling.SpecialManagement
 
             if (colVal != "")
             {
-                // Upper-cases the cell when it is not already (setting a cell repaints it, and so
-                // formats it again), then recomputes index from the letters. The letter column
-                // therefore decides the index whenever both are filled.
-                if (!colVal.ToUpper().Equals(gridRow.Cells[e.ColumnIndex].Value))
+                // Upper-cases the letter cell when it is not already, then sets index from the
+                // letters when it differs (setting a cell repaints it, and so formats it again).
+                // The letter column therefore decides the index whenever both are filled; the
+                // other columns, the captions among them, keep their values.
+                if (colName == "indexAlpha" && !colVal.ToUpper().Equals(gridRow.Cells[e.ColumnIndex].Value))
                     gridRow.Cells[e.ColumnIndex].Value = colVal.ToUpper();
                 colVal = gridRow.Cells[e.ColumnIndex].Value == null ? "" : gridRow.Cells[e.ColumnIndex].Value.ToString();
                                 
-                if (colName == "indexAlpha")
+                if (colName == "indexAlpha" && !Equals(gridRow.Cells["index"].Value, clsAlphabetToNumber.AlphabetToNumber(colVal)))
                 {
                     gridRow.Cells["index"].Value = clsAlphabetToNumber.AlphabetToNumber(colVal); 
                 }

@@ -809,5 +809,26 @@ namespace GstBilling.Tests
             }
             Assert.Equal(new[] { "ZSOLD" }, clsQueryClass.getDataTable("SELECT P_NAME FROM PPT").Rows.Cast<DataRow>().Select(r => r["P_NAME"].ToString()));
         }
+
+        [Fact]
+        public void PurchaseImportSettingsTakeAColumnLetterAndKeepTheCaptions()
+        {
+            using (SpecialManagement.fmPuchaseImportSettings fm = new SpecialManagement.fmPuchaseImportSettings())
+            {
+                fm.Show();
+                DataGridView grid = Find<DataGridView>(fm, "gridMain");
+                grid.CurrentCell = grid.Rows[0].Cells["indexAlpha"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "c";
+                grid.EndEdit();
+                // The grid drawn over: one that keeps formatting itself is hidden, so the test ends.
+                int formats = 0;
+                grid.CellFormatting += (s, e) => { if (++formats > 1000) grid.Hide(); };
+                grid.Refresh();
+                Application.DoEvents();
+                Assert.True(formats <= 1000);
+                Assert.Equal(new object[] { "Product Code", "C", 3 }, new[] { "colTxt", "indexAlpha", "index" }.Select(c => grid.Rows[0].Cells[c].Value));
+            }
+        }
     }
 }
