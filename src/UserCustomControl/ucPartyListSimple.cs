@@ -262,11 +262,12 @@ namespace GstBilling.UserCustomControl
                     if (dr == DialogResult.Yes)
                     {
                         // Please Don't  change Delete SeQuence
-                        clsQueryClass.ExcuteQuery("DELETE FROM DIS WHERE AMS_ID='" + objAms.ID + "'");
-                        // The account is removed only when no use of it is counted; AMS_OLD goes
-                        // before AMS, and the list row only after both.
-                        if (clsMasterUsesCount.getPartyCount(objAms.ID) == 0)
+                        // The account is removed only when no use of it is counted but its own
+                        // discounts (DIS), which go first; AMS_OLD goes before AMS, and the list
+                        // row only after both.
+                        if (clsMasterUsesCount.getPartyCount(objAms.ID) == new DIS().SelectAllDIS().Select("AMS_ID=" + objAms.ID).Length)
                         {
+                            clsQueryClass.ExcuteQuery("DELETE FROM DIS WHERE AMS_ID='" + objAms.ID + "'");
                             objAmsOld.AMS_ID = objAms.ID;
                             objAmsOld.DeleteAMS_OLD();
                             objAms.DeleteAMS(true);

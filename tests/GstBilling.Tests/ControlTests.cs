@@ -138,7 +138,7 @@ namespace GstBilling.Tests
         {
             // A supplier with its GSTIN: picking it opens the amounts panel.
             Form fm = open("palinPurchaseSaleEntryToolStripMenuItem");
-            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,A_DIST,A_AREA,A_DUEDT,A_DL_NO,A_DL_NO2,A_GSTIN,A_OTHRID,A_PH_OFF,A_MOBILE,A_EMAIL,A_PIN,A_RET_DL_NO,A_RET_DL_NO2,A_OPBAL,A_LIMIT,A_FOODLIC,STATE_CD,FIX_ID,IS_TCS,IS_DISTRB,A_PAN,A_PONO,PARTY_TYP,IS_ACT,A_CODE,A_PODT) VALUES(1," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ",'SHYAM DISTRIBUTORS','MAIN ROAD','LUCKNOW','','',0,'','','09AAACS9999B1Z2','','','','','','','',0,0,'',9,0,'0','0','','','','1','','20260401')");
+            addSupplier();
             fm.Controls.OfType<ucInteraVsInterState>().Single().BtnLocal.PerformClick();
             pickParty(fm, "txtPartyName");
             ucPurchaseInwardIntraState pnl = fm.Controls.OfType<ucPurchaseInwardIntraState>().Single();
@@ -153,6 +153,32 @@ namespace GstBilling.Tests
             Assert.True(shown(igst));
             foreach (string box in new[] { "txtIgst28", "txtHSN", "txtRemark" })
                 Assert.True(shown(igst.Controls[box]) && igst.Controls[box].Focus(), box);
+        }
+
+        [Fact]
+        public void PartyListKeepsAPartyInUseAndItsDiscountsWhenItsDeleteIsRefused()
+        {
+            Form fm = open("palinPurchaseSaleEntryToolStripMenuItem");
+            int ams = addSupplier();
+            // An order from the supplier, and its discount.
+            clsQueryClass.ExcuteQuery("INSERT INTO ORD(M_ID,AMS_ID,F_QTY) VALUES(1," + ams + ",10)");
+            new DIS { M_ID = 1, AMS_ID = ams, F_DISC = 5, ENTRY = "P" }.SaveDIS();
+            fm.Controls.OfType<ucInteraVsInterState>().Single().BtnLocal.PerformClick();
+            // Delete pressed on it in the list, and "Are You Sure" answered Yes.
+            using (Timer yes = new Timer { Interval = 50 })
+            {
+                yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                yes.Start();
+                pickParty(fm, "txtPartyName", Keys.Delete);
+            }
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE ID=" + ams));
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM DIS WHERE AMS_ID=" + ams));
+        }
+
+        private static int addSupplier()
+        {
+            clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,A_DIST,A_AREA,A_DUEDT,A_DL_NO,A_DL_NO2,A_GSTIN,A_OTHRID,A_PH_OFF,A_MOBILE,A_EMAIL,A_PIN,A_RET_DL_NO,A_RET_DL_NO2,A_OPBAL,A_LIMIT,A_FOODLIC,STATE_CD,FIX_ID,IS_TCS,IS_DISTRB,A_PAN,A_PONO,PARTY_TYP,IS_ACT,A_CODE,A_PODT) VALUES(1," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ",'SHYAM DISTRIBUTORS','MAIN ROAD','LUCKNOW','','',0,'','','09AAACS9999B1Z2','','','','','','','',0,0,'',9,0,'0','0','','','','1','','20260401')");
+            return clsQueryClass.ExecuteScalerInt("SELECT ID FROM AMS WHERE A_NAME='SHYAM DISTRIBUTORS'");
         }
 
         // The screen the main window's menu item of that name opens.
@@ -177,14 +203,14 @@ namespace GstBilling.Tests
         }
 
         // The supplier's name typed into the box letter by letter, and its line in the list that
-        // opens picked with Enter.
-        internal static void pickParty(Form fm, string box)
+        // opens picked with Enter (or the key given).
+        internal static void pickParty(Form fm, string box, Keys key = Keys.Return)
         {
             foreach (char letter in "SHYAM")
                 fm.Controls.Find(box, true).Single().Text += letter;
             ListView list = (ListView)fm.Controls.OfType<ucPartyListSimple>().Single(l => l.Visible).Controls["listView1"];
             list.FocusedItem = list.Items[0];
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new KeyEventArgs(Keys.Return) });
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new KeyEventArgs(key) });
         }
 
         // Visible, and whole inside the client area of each container up to its form (seen on the
