@@ -255,6 +255,7 @@ namespace GstBilling.UserCustomControl
             {
                 int x = listView1.FocusedItem.Index;
                 objAms.ID = Convert.ToInt32(listView1.Items[x].SubItems[4].Text);
+                objAms.GetAMSDetailByID();
                 // Only accounts with no FIX_ID can be deleted.
                 if (objAms.FIX_ID == null)
                 {

@@ -175,6 +175,22 @@ namespace GstBilling.Tests
             Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM DIS WHERE AMS_ID=" + ams));
         }
 
+        [Fact]
+        public void PartyListRefusesToDeleteAFixedAccount()
+        {
+            Form fm = open("inwardServicesOthersToolStripMenuItem");
+            fm.Controls.OfType<ucInteraVsInterState>().Single().BtnLocal.PerformClick();
+            // Delete pressed on the data script's BANK CHARGES A/C in the account list, and
+            // "Are You Sure" (if asked) answered Yes.
+            using (Timer yes = new Timer { Interval = 50 })
+            {
+                yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                yes.Start();
+                pickParty(fm, "txtAccount", Keys.Delete, "BANK CHARGES");
+            }
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE A_NAME='BANK CHARGES A/C'"));
+        }
+
         private static int addSupplier()
         {
             clsQueryClass.ExcuteQuery("INSERT INTO AMS(M_ID,BAL_ID,A_NAME,A_ADR,A_CITY,A_DIST,A_AREA,A_DUEDT,A_DL_NO,A_DL_NO2,A_GSTIN,A_OTHRID,A_PH_OFF,A_MOBILE,A_EMAIL,A_PIN,A_RET_DL_NO,A_RET_DL_NO2,A_OPBAL,A_LIMIT,A_FOODLIC,STATE_CD,FIX_ID,IS_TCS,IS_DISTRB,A_PAN,A_PONO,PARTY_TYP,IS_ACT,A_CODE,A_PODT) VALUES(1," + clsStaticMember.getBalIdByGlCode(clsBalStaticMember.SUNDRY_CREADITORS) + ",'SHYAM DISTRIBUTORS','MAIN ROAD','LUCKNOW','','',0,'','','09AAACS9999B1Z2','','','','','','','',0,0,'',9,0,'0','0','','','','1','','20260401')");
@@ -202,11 +218,11 @@ namespace GstBilling.Tests
             return null;
         }
 
-        // The supplier's name typed into the box letter by letter, and its line in the list that
-        // opens picked with Enter (or the key given).
-        internal static void pickParty(Form fm, string box, Keys key = Keys.Return)
+        // The supplier's name (or the name given) typed into the box letter by letter, and its
+        // line in the list that opens picked with Enter (or the key given).
+        internal static void pickParty(Form fm, string box, Keys key = Keys.Return, string name = "SHYAM")
         {
-            foreach (char letter in "SHYAM")
+            foreach (char letter in name)
                 fm.Controls.Find(box, true).Single().Text += letter;
             ListView list = (ListView)fm.Controls.OfType<ucPartyListSimple>().Single(l => l.Visible).Controls["listView1"];
             list.FocusedItem = list.Items[0];
