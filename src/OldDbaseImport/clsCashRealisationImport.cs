@@ -63,7 +63,7 @@ namespace GstBilling.OldDbaseImport
                     //
                     objSbt.ID = sbtId;
                     objSbt.F_PDAMT = Convert.ToDecimal(drCashRealization["AMOUNT"]);
-                    // The bill's paid amount is set to this row's amount, for both paid and
+                    // This row's amount is added to the bill's paid amount, for both paid and
                     // discount entries.
                     objSbt.ModifySbtPaidAmt();
                     //
