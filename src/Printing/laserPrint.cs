@@ -309,11 +309,12 @@ namespace GstBilling.Printing
             }
             // The watermark firm is chosen from the third line, which in the header above is the
             // firm name; a text of fewer than three lines has no watermark.
-            if (fileAr.Count > 2 && fileAr[2].Contains("SAMPLE WHOLESALE CO"))
+            string firmLine = fileAr.Count > 2 ? fileAr[2] : "";
+            if (firmLine.Contains("SAMPLE WHOLESALE CO"))
                 IsFirmA = true;
-            else if (fileAr.Count > 2 && fileAr[2].Contains("CONTOSO MEDICAL SUPPLY"))
+            else if (firmLine.Contains("CONTOSO MEDICAL SUPPLY"))
                 IsFirmB = true;
-            else if (fileAr.Count > 2 && fileAr[2].Contains("FABRIKAM MEDICINE HOUSE"))
+            else if (firmLine.Contains("FABRIKAM MEDICINE HOUSE"))
                 IsFirmC = true;
 
             if (IsFirmA)
