@@ -165,12 +165,7 @@ namespace GstBilling.Tests
             new DIS { M_ID = 1, AMS_ID = ams, F_DISC = 5, ENTRY = "P" }.SaveDIS();
             fm.Controls.OfType<ucInteraVsInterState>().Single().BtnLocal.PerformClick();
             // Delete pressed on it in the list, and "Are You Sure" answered Yes.
-            using (Timer yes = new Timer { Interval = 50 })
-            {
-                yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
-                yes.Start();
-                pickParty(fm, "txtPartyName", Keys.Delete);
-            }
+            deleteInList(fm, "txtPartyName", "SHYAM");
             Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE ID=" + ams));
             Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM DIS WHERE AMS_ID=" + ams));
         }
@@ -182,13 +177,20 @@ namespace GstBilling.Tests
             fm.Controls.OfType<ucInteraVsInterState>().Single().BtnLocal.PerformClick();
             // Delete pressed on the data script's BANK CHARGES A/C in the account list, and
             // "Are You Sure" (if asked) answered Yes.
+            deleteInList(fm, "txtAccount", "BANK CHARGES");
+            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE A_NAME='BANK CHARGES A/C'"));
+        }
+
+        // The name typed into the box, Delete pressed on its line in the list, and each message
+        // box answered Yes.
+        private static void deleteInList(Form fm, string box, string name)
+        {
             using (Timer yes = new Timer { Interval = 50 })
             {
                 yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
                 yes.Start();
-                pickParty(fm, "txtAccount", Keys.Delete, "BANK CHARGES");
+                pickParty(fm, box, Keys.Delete, name);
             }
-            Assert.Equal(1, clsQueryClass.ExecuteScalerInt("SELECT COUNT(ID) FROM AMS WHERE A_NAME='BANK CHARGES A/C'"));
         }
 
         private static int addSupplier()

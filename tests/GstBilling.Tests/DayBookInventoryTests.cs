@@ -47,13 +47,7 @@ namespace GstBilling.Tests
                             : question != null && messages.Last().Contains(question) ? answerToQuestion : DialogResult.OK;
                     }
                     else if (f.GetType().Name == "DialogForm" && pickFile != null)
-                    {
-                        // The save-file dialog: the file name typed in and Save pressed.
-                        object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = pickFile;
-                        pickFile = null;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
-                    }
+                        MessageBoxWatch.TypeFileName(f, ref pickFile);
                     else if (f.GetType().Name == "DialogForm" && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) is PrintDialog print)
                     {
                         // The print dialog: OK pressed, for the default printer.

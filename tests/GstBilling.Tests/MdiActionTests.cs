@@ -58,13 +58,7 @@ namespace GstBilling.Tests
                     f.Close();
                 }
                 else if (f.GetType().Name == "DialogForm" && pickFile != null)
-                {
-                    // The open-file dialog: the file name typed in and Open pressed.
-                    object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = pickFile;
-                    pickFile = null;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
-                }
+                    MessageBoxWatch.TypeFileName(f, ref pickFile);
             }
         }
 

@@ -38,13 +38,7 @@ namespace GstBilling.Tests
                         f.DialogResult = DialogResult.Yes;
                     }
                     else if (f.GetType().Name == "DialogForm" && pickFile != null)
-                    {
-                        // The file dialog: the file name typed in and Save or Open pressed.
-                        object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = pickFile;
-                        pickFile = null;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
-                    }
+                        MessageBoxWatch.TypeFileName(f, ref pickFile);
                 }
             };
             answer.Start();
