@@ -85,6 +85,25 @@ namespace GstBilling.Tests
             return (T)fm.Controls.Find(name, true)[0];
         }
 
+        // The Marg import screen with the folder as Browse leaves it (the screen takes it up when
+        // it loads), the given part ticked and Import pressed, until its worker is done.
+        private static void MargImport(string folder, string part)
+        {
+            using (DataImport.fmMargDataImport fm = new DataImport.fmMargDataImport())
+            {
+                Find<TextBox>(fm, "txtDbfPath").Text = folder;
+                fm.Show();
+                Find<CheckBox>(fm, part).Checked = true;
+                Find<Button>(fm, "btnImport").PerformClick();
+                System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)fm.GetType().GetField("bgWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
+                DateTime until = DateTime.Now.AddMinutes(1);
+                while ((worker.IsBusy || !fm.Enabled) && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+            }
+        }
+
         private static void Invoke(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
@@ -464,20 +483,7 @@ namespace GstBilling.Tests
                 new object[] { "P0101", "CROCIN 500", "15 TAB", "GSK", 6, 12, 20.5, 18, 30, "PCS" },
                 new object[] { "P0102", "AZEE 250", "6 TAB", "CIPLA", 6, 12, 70, 65, 95.25, "PCS" });
 
-            using (DataImport.fmMargDataImport fm = new DataImport.fmMargDataImport())
-            {
-                // The folder as Browse leaves it: the screen takes it up when it loads.
-                Find<TextBox>(fm, "txtDbfPath").Text = folder;
-                fm.Show();
-                Find<CheckBox>(fm, "chkProductMaster").Checked = true;
-                Find<Button>(fm, "btnImport").PerformClick();
-                System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)fm.GetType().GetField("bgWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
-                DateTime until = DateTime.Now.AddMinutes(1);
-                while ((worker.IsBusy || !fm.Enabled) && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                }
-            }
+            MargImport(folder, "chkProductMaster");
             PMS pms = new PMS { ID = clsQueryClass.ExecuteScalerInt("SELECT PMS_ID FROM PMS_OLD WHERE PMS_CODE='P0102'") };
             Assert.Equal(95.25m, clsQueryClass.ExecuteScalerDecimal("SELECT F_MRP FROM PMS WHERE ID=" + pms.ID));
             Assert.Equal("AZEE 250", clsQueryClass.ExecuteScalerString("SELECT P_NAME FROM PMS WHERE ID=" + pms.ID));
@@ -529,22 +535,7 @@ namespace GstBilling.Tests
                 new[] { "RATE", "N", "10", "2" }, new[] { "MRP", "N", "10", "2" }, new[] { "EXP", "C", "10" }, new[] { "AMMMOUNT", "N", "12", "2" },
                 new[] { "CGST", "N", "6", "2" }, new[] { "CGSTAMO", "N", "10", "2" }, new[] { "SSTA", "N", "6", "2" }, new[] { "SSTAAMO", "N", "10", "2" } };
             string[][] head = { new[] { "VCN", "C", "10" }, new[] { "DATE", "D", "8" }, new[] { "CODEP", "C", "8" }, new[] { "FINAL", "N", "12", "2" }, new[] { "CASH", "N", "12", "2" } };
-            Action import = () =>
-            {
-                using (DataImport.fmMargDataImport fm = new DataImport.fmMargDataImport())
-                {
-                    Find<TextBox>(fm, "txtDbfPath").Text = folder;
-                    fm.Show();
-                    Find<CheckBox>(fm, "chkSale").Checked = true;
-                    Find<Button>(fm, "btnImport").PerformClick();
-                    System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)fm.GetType().GetField("bgWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
-                    DateTime until = DateTime.Now.AddMinutes(1);
-                    while ((worker.IsBusy || !fm.Enabled) && DateTime.Now < until)
-                    {
-                        Application.DoEvents();
-                    }
-                }
-            };
+            Action import = () => MargImport(folder, "chkSale");
 
             // April's file: bill S1 sells 10 of the batch on credit; then May's file: bill S2 sells 5.
             WriteDbf(Path.Combine(folder, "DIS.DBF"), sale, new object[] { "G", "P0101", "S1", "D001", "20260415", "B1", 10, "", 0, 0, 20, 30, "", 200, 6, 12, 0, 0 });
@@ -575,19 +566,7 @@ namespace GstBilling.Tests
                     new[] { "REMARK2", "C", "20" }, new[] { "DEBIT", "N", "12", "2" }, new[] { "CREDIT", "N", "12", "2" } },
                 new object[] { "J", "20260420", "L001", "", "DR NOTE", "", 100, 0 },
                 new object[] { "J", "20260421", "L001", "", "CR NOTE", "", 0, 40 });
-            using (DataImport.fmMargDataImport fm = new DataImport.fmMargDataImport())
-            {
-                Find<TextBox>(fm, "txtDbfPath").Text = folder;
-                fm.Show();
-                Find<CheckBox>(fm, "chkPendings").Checked = true;
-                Find<Button>(fm, "btnImport").PerformClick();
-                System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)fm.GetType().GetField("bgWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
-                DateTime until = DateTime.Now.AddMinutes(1);
-                while ((worker.IsBusy || !fm.Enabled) && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                }
-            }
+            MargImport(folder, "chkPendings");
             // A debit is kept negative and marked D, a credit positive and marked C.
             Assert.Equal(new object[] { "D", -100m, "C", 40m }, clsQueryClass.getDataTable("SELECT DBT_CDT, AMOUNT FROM FAT WHERE A_CODE=" + party + " ORDER BY F_DATE").Rows.Cast<DataRow>()
                 .SelectMany(r => new object[] { r["DBT_CDT"].ToString(), r["AMOUNT"] }).ToArray());
